@@ -1,0 +1,18 @@
+using Tools;
+
+public class ComparisonNode2 : ControlBase {
+
+    public ComparisonNode2(ParseContext context)
+        : base(context) {
+    }
+}
+
+public sealed class GreaterThanNode : ComparisonNode2 {
+
+    public GreaterThanNode(ParseContext context)
+        : base(context) {
+        // Sets this node's value to whether the operand at context slot 2 is greater than the
+        // literal at slot 0; both casts throw if the slots hold other node kinds.
+        asqs((object)((CharacterProperties)((ControlBase)(object)context.awxw(2).asrq).aznc() > (CharacterProperties.CharInfo)((LiteralToken)(object)context.awxw(0).asrq).aznc()));
+    }
+}

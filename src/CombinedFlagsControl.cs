@@ -1,0 +1,11 @@
+using System.Security.Permissions;
+using System.Resources;
+
+public sealed class CombinedFlagsControl : PickerBase {
+        public CombinedFlagsControl(ParseContext context) : base(context) {
+                // Takes argument slots 2 and 0 from the context, casts each to ControlBase, and
+                // ORs their flag values into one CharacterProperties. The slots are assumed to
+                // already be ControlBase, and the cast throws if they are not.
+                this.asqs((CharacterProperties)((ControlBase)context.awxw(2).asrq).aznc() | (CharacterProperties)((ControlBase)context.awxw(0).asrq).aznc());
+        }
+}

@@ -1,0 +1,11 @@
+/// <summary>
+/// Concatenates the literal at stack entry 1 with the operator at entry 0.
+/// </summary>
+public sealed class ConcatPairNode : TokenBase
+{
+    public ConcatPairNode(ParseContext parser)
+        : base(parser)
+    {
+        this.asqz(((StringLiteralToken)parser.awxw(1).asrq).asqz() + ((TokenOperator)parser.awxw(0).asrq).asqz());
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using Tools;
+
+/// <summary>
+/// Builds its value from stack entries 3 (identifier) and 1 (string literal).
+/// </summary>
+public sealed class ConcatenatedStringNode : ReaderSymbolBase
+{
+    public ConcatenatedStringNode(ParseContext parser)
+        : base(parser)
+    {
+        // If the identifier differs from ExpectedTypeName, the literal is used as is. Otherwise
+        // ModuleName is inserted, and the literal is appended only when it is non-empty.
+        if (((IdentifierNode)parser.awxw(3).asrq).asqz().Trim() != ((ParserState)parser).ExpectedTypeName)
+        {
+            this.asqz(((IdentifierNode)parser.awxw(3).asrq).asqz() + StringTable.awkv(1213463335) + ((StringLiteralToken)parser.awxw(1).asrq).asqz() + StringTable.awkv(1213463255));
+        }
+        else if (((StringLiteralToken)parser.awxw(1).asrq).asqz().Length == 0)
+        {
+            this.asqz(((IdentifierNode)parser.awxw(3).asrq).asqz() + StringTable.awkv(1213463335) + ((ParserState)parser).ModuleName + StringTable.awkv(1213463255));
+        }
+        else
+        {
+            this.asqz(((IdentifierNode)parser.awxw(3).asrq).asqz() + StringTable.awkv(1213463335) + ((ParserState)parser).ModuleName + StringTable.awkv(1213462772) + ((StringLiteralToken)parser.awxw(1).asrq).asqz() + StringTable.awkv(1213463255));
+        }
+    }
+}

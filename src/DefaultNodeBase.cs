@@ -1,0 +1,6 @@
+public class DefaultNodeBase : ControlBase
+{
+    public DefaultNodeBase(ParseContext yyps) : base( yyps)
+    {
+    }
+}

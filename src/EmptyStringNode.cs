@@ -1,0 +1,10 @@
+using Tools;
+public sealed class EmptyStringNode
+ : OperatorSymbolAlternate
+    {
+        public
+        EmptyStringNode
+        (ParseContext a)
+         : base(a)
+            { SetText(string.Empty); }
+    }

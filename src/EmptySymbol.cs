@@ -1,0 +1,7 @@
+public sealed class EmptySymbol : ParseListSymbol
+{
+    public EmptySymbol(ParseContext yyps) : base( yyps)
+    {
+        asqz(string.Empty);
+    }
+}

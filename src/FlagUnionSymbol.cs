@@ -1,0 +1,7 @@
+public sealed class FlagUnionSymbol : ValueHolderBase
+{
+    public FlagUnionSymbol(ParseContext yyps) : base( yyps)
+    {
+        asqs(CharacterProperties.ausu());
+    }
+}

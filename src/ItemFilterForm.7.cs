@@ -1,0 +1,30 @@
+using System;
+using System.Windows.Forms;
+
+public sealed partial class ItemFilterForm : Form {
+    /// <summary>
+    /// Compares the item's index with the current selection of atgo, so items filter by position.
+    /// </summary>
+    bool MatchesSelectedIndex(TaggedItem item) {
+        return item.Index() == atgo.SelectedIndex;
+    }
+
+    bool MatchesSelectedIndexCopy(TaggedItem item) {
+        return item.Index() == atgo.SelectedIndex;
+    }
+
+    /// <summary>
+    /// Keeps only items whose count equals atfe exactly.
+    /// </summary>
+    bool MatchesTargetWeight(TaggedItem item) {
+        return item.Count() == atfe;
+    }
+
+    static bool IsDotCharacter(char c) {
+        return c == '.';
+    }
+
+    static bool IsDotCharacterCopy(char c) {
+        return c == '.';
+    }
+}

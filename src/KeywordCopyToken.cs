@@ -1,0 +1,9 @@
+using Tools;
+public sealed class KeywordCopyToken
+ : KeywordToken
+    {
+        public
+        KeywordCopyToken
+        (Tools.Lexer a)
+         : base(a) { SetValue(GetText().Clone()); }
+    }

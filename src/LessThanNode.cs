@@ -1,0 +1,10 @@
+using Tools;
+public sealed class LessThanNode
+ : ValueNode
+    {
+        public
+        LessThanNode
+        (ParseContext a)
+         : base(a)
+            { SetValue(((CharacterProperties)((ControlBase)a.GetStackEntry(2).Value).GetValue() < (CharacterProperties.CharInfo)((LiteralToken)a.GetStackEntry(0).Value).GetValue())); }
+    }

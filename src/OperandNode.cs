@@ -1,0 +1,11 @@
+using Tools;
+public class OperandNode
+ : ControlBase
+    {
+        
+        public
+        OperandNode
+        (ParseContext a)
+         : base(a)
+            { }
+    }

@@ -1,0 +1,9 @@
+using Tools;
+public sealed class OperatorCopyToken
+ : OperatorToken
+    {
+        public
+        OperatorCopyToken
+        (Tools.Lexer a)
+         : base(a) { SetValue(GetText().Clone()); }
+    }

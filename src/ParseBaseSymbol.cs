@@ -1,0 +1,6 @@
+public class ParseBaseSymbol : LiteralToken
+{
+    public ParseBaseSymbol(ParseContext yyps) : base( yyps)
+    {
+    }
+}

@@ -1,0 +1,262 @@
+using System;
+using Tools;
+public class ParseContext
+{
+    public YyParser Parser;
+    public bool Trace;
+    public bool Verbose = false;
+    public Lexer Scanner;
+    internal ObjectList Stack = new ObjectList();
+    internal Node PendingSymbol;
+    public ParseContext( YyParser yyp, Lexer lexer)
+    {
+        Scanner = lexer;
+        Parser = yyp;
+        Parser.erh = Scanner.tokens.erh;
+    }
+    private void BeginParse()
+    {
+        Parser.GetParser( Scanner);
+    }
+    protected bool ParseStep( ref LinkInfo yyn, string msg)
+    {
+        Node err = new LinkedNode( this, yyn);
+        ParseAction act;
+        if( Trace)
+        {
+            System.Console.WriteLine( StringTable.awkv( 1213457865) + msg);
+        }
+        err.asqo = yyn.asrq.asqo;
+        if( Parser.symbolInfo[ 0] != null &&
+            Parser.erh.counter < 1000)
+        {
+            while( yyn != null && Stack.Count > 0)
+            {
+                if( Trace)
+                {
+                    System.Console.WriteLine( StringTable.awkv( 1213457891), yyn.asrp);
+                }
+                if( err.asqw( Parser, yyn.asrp, out act))
+                {
+                    yyn.asrq = err;
+                    act.Pass( ref yyn);
+                    while( yyn.asrq != Parser.EOFSymbol && ! yyn.asrq.asqw( Parser, yyn.asrp, out act))
+                    {
+                        if( act != null && act.IsReduce())
+                        {
+                            Node left = null;
+                            if( ( ( ParserReduce)( act)).asrf != null)
+                            {
+                                left = ( ( ParserReduce)( act)).asrf.Action( this);
+                            }
+                            PendingSymbol = yyn.asrq;
+                            ReduceStack( ref yyn, ( ( ParserReduce)( act)).m_depth, err);
+                            left.asqo = yyn.asrq.asqo;
+                            yyn.asrq = left;
+                        }
+                        else
+                        {
+                            string s = yyn.asrq.yyname;
+                            if( Trace)
+                            {
+                                if( s == StringTable.awkv( 1213457885))
+                                {
+                                System.Console.WriteLine( StringTable.awkv(1213457803), ( ( TokenBase2)( yyn.asrq)).asqz());
+                                }
+                                else
+                                {
+                                System.Console.WriteLine( StringTable.awkv(1213457749), s);
+                                }
+                            }
+                            yyn.asrq = NextSymbol();
+                        }
+                    }
+                    if( Trace)
+                    {
+                        System.Console.WriteLine( StringTable.awkv(1213457789));
+                    }
+                    Parser.erh.counter++;
+                    return true;
+                }
+                ReduceStack( ref yyn, 1, err);
+            }
+        }
+        Parser.erh.Error( new ParseError( 13, Scanner, err.asqo, StringTable.awkv( 1213457685),
+            msg));
+        yyn.asrq = err;
+        return false;
+    }
+    public Node ParseReader( System.IO.StreamReader stream)
+    {
+        Scanner.Start( stream);
+        return Parse();
+    }
+    public Node ParseSource( SourceStream algo)
+    {
+        Scanner.Start(algo);
+        return Parse();
+    }
+    public Node ParseText( string s)
+    {
+        Scanner.Start( s);
+        return Parse();
+    }
+    private Node Parse()
+    {
+        ParseAction yya;
+        BeginParse();
+        LinkInfo yyn = new LinkInfo( this, 0, NextSymbol());
+        try
+        {
+            while( true)
+            {
+                string s = yyn.asrq.yyname;
+                if( Trace)
+                {
+                    if( s.Equals( StringTable.awkv( 1213457885)))
+                    {
+                        System.Console.WriteLine( string.Format( StringTable.awkv(1213457670), yyn.asrp, s,
+                            ( ( TokenBase2)( yyn.asrq)).asqz()));
+                    }
+                    else
+                    {
+                        System.Console.WriteLine( string.Format( StringTable.awkv( 1213457703), yyn.asrp, s));
+                    }
+                }
+                if( yyn.asrq != null && yyn.asrq.asqw( Parser, yyn.asrp, out yya))
+                {
+                    yya.Pass( ref yyn);
+                }
+                else if( yyn.asrq == Parser.EOFSymbol)
+                {
+                    if( yyn.asrp == Parser.m_accept.m_state)
+                    {
+                        ReduceStack( ref yyn, 1, ( Node) Parser.m_startSymbol);
+                        if( Parser.erh.counter > 0)
+                        {
+                            return new ResultSymbol( this, yyn);
+                        }
+                        else
+                        {
+                            Node save = yyn.asrq;
+                            yyn.asrq = null;
+                            return save;
+                        }
+                    }
+                    else if( !ParseStep( ref yyn, StringTable.awkv( 1213457630)))
+                    {
+                        return yyn.asrq;
+                    }
+                }
+                else if( !ParseStep( ref yyn, StringTable.awkv( 1213457685)))
+                {
+                    return yyn.asrq;
+                }
+                if( Trace)
+                {
+                    object o = null;
+                    if( yyn.asrq != null)
+                    {
+                        o = yyn.asrq.asqn;
+                        System.Console.WriteLine( StringTable.awkv( 1213457653), yyn.asrp,
+                            yyn.asrq.yyname, o == null? StringTable.awkv(1213457560): o.GetType().Name);
+                        if( o != null && o.GetType().Name.Equals( StringTable.awkv( 1213457541)))
+                        {
+                            System.Console.WriteLine( ( int)o);
+                        }
+                        else
+                        {
+                            yyn.asrq.Print();
+                        }
+                    }
+                    else
+                    {
+                        System.Console.WriteLine( StringTable.awkv(1213457585), yyn.asrp);
+                    }
+                }
+            }
+        }
+        catch ( ParseException e)
+        {
+            if( Parser.erh.throwExceptions)
+            {
+                throw e;
+            }
+            Parser.erh.Report( e);
+            return null;
+        }
+    }
+    internal void PushFrame( LinkInfo yyptr)
+    {
+
+        Stack.Push( yyptr);
+    }
+    internal void ReduceStack( ref LinkInfo yyn, int size, Node ret)
+    {
+        while( Stack.Count > 0 && size > 0)
+        {
+        yyn = ( LinkInfo)Stack.Pop();
+        if( Parser.m_concrete)
+        {
+            ret.asqr.Push( yyn.asrq);
+        }
+        size--;
+        }
+        if( size != 0)
+        {
+            Parser.erh.Error( new ParseError( 14, Scanner, StringTable.awkv( 1213457581)));
+        }
+    }
+    public LinkInfo PeekFrame( int pos)
+    {
+        int count = Stack.Count;
+        if( Verbose)
+        {
+            Console.WriteLine( StringTable.awkv(1213457500), pos, count);
+        }
+        LinkInfo yyn;
+        LinkInfo curr = ( LinkInfo)Stack[ pos];
+        if( curr == null)
+        {
+            yyn = new LinkInfo( this, 0, ( Node)Parser.Special);
+        }
+        else
+        {
+            if( curr.asrq is ErrorSymbol)
+            {
+                yyn = new LinkInfo( this, curr.asrp, ( Node)null);
+            }
+            else
+            {
+                if( Verbose)
+                {
+                    Console.WriteLine( curr.asrq.yyname);
+                }
+                yyn = curr;
+            }
+        }
+        return yyn;
+    }
+    public Node NextSymbol()
+    {
+        Node yysv = PendingSymbol;
+        if( yysv != null)
+        {
+            PendingSymbol = null;
+            return yysv;
+        }
+        yysv = Scanner.Next();
+        return (yysv == null)? Parser.EOFSymbol: yysv;
+    }
+    public void ReportError( int idx, Node source, string s)
+    {
+        if( source != null)
+        {
+            Parser.erh.Error( new ParseError( idx, source.asqp, source.asqo, string.Empty, s));
+        }
+        else
+        {
+            Parser.erh.Error( new ParseError( idx, s));
+        }
+    }
+}

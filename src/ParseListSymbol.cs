@@ -1,0 +1,6 @@
+public  class ParseListSymbol : NumberNodeBase
+{
+    public ParseListSymbol(ParseContext yyps) : base( yyps)
+    {
+    }
+}

@@ -1,0 +1,6 @@
+public sealed class ParseLiteralSymbol : NumberNodeBase
+{
+    public ParseLiteralSymbol(ParseContext yyps) : base( yyps)
+    {
+    }
+}

@@ -1,0 +1,6 @@
+public  class ParseNodeBase : KeywordToken2
+{
+    public ParseNodeBase(ParseContext yyps) : base( yyps)
+    {
+    }
+}

@@ -1,0 +1,6 @@
+public sealed class ParseOptionSymbol : NumberNodeBase
+{
+    public ParseOptionSymbol(ParseContext yyps) : base( yyps)
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Tools;
+public sealed class ReferenceNode
+ : ControlBase
+    {
+        
+        public
+        ReferenceNode
+        (ParseContext a)
+         : base(a)
+            { }
+    }

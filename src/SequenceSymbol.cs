@@ -1,0 +1,6 @@
+public sealed class SequenceSymbol : LiteralToken
+{
+    public SequenceSymbol(ParseContext yyps) : base( yyps)
+    {
+    }
+}

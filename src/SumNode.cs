@@ -1,0 +1,6 @@
+public  class SumNode : NumberNodeBase
+{
+    public SumNode(ParseContext yyps) : base( yyps)
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using Tools;
+
+/// <summary>
+/// Drops the last character of the token text.
+/// </summary>
+public sealed class TrimmedLexerNode : LexerTrimmer
+{
+    public TrimmedLexerNode(Tools.Lexer lexer)
+        : base(lexer)
+    {
+        // Throws if the text is empty, because Length - 1 would be negative.
+        this.asqs(this.asqz().Substring(0, this.asqz().Length - 1));
+    }
+}

@@ -1,0 +1,11 @@
+using Tools;
+
+/// <summary>
+/// Forwards the context only; its constructor sets no value.
+/// </summary>
+public sealed class TypeNode : ControlBase
+{
+        public TypeNode( ParseContext context ) : base(context)
+    {
+    }
+}

@@ -1,0 +1,6 @@
+public class ValueBase : ControlBase
+{
+    public ValueBase(ParseContext yyps) : base( yyps)
+    {
+    }
+}

@@ -1,0 +1,6 @@
+public class ValueHolderBase : ControlBase
+{
+    public ValueHolderBase(ParseContext yyps) : base( yyps)
+    {
+    }
+}

@@ -1,0 +1,6 @@
+public sealed class ValueSymbol2 : ControlBase
+{
+    public ValueSymbol2(ParseContext yyps) : base( yyps)
+    {
+    }
+}

@@ -1,0 +1,6 @@
+public sealed class ValueSymbolTwo : ControlBase
+{
+    public ValueSymbolTwo(ParseContext yyps) : base( yyps)
+    {
+    }
+}
