@@ -1,0 +1,28 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+/// <summary>
+/// The main window: one button for each window that nothing else opens.
+/// </summary>
+public sealed class MainForm : Form
+{
+    private FlowLayoutPanel buttonPanel;
+
+    public MainForm()
+    {
+        Text = "Hold'em study";
+        StartPosition = FormStartPosition.CenterScreen;
+        ClientSize = new Size(220, 200);
+        buttonPanel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, Padding = new Padding(10) };
+        Controls.Add(buttonPanel);
+        AddButton("About", delegate { using (InfoDialog dialog = new InfoDialog()) dialog.ShowDialog(this); });
+    }
+
+    private void AddButton(string text, EventHandler click)
+    {
+        Button button = new Button { Text = text, Name = text, Size = new Size(190, 28) };
+        button.Click += click;
+        buttonPanel.Controls.Add(button);
+    }
+}

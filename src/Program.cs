@@ -1,0 +1,35 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+public static class Program
+{
+    [STAThread]
+    public static void Main()
+    {
+        Application.EnableVisualStyles();
+        Application.SetCompatibleTextRenderingDefault(false);
+        Application.Run(Start());
+    }
+
+    /// <summary>
+    /// Sets the data file paths to the Data folder beside the executable and creates the main window.
+    /// </summary>
+    public static MainForm Start()
+    {
+        string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+        Directory.CreateDirectory(data);
+        RenderSettings.Label10(Path.Combine(data, "SetupTree.dat"));
+        RenderSettings.Label11(Path.Combine(data, "Setups.dat"));
+        RenderSettings.Label12(Path.Combine(data, "StrategyTree.dat"));
+        RenderSettings.Label13(Path.Combine(data, "Strategies.dat"));
+        RenderSettings.Label14(Path.Combine(data, "CustomRanges.dat"));
+        RenderSettings.Label15(Path.Combine(data, "ComboBoardPresets.dat"));
+        RenderSettings.Label16(Path.Combine(data, "ColorTypes1.dat"));
+        RenderSettings.Label17(Path.Combine(data, "ColorTypes2.dat"));
+        RenderSettings.Label18(Path.Combine(data, "ColorTypes3.dat"));
+        RenderSettings.Label19(Path.Combine(data, "ColorTypes4.dat"));
+        RenderSettings.Label20(Path.Combine(data, "ColorTypes5.dat"));
+        return new MainForm();
+    }
+}

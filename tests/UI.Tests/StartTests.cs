@@ -1,0 +1,46 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+public class StartTests
+{
+    [Fact]
+    public void StartSetsDataFilesAndCreatesMainWindow()
+    {
+        using (MainForm form = Program.Start())
+        {
+            form.Show();
+            Assert.True(form.Visible);
+            Assert.Equal("Data", Path.GetFileName(Path.GetDirectoryName(RenderSettings.Label12())));
+            Assert.True(Directory.Exists(Path.GetDirectoryName(RenderSettings.Label20())));
+            Assert.False(RenderSettings.ShowGrid());
+            Assert.False(RenderSettings.ShowLegend());
+        }
+    }
+
+    [Fact]
+    public void AboutButtonOpensAboutBoxThatCloses()
+    {
+        using (MainForm form = Program.Start())
+        {
+            form.Show();
+            InfoDialog shown = null;
+            Application.Idle += Close;
+            void Close(object sender, System.EventArgs e)
+            {
+                shown = Application.OpenForms.OfType<InfoDialog>().FirstOrDefault();
+                if (shown != null)
+                {
+                    Application.Idle -= Close;
+                    Assert.Equal(GridHelper.GetSystemVersion(), shown.Controls.Find("mtbSystemVersion", true)[0].Text);
+                    shown.Controls.Find("button2", true)[0].Select();
+                    ((Button)shown.Controls.Find("button2", true)[0]).PerformClick();
+                }
+            }
+            ((Button)form.Controls.Find("About", true)[0]).PerformClick();
+            Assert.NotNull(shown);
+            Assert.False(shown.Visible);
+        }
+    }
+}
