@@ -76,6 +76,10 @@ public sealed partial class CardBoard : System.Windows.Forms.UserControl {
         return names;
     }
 
+    // The names the range window calls: the board's cards, and clearing the held cards shown.
+    public List<string> GetState() { return GetUnmarkedTexts(); }
+    public void Clear() { ClearHighlights(); }
+
     public void AddChangedHandler(EventHandler value) {
         EventHandler handler = RaiseValueChanged;
 

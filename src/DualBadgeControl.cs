@@ -175,6 +175,10 @@ public sealed class DualBadgeControl : System.Windows.Forms.UserControl
 	/// set the color and images for the left and right labels
 	/// </summary>
 	/// <remarks></remarks>
+	// The names the range window calls: the text goes into the left badge.
+	public void SetText(string text) { LeftValue = text; }
+	public void UpdateDisplay() { RefreshBadges(); }
+
 	public void RefreshBadges()
 	{
 		// A null value fails this check and then throws at Substring. Only String.Empty clears the

@@ -182,14 +182,40 @@ partial class HandGridControl
 		this.bool_is_selecting = value;
 	}
 
+	// The names the range window's files call the same members by.
+	public void ApplyGrid(List<ComboResult>[,] value) { this.SetAllResults(value); }
+	public void SetOverlayGrid(List<ComboResult>[,] value) { this.SetAllResults(value); }
+	public void avog(List<ComboResult>[,] value) { this.SetAllResults(value); }
+	public void LoadGrid(List<ComboResult>[,] value) { this.SetAllResults(value); }
+	public List<ComboResult>[,] GetGrid() { return this.GetAllResults(); }
+	public List<ComboResult>[,] aztz() { return this.GetAllResults(); }
+	public void ApplyGrid(bool value) { this.SetShowHovered(value); }
+	public void SetResultsVisible(bool value) { this.SetShowHovered(value); }
+	public void ApplyMarks(bool value) { this.SetShowSelected(value); }
+	public void SetOverlayVisible(bool value) { this.SetShowSelected(value); }
+	public void ApplyMarks(List<ComboResult>[,] value) { this.SetSelectedResults(value); }
+	public void SetResults(List<ComboResult>[,] value) { this.SetSelectedResults(value); }
+	public List<ComboResult>[,] GetBaseCells() { return this.GetSelectedResults(); }
+	public List<ComboResult>[,] GetFilteredGrid() { return this.GetSelectedResults(); }
+	public void Marks(List<ComboResult>[,] value) { this.SetMarkedResults(value); }
+	public List<ComboResult>[,] Marks() { return this.GetMarkedResults(); }
+	public void SetMarkedGrid(List<ComboResult>[,] value) { this.SetMarkedResults(value); }
+	public List<ComboResult>[,] GetMarkedGrid() { return this.GetMarkedResults(); }
+	public void LoadGrid(ComboWeight[,] value) { this.SetWeights(value); }
+	public void SetActive(bool value) { this.SetHeatMapEnabled(value); }
+	public void SetFilterEnabled(bool value) { this.SetHeatMapEnabled(value); }
+	public Color GetPrimaryOption() { return this.GetHeatLowColor(); }
+	public Color GetSecondaryOption() { return this.GetHeatHighColor(); }
+	public void ShowBar(bool value) { this.SetIsSelecting(value); }
+
 
 	//----------------------------- START - DRAW FUNCTIONS ----------------------------------
 	private void DrawTextHelper(Graphics g, int battery, int set, Point origin, Brush colorBrush, Font f, int matrix_cell_size, string commentary)
 	{
-		string[] int_to_roman = {"1A", "1s", "1s", "1R", "1R", "2U", "2U", "2R","2R", "3A" , "3A" , "3W", "3W" };
+		string[] int_to_roman = {"A", "K", "Q", "J", "T", "9", "8", "7", "6", "5", "4", "3", "2"};
 		string str;
-		if (battery > set) str = int_to_roman[set] + int_to_roman[battery] + "A";
-		else if (battery < set) str = int_to_roman[battery] + int_to_roman[set] + "S";
+		if (battery > set) str = int_to_roman[set] + int_to_roman[battery] + "o";
+		else if (battery < set) str = int_to_roman[battery] + int_to_roman[set] + "s";
 		else str = int_to_roman[battery] + int_to_roman[set];
 		StringFormat strFormat = new StringFormat();
 		strFormat.FormatFlags = StringFormatFlags.FitBlackBox;
@@ -263,23 +289,23 @@ partial class HandGridControl
 				mouse_position.Y = bat * matrix_cell_size;
 				//=============================== START - DRAWING GOOD/BAD ==================================
 				// If filled with some data
-				if (this.GetAllResults()[bat, set].Where(x => x.IsPaired2() == true).Count() > 0)
+				if (this.GetAllResults()[bat, set].Where(x => x.IsPaired2 == true).Count() > 0)
 				{
-					if (this.GetAllResults()[bat, set].Where(x => x.IsPaired2() == true && x.IsSuited2() == true && x.IsSelected() == false).Count() > 0)
+					if (this.GetAllResults()[bat, set].Where(x => x.IsPaired2 == true && x.IsSuited2 == true && x.IsSelected == false).Count() > 0)
 					{
 						if (this.GetShowSelected() && this.GetSelectedResults()[bat, set].Count > 0)
 						{
 							if (this.GetShowHovered() && this.GetHoveredResults()[bat, set].Count > 0)
 							{
 								RoundedShapeExtensions.FillRoundedRect(e.Graphics, matrix_bad_brush3, mouse_position.X, mouse_position.Y, matrix_cell_size, matrix_cell_size, 3);
-								this.DrawTextHelper(e.Graphics, bat, set, mouse_position, Brushes.DarkGreen, new Font("Arial", 8), matrix_cell_size, string.Format("{0:0.#}%", this.GetHoveredResults()[bat, set].Sum(x => x.Payoff2())));
+								this.DrawTextHelper(e.Graphics, bat, set, mouse_position, Brushes.DarkGreen, new Font("Arial", 8), matrix_cell_size, string.Format("{0:0.#}%", this.GetHoveredResults()[bat, set].Sum(x => x.Payoff2)));
 								RoundedShapeExtensions.DrawRoundedRect(e.Graphics, matrix_good_pen, mouse_position.X, mouse_position.Y, matrix_cell_size, matrix_cell_size, 3);
 								matrix_selection_neutral_cell_pen = matrix_selection_good_cell_pen;
 							}
 							else
 							{
 								RoundedShapeExtensions.FillRoundedRect(e.Graphics, matrix_grad_brush3, mouse_position.X, mouse_position.Y, matrix_cell_size, matrix_cell_size, 3);
-								this.DrawTextHelper(e.Graphics, bat, set, mouse_position, Brushes.White, new Font("Arial", 8), matrix_cell_size, string.Format("{0:0.#}%", this.GetSelectedResults()[bat, set].Sum(x => x.Payoff2())));
+								this.DrawTextHelper(e.Graphics, bat, set, mouse_position, Brushes.White, new Font("Arial", 8), matrix_cell_size, string.Format("{0:0.#}%", this.GetSelectedResults()[bat, set].Sum(x => x.Payoff2)));
 								RoundedShapeExtensions.DrawRoundedRect(e.Graphics, matrix_bad_pen, mouse_position.X, mouse_position.Y, matrix_cell_size, matrix_cell_size, 3);
 								matrix_selection_neutral_cell_pen = matrix_selection_pen;
 							}
@@ -294,20 +320,20 @@ partial class HandGridControl
 									matrix_cell_size_half = matrix_cell_size / 2;
 									e.Graphics.FillRectangle(Brushes.White, pos_x_del_image + matrix_cell_size_half, pos_y_del_image + matrix_cell_size_half, matrix_cell_size_half, matrix_cell_size_half);
 
-									if (this.GetMarkedResults()[bat, set].Where(x => x.IsPremium2() == true).Count() == this.GetMarkedResults()[bat, set].Count)
+									if (this.GetMarkedResults()[bat, set].Where(x => x.IsPremium2 == true).Count() == this.GetMarkedResults()[bat, set].Count)
 									{
 										e.Graphics.DrawImage(img3, new Rectangle(pos_x_del_image + matrix_cell_size - img.Width - 1, pos_y_del_image + matrix_cell_size - img.Height - 1, img.Width, img.Height));
 									}
-									else if (this.GetMarkedResults()[bat, set].Where(x => x.IsPremium2() == true).Count() > 0)
+									else if (this.GetMarkedResults()[bat, set].Where(x => x.IsPremium2 == true).Count() > 0)
 									{
 										e.Graphics.DrawImage(img4, new Rectangle(pos_x_del_image + matrix_cell_size - img.Width - 1, pos_y_del_image + matrix_cell_size - img.Height - 1, img.Width, img.Height));
 										e.Graphics.DrawLine(matrix_neutral_pen_good, pos_x_del_image + matrix_cell_size_half + 3, pos_y_del_image + matrix_cell_size_half + 3, pos_x_del_image + matrix_cell_size - 3, pos_y_del_image + matrix_cell_size - 3);
 									}
-									else if (this.GetMarkedResults()[bat, set].Where(x => x.IsSuited2() == true).Count() == this.GetSelectedResults()[bat, set].Count)
+									else if (this.GetMarkedResults()[bat, set].Where(x => x.IsSuited2 == true).Count() == this.GetSelectedResults()[bat, set].Count)
 									{
 										e.Graphics.DrawImage(img, new Rectangle(pos_x_del_image + matrix_cell_size - img.Width - 1, pos_y_del_image + matrix_cell_size - img.Height - 1, img.Width, img.Height));
 									}
-									else if (this.GetMarkedResults()[bat, set].Where(x => x.IsSuited2() == true).Count() > 0)
+									else if (this.GetMarkedResults()[bat, set].Where(x => x.IsSuited2 == true).Count() > 0)
 									{
 										e.Graphics.DrawImage(img2, new Rectangle(pos_x_del_image + matrix_cell_size - img2.Width - 1, pos_y_del_image + matrix_cell_size - img2.Height - 1, img2.Width, img2.Height));
 										e.Graphics.DrawLine(matrix_neutral_pen_bad, pos_x_del_image + matrix_cell_size_half + 3, pos_y_del_image + matrix_cell_size_half + 3, pos_x_del_image + matrix_cell_size - 3, pos_y_del_image + matrix_cell_size - 3);
@@ -326,19 +352,19 @@ partial class HandGridControl
 							RoundedShapeExtensions.DrawRoundedRect(e.Graphics, matrix_off_pen,  mouse_position.X, mouse_position.Y, matrix_cell_size, matrix_cell_size, 3);
 							if (this.GetWeights()[bat, set] != null)
 							{
-								this.DrawSmallText(e.Graphics  ,bat, set, matrix_cell_size, this.GetWeights()[bat, set].Tint2(), this.GetWeights()[bat, set].Value2());
+								this.DrawSmallText(e.Graphics  ,bat, set, matrix_cell_size, this.GetWeights()[bat, set].Tint2, this.GetWeights()[bat, set].Value2);
 								if (!this.GetHeatMapEnabled())
 								{
 									this.DrawTextHelper(e.Graphics, bat, set, mouse_position, Brushes.DarkGreen, new Font("Arial", 8), matrix_cell_size, string.Empty);
 								}
 								else
 								{
-									this.DrawTextHelper(e.Graphics, bat, set, mouse_position, Brushes.DarkGreen, new Font("Arial", 8), matrix_cell_size, string.Format("{0:0.#}%", this.GetAllResults()[bat, set].Where(x => x.IsPaired2() == true && x.IsSelected() == false && x.IsSuited2() == true).Sum(x => x.Payoff2())));
+									this.DrawTextHelper(e.Graphics, bat, set, mouse_position, Brushes.DarkGreen, new Font("Arial", 8), matrix_cell_size, string.Format("{0:0.#}%", this.GetAllResults()[bat, set].Where(x => x.IsPaired2 == true && x.IsSelected == false && x.IsSuited2 == true).Sum(x => x.Payoff2)));
 								}
 							}
 							else
 							{
-								this.DrawTextHelper(e.Graphics, bat, set, mouse_position, Brushes.DarkGreen, new Font("Arial", 8), matrix_cell_size, string.Format("{0:0.#}%", this.GetAllResults()[bat, set].Where(x => x.IsPaired2() == true && x.IsSelected() == false && x.IsSuited2() == true).Sum(x => x.Payoff2())));
+								this.DrawTextHelper(e.Graphics, bat, set, mouse_position, Brushes.DarkGreen, new Font("Arial", 8), matrix_cell_size, string.Format("{0:0.#}%", this.GetAllResults()[bat, set].Where(x => x.IsPaired2 == true && x.IsSelected == false && x.IsSuited2 == true).Sum(x => x.Payoff2)));
 							}
 						}
 					}
@@ -466,9 +492,9 @@ partial class HandGridControl
 			{
 				for (int set = 0; set < 13; set++)
 				{
-					if (this.GetAllResults()[battery, set].Where(x => x.IsPaired2() == true && x.IsSuited2() == true && x.IsSelected() == false).Count() > 0)
+					if (this.GetAllResults()[battery, set].Where(x => x.IsPaired2 == true && x.IsSuited2 == true && x.IsSelected == false).Count() > 0)
 					{
-						value = this.GetAllResults()[battery, set].Where(x => x.IsPaired2() == true && x.IsSuited2() == true && x.IsSelected() == false).Sum(x => x.Payoff2());
+						value = this.GetAllResults()[battery, set].Where(x => x.IsPaired2 == true && x.IsSuited2 == true && x.IsSelected == false).Sum(x => x.Payoff2);
 
 						matrix_data[battery, set] = value;
 
@@ -492,13 +518,13 @@ partial class HandGridControl
 			{
 				for (int set = 0; set < 13; set++)
 				{
-					_value = this.GetAllResults()[battery, set].Where(x => x.IsPaired2() == true && x.IsSuited2() == true && x.IsSelected() == false).Count();
+					_value = this.GetAllResults()[battery, set].Where(x => x.IsPaired2 == true && x.IsSuited2 == true && x.IsSelected == false).Count();
 					if (_value > 0)
 					{
 						value = _value;
 						if (this.GetWeights()[battery, set] != null)
 						{
-							value = value * this.GetWeights()[battery, set].Value2();
+							value = value * this.GetWeights()[battery, set].Value2;
 						}
 						matrix_data[battery, set] = value;
 

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using UI.DLLS;
+using HLPLib = UI.DLLS.HLPLib;
 
 /// <summary>
 /// User-drawn strip that paints a title, seven numbers, an optional state icon and two toggle

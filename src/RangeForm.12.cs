@@ -51,69 +51,69 @@ public sealed partial class RangeForm: Form
 			// error. Flag33 to Flag64 follow the order of this chain, not the number in the bar's
 			// name, so moving a branch changes which flag a bar drives.
 			if (this.ComboBar15.Rank == bar.Rank) {
-				marks.Flag33 = value;
+				marks.Flag33(value);
 			} else if (this.ComboBar01.Rank == bar.Rank) {
-				marks.Flag34 = value;
+				marks.Flag34(value);
 			} else if (this.ComboBar02.Rank == bar.Rank) {
-				marks.Flag35 = value;
+				marks.Flag35(value);
 			} else if (this.ComboBar03.Rank == bar.Rank) {
-				marks.Flag36 = value;
+				marks.Flag36(value);
 			} else if (this.ComboBar04.Rank == bar.Rank) {
-				marks.Flag37 = value;
+				marks.Flag37(value);
 			} else if (this.ComboBar05.Rank == bar.Rank) {
-				marks.Flag38 = value;
+				marks.Flag38(value);
 			} else if (this.ComboBar06.Rank == bar.Rank) {
-				marks.Flag39 = value;
+				marks.Flag39(value);
 			} else if (this.ComboBar07.Rank == bar.Rank) {
-				marks.Flag40 = value;
+				marks.Flag40(value);
 			} else if (this.ComboBar08.Rank == bar.Rank) {
-				marks.Flag41 = value;
+				marks.Flag41(value);
 			} else if (this.ComboBar09.Rank == bar.Rank) {
-				marks.Flag42 = value;
+				marks.Flag42(value);
 			} else if (this.ComboBar10.Rank == bar.Rank) {
-				marks.Flag43 = value;
+				marks.Flag43(value);
 			} else if (this.axme.Rank == bar.Rank) {
-				marks.Flag44 = value;
+				marks.Flag44(value);
 			} else if (this.ComboBar12.Rank == bar.Rank) {
-				marks.Flag45 = value;
+				marks.Flag45(value);
 			} else if (this.ComboBar13.Rank == bar.Rank) {
-				marks.Flag46 = value;
+				marks.Flag46(value);
 			} else if (this.ComboBar14.Rank == bar.Rank) {
-				marks.Flag47 = value;
+				marks.Flag47(value);
 			} else if (this.ComboBar20.Rank == bar.Rank) {
-				marks.Flag48 = value;
+				marks.Flag48(value);
 			} else if (this.ComboBar21.Rank == bar.Rank) {
-				marks.Flag49 = value;
+				marks.Flag49(value);
 			} else if (this.ComboBar16.Rank == bar.Rank) {
-				marks.Flag50 = value;
+				marks.Flag50(value);
 			} else if (this.ComboBar17.Rank == bar.Rank) {
-				marks.Flag51 = value;
+				marks.Flag51(value);
 			} else if (this.ComboBar18.Rank == bar.Rank) {
-				marks.Flag52 = value;
+				marks.Flag52(value);
 			} else if (this.ComboBar19.Rank == bar.Rank) {
-				marks.Flag53 = value;
+				marks.Flag53(value);
 			} else if (this.ComboBar22.Rank == bar.Rank) {
-				marks.Flag54 = value;
+				marks.Flag54(value);
 			} else if (this.ComboBar23.Rank == bar.Rank) {
-				marks.Flag55 = value;
+				marks.Flag55(value);
 			} else if (this.axke.Rank == bar.Rank) {
-				marks.Flag56 = value;
+				marks.Flag56(value);
 			} else if (this.axor.Rank == bar.Rank) {
-				marks.Flag57 = value;
+				marks.Flag57(value);
 			} else if (this.axos.Rank == bar.Rank) {
-				marks.Flag58 = value;
+				marks.Flag58(value);
 			} else if (this.ComboBar28.Rank == bar.Rank) {
-				marks.Flag59 = value;
+				marks.Flag59(value);
 			} else if (this.ComboBar27.Rank == bar.Rank) {
-				marks.Flag60 = value;
+				marks.Flag60(value);
 			} else if (this.axol.Rank == bar.Rank) {
-				marks.Flag61 = value;
+				marks.Flag61(value);
 			} else if (this.axom.Rank == bar.Rank) {
-				marks.Flag62 = value;
+				marks.Flag62(value);
 			} else if (this.axon.Rank == bar.Rank) {
-				marks.Flag63 = value;
+				marks.Flag63(value);
 			} else if (this.ComboBar32.Rank == bar.Rank) {
-				marks.Flag64 = value;
+				marks.Flag64(value);
 			}
 		} catch (Exception exception1) {
 			this.HandleException (exception1);

@@ -9,61 +9,60 @@ using System.Runtime.CompilerServices;
 
 public sealed partial class RangeForm : System.Windows.Forms.Form
 {
-	private UI.DLLS.HLPLib.TableMarks marksOne;
 
 	private static bool HasSecondFlagA(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPremium2();
+		bool b = a.IsPremium2;
 		return b;
 	}
 
 	private static void ClearBothFlagsA(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsSuited2(false);
-		a.IsPremium2(false);
+		a.IsSuited2 = false;
+		a.IsPremium2 = false;
 	}
 
 	private static bool HasSecondFlagB(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPremium2();
+		bool b = a.IsPremium2;
 		return b;
 	}
 
 	private static void SetSecondFlagA(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsPremium2(true);
+		a.IsPremium2 = true;
 	}
 
 	private static bool IsFirstFlagClearA(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = !a.IsSuited2();
+		bool b = !a.IsSuited2;
 		return b;
 	}
 
 	private static void SetFirstFlagA(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsSuited2(true);
+		a.IsSuited2 = true;
 	}
 
 	private static bool IsFirstFlagClearB(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = !a.IsSuited2();
+		bool b = !a.IsSuited2;
 		return b;
 	}
 
 	private static void SetFirstFlagB(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsSuited2(true);
+		a.IsSuited2 = true;
 	}
 
 	private static void SetSecondFlagB(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsPremium2(true);
+		a.IsPremium2 = true;
 	}
 
 	private static bool HasThirdFlagA(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2();
+		bool b = a.IsPaired2;
 		return b;
 	}
 
@@ -75,115 +74,115 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 	{
 		// The flag is true only when neither string is listed, so the negated test below selects
 		// on a match of either one.
-		bool b = !CurrentValues.Contains(a.Description2()) && !CurrentValues.Contains(a.Tag2());
+		bool b = !CurrentValues.Contains(a.Description2) && !CurrentValues.Contains(a.Tag2);
 
 		if (!b)
 		{
-			a.IsSelected(true);
+			a.IsSelected = true;
 		}
 	}
 
 	private static bool HasThirdFlagB(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2();
+		bool b = a.IsPaired2;
 		return b;
 	}
 
 	private void MarkIfNotListedB(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = !CurrentValues.Contains(a.Description2()) && !CurrentValues.Contains(a.Tag2());
+		bool b = !CurrentValues.Contains(a.Description2) && !CurrentValues.Contains(a.Tag2);
 
 		if (!b)
 		{
-			a.IsSelected(true);
+			a.IsSelected = true;
 		}
 	}
 
 	private static bool HasSecondFlagC(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPremium2();
+		bool b = a.IsPremium2;
 		return b;
 	}
 
 	private static void ClearBothFlagsB(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsSuited2(false);
-		a.IsPremium2(false);
+		a.IsSuited2 = false;
+		a.IsPremium2 = false;
 	}
 
 	private static bool HasSecondFlagD(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPremium2();
+		bool b = a.IsPremium2;
 		return b;
 	}
 
 	private static void SetSecondFlagC(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsPremium2(true);
+		a.IsPremium2 = true;
 	}
 
 	private static bool IsFirstFlagClearC(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = !a.IsSuited2();
+		bool b = !a.IsSuited2;
 		return b;
 	}
 
 	private static void SetFirstFlagC(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsSuited2(true);
+		a.IsSuited2 = true;
 	}
 
 	private static bool IsFirstFlagClearD(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = !a.IsSuited2();
+		bool b = !a.IsSuited2;
 		return b;
 	}
 
 	private static void SetFirstFlagD(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsSuited2(true);
+		a.IsSuited2 = true;
 	}
 
 	private static void SetSecondFlagD(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsPremium2(true);
+		a.IsPremium2 = true;
 	}
 
 	private static bool HasThirdFlagC(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2();
+		bool b = a.IsPaired2;
 		return b;
 	}
 
 	private void MarkIfNotListedC(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = !CurrentValues.Contains(a.Description2()) && !CurrentValues.Contains(a.Tag2());
+		bool b = !CurrentValues.Contains(a.Description2) && !CurrentValues.Contains(a.Tag2);
 
 		if (!b)
 		{
-			a.IsSelected(true);
+			a.IsSelected = true;
 		}
 	}
 
 	private static bool HasThirdFlagD(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2();
+		bool b = a.IsPaired2;
 		return b;
 	}
 
 	private void MarkIfNotListedD(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = !CurrentValues.Contains(a.Description2()) && !CurrentValues.Contains(a.Tag2());
+		bool b = !CurrentValues.Contains(a.Description2) && !CurrentValues.Contains(a.Tag2);
 
 		if (!b)
 		{
-			a.IsSelected(true);
+			a.IsSelected = true;
 		}
 	}
 
 	private static void SetSecondFlagE(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsPremium2(true);
+		a.IsPremium2 = true;
 	}
 
 	/// <summary>
@@ -192,94 +191,94 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 	/// </summary>
 	private void RestoreDefaultFirstFlagA(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsSuited2(defaultHeroFlag);
-		a.IsPremium2(false);
+		a.IsSuited2 = defaultHeroFlag;
+		a.IsPremium2 = false;
 	}
 
 	private static bool HasThirdFlagE(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2();
+		bool b = a.IsPaired2;
 		return b;
 	}
 
 	private static bool HasThirdFlagF(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2();
+		bool b = a.IsPaired2;
 		return b;
 	}
 
 	private void MarkIfNotListedE(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = !CurrentValues.Contains(a.Description2()) && !CurrentValues.Contains(a.Tag2());
+		bool b = !CurrentValues.Contains(a.Description2) && !CurrentValues.Contains(a.Tag2);
 
 		if (!b)
 		{
-			a.IsSelected(true);
+			a.IsSelected = true;
 		}
 	}
 
 	private static bool HasThirdFlagG(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2();
+		bool b = a.IsPaired2;
 		return b;
 	}
 
 	private void MarkIfNotListedF(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = !CurrentValues.Contains(a.Description2()) && !CurrentValues.Contains(a.Tag2());
+		bool b = !CurrentValues.Contains(a.Description2) && !CurrentValues.Contains(a.Tag2);
 
 		if (!b)
 		{
-			a.IsSelected(true);
+			a.IsSelected = true;
 		}
 	}
 
 	private static void SetSecondFlagF(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsPremium2(true);
+		a.IsPremium2 = true;
 	}
 
 	private void RestoreDefaultFirstFlagB(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsSuited2(defaultHeroFlag);
-		a.IsPremium2(false);
+		a.IsSuited2 = defaultHeroFlag;
+		a.IsPremium2 = false;
 	}
 
 	private static bool HasThirdFlagH(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2();
+		bool b = a.IsPaired2;
 		return b;
 	}
 
 	private static bool HasThirdFlagI(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2();
+		bool b = a.IsPaired2;
 		return b;
 	}
 
 	private void MarkIfNotListedG(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = !CurrentValues.Contains(a.Description2()) && !CurrentValues.Contains(a.Tag2());
+		bool b = !CurrentValues.Contains(a.Description2) && !CurrentValues.Contains(a.Tag2);
 
 		if (!b)
 		{
-			a.IsSelected(true);
+			a.IsSelected = true;
 		}
 	}
 
 	private static bool HasThirdFlagJ(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2();
+		bool b = a.IsPaired2;
 		return b;
 	}
 
 	private void MarkIfNotListedH(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = !CurrentValues.Contains(a.Description2()) && !CurrentValues.Contains(a.Tag2());
+		bool b = !CurrentValues.Contains(a.Description2) && !CurrentValues.Contains(a.Tag2);
 
 		if (!b)
 		{
-			a.IsSelected(true);
+			a.IsSelected = true;
 		}
 	}
 
@@ -304,7 +303,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 	private static bool IsBlocked(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsSelected();
+		bool b = a.IsSelected;
 		return b;
 	}
 
@@ -340,7 +339,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 	private static void SetZeroValue(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.Score(0d);
+		a.Score = 0d;
 	}
 
 	/// <summary>
@@ -349,7 +348,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 	/// </summary>
 	private static bool IsFullyMatchedA(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2() && a.IsSuited2() && !a.IsSelected();
+		bool b = a.IsPaired2 && a.IsSuited2 && !a.IsSelected;
 		return b;
 	}
 
@@ -370,7 +369,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 	private static bool IsFullyMatchedB(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2() && a.IsSuited2() && !a.IsSelected();
+		bool b = a.IsPaired2 && a.IsSuited2 && !a.IsSelected;
 		return b;
 	}
 
@@ -382,7 +381,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 	private static bool IsFullyMatchedC(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2() && a.IsSuited2() && !a.IsSelected();
+		bool b = a.IsPaired2 && a.IsSuited2 && !a.IsSelected;
 		return b;
 	}
 
@@ -394,43 +393,43 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 	private static bool IsFullyMatchedD(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2() && a.IsSuited2() && !a.IsSelected();
+		bool b = a.IsPaired2 && a.IsSuited2 && !a.IsSelected;
 		return b;
 	}
 
 	private static bool IsFullyMatchedE(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2() && a.IsSuited2() && !a.IsSelected();
+		bool b = a.IsPaired2 && a.IsSuited2 && !a.IsSelected;
 		return b;
 	}
 
 	private static bool IsFullyMatchedF(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2() && a.IsSuited2() && !a.IsSelected();
+		bool b = a.IsPaired2 && a.IsSuited2 && !a.IsSelected;
 		return b;
 	}
 
 	private static bool IsFullyMatchedG(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2() && a.IsSuited2() && !a.IsSelected();
+		bool b = a.IsPaired2 && a.IsSuited2 && !a.IsSelected;
 		return b;
 	}
 
 	private static bool IsFullyMatchedH(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2() && a.IsSuited2() && !a.IsSelected();
+		bool b = a.IsPaired2 && a.IsSuited2 && !a.IsSelected;
 		return b;
 	}
 
 	private static bool IsFullyMatchedI(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2() && a.IsSuited2() && !a.IsSelected();
+		bool b = a.IsPaired2 && a.IsSuited2 && !a.IsSelected;
 		return b;
 	}
 
 	private static bool IsFullyMatchedJ(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2() && a.IsSuited2() && !a.IsSelected();
+		bool b = a.IsPaired2 && a.IsSuited2 && !a.IsSelected;
 		return b;
 	}
 
@@ -442,7 +441,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 	private static bool IsFullyMatchedK(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2() && a.IsSuited2() && !a.IsSelected();
+		bool b = a.IsPaired2 && a.IsSuited2 && !a.IsSelected;
 		return b;
 	}
 
@@ -454,7 +453,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 	private static bool IsFullyMatchedL(UI.DLLS.HLPLib.ComboResult a)
 	{
-		bool b = a.IsPaired2() && a.IsSuited2() && !a.IsSelected();
+		bool b = a.IsPaired2 && a.IsSuited2 && !a.IsSelected;
 		return b;
 	}
 
@@ -652,7 +651,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 	private static void ToggleSecondFlag(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsSuited2(!a.IsSuited2());
+		a.IsSuited2 = !a.IsSuited2;
 	}
 
 	/// <summary>
@@ -670,32 +669,32 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 	private static void SetOneValueA(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.Payoff2(1d);
+		a.Payoff2 = 1d;
 	}
 
 	private static void SetOneValueB(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.Payoff2(1d);
+		a.Payoff2 = 1d;
 	}
 
 	private static void ToggleFirstFlagA(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsSuited2(!a.IsSuited2());
+		a.IsSuited2 = !a.IsSuited2;
 	}
 
 	private static void ToggleFirstFlagB(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsSuited2(!a.IsSuited2());
+		a.IsSuited2 = !a.IsSuited2;
 	}
 
 	private static void SetSecondFlagG(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsPremium2(true);
+		a.IsPremium2 = true;
 	}
 
 	private static void SetSecondFlagH(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsPremium2(true);
+		a.IsPremium2 = true;
 	}
 
 	/// <summary>
@@ -704,35 +703,35 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 	/// </summary>
 	private void RestoreDefaultFirstFlagC(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsSuited2(defaultSecondFlag);
-		a.IsPremium2(false);
+		a.IsSuited2 = defaultSecondFlag;
+		a.IsPremium2 = false;
 	}
 
 	private void RestoreDefaultFirstFlagD(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsSuited2(defaultSecondFlag);
-		a.IsPremium2(false);
+		a.IsSuited2 = defaultSecondFlag;
+		a.IsPremium2 = false;
 	}
 
 	private static void SetSecondFlagI(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsPremium2(true);
+		a.IsPremium2 = true;
 	}
 
 	private void RestoreDefaultFirstFlagE(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsSuited2(defaultSecondFlag);
-		a.IsPremium2(false);
+		a.IsSuited2 = defaultSecondFlag;
+		a.IsPremium2 = false;
 	}
 
 	private static void SetSecondFlagJ(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsPremium2(true);
+		a.IsPremium2 = true;
 	}
 
 	private static void SetSecondFlagK(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsPremium2(true);
+		a.IsPremium2 = true;
 	}
 
 	/// <summary>
@@ -740,25 +739,25 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 	/// </summary>
 	private void RestoreDefaultThirdFlagA(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsSuited2(defaultThirdFlag);
-		a.IsPremium2(false);
+		a.IsSuited2 = defaultThirdFlag;
+		a.IsPremium2 = false;
 	}
 
 	private void RestoreDefaultThirdFlagB(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsSuited2(defaultThirdFlag);
-		a.IsPremium2(false);
+		a.IsSuited2 = defaultThirdFlag;
+		a.IsPremium2 = false;
 	}
 
 	private static void SetSecondFlagL(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsPremium2(true);
+		a.IsPremium2 = true;
 	}
 
 	private void RestoreDefaultThirdFlagC(UI.DLLS.HLPLib.ComboResult a)
 	{
-		a.IsSuited2(defaultThirdFlag);
-		a.IsPremium2(false);
+		a.IsSuited2 = defaultThirdFlag;
+		a.IsPremium2 = false;
 	}
 
 	private sealed class EquityRunner
@@ -791,6 +790,12 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 	private sealed class CellMatchFilter
 	{
 		public UI.DLLS.HLPLib.ComboWeight weight;
+
+		public bool Matches(UI.DLLS.HLPLib.ComboWeight a)
+		{
+			bool b = a.Key2 == this.weight.Key2;
+			return b;
+		}
 	}
 
 	private sealed class GridContextC
@@ -814,6 +819,12 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 		public int offset;
 
 		public RangeForm owner;
+
+		public bool MatchesCell(UI.DLLS.HLPLib.ComboWeight a)
+		{
+			bool b = a.Key2 == this.owner.GetWeightGridOne()[this.indexHolder.index, this.offset].Key2;
+			return b;
+		}
 	}
 
 	private sealed class ResultCellFilter
@@ -823,7 +834,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 		public bool MatchesWeight(UI.DLLS.HLPLib.ComboWeight a)
 		{
-			bool b = a.Key2() == this.weight.Key2();
+			bool b = a.Key2 == this.weight.Key2;
 			return b;
 		}
 	}
@@ -837,7 +848,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 		public bool MatchesResult(UI.DLLS.HLPLib.ComboResult a)
 		{
-			bool b = a.Id() == this.result.Id();
+			bool b = a.Id == this.result.Id;
 			return b;
 		}
 	}
@@ -891,7 +902,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 		{
 			// The weight grid is fetched on every call, and the lookup uses the shared row
 			// together with this matcher's column.
-			bool b = a.Key2() == this.owner.GetWeightGridB()[this.cellIndex.row, this.column].Key2();
+			bool b = a.Key2 == this.owner.GetWeightGridB()[this.cellIndex.row, this.column].Key2;
 			return b;
 		}
 	}
@@ -925,19 +936,19 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 		/// </summary>
 		public bool MatchesCharAtOne(char a)
 		{
-			bool b = a == this.result.Name()[1];
+			bool b = a == this.result.Name[1];
 			return b;
 		}
 
 		public bool MatchesCharAtThree(char a)
 		{
-			bool b = a == this.result.Name()[3];
+			bool b = a == this.result.Name[3];
 			return b;
 		}
 
 		public bool MatchesCharAtOneAgain(char a)
 		{
-			bool b = a == this.result.Name()[1];
+			bool b = a == this.result.Name[1];
 			return b;
 		}
 	}
@@ -951,19 +962,19 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 		public bool MatchesCharAtOne(char a)
 		{
-			bool b = a == this.result.Name()[1];
+			bool b = a == this.result.Name[1];
 			return b;
 		}
 
 		public bool MatchesCharAtThree(char a)
 		{
-			bool b = a == this.result.Name()[3];
+			bool b = a == this.result.Name[3];
 			return b;
 		}
 
 		public bool MatchesCharAtOneAgain(char a)
 		{
-			bool b = a == this.result.Name()[1];
+			bool b = a == this.result.Name[1];
 			return b;
 		}
 	}
@@ -979,8 +990,8 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 		/// </summary>
 		public void ApplyFlags(UI.DLLS.HLPLib.ComboResult a)
 		{
-			a.IsSuited2(this.firstFlag);
-			a.IsPremium2(this.secondFlag);
+			a.IsSuited2 = this.firstFlag;
+			a.IsPremium2 = this.secondFlag;
 		}
 	}
 
@@ -994,25 +1005,25 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 		/// </summary>
 		public bool MatchesKindA(UI.DLLS.HLPLib.ComboResult a)
 		{
-			bool b = a.Name() == this.kind.GetTitleText();
+			bool b = a.Name == this.kind.GetTitleText();
 			return b;
 		}
 
 		public bool MatchesKindB(UI.DLLS.HLPLib.ComboResult a)
 		{
-			bool b = a.Name() == this.kind.GetTitleText();
+			bool b = a.Name == this.kind.GetTitleText();
 			return b;
 		}
 
 		public bool MatchesKindC(UI.DLLS.HLPLib.ComboResult a)
 		{
-			bool b = a.Name() == this.kind.GetTitleText();
+			bool b = a.Name == this.kind.GetTitleText();
 			return b;
 		}
 
 		public bool MatchesKindD(UI.DLLS.HLPLib.ComboResult a)
 		{
-			bool b = a.Name() == this.kind.GetTitleText();
+			bool b = a.Name == this.kind.GetTitleText();
 			return b;
 		}
 	}
@@ -1024,25 +1035,25 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 		public bool MatchesKindE(UI.DLLS.HLPLib.ComboResult a)
 		{
-			bool b = a.Name() == this.kind.GetTitleText();
+			bool b = a.Name == this.kind.GetTitleText();
 			return b;
 		}
 
 		public bool MatchesKindF(UI.DLLS.HLPLib.ComboResult a)
 		{
-			bool b = a.Name() == this.kind.GetTitleText();
+			bool b = a.Name == this.kind.GetTitleText();
 			return b;
 		}
 
 		public bool MatchesKindG(UI.DLLS.HLPLib.ComboResult a)
 		{
-			bool b = a.Name() == this.kind.GetTitleText();
+			bool b = a.Name == this.kind.GetTitleText();
 			return b;
 		}
 
 		public bool MatchesKindH(UI.DLLS.HLPLib.ComboResult a)
 		{
-			bool b = a.Name() == this.kind.GetTitleText();
+			bool b = a.Name == this.kind.GetTitleText();
 			return b;
 		}
 	}
@@ -1081,11 +1092,11 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 			// The payoff is saved before it is overwritten, so the score below can be computed as
 			// the amount removed. Example: payoff 1.0 and score 0.25 leave payoff 0.25 and score
 			// 0.75.
-			this.resultGrid.previousPayoff = b.result.Payoff2();
+			this.resultGrid.previousPayoff = b.result.Payoff2;
 			// This must run after the save and before the score is reassigned, because the new
 			// score is derived from both the old and the new payoff.
-			b.result.Payoff2(b.result.Payoff2() * b.result.Score());
-			b.result.Score(this.resultGrid.previousPayoff - b.result.Payoff2());
+			b.result.Payoff2 = b.result.Payoff2 * b.result.Score;
+			b.result.Score = this.resultGrid.previousPayoff - b.result.Payoff2;
 			// The cell is indexed by the shared count as the row and by this counter's column, so
 			// both must lie inside the grid's bounds. An empty cell gives a count of zero, and the
 			// result keeps its first flag.
@@ -1095,7 +1106,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 			// cleared.
 			if (!d)
 			{
-				b.result.IsSuited2(false);
+				b.result.IsSuited2 = false;
 			}
 		}
 
@@ -1108,6 +1119,12 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 			public ResultGrid resultGrid;
 
 			public UI.DLLS.HLPLib.ComboResult result;
+
+			public bool MatchesCell(UI.DLLS.HLPLib.ComboResult a)
+			{
+				bool b = a.Id == this.result.Id;
+				return b;
+			}
 		}
 	}
 
@@ -1129,7 +1146,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 		public bool MatchesHand(UI.DLLS.HLPLib.ComboResult a)
 		{
-			bool b = a.Id() == this.result.Id();
+			bool b = a.Id == this.result.Id;
 			return b;
 		}
 	}
@@ -1145,7 +1162,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 		{
 			// index must be valid within the first grid's list at the stored row and column, or
 			// the lookup throws.
-			bool b = a.Id() == this.gridPair.firstGrid[this.gridPair.row, this.gridPair.column][this.index].Id();
+			bool b = a.Id == this.gridPair.firstGrid[this.gridPair.row, this.gridPair.column][this.index].Id;
 			return b;
 		}
 	}
@@ -1160,25 +1177,25 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 		public bool MatchesHandIndexB(UI.DLLS.HLPLib.ComboResult a)
 		{
 			// Unlike HandIndexMatcherA, this reads the second grid.
-			bool b = a.Id() == this.gridPair.secondGrid[this.gridPair.row, this.gridPair.column][this.index].Id();
+			bool b = a.Id == this.gridPair.secondGrid[this.gridPair.row, this.gridPair.column][this.index].Id;
 			return b;
 		}
 
 		public bool MatchesHandIndexC(UI.DLLS.HLPLib.ComboResult a)
 		{
-			bool b = a.Id() == this.gridPair.secondGrid[this.gridPair.row, this.gridPair.column][this.index].Id();
+			bool b = a.Id == this.gridPair.secondGrid[this.gridPair.row, this.gridPair.column][this.index].Id;
 			return b;
 		}
 
 		public bool MatchesHandIndexD(UI.DLLS.HLPLib.ComboResult a)
 		{
-			bool b = a.Id() == this.gridPair.secondGrid[this.gridPair.row, this.gridPair.column][this.index].Id();
+			bool b = a.Id == this.gridPair.secondGrid[this.gridPair.row, this.gridPair.column][this.index].Id;
 			return b;
 		}
 
 		public bool MatchesHandIndexE(UI.DLLS.HLPLib.ComboResult a)
 		{
-			bool b = a.Id() == this.gridPair.secondGrid[this.gridPair.row, this.gridPair.column][this.index].Id();
+			bool b = a.Id == this.gridPair.secondGrid[this.gridPair.row, this.gridPair.column][this.index].Id;
 			return b;
 		}
 	}

@@ -235,7 +235,7 @@ public sealed partial class RangeForm : Form {
         panelOne.Size = new Size(365, 365);
         panelOne.TabIndex = 360;
         panelOne.Visible = false;
-        panelOne.Paint += new PaintEventHandler(this.OnPanelOnePaint);
+        panelOne.Paint += new PaintEventHandler(this.PaintSecondPanel);
         // 
         // labelThirtyEight
         // 
@@ -365,7 +365,7 @@ public sealed partial class RangeForm : Form {
         firstPanel.Size = new Size(365, 365);
         firstPanel.TabIndex = 0;
         firstPanel.Visible = false;
-        firstPanel.Paint += new PaintEventHandler(this.OnFirstPanelPaint);
+        firstPanel.Paint += new PaintEventHandler(this.PaintFirstPanel);
         // 
         // labelThirtyNine
         // 
@@ -523,7 +523,7 @@ public sealed partial class RangeForm : Form {
         barContainer.Name = StringTable.Get(1213446562);
         barContainer.Size = new Size(400, 600);
         barContainer.TabIndex = 361;
-        barContainer.Paint += new PaintEventHandler(this.OnBarContainerPaint);
+        barContainer.Paint += new PaintEventHandler(this.PaintLabelPanels);
         barContainer.MouseEnter += new EventHandler(this.OnSurfaceMouseEnter);
         // 
         // ComboBar19
@@ -2344,7 +2344,7 @@ public sealed partial class RangeForm : Form {
         labelFifteen.Name = StringTable.Get(1213445109);
         labelFifteen.Size = new Size(53, 34);
         labelFifteen.TabIndex = 1;
-        labelFifteen.MouseDown += new MouseEventHandler(this.OnChartCloseMouseDown);
+        labelFifteen.MouseDown += new MouseEventHandler(this.ShowBarContainer);
         // 
         // labelFortyThree
         // 
@@ -2371,17 +2371,17 @@ public sealed partial class RangeForm : Form {
         // handRangeGrid
         // 
         handRangeGrid.BackColor = SystemColors.Window;
-        handRangeGrid.SelectedIsFolded = false;
-        handRangeGrid.SelectedEquity = 0D;
+        handRangeGrid.SelectedIsFolded(false);
+        handRangeGrid.SelectedEquity(0D);
         handRangeGrid.IsDragging = false;
-        handRangeGrid.SelectedLabel = null;
+        handRangeGrid.SelectedLabel(null);
         handRangeGrid.CellSize = 26;
         handRangeGrid.Location = new Point(42, 443);
         handRangeGrid.Name = StringTable.Get(1213444988);
         handRangeGrid.Threshold = 0D;
         handRangeGrid.Size = new Size(350, 135);
         handRangeGrid.TabIndex = 25;
-        handRangeGrid.AddCellSelectedHandler(new EventHandler(this.OnRangeCellSelected));
+        handRangeGrid.AddCellSelectedHandler(new EventHandler(this.OnGridCellSelected));
         // 
         // chartOne
         // 
@@ -2446,7 +2446,7 @@ public sealed partial class RangeForm : Form {
         title2.Text = StringTable.Get(1213444745);
         chartOne.Titles.Add(title1);
         chartOne.Titles.Add(title2);
-        chartOne.MouseMove += new MouseEventHandler(this.OnChartMouseMove);
+        chartOne.MouseMove += new MouseEventHandler(this.OnChartClicked);
         // 
         // labelSixteen
         // 
@@ -2921,7 +2921,7 @@ public sealed partial class RangeForm : Form {
         labelFiftySeven.TabIndex = 84;
         labelFiftySeven.Text = StringTable.Get(1213445341);
         labelFiftySeven.TextAlign = ContentAlignment.MiddleCenter;
-        labelFiftySeven.MouseDoubleClick += new MouseEventHandler(this.OnHeroResetDoubleClick);
+        labelFiftySeven.MouseDoubleClick += new MouseEventHandler(this.OnHeroResultMouseDown);
         labelFiftySeven.MouseDown += new MouseEventHandler(this.OnHeroResetMouseDown);
         // 
         // labelFiftyEight
@@ -2981,7 +2981,7 @@ public sealed partial class RangeForm : Form {
         labelSixtyTwo.TabIndex = 90;
         labelSixtyTwo.Text = StringTable.Get(1213445341);
         labelSixtyTwo.TextAlign = ContentAlignment.MiddleCenter;
-        labelSixtyTwo.MouseDoubleClick += new MouseEventHandler(this.OnVillainResetDoubleClick);
+        labelSixtyTwo.MouseDoubleClick += new MouseEventHandler(this.OnVillainResultMouseDown);
         labelSixtyTwo.MouseDown += new MouseEventHandler(this.OnVillainResetMouseDown);
         // 
         // labelSixtyThree
@@ -3042,7 +3042,7 @@ public sealed partial class RangeForm : Form {
         labelSixtyFive.TabIndex = 84;
         labelSixtyFive.Text = StringTable.Get(1213445341);
         labelSixtyFive.TextAlign = ContentAlignment.MiddleCenter;
-        labelSixtyFive.MouseDoubleClick += new MouseEventHandler(this.OnHeroResetDoubleClick);
+        labelSixtyFive.MouseDoubleClick += new MouseEventHandler(this.OnHeroResultMouseDown);
         labelSixtyFive.MouseDown += new MouseEventHandler(this.OnHeroResetMouseDown);
         // 
         // labelSixtySix
@@ -3076,7 +3076,7 @@ public sealed partial class RangeForm : Form {
         labelSixtyEight.TabIndex = 90;
         labelSixtyEight.Text = StringTable.Get(1213445341);
         labelSixtyEight.TextAlign = ContentAlignment.MiddleCenter;
-        labelSixtyEight.MouseDoubleClick += new MouseEventHandler(this.OnVillainResetDoubleClick);
+        labelSixtyEight.MouseDoubleClick += new MouseEventHandler(this.OnVillainResultMouseDown);
         labelSixtyEight.MouseDown += new MouseEventHandler(this.OnVillainResetMouseDown);
         // 
         // labelSixtyNine
@@ -3287,7 +3287,7 @@ public sealed partial class RangeForm : Form {
         labelThirtyFour.TabIndex = 399;
         labelThirtyFour.Text = StringTable.Get(1213436469);
         labelThirtyFour.TextAlign = ContentAlignment.MiddleCenter;
-        labelThirtyFour.MouseDown += new MouseEventHandler(this.OnActionLabelMouseDown);
+        labelThirtyFour.MouseDown += new MouseEventHandler(this.ShowResultsOnClick);
         labelThirtyFour.MouseEnter += new EventHandler(this.OnSurfaceMouseEnter);
         // 
         // buttonTwo
@@ -3305,7 +3305,7 @@ public sealed partial class RangeForm : Form {
         buttonTwo.Text = StringTable.Get(1213417885);
         buttonTwo.TextAlign = ContentAlignment.MiddleRight;
         buttonTwo.UseVisualStyleBackColor = false;
-        buttonTwo.Click += new EventHandler(this.OnVillainButtonClick);
+        buttonTwo.Click += new EventHandler(this.OpenVillainBoard);
         // 
         // buttonOne
         // 
@@ -3322,7 +3322,7 @@ public sealed partial class RangeForm : Form {
         buttonOne.Text = StringTable.Get(1213417885);
         buttonOne.TextAlign = ContentAlignment.MiddleRight;
         buttonOne.UseVisualStyleBackColor = false;
-        buttonOne.Click += new EventHandler(this.OnHeroButtonClick);
+        buttonOne.Click += new EventHandler(this.OpenHeroBoard);
         // 
         // labelSeventyNine
         // 
@@ -3385,7 +3385,7 @@ public sealed partial class RangeForm : Form {
         chartSeriesTwo.SetValueD(0D);
         chartSeriesTwo.AddSelectionChangedHandler(new EventHandler(this.ResetHeroBoard));
         chartSeriesTwo.AddClearedHandler(new EventHandler(this.ResetVillainBoard));
-        chartSeriesTwo.MouseDown += new MouseEventHandler(this.OnVillainSeriesMouseDown);
+        chartSeriesTwo.MouseDown += new MouseEventHandler(this.OnVillainGridMouseDown);
         chartSeriesTwo.MouseEnter += new EventHandler(this.OnSurfaceMouseEnter);
         chartSeriesTwo.MouseUp += new MouseEventHandler(this.ShowVillainMarks);
         // 
@@ -3491,7 +3491,7 @@ public sealed partial class RangeForm : Form {
         chartModelThree.Name = StringTable.Get(1213417514);
         chartModelThree.Size = new Size(116, 38);
         chartModelThree.TabIndex = 365;
-        chartModelThree.AddStateChanged(new EventHandler(this.OnModelThreeChanged));
+        chartModelThree.AddStateChanged(new EventHandler(this.OnFilterOptionThreeChanged));
         chartModelThree.MouseEnter += new EventHandler(this.OnSurfaceMouseEnter);
         // 
         // chartModelTwo
@@ -3511,7 +3511,7 @@ public sealed partial class RangeForm : Form {
         chartModelTwo.Name = StringTable.Get(1213419497);
         chartModelTwo.Size = new Size(116, 38);
         chartModelTwo.TabIndex = 364;
-        chartModelTwo.AddStateChanged(new EventHandler(this.OnModelTwoChanged));
+        chartModelTwo.AddStateChanged(new EventHandler(this.OnFilterOptionTwoChanged));
         chartModelTwo.MouseEnter += new EventHandler(this.OnSurfaceMouseEnter);
         // 
         // chartModelOne
@@ -3531,7 +3531,7 @@ public sealed partial class RangeForm : Form {
         chartModelOne.Name = StringTable.Get(1213419429);
         chartModelOne.Size = new Size(116, 38);
         chartModelOne.TabIndex = 363;
-        chartModelOne.AddStateChanged(new EventHandler(this.OnModelOneChanged));
+        chartModelOne.AddStateChanged(new EventHandler(this.OnFilterOptionOneChanged));
         chartModelOne.MouseEnter += new EventHandler(this.OnSurfaceMouseEnter);
         // 
         // chartSeriesOne
@@ -3549,9 +3549,9 @@ public sealed partial class RangeForm : Form {
         chartSeriesOne.SetValueE(0D);
         chartSeriesOne.SetBarHeight(30);
         chartSeriesOne.SetValueD(0D);
-        chartSeriesOne.AddSelectionChangedHandler(new EventHandler(this.OnHeroSeriesChanged));
+        chartSeriesOne.AddSelectionChangedHandler(new EventHandler(this.OnOpenClicked));
         chartSeriesOne.AddClearedHandler(new EventHandler(this.InitializeBoards));
-        chartSeriesOne.MouseDown += new MouseEventHandler(this.OnHeroSeriesMouseDown);
+        chartSeriesOne.MouseDown += new MouseEventHandler(this.OnHeroGridMouseDown);
         chartSeriesOne.MouseEnter += new EventHandler(this.OnSurfaceMouseEnter);
         chartSeriesOne.MouseUp += new MouseEventHandler(this.ShowHeroMarks);
         // 
@@ -3565,7 +3565,7 @@ public sealed partial class RangeForm : Form {
         exportState.Name = StringTable.Get(1213419290);
         exportState.Size = new Size(773, 116);
         exportState.TabIndex = 381;
-        exportState.AddChangedHandler(new EventHandler(this.OnBoardChanged));
+        exportState.AddChangedHandler(new EventHandler(this.OnRefreshRequested));
         exportState.MouseEnter += new EventHandler(this.OnSurfaceMouseEnter);
         // 
         // colorSetSix
@@ -3596,7 +3596,7 @@ public sealed partial class RangeForm : Form {
         legendSetTwo.TabIndex = 57;
         legendSetTwo.MouseDown += new MouseEventHandler(this.HandleVillainBoardClick);
         legendSetTwo.MouseEnter += new EventHandler(this.OnSurfaceMouseEnter);
-        legendSetTwo.MouseMove += new MouseEventHandler(this.OnVillainGridMouseMove);
+        legendSetTwo.MouseMove += new MouseEventHandler(this.HandleVillainBoardMove);
         legendSetTwo.MouseUp += new MouseEventHandler(this.HandleVillainBoardHover);
         // 
         // heroGrid
@@ -3763,7 +3763,7 @@ public sealed partial class RangeForm : Form {
         this.StartPosition = FormStartPosition.CenterParent;
         this.Load += new EventHandler(this.OnFormLoad);
         this.VisibleChanged += new EventHandler(OnFormVisibleChanged);
-        this.Paint += new PaintEventHandler(this.OnFormPaint);
+        this.Paint += new PaintEventHandler(this.PaintSelectionLabels);
         this.MouseEnter += new EventHandler(this.OnSurfaceMouseEnter);
         this.Move += new EventHandler(this.OnFormMove);
         panelOne.ResumeLayout(false);

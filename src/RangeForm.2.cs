@@ -42,8 +42,8 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
         {
             Tracer.Write(StringTable.Get(1213432959));
             this.executeError(GridHelper.BuildGrid(chartSeriesTwo.GetFirstValue(), chartSeriesTwo.GetSecondValue(), rangeListTwo));
-            this.executeError(GridHelper.Make(CurrentValues, this.GetResultGridTwo()));
-            legendSetTwo.ApplyGrid(GridHelper.Make(this.GetResultGridTwo(), true));
+            this.executeError(GridHelper.Make(CurrentValues, this.GetResultGridFour()));
+            legendSetTwo.ApplyGrid(GridHelper.Make(this.GetResultGridFour(), true));
             legendSetTwo.SetActive(false);
             legendSetTwo.Refresh();
             this.UpdateSecondaryStats();
@@ -61,8 +61,8 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
         {
             Tracer.Write(StringTable.Get(1213432842));
             this.executeError(GridHelper.BuildGrid(chartSeriesTwo.GetFirstValue(), chartSeriesTwo.GetSecondValue(), rangeListTwo));
-            this.executeError(GridHelper.Make(CurrentValues, this.GetResultGridTwo()));
-            legendSetTwo.ApplyGrid(GridHelper.Make(this.GetResultGridTwo(), true));
+            this.executeError(GridHelper.Make(CurrentValues, this.GetResultGridFour()));
+            legendSetTwo.ApplyGrid(GridHelper.Make(this.GetResultGridFour(), true));
             legendSetTwo.SetActive(false);
             legendSetTwo.Refresh();
             this.UpdateSecondaryStats();
@@ -292,7 +292,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                                 // Clicking with the colour a cell already has removes that colour.
                                 // Any other colour replaces it. heroLastMark stores the result,
                                 // and a drag paints it onto later cells, null included.
-                                if (this.GetMarkGridOne()[X, Y].GetKey() == heroMarkColor.GetKey())
+                                if (this.GetMarkGridOne()[X, Y].Key2 == heroMarkColor.Key2)
                                 {
                                     this.GetMarkGridOne()[X, Y] = null;
                                     heroLastMark = null;
@@ -462,15 +462,15 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                         if (flagTen)
                         {
                             Cursor.Current = Cursors.Hand;
-                            if (this.GetResultGridTwo()[X, Y].Where(HasThirdFlagC).Count() > 0)
+                            if (this.GetResultGridFour()[X, Y].Where(HasThirdFlagC).Count() > 0)
                             {
-                                this.GetResultGridTwo()[X, Y] = GridHelper.Make(X, Y, false);
+                                this.GetResultGridFour()[X, Y] = GridHelper.Make(X, Y, false);
                                 isDraggingOne = false;
                             }
                             else
                             {
-                                this.GetResultGridTwo()[X, Y] = GridHelper.Make(X, Y, true);
-                                this.GetResultGridTwo()[X, Y].ForEach(MarkIfNotListedC);
+                                this.GetResultGridFour()[X, Y] = GridHelper.Make(X, Y, true);
+                                this.GetResultGridFour()[X, Y].ForEach(MarkIfNotListedC);
                                 isDraggingOne = true;
                             }
                             this.GetMarkGridTwo()[X, Y] = null;
@@ -481,16 +481,16 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                         }
                         else
                         {
-                            if (this.GetResultGridTwo()[X, Y].Where(HasThirdFlagD).Count() == 0)
+                            if (this.GetResultGridFour()[X, Y].Where(HasThirdFlagD).Count() == 0)
                             {
-                                this.GetResultGridTwo()[X, Y] = GridHelper.Make(X, Y, true);
-                                this.GetResultGridTwo()[X, Y].ForEach(MarkIfNotListedD);
+                                this.GetResultGridFour()[X, Y] = GridHelper.Make(X, Y, true);
+                                this.GetResultGridFour()[X, Y].ForEach(MarkIfNotListedD);
                                 isDraggingOne = true;
                             }
 
                             if (this.GetMarkGridTwo()[X, Y] != null)
                             {
-                                if (this.GetMarkGridTwo()[X, Y].GetKey() == villainMarkColor.GetKey())
+                                if (this.GetMarkGridTwo()[X, Y].Key2 == villainMarkColor.Key2)
                                 {
                                     this.GetMarkGridTwo()[X, Y] = null;
                                     villainLastMark = null;

@@ -99,13 +99,13 @@ public sealed partial class RangeForm : Form
 				{
 					// First() throws if no entry in the cell matches; the exception is logged and
 					// rethrown by the catch below, leaving the grid partly updated.
-					heroGrid.GetMarkedResults()[selectedCard[0], selectedCard[1]].Where(state.MatchesKindA).First().IsSuited2(state.kind.IsExpanded());
-					heroGrid.GetMarkedResults()[selectedCard[0], selectedCard[1]].Where(state.MatchesKindB).First().IsPremium2(state.kind.IsCompact());
+					heroGrid.GetMarkedResults()[selectedCard[0], selectedCard[1]].Where(state.MatchesKindA).First().IsSuited2 = state.kind.IsExpanded();
+					heroGrid.GetMarkedResults()[selectedCard[0], selectedCard[1]].Where(state.MatchesKindB).First().IsPremium2 = state.kind.IsCompact();
 				}
 				else
 				{
-					heroGrid.GetMarkedResults()[selectedCard[1], selectedCard[0]].Where(state.MatchesKindC).First().IsSuited2(state.kind.IsExpanded());
-					heroGrid.GetMarkedResults()[selectedCard[1], selectedCard[0]].Where(state.MatchesKindD).First().IsPremium2(state.kind.IsCompact());
+					heroGrid.GetMarkedResults()[selectedCard[1], selectedCard[0]].Where(state.MatchesKindC).First().IsSuited2 = state.kind.IsExpanded();
+					heroGrid.GetMarkedResults()[selectedCard[1], selectedCard[0]].Where(state.MatchesKindD).First().IsPremium2 = state.kind.IsCompact();
 				}
 				defaultHeroFlag = state.kind.IsExpanded();
 				// The marked grid is copied back for the hero side at the current value count, so
@@ -144,13 +144,13 @@ public sealed partial class RangeForm : Form
 				int[] selectedCard = GridHelper.awuh(state.kind.GetTitleText().Substring(0, 1) + state.kind.GetTitleText().Substring(2, 1));
 				if (state.kind.GetTitleText()[1] == state.kind.GetTitleText()[3])
 				{
-					legendSetTwo.GetMarkedResults()[selectedCard[0], selectedCard[1]].Where(state.MatchesKindE).First().IsSuited2(state.kind.IsExpanded());
-					legendSetTwo.GetMarkedResults()[selectedCard[0], selectedCard[1]].Where(state.MatchesKindF).First().IsPremium2(state.kind.IsCompact());
+					legendSetTwo.GetMarkedResults()[selectedCard[0], selectedCard[1]].Where(state.MatchesKindE).First().IsSuited2 = state.kind.IsExpanded();
+					legendSetTwo.GetMarkedResults()[selectedCard[0], selectedCard[1]].Where(state.MatchesKindF).First().IsPremium2 = state.kind.IsCompact();
 				}
 				else
 				{
-					legendSetTwo.GetMarkedResults()[selectedCard[1], selectedCard[0]].Where(state.MatchesKindG).First().IsSuited2(state.kind.IsExpanded());
-					legendSetTwo.GetMarkedResults()[selectedCard[1], selectedCard[0]].Where(state.MatchesKindH).First().IsPremium2(state.kind.IsCompact());
+					legendSetTwo.GetMarkedResults()[selectedCard[1], selectedCard[0]].Where(state.MatchesKindG).First().IsSuited2 = state.kind.IsExpanded();
+					legendSetTwo.GetMarkedResults()[selectedCard[1], selectedCard[0]].Where(state.MatchesKindH).First().IsPremium2 = state.kind.IsCompact();
 				}
 				// The shared flag is set from the villain toolbar too, so it always holds the last
 				// clicked side's expanded state.

@@ -40,11 +40,11 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                 MetricsToolbar toolbar;
                 {
                     var item = new MetricsToolbar();
-                    item.SetShowTextOnly(combo.IsSelected());
-                    item.SetShowIcon(combo.IsPaired2());
-                    item.SetTitleText(combo.Name());
-                    item.SetExpanded(combo.IsSuited2());
-                    item.SetCompact(combo.IsPremium2());
+                    item.SetShowTextOnly(combo.IsSelected);
+                    item.SetShowIcon(combo.IsPaired2);
+                    item.SetTitleText(combo.Name);
+                    item.SetExpanded(combo.IsSuited2);
+                    item.SetCompact(combo.IsPremium2);
                     toolbar = item;
                 }
 
@@ -52,12 +52,12 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                 // caller's cards list.
                 var items = new List<string>();
                 items.AddRange(cards);
-                items.AddRange(RankProbabilityEstimator.azqv(combo.Id()));
+                items.AddRange(RankProbabilityEstimator.azqv(combo.Id));
 
                 if (useAlternateIcon) toolbar.SetUseAlternateIcon(true);
 
                 // Selected combos get no values at all and are shown as text only, as set above.
-                if (!combo.IsSelected())
+                if (!combo.IsSelected)
                 {
                     // With fewer than three cards passing HasTextB, or a grid that GridHelper.azxp
                     // reports complete, every value is set to zero and no split is worked out.
@@ -68,7 +68,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                     }
                     else
                     {
-                        var split = SplitResultsByRange(combo.Name(), cards, GridHelper.awuh(items, grid));
+                        var split = SplitResultsByRange(combo.Name, cards, GridHelper.awuh(items, grid));
                         toolbar.SetSecondValue(split.Item1[0]); toolbar.SetThirdValue(split.Item1[1]); toolbar.SetFourthValue(split.Item1[2]); toolbar.SetComboResultsPrimary(split.Item2);
                         toolbar.SetComboResultsSecondary(split.Item3); toolbar.SetComboResultsTertiary(split.Item4);
 
@@ -76,9 +76,9 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                         // for four. With any other count, shares keeps the values from the last
                         // combo that set it, or zeros if none did.
                         if (textCount == 3)
-                            shares = this.ComputeShares(combo.Name(), cards, GridHelper.awuh(items, grid), 2);
+                            shares = this.ComputeShares(combo.Name, cards, GridHelper.awuh(items, grid), 2);
                         else if (textCount == 4)
-                            shares = this.ComputeShares(combo.Name(), cards, GridHelper.awuh(items, grid), 1);
+                            shares = this.ComputeShares(combo.Name, cards, GridHelper.awuh(items, grid), 1);
 
                         // The first value counts the first share in full and the third share at
                         // half. For example, shares of 0.40, 0.30 and 0.30 give 0.40 + 0.15 =
@@ -129,9 +129,9 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                 toolbar.AddOpenRequested(new EventHandler(this.OnVillainPairHover));
                 toolbar.AddSaveRequested(new EventHandler(this.OnVillainPairLeave));
                 toolbar.AddExpandedChanged(new EventHandler(this.OnHeroPairClicked));
-                toolbar.AddSelectedChanged(new EventHandler(this.axti));
-                toolbar.AddHighlightChanged(new EventHandler(this.axtj));
-                toolbar.AddActiveChanged(new EventHandler(this.axtk));
+                toolbar.AddSelectedChanged(new EventHandler(this.OnVillainBarPrimary));
+                toolbar.AddHighlightChanged(new EventHandler(this.OnVillainBarSecondary));
+                toolbar.AddActiveChanged(new EventHandler(this.OnVillainBarTertiary));
 
                 firstPanel.Controls.Add(toolbar);
 
@@ -164,8 +164,8 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                 toolbar.AddOpenRequested(new EventHandler(this.OnHeroPairHover));
                 toolbar.AddSaveRequested(new EventHandler(this.OnHeroPairLeave));
                 toolbar.AddExpandedChanged(new EventHandler(this.OnVillainPairClicked));
-                toolbar.AddSelectedChanged(new EventHandler(this.axtl));
-                toolbar.AddHighlightChanged(new EventHandler(this.axtm));
+                toolbar.AddSelectedChanged(new EventHandler(this.OnHeroBarPrimary));
+                toolbar.AddHighlightChanged(new EventHandler(this.OnHeroBarSecondary));
                 toolbar.AddActiveChanged(new EventHandler(this.OnPairSelectionChanged));
 
                 panelOne.Controls.Add(toolbar);
@@ -225,8 +225,8 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                     firstLoadingImage.Visible = true;
 
                 worker = new BackgroundWorker();
-                worker.DoWork += new DoWorkEventHandler(this.axsu);
-                worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.axsu);
+                worker.DoWork += new DoWorkEventHandler(this.OnHeroWorkerDoWork);
+                worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.OnHeroWorkerCompleted);
 
                 backgroundWorker = worker;
                 worker.RunWorkerAsync();
@@ -237,8 +237,8 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                     pictureTwo.Visible = true;
 
                 worker = new BackgroundWorker();
-                worker.DoWork += new DoWorkEventHandler(this.axsv);
-                worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.axsv);
+                worker.DoWork += new DoWorkEventHandler(this.OnVillainWorkerDoWork);
+                worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.OnVillainWorkerCompleted);
 
                 // When both panels are visible, this second assignment replaces the first worker
                 // in backgroundWorker, so a later BuildResults check fails for the first panel's

@@ -172,7 +172,7 @@ public sealed partial class RangeForm : Form
 								asht.AddRange(leftSummary.GetPlacedTileNames());
 
 								{ SetFirstResults(GridHelper.Filter(asht,GetResultGridOne()));
-									SetSecondResults(GridHelper.Filter(asht,GetResultGridTwo()));
+									SetSecondResults(GridHelper.Filter(asht,GetResultGridFour()));
 									// The candidate tiles are read again from exportState rather
 									// than taken from CurrentValues.
 									leftSummary.SetCandidateTiles(exportState.GetUnmarkedTexts());
@@ -185,14 +185,14 @@ public sealed partial class RangeForm : Form
 								asht.AddRange(rightSummary.GetPlacedTileNames());
 
 								{ SetFirstResults(GridHelper.Filter(asht,GetResultGridOne()));
-									SetSecondResults(GridHelper.Filter(asht,GetResultGridTwo()));
+									SetSecondResults(GridHelper.Filter(asht,GetResultGridFour()));
 									rightSummary.SetCandidateTiles(exportState.GetUnmarkedTexts());
 									rightSummary.Refresh();
 								}
 							}
 						else
 							{ SetFirstResults(GridHelper.Filter(CurrentValues,GetResultGridOne()));
-								SetSecondResults(GridHelper.Filter(CurrentValues,GetResultGridTwo()));
+								SetSecondResults(GridHelper.Filter(CurrentValues,GetResultGridFour()));
 							}
 				}
 			}
@@ -229,7 +229,7 @@ public sealed partial class RangeForm : Form
 		try
 			{
 			Tracer.Trace(StringTable.Get(1213436413));
-				SetSecondResults(GridHelper.Filter(CurrentValues,GetResultGridTwo()));
+				SetSecondResults(GridHelper.Filter(CurrentValues,GetResultGridFour()));
 				// The second grid is recalculated in the same way after its filter is applied.
 				RecalculateResults();
 			}
@@ -298,7 +298,7 @@ public sealed partial class RangeForm : Form
 			{
 			Tracer.Trace(StringTable.Get(1213436250));
 
-				{ double[] z=GridHelper.ComputeStats(GridHelper.Combine(GridHelper.Filter(GetResultGridTwo(),true),GetSecondaryFilter()));
+				{ double[] z=GridHelper.ComputeStats(GridHelper.Combine(GridHelper.Filter(GetResultGridFour(),true),GetSecondaryFilter()));
 
 			if(z[3]<1.0)
 						labelNineteen.Text=StringTable.Get(1213436343)+z[3].ToString(StringTable.Get(1213434723));

@@ -265,7 +265,7 @@ for(int row = 0; row < 13; row++ )
 for(int column = 0; column < 13; column++ )
 {
 // ToggleSecondFlag runs once per result in each non-empty cell list.
-if(results[row, column].Count > 0)results[row, column].ForEach(this.ToggleSecondFlag);
+if(results[row, column].Count > 0)results[row, column].ForEach(ToggleSecondFlag);
 }
 }
 }catch(Exception ex){
@@ -318,7 +318,7 @@ if(isFirst)
 {
 // Closing the first player's summary clears the shared export state and replots the second
 // player's points and legend grid, both filtered by the current values.
-this.flagOne=active;this.leftSummaryPanel.Visible=false;this.labelThirtySeven.Text=StringTable.Get(1213437476);this.leftSummary.Reset(true);this.exportState.Clear();this.PlotComboPointsTwo(GridHelper.FilterGrid(this.CurrentValues, this.GetResultGridTwo()));this.legendSetTwo.LoadGrid(GridHelper.FilterGrid(this.CurrentValues, this.legendSetTwo.GetGrid()));this.legendSetTwo.Refresh();
+this.flagOne=active;this.leftSummaryPanel.Visible=false;this.labelThirtySeven.Text=StringTable.Get(1213437476);this.leftSummary.Reset(true);this.exportState.Clear();this.PlotComboPointsTwo(GridHelper.FilterGrid(this.CurrentValues, this.GetResultGridFour()));this.legendSetTwo.LoadGrid(GridHelper.FilterGrid(this.CurrentValues, this.legendSetTwo.GetGrid()));this.legendSetTwo.Refresh();
 }
 else
 {
@@ -374,7 +374,7 @@ else
 {
 if(isSecond)
 {
-this.flagOne=false;this.flagThree=true;this.PlotComboPointsTwo(GridHelper.FilterGrid(this.CurrentValues, this.GetResultGridTwo()));this.legendSetTwo.LoadGrid(GridHelper.FilterGrid(this.CurrentValues, this.legendSetTwo.GetGrid()));this.rightSummary.ApplyState(this.exportState.GetState());this.leftSummary.Reset(true);this.leftSummaryPanel.Visible=false;this.rightSummaryPanel.BringToFront();this.rightSummaryPanel.Visible=true;this.labelThirtySeven.Text=StringTable.Get(1213437476);this.labelForty.Text=StringTable.Get(1213437493);
+this.flagOne=false;this.flagThree=true;this.PlotComboPointsTwo(GridHelper.FilterGrid(this.CurrentValues, this.GetResultGridFour()));this.legendSetTwo.LoadGrid(GridHelper.FilterGrid(this.CurrentValues, this.legendSetTwo.GetGrid()));this.rightSummary.ApplyState(this.exportState.GetState());this.leftSummary.Reset(true);this.leftSummaryPanel.Visible=false;this.rightSummaryPanel.BringToFront();this.rightSummaryPanel.Visible=true;this.labelThirtySeven.Text=StringTable.Get(1213437476);this.labelForty.Text=StringTable.Get(1213437493);
 }
 }
 // Results are recalculated after the switch, even when neither flag is set and nothing else

@@ -7,46 +7,6 @@ using UI.DLLS.HLPLib;
 
 public sealed partial class RangeForm : Form
 {
-    TableFilters FilterOne;
-    TableFilters FilterTwo;
-    TableFilters FilterThree;
-    TableWeights heroWeightsA;
-    TableWeights heroWeightsB;
-    TableWeights heroWeightsC;
-    public List<string> CurrentValues;
-
-    private ProbabilityBar ComboBar01;
-    private ProbabilityBar ComboBar02;
-    private ProbabilityBar ComboBar04;
-    private ProbabilityBar ComboBar05;
-    private ProbabilityBar ComboBar06;
-    private ProbabilityBar ComboBar07;
-    private ProbabilityBar ComboBar08;
-    private ProbabilityBar ComboBar10;
-    private ProbabilityBar ComboBar12;
-    private ProbabilityBar ComboBar13;
-    private ProbabilityBar ComboBar14;
-    private ProbabilityBar ComboBar15;
-    private ProbabilityBar ComboBar22;
-    private ProbabilityBar ComboBar23;
-    private ProbabilityBar ComboBar24;
-    private ProbabilityBar ComboBar16;
-    private ProbabilityBar ComboBar20;
-    private ProbabilityBar ComboBar21;
-    private ProbabilityBar ComboBar17;
-    private ProbabilityBar ComboBar03;
-    private ProbabilityBar ComboBar11;
-    private ProbabilityBar ComboBar09;
-    private ProbabilityBar ComboBar29;
-    private ProbabilityBar ComboBar30;
-    private ProbabilityBar ComboBar31;
-    private ProbabilityBar ComboBar32;
-    private ProbabilityBar ComboBar28;
-    private ProbabilityBar ComboBar27;
-    private ProbabilityBar ComboBar25;
-    private ProbabilityBar ComboBar26;
-    private ProbabilityBar ComboBar19;
-    private ProbabilityBar ComboBar18;
 
     private void ShowMatchup(TableMarks filter, ComboCache f, ComboCache f1)
     {

@@ -262,4 +262,16 @@ public sealed class ToggleIndicator
                 this.MouseDown += new MouseEventHandler(OnIndicatorMouseDown);
                 this.ResumeLayout(false);
             }
-    }
+    
+        // The names the range window's files call the same members by.
+        public bool IsPressed() { return GetChecked(); }
+        public bool IsChecked() { return GetChecked(); }
+        public bool azvp() { return GetChecked(); }
+        public void SetPressed(bool a) { SetChecked(a); }
+        public void avue(double a) { SetFirstValue(a); }
+        public void avuf(double a) { SetSecondValue(a); }
+        public double avuf() { return GetSecondValue(); }
+        public void avug(double a) { SetFirstLevel(a); }
+        public void avuh(double a) { SetSecondLevel(a); }
+        public double azvl() { return GetFirstValue(); }
+}

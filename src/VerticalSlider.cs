@@ -264,4 +264,10 @@ public sealed class VerticalSlider : UserControl {
                 base.Dispose(disposing);
         }
 
+
+        // The names the range window's files call the same members by.
+        public void Value(int newValue) { SetValue(newValue); }
+        public void SetProgress(int newValue) { SetValue(newValue); }
+        public int Value() { return GetValue(); }
+        public void AdjustValue(int newValue) { SetValueAndNotify(newValue); }
 }
