@@ -237,6 +237,9 @@ public class ParseContext
         }
         return yyn;
     }
+    public LinkInfo StackAt( int pos) { return PeekFrame( pos); }
+    public LinkInfo GetStackEntry( int pos) { return PeekFrame( pos); }
+    public LinkInfo awxw( int pos) { return PeekFrame( pos); }
     public Node NextSymbol()
     {
         Node yysv = PendingSymbol;

@@ -13,10 +13,14 @@ public static class Program
     }
 
     /// <summary>
-    /// Sets the data file paths to the Data folder beside the executable and creates the main window.
+    /// Shows the splash while it sets the data file paths to the Data folder beside the executable and
+    /// creates the main window; closes the splash before handing the main window on.
     /// </summary>
     public static MainForm Start()
     {
+        SplashForm splash = new SplashForm();
+        splash.Show();
+        Application.DoEvents();
         string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
         Directory.CreateDirectory(data);
         RenderSettings.Label10(Path.Combine(data, "SetupTree.dat"));
@@ -30,6 +34,8 @@ public static class Program
         RenderSettings.Label18(Path.Combine(data, "ColorTypes3.dat"));
         RenderSettings.Label19(Path.Combine(data, "ColorTypes4.dat"));
         RenderSettings.Label20(Path.Combine(data, "ColorTypes5.dat"));
-        return new MainForm();
+        MainForm main = new MainForm();
+        splash.Close();
+        return main;
     }
 }

@@ -6,10 +6,16 @@ using Xunit;
 public class StartTests
 {
     [Fact]
-    public void StartSetsDataFilesAndCreatesMainWindow()
+    public void StartShowsSplashSetsDataFilesAndCreatesMainWindow()
     {
+        SplashForm splash = null;
+        Timer timer = new Timer { Interval = 1, Enabled = true };
+        timer.Tick += (sender, e) => splash = splash ?? Application.OpenForms.OfType<SplashForm>().FirstOrDefault();
         using (MainForm form = Program.Start())
         {
+            timer.Dispose();
+            Assert.NotNull(splash);
+            Assert.True(splash.IsDisposed);
             form.Show();
             Assert.True(form.Visible);
             Assert.Equal("Data", Path.GetFileName(Path.GetDirectoryName(RenderSettings.Label12())));
