@@ -266,7 +266,7 @@ public sealed class EqualityCheckSymbol : ValueSymbolBase
 	{
 		// Takes the left operand two slots down and the right operand at the top of the parse
 		// stack. The casts throw if either slot holds a different value type.
-		yyval = CharacterProperties.GreaterThan((CharacterProperties)((ControlBase)l.StackAt(2).yyval).Value, (string)((ParserTokenFive)l.StackAt(0).yyval).Value);
+		yyval = CharacterProperties.GreaterThan((CharacterProperties)((ControlBase)l.StackAt(2).yyval).GetValue(), (string)((ParserTokenFive)l.StackAt(0).yyval).GetValue());
 	}
 }
 public class ValueSymbolNegatable : ControlBase
@@ -288,7 +288,7 @@ public sealed class InequalitySymbol : ValueSymbolNegatable
 	{
 		// Uses the same stack layout as EqualityCheckSymbol but calls GreaterOrEqual, so the two
 		// rules differ only in whether equality matches.
-		yyval = CharacterProperties.GreaterOrEqual((CharacterProperties)((ControlBase)l.StackAt(2).yyval).Value, (string)((ParserTokenFive)l.StackAt(0).yyval).Value);
+		yyval = CharacterProperties.GreaterOrEqual((CharacterProperties)((ControlBase)l.StackAt(2).yyval).GetValue(), (string)((ParserTokenFive)l.StackAt(0).yyval).GetValue());
 	}
 }
 public sealed class ValueSymbolAlternate : ControlBase
@@ -304,6 +304,6 @@ public sealed class ThresholdSymbol : ConfiguredView
 	{
 		// The threshold text is read as a percentage: "75" becomes 0.75 before the comparison.
 		// double.Parse uses the current culture and throws on text that is not a number.
-		yyval = ((CharacterProperties)((ControlBase)l.StackAt(2).yyval).Value < double.Parse((string)((LexerTrimmer)l.StackAt(0).yyval).Value) / 100);
+		yyval = ((CharacterProperties)((ControlBase)l.StackAt(2).yyval).GetValue() < double.Parse((string)((LexerTrimmer)l.StackAt(0).yyval).GetValue()) / 100);
 	}
 }

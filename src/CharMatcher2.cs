@@ -22,6 +22,6 @@ internal sealed class CharMatcher2 : CharRule
 
   public override void WriteRuleTo( System.IO.TextWriter tw )
   {
-    tw.WriteLine( string.Format( "unget({0}):{1}" , symbol , m_owner.m_name ) );
+    tw.WriteLine( string.Format( "unget({0}):{1}" , symbol , owner.Label ) );
   }
 }

@@ -15,12 +15,12 @@ internal sealed class Lookups
 #endregion
 
 #region Delegates
-public delegate global::System.Collections.Hashtable HashtableFactory(it item);
+public delegate global::System.Collections.Hashtable HashtableFactory(LalrState item);
 public delegate object ResultSelector(ParseContext context);
 public delegate object LexerCallback(Tools.Lexer lexer);
-public delegate void SymbolAction(it item, Tools.SymbolSet symbols);
-public delegate void ItemAction(it item);
+public delegate void SymbolAction(LalrState item, Tools.SymbolSet symbols);
+public delegate void ItemAction(LalrState item);
 internal delegate bool CharPredicate(char character);
-public delegate Tools.SymbolSet SymbolProvider(it item);
+public delegate Tools.SymbolSet SymbolProvider(LalrState item);
 #endregion
 #endregion
