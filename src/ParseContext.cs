@@ -222,7 +222,7 @@ public class ParseContext
         }
         else
         {
-            if( curr.asrq is ErrorSymbol)
+            if( curr.asrq is LinkedNode)
             {
                 yyn = new LinkInfo( this, curr.asrp, ( Node)null);
             }

@@ -98,13 +98,6 @@ public class LiteralToken : Node
 }
 
 /// <summary>
-/// Placeholder symbol on the parse stack; PeekFrame reads it as no symbol.
-/// </summary>
-public class ErrorSymbol : Node
-{
-}
-
-/// <summary>
 /// A parse-stack entry: the state number and the symbol, which the node files read under five names.
 /// </summary>
 public class LinkInfo

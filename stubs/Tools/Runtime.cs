@@ -283,14 +283,9 @@ namespace Tools
     /// <summary>
     /// The semantic action of a production: builds the left side's node from the parse context.
     /// </summary>
-    public class ParserAction
+    public abstract class ParserAction
     {
-        public Func<ParseContext, Node> action;
-
-        public Node Action(ParseContext context)
-        {
-            return action(context);
-        }
+        public abstract Node Action(ParseContext context);
     }
 
     /// <summary>
