@@ -245,11 +245,9 @@ namespace Tools
     public class SymbolSet
     {
         private readonly Hashtable symbols = new Hashtable();
-        public SymbolsGen m_sgen;
 
         public SymbolSet(SymbolsGen sgen)
         {
-            m_sgen = sgen;
         }
 
         public void Add(SymbolSet set)
