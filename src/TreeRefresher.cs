@@ -3,6 +3,7 @@ using System.IO;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using UI.DLLS.HLPLib;
 
@@ -14,9 +15,9 @@ public sealed class TreeRefresher
         {
             foreach (TreeNode childNode in rootNode.Nodes)
             {
-                if (setups.Where(z => z.Attribute1 == childNode.Text).Count() != 0)
+                if (setups.Where(z => z.Label2 == childNode.Name).Count() != 0)
                 {
-                    nodeSetups.Add(setups.Where(z => z.Attribute1 == childNode.Text).First());
+                    nodeSetups.Add(setups.Where(z => z.Label2 == childNode.Name).First());
                 }
                 if (childNode.Nodes.Count > 0)
                 {
@@ -26,9 +27,9 @@ public sealed class TreeRefresher
         }
         else
         {
-            if (setups.Where(z => z.Attribute1 == rootNode.Text).Count() != 0)
+            if (setups.Where(z => z.Label2 == rootNode.Name).Count() != 0)
             {
-                nodeSetups.Add(setups.Where(z => z.Attribute1 == rootNode.Text).First());
+                nodeSetups.Add(setups.Where(z => z.Label2 == rootNode.Name).First());
             }
         }
         return nodeSetups;
@@ -38,7 +39,7 @@ public sealed class TreeRefresher
         CustomSetupEI csei = new CustomSetupEI();
         using (Stream stream = File.Open(filePath, FileMode.Open))
         {
-            BinaryFormatter bin = new BinaryFormatter();
+            BinaryFormatter bin = NewFormatter();
             Object obj = bin.Deserialize(stream);
             csei = obj as CustomSetupEI;
         }
@@ -50,11 +51,11 @@ public sealed class TreeRefresher
         List<CustomSetup> nodeSetups = new List<CustomSetup>();
         nodeSetups = CollectCustomSetups(nodes, setups, nodeSetups);
 
-        cse.Setups(nodeSetups);
-        cse.RootNode2(nodes);//存序列化对象，带树结构
+        cse.Setups = nodeSetups;
+        cse.RootNode2 = nodes;//存序列化对象，带树结构
         using (Stream stream = File.Open(filePath, FileMode.Create))
         {
-            BinaryFormatter bin = new BinaryFormatter();
+            BinaryFormatter bin = NewFormatter();
             bin.Serialize(stream, cse);
         }
     }
@@ -64,9 +65,9 @@ public sealed class TreeRefresher
         {
             foreach (TreeNode childNode in nodes.Nodes)
             {
-                if (setups.Where(z => z.awqk == childNode.Text).Count() != 0)
+                if (setups.Where(z => z.Name2 == childNode.Name).Count() != 0)
                 {
-                    nodeSetups.Add(setups.Where(z => z.awqk == childNode.Text).First());
+                    nodeSetups.Add(setups.Where(z => z.Name2 == childNode.Name).First());
                 }
                 if (childNode.Nodes.Count > 0)
                 {
@@ -76,9 +77,9 @@ public sealed class TreeRefresher
         }
         else
         {
-            if (setups.Where(z => z.awqk == nodes.Text).Count() != 0)
+            if (setups.Where(z => z.Name2 == nodes.Name).Count() != 0)
             {
-                nodeSetups.Add(setups.Where(z => z.awqk == nodes.Text).First());
+                nodeSetups.Add(setups.Where(z => z.Name2 == nodes.Name).First());
             }
         }
         return nodeSetups;
@@ -88,7 +89,7 @@ public sealed class TreeRefresher
         StrategyEI csei = new StrategyEI();
         using (Stream stream = File.Open(filePath, FileMode.Open))
         {
-            BinaryFormatter bin = new BinaryFormatter();
+            BinaryFormatter bin = NewFormatter();
             Object obj = bin.Deserialize(stream);
             csei = obj as StrategyEI;
         }
@@ -100,11 +101,11 @@ public sealed class TreeRefresher
         List<Strategy> nodeSetups = new List<Strategy>();
         nodeSetups = CollectCustomSetups(nodes, setups, nodeSetups);
 
-        cse.Strategies2(nodeSetups);
-        cse.RootNode2(nodes);//存序列化对象，带树结构
+        cse.Strategies2 = nodeSetups;
+        cse.RootNode2 = nodes;//存序列化对象，带树结构
         using (Stream stream = File.Open(filePath, FileMode.Create))
         {
-            BinaryFormatter bin = new BinaryFormatter();
+            BinaryFormatter bin = NewFormatter();
             bin.Serialize(stream, cse);
         }
     }
@@ -113,7 +114,7 @@ public sealed class TreeRefresher
         EquityDifferEI csei = new EquityDifferEI();
         using (Stream stream = File.Open(filePath, FileMode.Open))
         {
-            BinaryFormatter bin = new BinaryFormatter();
+            BinaryFormatter bin = NewFormatter();
             Object obj = bin.Deserialize(stream);
             csei = obj as EquityDifferEI;
         }
@@ -123,7 +124,7 @@ public sealed class TreeRefresher
     {
         using (Stream stream = File.Open(filePath, FileMode.Create))
         {
-            BinaryFormatter bin = new BinaryFormatter();
+            BinaryFormatter bin = NewFormatter();
             bin.Serialize(stream, cse);
         }
     }
@@ -133,7 +134,7 @@ public sealed class TreeRefresher
         tv.SelectedNode.ForeColor = System.Drawing.SystemColors.WindowText;
         using (Stream stream = File.Open(filePath, FileMode.Create))
         {
-            BinaryFormatter bin = new BinaryFormatter();
+            BinaryFormatter bin = NewFormatter();
             bin.Serialize(stream, tv.Nodes.Cast<TreeNode>().ToList());
         }
         tv.SelectedNode.BackColor = System.Drawing.SystemColors.MenuHighlight;
@@ -143,7 +144,7 @@ public sealed class TreeRefresher
     {
         using (Stream stream = File.Open(filePath, FileMode.Open))
         {
-            BinaryFormatter bin = new BinaryFormatter();
+            BinaryFormatter bin = NewFormatter();
             Object obj = bin.Deserialize(stream);
             TreeNode[] tnarr = (obj as IEnumerable<TreeNode>).ToArray();
             tv.Nodes.AddRange(tnarr);
@@ -153,7 +154,7 @@ public sealed class TreeRefresher
     {
         using (Stream stream = File.Open(filePath, FileMode.Open))
         {
-            BinaryFormatter bin = new BinaryFormatter();
+            BinaryFormatter bin = NewFormatter();
             Object obj = bin.Deserialize(stream);
             csei = (obj as IEnumerable<T>).ToList();
         }
@@ -162,9 +163,87 @@ public sealed class TreeRefresher
     {
         using (Stream stream = File.Open(filePath, FileMode.Create))
         {
-            BinaryFormatter bin = new BinaryFormatter();
+            BinaryFormatter bin = NewFormatter();
             bin.Serialize(stream, list.Cast<T>().ToList());
         }
     }
 
+    public static void Sync<T>(ref List<T> list, string filePath) { LoadList(ref list, filePath); }
+    public static void awxy<T>(ref List<T> list, string filePath) { LoadList(ref list, filePath); }
+    public static void SerializateAdd<T>(List<T> list, string filePath) { SaveList(list, filePath); }
+    public static void Sync(TreeView tv, string filePath) { SaveTreeView(tv, filePath); }
+    public static void awxy(TreeView tv, string filePath) { SaveTreeView(tv, filePath); }
+    public static void SerializateTreeView(TreeView tv, string filePath) { SaveTreeView(tv, filePath); }
+    public static void SaveTree(TreeView tv, string filePath) { SaveTreeView(tv, filePath); }
+
+    /// <summary>
+    /// A formatter that writes each TreeNode as a plain node record (Mono's own TreeNode
+    /// serialization keeps the text alone: no children, Name, ImageKey or ToolTipText).
+    /// </summary>
+    private static BinaryFormatter NewFormatter()
+    {
+        SurrogateSelector selector = new SurrogateSelector();
+        selector.AddSurrogate(typeof(TreeNode), new StreamingContext(StreamingContextStates.All), new TreeNodeSurrogate());
+        return new BinaryFormatter { SurrogateSelector = selector };
+    }
+
+    [Serializable]
+    private sealed class NodeRecord
+    {
+        public string Text, Name, ImageKey, SelectedImageKey, ToolTipText;
+        public List<NodeRecord> Nodes = new List<NodeRecord>();
+
+        public NodeRecord(TreeNode node)
+        {
+            Text = node.Text;
+            Name = node.Name;
+            ImageKey = node.ImageKey;
+            SelectedImageKey = node.SelectedImageKey;
+            ToolTipText = node.ToolTipText;
+            foreach (TreeNode child in node.Nodes)
+            {
+                Nodes.Add(new NodeRecord(child));
+            }
+        }
+
+        public void CopyTo(TreeNode node)
+        {
+            node.Text = Text;
+            node.Name = Name;
+            node.ImageKey = ImageKey;
+            node.SelectedImageKey = SelectedImageKey;
+            node.ToolTipText = ToolTipText;
+            foreach (NodeRecord record in Nodes)
+            {
+                TreeNode child = new TreeNode();
+                record.CopyTo(child);
+                node.Nodes.Add(child);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Stores a node's record as bytes, so the record is whole when the node is rebuilt.
+    /// </summary>
+    private sealed class TreeNodeSurrogate : ISerializationSurrogate
+    {
+        public void GetObjectData(object obj, SerializationInfo info, StreamingContext context)
+        {
+            using (MemoryStream stream = new MemoryStream())
+            {
+                new BinaryFormatter().Serialize(stream, new NodeRecord((TreeNode)obj));
+                info.AddValue("record", stream.ToArray());
+            }
+        }
+
+        public object SetObjectData(object obj, SerializationInfo info, StreamingContext context, ISurrogateSelector selector)
+        {
+            typeof(TreeNode).GetConstructor(Type.EmptyTypes).Invoke(obj, null);
+            using (MemoryStream stream = new MemoryStream((byte[])info.GetValue("record", typeof(byte[]))))
+            {
+                ((NodeRecord)new BinaryFormatter().Deserialize(stream)).CopyTo((TreeNode)obj);
+            }
+            return obj;
+        }
+    }
 }
