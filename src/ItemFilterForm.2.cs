@@ -16,7 +16,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 		b.Node.BackColor = System.Drawing.SystemColors.MenuHighlight;
 		b.Node.ForeColor = System.Drawing.SystemColors.Window;
 		ataw = b.Node;
-		if(RenderSettings.ShowGrid) {
+		if(RenderSettings.ShowGrid()) {
 			// Level 0 is a root, level 1 a group, and deeper nodes are setups. Only setups enable
 			// editing, moving and the tooltip text box.
 			if(GetNodeLevel(b.Node, null) == 0) {
@@ -168,7 +168,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 			draggedNode = null;
 			// The drag has ended, so edge scrolling stops; the tree order is saved right after.
 			atgl.Enabled = false;
-			TreeRefresher.SaveTree(setupTree, RenderSettings.Label10);
+			TreeRefresher.SaveTreeView(setupTree, RenderSettings.Label10());
 		}
 	}
 
@@ -373,7 +373,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 		g.ShowDialog();
 		// The dialog may have changed the saved setups, so the in-memory list is reloaded from
 		// disk.
-		TreeRefresher.LoadList(ref atft, RenderSettings.Label11);
+		TreeRefresher.LoadList(ref customSetups, RenderSettings.Label11());
 		setupTree.Focus();
 	}
 	
@@ -471,7 +471,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 			IsDirty2 = atbh
 		});
 		g.ShowDialog();
-		TreeRefresher.LoadList(ref atft, RenderSettings.Label11);
+		TreeRefresher.LoadList(ref customSetups, RenderSettings.Label11());
 		setupTree.Focus();
 	}
 
@@ -487,7 +487,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 		int d = atft.Count;
 		CustomSetupDeleteForm e = new CustomSetupDeleteForm(setupTree, atft);
 		e.ShowDialog();
-		TreeRefresher.LoadList(ref atft, RenderSettings.Label11);
+		TreeRefresher.LoadList(ref customSetups, RenderSettings.Label11());
 		if(atft.Count < d) setupTree.Nodes.Remove(c);
 		setupTree.Focus();
 	}
@@ -521,7 +521,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 		d.Nodes.Insert(c.Index - 1, c);
 		setupTree.SelectedNode = c;
 		setupTree.Focus();
-		TreeRefresher.SaveTree(setupTree, RenderSettings.Label10);
+		TreeRefresher.SaveTreeView(setupTree, RenderSettings.Label10());
 	}
 
 	/// <summary>
@@ -542,7 +542,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 		d.Nodes.Insert(c.Index + 1, c);
 		setupTree.SelectedNode = c;
 		setupTree.Focus();
-		TreeRefresher.SaveTree(setupTree, RenderSettings.Label10);
+		TreeRefresher.SaveTreeView(setupTree, RenderSettings.Label10());
 	}
 	
 	/// <summary>
@@ -569,7 +569,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 			setupTree.Nodes[0].Nodes.Add(d);
 			foreach(string e in c.FileNames) {
 				try {
-					UI.DLLS.HLPLib.CustomSetupEI f = TreeRefresher.ImportSetups(e);
+					UI.DLLS.HLPLib.CustomSetupEI f = TreeRefresher.LoadCustomSetups(e);
 					string g = string.Empty;
 					foreach(UI.DLLS.HLPLib.CustomSetup h in f.Setups) {
 						// Each imported setup gets a new GUID as its label, and the nodes that
@@ -587,8 +587,8 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 					d.Nodes.Add(f.RootNode2);
 					// Tree and list are saved after each file, so files imported before a later
 					// failure stay saved.
-					TreeRefresher.SaveTree(setupTree, RenderSettings.Label10);
-					TreeRefresher.SaveList(atft, RenderSettings.Label11);
+					TreeRefresher.SaveTreeView(setupTree, RenderSettings.Label10());
+					TreeRefresher.SaveList(atft, RenderSettings.Label11());
 				}
 				catch {
 					System.Windows.Forms.MessageBox.Show(StringTable.Decode(1213426458) + e + StringTable.Decode(1213426481), StringTable.Decode(1213426472), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
@@ -616,8 +616,8 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 	private void OnFormLoad(object a, System.EventArgs b) {
 		// The form opens offset from atar's location.
 		Location = new System.Drawing.Point(atar.Location.X + 10, atar.Location.Y + 40);
-		TreeRefresher.LoadTree(setupTree, RenderSettings.Label10);
-		TreeRefresher.LoadList(ref atft, RenderSettings.Label11);
+		TreeRefresher.LoadTreeView(setupTree, RenderSettings.Label10());
+		TreeRefresher.LoadList(ref customSetups, RenderSettings.Label11());
 		foreach(System.Windows.Forms.TreeNode c in setupTree.Nodes) c.Expand();
 		// This assumes the loaded tree has at least one root node.
 		setupTree.SelectedNode = setupTree.Nodes[0];

@@ -114,9 +114,9 @@ public sealed partial class ItemFilterForm : Form
     /// </summary>
     private void ApplySetup(List<CustomSetup> setups, string name)
     {
-        if (setups.Where(setup => setup.name == name).Count() > 0)
+        if (setups.Where(setup => setup.Label2 == name).Count() > 0)
         {
-            var selected = setups.Where(setup => setup.name == name).First();
+            var selected = setups.Where(setup => setup.Label2 == name).First();
             bool[,] mask = new bool[13, 13];
             bool[,] excludeMask = new bool[13, 13];
             var weights = new ComboWeight[13, 13];
@@ -264,7 +264,7 @@ public sealed partial class ItemFilterForm : Form
     {
         foreach (TreeNode child in parent.Nodes)
         {
-            setups.RemoveAll(setup => setup.name == child.Name);
+            setups.RemoveAll(setup => setup.Label2 == child.Name);
             if (child.Nodes.Count > 0)
             {
                 RemoveMatchingSetups(child, setups);
@@ -336,7 +336,7 @@ public sealed partial class ItemFilterForm : Form
         {
             for (var row = 0; row < 13; row++)
             {
-                result[row, column] = cells[row, column].Cell4;
+                result[row, column] = cells[row, column].Cell4();
             }
         }
         return result;
@@ -349,7 +349,7 @@ public sealed partial class ItemFilterForm : Form
         {
             for (var row = 0; row < 13; row++)
             {
-                result[row, column] = cells[row, column].Cell5;
+                result[row, column] = cells[row, column].Cell5();
             }
         }
         return result;
@@ -362,7 +362,7 @@ public sealed partial class ItemFilterForm : Form
         {
             for (var row = 0; row < 13; row++)
             {
-                result[row, column] = registers[row, column].Register3;
+                result[row, column] = registers[row, column].Register3();
             }
         }
         return result;
@@ -375,7 +375,7 @@ public sealed partial class ItemFilterForm : Form
         {
             for (var row = 0; row < 13; row++)
             {
-                result[row, column] = parameters[row, column].Slot3;
+                result[row, column] = parameters[row, column].Slot3();
             }
         }
         return result;

@@ -350,20 +350,20 @@ public sealed partial class ItemFilterForm : Form
                 }
                 // Because this is an else-if chain, one cell can set at most one of the three
                 // results.
-                if (!hasFirst && weight.Key2() == StringTable.awkv(1213437791))
+                if (!hasFirst && weight.Key2 == StringTable.awkv(1213437791))
                 {
                     hasFirst = true;
-                    first = weight.Value2();
+                    first = weight.Value2;
                 }
-                else if (!hasSecond && weight.Key2() == StringTable.awkv(1213437766))
+                else if (!hasSecond && weight.Key2 == StringTable.awkv(1213437766))
                 {
                     hasSecond = true;
-                    second = weight.Value2();
+                    second = weight.Value2;
                 }
-                else if (!hasThird && weight.Key2() == StringTable.awkv(1213437809))
+                else if (!hasThird && weight.Key2 == StringTable.awkv(1213437809))
                 {
                     hasThird = true;
-                    third = weight.Value2();
+                    third = weight.Value2;
                 }
             }
         }

@@ -112,7 +112,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
             // Assumes a node is selected; a null SelectedNode would throw here.
             TreeNode node = this.setupTree.SelectedNode;
             node.ToolTipText = textBox.Text;
-            TreeRefresher.awxy(this.setupTree, RenderSettings.Label10());
+            TreeRefresher.SaveTreeView(this.setupTree, RenderSettings.Label10());
         }
         else
         {

@@ -127,8 +127,8 @@ public sealed partial class NewCustomSetupForm : Form
             // first, then the setup list.
             Setup.Label2 = storeGuid;
             Setups.Add(Setup);
-            TreeRefresher.SerializateTreeView(Tree, RenderSettings.Label10);
-            TreeRefresher.SerializateAdd(Setups, RenderSettings.Label11);
+            TreeRefresher.SaveTreeView(Tree, RenderSettings.Label10());
+            TreeRefresher.SaveList(Setups, RenderSettings.Label11());
         }
     }
     #endregion

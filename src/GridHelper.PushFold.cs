@@ -1,0 +1,290 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UI.DLLS.HLPLib;
+
+/// <summary>
+/// The 13×13 grid rules of the push/fold window. A cell is [row, column] with row 0 the ace; a
+/// cell above the diagonal is a suited hand (4 combos), below it an offsuit hand (12 combos), and
+/// on it a pair (6 combos): 1326 combos in all.
+/// </summary>
+public static partial class GridHelper
+{
+    private const string Ranks = "AKQJT98765432";
+
+    /// <summary>
+    /// The number of two-card combos of the cell.
+    /// </summary>
+    public static int ComboCount(int row, int column)
+    {
+        return row == column ? 6 : row < column ? 4 : 12;
+    }
+
+    /// <summary>
+    /// The hand name of the cell at (column, row), e.g. "AKs" for (1, 0) and "AKo" for (0, 1).
+    /// </summary>
+    public static string awuh(int column, int row)
+    {
+        if (row == column)
+        {
+            return Ranks.Substring(row, 1) + Ranks.Substring(row, 1);
+        }
+        return row < column ? Ranks[row] + Ranks.Substring(column, 1) + "s" : Ranks[column] + Ranks.Substring(row, 1) + "o";
+    }
+
+    /// <summary>
+    /// The first hands of the order (each entry {row, column}) until they hold the given percentage
+    /// of the 1326 combos.
+    /// </summary>
+    public static bool[,] awuh(double percent, List<int[]> order)
+    {
+        bool[,] range = new bool[13, 13];
+        double count = 0d;
+        foreach (int[] cell in order)
+        {
+            if (count >= percent * 13.26d)
+            {
+                break;
+            }
+            range[cell[0], cell[1]] = true;
+            count += ComboCount(cell[0], cell[1]);
+        }
+        return range;
+    }
+
+    /// <summary>
+    /// True when the text is not empty and each of its characters occurs in the allowed set.
+    /// </summary>
+    public static bool awuh(string text, string allowed)
+    {
+        return text.Length > 0 && text.All(c => allowed.IndexOf(c) >= 0);
+    }
+
+    /// <summary>
+    /// A copy of the range with one hand more (the first of the order that the range allows and
+    /// the copy lacks), or with one hand less (the last of the order that the copy holds).
+    /// </summary>
+    public static bool[,] awuh(bool[,] current, bool[,] range, List<int[]> order, bool add)
+    {
+        bool[,] result = (bool[,])current.Clone();
+        IEnumerable<int[]> cells = add ? order : Enumerable.Reverse(order);
+        foreach (int[] cell in cells)
+        {
+            if (add && range[cell[0], cell[1]] && !result[cell[0], cell[1]])
+            {
+                result[cell[0], cell[1]] = true;
+                break;
+            }
+            if (!add && result[cell[0], cell[1]])
+            {
+                result[cell[0], cell[1]] = false;
+                break;
+            }
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// The cells whose value is above the threshold.
+    /// </summary>
+    public static bool[,] awuh(double[,] values, double threshold)
+    {
+        bool[,] result = new bool[13, 13];
+        for (int row = 0; row < 13; row++)
+        {
+            for (int column = 0; column < 13; column++)
+            {
+                result[row, column] = values[row, column] > threshold;
+            }
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// The number of combos in the range.
+    /// </summary>
+    public static double awuh(bool[,] range)
+    {
+        double count = 0d;
+        for (int row = 0; row < 13; row++)
+        {
+            for (int column = 0; column < 13; column++)
+            {
+                if (range[row, column])
+                {
+                    count += ComboCount(row, column);
+                }
+            }
+        }
+        return count;
+    }
+
+    /// <summary>
+    /// The played share of each cell: a cell with no weight is played in full.
+    /// </summary>
+    public static double[,] awuh(ComboWeight[,] weights)
+    {
+        double[,] result = new double[13, 13];
+        for (int row = 0; row < 13; row++)
+        {
+            for (int column = 0; column < 13; column++)
+            {
+                result[row, column] = weights[row, column] == null ? 1d : weights[row, column].Value2;
+            }
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// The share in percent of the 1326 combos that the weighted range holds.
+    /// </summary>
+    public static double awuh(bool[,] range, double[,] weights)
+    {
+        return Compute(range, weights, null);
+    }
+
+    /// <summary>
+    /// The cells whose weight has the given value.
+    /// </summary>
+    public static bool[,] awuh(ComboWeight[,] weights, double value)
+    {
+        bool[,] result = new bool[13, 13];
+        for (int row = 0; row < 13; row++)
+        {
+            for (int column = 0; column < 13; column++)
+            {
+                result[row, column] = weights[row, column] != null && weights[row, column].Value2 == value;
+            }
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// The played share of each cell of the grid, times the scale in percent: the clipboard
+    /// weights of a grid.
+    /// </summary>
+    public static double[,] awuh(List<ComboResult>[,] values, double scale)
+    {
+        double[,] result = new double[13, 13];
+        for (int row = 0; row < 13; row++)
+        {
+            for (int column = 0; column < 13; column++)
+            {
+                List<ComboResult> combos = values[row, column];
+                if (combos != null && combos.Count > 0)
+                {
+                    result[row, column] = combos.Count(c => c.IsSelected) * scale / (combos.Count * 100d);
+                }
+            }
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// One combo result per hand of the grid, selected when its value is above the threshold.
+    /// </summary>
+    public static List<ComboResult>[,] awuh(double[,] values, double threshold, bool[,] range)
+    {
+        List<ComboResult>[,] result = new List<ComboResult>[13, 13];
+        for (int row = 0; row < 13; row++)
+        {
+            for (int column = 0; column < 13; column++)
+            {
+                ComboResult combo = new ComboResult { Name = awuh(column, row), Payoff2 = values[row, column], Weight = ComboCount(row, column), IsSelected = range[row, column] && values[row, column] > threshold };
+                result[row, column] = new List<ComboResult> { combo };
+            }
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// Applies the window's rule to a form that comes to the front: it repaints its boxes.
+    /// </summary>
+    public static void awuh(ItemFilterForm form)
+    {
+        form.Invalidate();
+    }
+
+    public static double[,] Compute(ComboWeight[,] weights)
+    {
+        return awuh(weights);
+    }
+
+    public static double Compute(bool[,] range, double[,] weights)
+    {
+        return Compute(range, weights, null);
+    }
+
+    /// <summary>
+    /// The share in percent of the 1326 combos that the range holds, each cell counted with its
+    /// weight, and with its second weight too when one is given.
+    /// </summary>
+    public static double Compute(bool[,] range, double[,] weights, double[,] secondWeights)
+    {
+        double count = 0d;
+        for (int row = 0; row < 13; row++)
+        {
+            for (int column = 0; column < 13; column++)
+            {
+                if (range[row, column])
+                {
+                    count += ComboCount(row, column) * weights[row, column] * (secondWeights == null ? 1d : secondWeights[row, column]);
+                }
+            }
+        }
+        return count * 100d / 1326d;
+    }
+
+    public static double awuh(bool[,] range, double[,] weights, double[,] secondWeights)
+    {
+        return Compute(range, weights, secondWeights);
+    }
+
+    /// <summary>
+    /// The range as text: its hand names in grid order, comma separated.
+    /// </summary>
+    public static string azxk(bool[,] range)
+    {
+        List<string> hands = new List<string>();
+        for (int row = 0; row < 13; row++)
+        {
+            for (int column = 0; column < 13; column++)
+            {
+                if (range[row, column])
+                {
+                    hands.Add(awuh(column, row));
+                }
+            }
+        }
+        return string.Join(", ", hands);
+    }
+
+    /// <summary>
+    /// True when any cell of the grid carries a weight.
+    /// </summary>
+    public static bool azxs(ComboWeight[,] weights)
+    {
+        return weights.Cast<ComboWeight>().Any(w => w != null);
+    }
+
+    /// <summary>
+    /// The share in percent of the 1326 combos whose value is above the threshold.
+    /// </summary>
+    public static double azxg(double[,] values, double threshold)
+    {
+        return awuh(awuh(values, threshold)) * 100d / 1326d;
+    }
+
+    /// <summary>
+    /// The hands whose value is above the threshold, as text.
+    /// </summary>
+    public static string azxi(double[,] values, double threshold)
+    {
+        return azxk(awuh(values, threshold));
+    }
+
+    public static bool IsInteger(string text, IFormatProvider provider)
+    {
+        return int.TryParse(text, System.Globalization.NumberStyles.Integer, provider, out int value);
+    }
+}
