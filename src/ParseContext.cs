@@ -222,7 +222,7 @@ public class ParseContext
         }
         else
         {
-            if( curr.asrq is ErrorSymbol)
+            if( curr.asrq is LinkedNode)
             {
                 yyn = new LinkInfo( this, curr.asrp, ( Node)null);
             }
@@ -237,6 +237,9 @@ public class ParseContext
         }
         return yyn;
     }
+    public LinkInfo StackAt( int pos) { return PeekFrame( pos); }
+    public LinkInfo GetStackEntry( int pos) { return PeekFrame( pos); }
+    public LinkInfo awxw( int pos) { return PeekFrame( pos); }
     public Node NextSymbol()
     {
         Node yysv = PendingSymbol;
