@@ -125,7 +125,7 @@ public sealed partial class ComboBoardForm : Form
         }
         else if (e.Button == MouseButtons.Right)
         {
-            bool canPaste = RenderSettings.UseCache;
+            bool canPaste = RenderSettings.UseCache();
             menuItemPaste.Enabled = canPaste;
             menuItemUser.Enabled = canPaste;
             contextMenuGrid.Show(Cursor.Position);
@@ -203,7 +203,7 @@ public sealed partial class ComboBoardForm : Form
 
     private void LoadPresetList()
     {
-        LoadPresets(ref _presets, RenderSettings.Label15);
+        LoadPresets(ref _presets, RenderSettings.Label15());
         FillPresetList();
     }
 
@@ -278,7 +278,7 @@ public sealed partial class ComboBoardForm : Form
         else
             name = listBoxPresets.SelectedItem.ToString();
 
-        PresetEditorDialog dialog = new PresetEditorDialog(_results, _weights, _presets, name);
+        RangeEditorForm dialog = new RangeEditorForm(_results, _weights, _presets, name);
         dialog.ShowDialog();
         LoadPresetList();
         if (listBoxPresets.Items.Count == count)
@@ -290,7 +290,7 @@ public sealed partial class ComboBoardForm : Form
     private void ButtonEdit_Click(object sender, EventArgs e)
     {
         int selectedIndex = listBoxPresets.SelectedIndex;
-        PresetEditorDialog dialog = new PresetEditorDialog(listBoxPresets.SelectedItem.ToString(), _presets);
+        RangeEditorForm dialog = new RangeEditorForm(listBoxPresets.SelectedItem.ToString(), _presets);
         dialog.ShowDialog();
         LoadPresetList();
         listBoxPresets.SelectedIndex = selectedIndex;
@@ -333,7 +333,7 @@ public sealed partial class ComboBoardForm : Form
         current.Size2 = current.Size2 - 1;
         FillPresetList();
         listBoxPresets.SelectedIndex = selectedIndex - 1;
-        SavePresets(_presets, RenderSettings.Label15);
+        SavePresets(_presets, RenderSettings.Label15());
     }
 
     private void ButtonMoveDown_Click(object sender, EventArgs e)
@@ -349,7 +349,7 @@ public sealed partial class ComboBoardForm : Form
         current.Size2 = current.Size2 + 1;
         FillPresetList();
         listBoxPresets.SelectedIndex = selectedIndex + 1;
-        SavePresets(_presets, RenderSettings.Label15);
+        SavePresets(_presets, RenderSettings.Label15());
     }
 
     private void ListBoxPresets_SelectedIndexChanged(object sender, EventArgs e)
@@ -369,7 +369,7 @@ public sealed partial class ComboBoardForm : Form
         panelWeights.Refresh();
         UpdateStats();
 
-        if (RenderSettings.ShowGrid)
+        if (RenderSettings.ShowGrid())
         {
             buttonEdit.Enabled = true;
             buttonDelete.Enabled = true;
@@ -655,13 +655,13 @@ public sealed partial class ComboBoardForm : Form
 
     private void MenuItemCopy_Click(object sender, EventArgs e)
     {
-        RenderSettings.UseCache = true;
-        RenderSettings.Weights = GridHelper.awuh(_results, _weights);
+        RenderSettings.UseCache(true);
+        RenderSettings.Weights(GridHelper.awuh(_results, _weights));
     }
 
     private void MenuItemPaste_Click(object sender, EventArgs e)
     {
-        double[,] pasted = RenderSettings.Weights;
+        double[,] pasted = RenderSettings.Weights();
         _results = GridHelper.azxj(pasted);
 
         List<double> levels = new List<double>();

@@ -43,16 +43,6 @@ public static partial class GridHelper
         return awuh(column) + awuh(row) + "o";
     }
 
-    /// <summary>A grid of empty cells.</summary>
-    public static List<ComboResult>[,] awuh()
-    {
-        List<ComboResult>[,] grid = new List<ComboResult>[13, 13];
-        for (int row = 0; row < 13; row++)
-            for (int column = 0; column < 13; column++)
-                grid[row, column] = new List<ComboResult>();
-        return grid;
-    }
-
     /// <summary>A grid holding every combo, all in or all out of the range.</summary>
     public static List<ComboResult>[,] CreateGrid(bool inRange)
     {
@@ -197,5 +187,38 @@ public static partial class GridHelper
             if (cell.Any(combo => combo.IsPaired2 && combo.IsSuited2 && !combo.IsSelected))
                 return false;
         return true;
+    }
+
+    /// <summary>A copy of a weight grid (the cells keep their categories); no grid gives an empty one.</summary>
+    public static ComboWeight[,] azxt(ComboWeight[,] weights)
+    {
+        return weights == null ? new ComboWeight[13, 13] : (ComboWeight[,])weights.Clone();
+    }
+
+    /// <summary>A range as the weight clipboard holds it: each cell's weight (1 without a category), 0 out of the range.</summary>
+    public static double[,] awuh(List<ComboResult>[,] grid, ComboWeight[,] weights)
+    {
+        double[,] values = new double[13, 13];
+        for (int row = 0; row < 13; row++)
+            for (int column = 0; column < 13; column++)
+                if (grid[row, column].Any(combo => combo.IsPaired2))
+                    values[row, column] = weights != null && weights[row, column] != null ? weights[row, column].Value2 : 1d;
+        return values;
+    }
+
+    /// <summary>The range of a clipboard grid: the cells with a weight.</summary>
+    public static List<ComboResult>[,] azxj(double[,] values)
+    {
+        List<ComboResult>[,] grid = new List<ComboResult>[13, 13];
+        for (int row = 0; row < 13; row++)
+            for (int column = 0; column < 13; column++)
+                grid[row, column] = awuh(row, column, values[row, column] > 0d);
+        return grid;
+    }
+
+    /// <summary>How many cells of a clipboard grid hold the given weight.</summary>
+    public static int azxh(double[,] values, double value)
+    {
+        return values.Cast<double>().Count(entry => entry == value);
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
@@ -34,8 +35,18 @@ public static class Program
         RenderSettings.Label18(Path.Combine(data, "ColorTypes3.dat"));
         RenderSettings.Label19(Path.Combine(data, "ColorTypes4.dat"));
         RenderSettings.Label20(Path.Combine(data, "ColorTypes5.dat"));
+        CreateComboBoardPresets();
         MainForm main = new MainForm();
         splash.Close();
         return main;
+    }
+
+    /// <summary>
+    /// The combo board's presets file (Label15) opens with the board; it starts as an empty list.
+    /// </summary>
+    private static void CreateComboBoardPresets()
+    {
+        if (!File.Exists(RenderSettings.Label15()))
+            TreeRefresher.SaveList(new List<UI.DLLS.HLPLib.CustomRangeAdvanced>(), RenderSettings.Label15());
     }
 }

@@ -13,9 +13,9 @@ using UI.DLLS.HLPLib;
 /// </summary>
 public sealed class RangeEditorForm : Form {
     private System.ComponentModel.IContainer components = null;
-    bool[,] rangeMask;
+    List<ComboResult>[,] rangeMask;
     ComboWeight[,] rangeWeights;
-    List<CustomRange> ranges;
+    List<CustomRangeAdvanced> ranges;
     bool isRenaming;
     string originalName;
     Pen borderPen;
@@ -31,7 +31,7 @@ public sealed class RangeEditorForm : Form {
     /// <summary>
     /// Create mode: the mask and weights given here are what gets stored under the typed name.
     /// </summary>
-    public RangeEditorForm(bool[,] mask, ComboWeight[,] weights, List<CustomRange> existingRanges, string name) {
+    public RangeEditorForm(List<ComboResult>[,] mask, ComboWeight[,] weights, List<CustomRangeAdvanced> existingRanges, string name) {
         InitializeComponent();
 
         rangeMask = mask;
@@ -40,7 +40,7 @@ public sealed class RangeEditorForm : Form {
 
         // A null list becomes an empty one, so the lookups below never meet null.
         if (existingRanges == null)
-            ranges = new List<CustomRange>();
+            ranges = new List<CustomRangeAdvanced>();
 
         else
             ranges = existingRanges;
@@ -54,14 +54,14 @@ public sealed class RangeEditorForm : Form {
     /// <summary>
     /// Rename mode: no mask or weights are kept, so only the title can change.
     /// </summary>
-    public RangeEditorForm(string name, List<CustomRange> existingRanges) {
+    public RangeEditorForm(string name, List<CustomRangeAdvanced> existingRanges) {
         InitializeComponent();
 
         isRenaming = true;
         originalName = name;
 
         if (existingRanges == null)
-            ranges = new List<CustomRange>();
+            ranges = new List<CustomRangeAdvanced>();
 
         else
             ranges = existingRanges;
@@ -121,7 +121,7 @@ public sealed class RangeEditorForm : Form {
 
         // In rename mode a taken name disables Save; in create mode it only warns, because saving
         // overwrites the existing range.
-        if (ranges.Where(r => r.ayws == text).Count() > 0) {
+        if (ranges.Where(r => r.Title2 == text).Count() > 0) {
             if (isRenaming) {
                 warningLabel.Text = StringTable.awkv(1213416152);
                 saveButton.Enabled = false;
@@ -159,23 +159,23 @@ public sealed class RangeEditorForm : Form {
     /// </summary>
     void AddOrUpdateRange(string name) {
         if (name.Length > 0) {
-            if (ranges.Where(r => r.ayws == name).Count() == 0) {
-                CustomRange range = new CustomRange();
-                range.Title2(nameTextBox.Text);
-                range.Mask2(rangeMask);
-                range.Weights2(rangeWeights);
+            if (ranges.Where(r => r.Title2 == name).Count() == 0) {
+                CustomRangeAdvanced range = new CustomRangeAdvanced();
+                range.Title2 = nameTextBox.Text;
+                range.Results2 = rangeMask;
+                range.Weights2 = rangeWeights;
                 // The new range gets the list count before it is added, so the first range gets 0.
-                range.Size2(ranges.Count);
+                range.Size2 = ranges.Count;
 
                 ranges.Add(range);
             } else {
                 // Same name: mask and weights are replaced and the title and Size2 value stay as
                 // they were.
-                ranges.Where(r => r.ayws == name).First().Mask2(rangeMask);
-                ranges.Where(r => r.ayws == name).First().Weights2(rangeWeights);
+                ranges.Where(r => r.Title2 == name).First().Results2 = rangeMask;
+                ranges.Where(r => r.Title2 == name).First().Weights2 = rangeWeights;
             }
 
-            SaveRanges(ranges, RenderSettings.Label14());
+            SaveRanges(ranges, RenderSettings.Label15());
         }
     }
 
@@ -183,23 +183,23 @@ public sealed class RangeEditorForm : Form {
         if (newName.Length > 0) {
             // When the name is unchanged, taken or empty, nothing is written.
             if (newName != originalName) {
-                if (ranges.Where(r => r.ayws == newName).Count() == 0) {
+                if (ranges.Where(r => r.Title2 == newName).Count() == 0) {
                     // First() throws if oldName is no longer in the list.
-                    ranges.Where(r => r.ayws == oldName).First().Title2(newName);
+                    ranges.Where(r => r.Title2 == oldName).First().Title2 = newName;
                     
-                    SaveRanges(ranges, RenderSettings.Label14());
+                    SaveRanges(ranges, RenderSettings.Label15());
                 }
             }
         }
     }
 
-    static void SaveRanges(List<CustomRange> list, string path) {
+    static void SaveRanges(List<CustomRangeAdvanced> list, string path) {
         // FileMode.Create truncates the file, so the whole list is rewritten each time.
         Stream stream = File.Open(path, FileMode.Create);
 
         try {
             var binForm = new BinaryFormatter();
-            binForm.Serialize(stream, list.Cast<CustomRange>().ToList());
+            binForm.Serialize(stream, list.Cast<CustomRangeAdvanced>().ToList());
         } finally {
             if (stream != null)
                 stream.Dispose();
