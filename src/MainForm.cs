@@ -16,6 +16,7 @@ public sealed class MainForm : Form
         ClientSize = new Size(220, 200);
         buttonPanel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, Padding = new Padding(10) };
         Controls.Add(buttonPanel);
+        AddButton("Bankroll simulator", delegate { using (SimulatorForm simulator = new SimulatorForm()) simulator.ShowDialog(this); });
         AddButton("About", delegate { using (InfoDialog dialog = new InfoDialog()) dialog.ShowDialog(this); });
     }
 
