@@ -8,12 +8,12 @@ public class StartTests
     [Fact]
     public void StartShowsSplashSetsDataFilesAndCreatesMainWindow()
     {
-        SplashForm splash = null;
-        Timer timer = new Timer { Interval = 1, Enabled = true };
-        timer.Tick += (sender, e) => splash = splash ?? Application.OpenForms.OfType<SplashForm>().FirstOrDefault();
+        SplashWatch watch = new SplashWatch();
+        Application.AddMessageFilter(watch);
         using (MainForm form = Program.Start())
         {
-            timer.Dispose();
+            Application.RemoveMessageFilter(watch);
+            SplashForm splash = watch.Splash;
             Assert.NotNull(splash);
             Assert.True(splash.IsDisposed);
             form.Show();
@@ -47,6 +47,17 @@ public class StartTests
             ((Button)form.Controls.Find("About", true)[0]).PerformClick();
             Assert.NotNull(shown);
             Assert.False(shown.Visible);
+        }
+    }
+
+    private sealed class SplashWatch : IMessageFilter
+    {
+        public SplashForm Splash;
+
+        public bool PreFilterMessage(ref Message m)
+        {
+            Splash = Splash ?? Control.FromHandle(m.HWnd) as SplashForm;
+            return false;
         }
     }
 }
