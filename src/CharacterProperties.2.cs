@@ -8,7 +8,7 @@ public sealed partial class CharacterProperties : IEnumerable<ulong>
     /// Yields each value from RankProbabilityEstimator.auoz(0, upper, width) that contains every
     /// bit of at least one mask. A null or empty mask array yields nothing.
     /// </summary>
-    private IEnumerable<ulong> EnumerateSupersets(ulong[] masks, ulong upper, ulong width)
+    private IEnumerable<ulong> EnumerateSupersets(ulong[] masks, ulong upper, int width)
     {
         ulong combined = 0uL;
         if (masks == null || masks.Length == 0)

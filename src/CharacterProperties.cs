@@ -49,12 +49,6 @@ public sealed partial class CharacterProperties : IEnumerable<ulong>, IEnumerabl
     private static readonly CharacterProperties Preset17;
     private static readonly CharacterProperties Preset18;
     /// <summary>
-    /// Each instance owns its own list, so the presets and every new object hold separate
-    /// collections; a fresh object starts empty and enumerates nothing.
-    /// </summary>
-    private List<ulong> pairs = new List<ulong>();
-
-    /// <summary>
     /// Adds no codes, so a default-built object keeps the empty list.
     /// </summary>
     public CharacterProperties()

@@ -10,10 +10,11 @@ public sealed partial class GridBlockStore
 
     /// <summary>
     /// Returns the stored array itself, not a copy. Writing into the result changes blockGrids.
-    /// blockGrids must be filled for (row, col) before any averaging runs.
+    /// The first read fills blockGrids.
     /// </summary>
     private static double[] GetCellVector(int row, int col, int cellRow, int cellCol)
     {
+        if (blockGrids == null) FillBlockGrids();
         double[] cell = blockGrids[row, col][cellRow, cellCol];
         return cell;
     }

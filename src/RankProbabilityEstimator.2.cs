@@ -5,8 +5,8 @@ public sealed partial class RankProbabilityEstimator : IComparable
 {
 		#region import
 		/// <summary>
-		/// High-resolution counter from the Windows kernel. It ties this class to Windows, and the
-		/// timing helper used by the simulation depends on it.
+		/// High-resolution counter from the Windows kernel. Declared only: it exists on Windows
+		/// alone, so the timing helper reads Stopwatch instead.
 		/// </summary>
 		[DllImport("Kernel32.dll")]
 		private static extern bool QueryPerformanceCounter(out long lpPerformanceCount);

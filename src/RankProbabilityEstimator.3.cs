@@ -5,8 +5,6 @@ public sealed partial class RankProbabilityEstimator : IComparable
 {
     #region heavy computational functions
 
-    [DllImport("Kernel32.dll")]
-    private static extern bool QueryPerformanceCounter(out long x);
 
     /// <summary>
     /// Runs timed random draws for v rivals and fills x and y from a 3×3 tally. If v is outside 1

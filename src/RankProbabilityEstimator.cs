@@ -10,8 +10,6 @@ using System.Management;
 public sealed partial class RankProbabilityEstimator : IComparable
 {
 
-    [DllImport("Kernel32.dll", EntryPoint = "QueryPerformanceCounter")]
-    extern static bool QueryPerformanceCounter(out long count);
 
 
 
