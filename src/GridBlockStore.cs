@@ -8,7 +8,7 @@ public sealed partial class GridBlockStore
     /// <summary>
     /// Turn and river cards dealt on each flop to fill blockGrids.
     /// </summary>
-    private const int RunoutsPerFlop = 6;
+    private const int RunoutsPerFlop = 4;
 
     /// <summary>
     /// Fills blockGrids with the program's own evaluator: for each class (row, col) against each
@@ -82,9 +82,9 @@ public sealed partial class GridBlockStore
         private static readonly ulong[] hands = new ulong[1326];
         private static readonly int[] classes = new int[1326], firstCards = new int[1326], secondCards = new int[1326];
         public readonly long[] Wins = new long[169 * 169], Ties = new long[169 * 169];
-        private readonly uint[] values = new uint[1326];
-        private readonly int[] order = new int[1326], below = new int[169], inGroup = new int[169], touched = new int[169];
-        private readonly int[] withCount = new int[52], withClass = new int[52 * 51], withGroup = new int[52 * 51];
+        private readonly ulong[] keys = new ulong[1326];
+        private readonly int[] below = new int[169], inGroup = new int[169], touched = new int[169];
+        private readonly int[] withCount = new int[52], withClass = new int[52 * 51], withGroup = new int[52 * 51], withTimes = new int[52 * 51];
 
         static BoardTally()
         {
@@ -114,10 +114,10 @@ public sealed partial class GridBlockStore
             for (int k = 0; k < 1326; k++)
             {
                 if ((hands[k] & board) != 0) continue;
-                values[n] = RankProbabilityEstimator.CalculatePoints(hands[k] | board, 7);
-                order[n++] = k;
+                // The value, the class, the hand: the hands of one class and value stand together.
+                keys[n++] = (ulong)RankProbabilityEstimator.CalculatePoints(hands[k] | board, 7) << 19 | (uint)(classes[k] << 11 | k);
             }
-            Array.Sort(values, order, 0, n);
+            Array.Sort(keys, 0, n);
             Array.Clear(below, 0, 169);
             Array.Clear(withCount, 0, 52);
             for (int start = 0, end, group = 0; start < n; start = end, group++)
@@ -125,20 +125,18 @@ public sealed partial class GridBlockStore
                 // One group of equal values: each of its hands beats every lower hand and ties
                 // every hand of the group.
                 int kinds = 0;
-                for (end = start; end < n && values[end] == values[start]; end++)
+                for (end = start; end < n && keys[end] >> 19 == keys[start] >> 19; end++)
                 {
-                    int k = order[end], cls = classes[k];
+                    int k = (int)(keys[end] & 0x7FF), cls = classes[k];
                     if (inGroup[cls]++ == 0) touched[kinds++] = cls;
-                    withClass[firstCards[k] * 51 + withCount[firstCards[k]]] = cls;
-                    withGroup[firstCards[k] * 51 + withCount[firstCards[k]]++] = group;
-                    withClass[secondCards[k] * 51 + withCount[secondCards[k]]] = cls;
-                    withGroup[secondCards[k] * 51 + withCount[secondCards[k]]++] = group;
+                    AddWithCard(firstCards[k], cls, group);
+                    AddWithCard(secondCards[k], cls, group);
                 }
                 for (int t = 0; t < kinds; t++)
                 {
                     int cls = touched[t];
                     long times = inGroup[cls] * weight;
-                    for (int other = 0; other < 169; other++) Wins[cls * 169 + other] += times * below[other];
+                    for (int other = 0, at = cls * 169; other < 169; other++, at++) Wins[at] += times * below[other];
                     for (int u = 0; u < kinds; u++) Ties[cls * 169 + touched[u]] += times * inGroup[touched[u]];
                     Ties[cls * 170] -= times;
                 }
@@ -148,21 +146,37 @@ public sealed partial class GridBlockStore
                     inGroup[touched[t]] = 0;
                 }
             }
-            // Take back what was counted for pairs that share a card, and each hand against
-            // itself. Each card's hands stand in value order.
+            // Take back what was counted for pairs that share a card. Each card's hands stand in
+            // value order, those of one class and value as one entry.
             for (int card = 0; card < 52; card++)
             {
                 for (int q = card * 51; q < card * 51 + withCount[card]; q++)
                 {
                     int row = withClass[q] * 169, group = withGroup[q], p = card * 51;
-                    for (; withGroup[p] < group; p++) Wins[row + withClass[p]] -= weight;
+                    long times = withTimes[q] * weight;
+                    for (; withGroup[p] < group; p++) Wins[row + withClass[p]] -= times * withTimes[p];
                     for (; p < q; p++)
                     {
-                        Ties[row + withClass[p]] -= weight;
-                        Ties[withClass[p] * 169 + withClass[q]] -= weight;
+                        Ties[row + withClass[p]] -= times * withTimes[p];
+                        Ties[withClass[p] * 169 + withClass[q]] -= times * withTimes[p];
                     }
+                    Ties[withClass[q] * 170] -= times * (withTimes[q] - 1);
                 }
             }
+        }
+
+        private void AddWithCard(int card, int cls, int group)
+        {
+            int last = card * 51 + withCount[card] - 1;
+            if (withCount[card] > 0 && withClass[last] == cls && withGroup[last] == group)
+            {
+                withTimes[last]++;
+                return;
+            }
+            withClass[last + 1] = cls;
+            withGroup[last + 1] = group;
+            withTimes[last + 1] = 1;
+            withCount[card]++;
         }
     }
 }
