@@ -283,6 +283,20 @@ public static partial class GridHelper
         return azxk(awuh(values, threshold));
     }
 
+    /// <summary>
+    /// Hands the grid the push/fold window shows: the combo results of each cell, kept in its Tag.
+    /// </summary>
+    public static void SetValues(this FrequencyGridView view, List<ComboResult>[,] values)
+    {
+        view.Tag = values;
+        view.Invalidate();
+    }
+
+    public static List<ComboResult>[,] GetValues(this FrequencyGridView view)
+    {
+        return view.Tag as List<ComboResult>[,] ?? new List<ComboResult>[13, 13];
+    }
+
     public static bool IsInteger(string text, IFormatProvider provider)
     {
         return int.TryParse(text, System.Globalization.NumberStyles.Integer, provider, out int value);

@@ -137,14 +137,16 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 			if(draggedNode.Parent == atfr.Parent && atfr.ImageKey != StringTable.Decode(1213426572)) {
 				atfs = true;
 				// Removal fires tree events; the flag set around it makes handlers such as
-				// OnTreeNodeSelected skip applying a setup while the node is detached.
-				atfr.Parent.Nodes.RemoveAt(draggedNode.Index);
+				// OnTreeNodeSelected skip applying a setup while the node is detached. A detached
+				// node's Index no longer tells where it was, so its index is read first.
+				int c = draggedNode.Index;
+				atfr.Parent.Nodes.RemoveAt(c);
 				atfs = false;
 				// The index comparison runs after removal, so the target's index has already
 				// shifted when the dragged node sat above it. Example: dragging index 1 onto index
 				// 3 leaves the target at 2, and inserting at 3 places the dragged node after it.
-				if(atfr.Index < draggedNode.Index) atfr.Parent.Nodes.Insert(atfr.Index, draggedNode);
-				else if(atfr.Index >= draggedNode.Index) atfr.Parent.Nodes.Insert(atfr.Index + 1, draggedNode);
+				if(atfr.Index < c) atfr.Parent.Nodes.Insert(atfr.Index, draggedNode);
+				else if(atfr.Index >= c) atfr.Parent.Nodes.Insert(atfr.Index + 1, draggedNode);
 			}
 			else {
 				atfs = true;
@@ -186,6 +188,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 			if(setupTree.SelectedNode != d) setupTree.SelectedNode = d;
 			else if(d.ImageKey == StringTable.Decode(1213426669)) {
 				ApplySetup(atft, d.Name);
+				UpdateFormatSelection();
 				UpdateRangeView();
 				UpdateWeightView();
 				UpdateValueFields();
@@ -511,14 +514,14 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 		setupTree.Focus();
 		System.Windows.Forms.TreeNode c = setupTree.SelectedNode;
 		System.Windows.Forms.TreeNode d = setupTree.SelectedNode.Parent;
+		// A detached node's Index no longer tells where it was, so the index is read before the
+		// removal. This handler runs only when exportButton is enabled, which the selection
+		// handler allows only for a level-2 node that is not first among its siblings.
+		int e = c.Index;
 		atfs = true;
-		d.Nodes.RemoveAt(c.Index);
+		d.Nodes.RemoveAt(e);
 		atfs = false;
-		// After RemoveAt the detached node's Index reads as -1 in Windows Forms, so the insert
-		// position is not computed from the original index. This handler runs only when
-		// exportButton is enabled, which the selection handler allows only for a level-2 node that
-		// is not first among its siblings.
-		d.Nodes.Insert(c.Index - 1, c);
+		d.Nodes.Insert(e - 1, c);
 		setupTree.SelectedNode = c;
 		setupTree.Focus();
 		TreeRefresher.SaveTreeView(setupTree, RenderSettings.Label10());
@@ -533,13 +536,14 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 		setupTree.Focus();
 		System.Windows.Forms.TreeNode c = setupTree.SelectedNode;
 		System.Windows.Forms.TreeNode d = setupTree.SelectedNode.Parent;
-		atfs = true;
-		d.Nodes.RemoveAt(c.Index);
-		atfs = false;
-		// As in MoveNodeUp, the insert position is read after removal. This handler runs only when
+		// As in MoveNodeUp, the index is read before the removal. This handler runs only when
 		// atgn is enabled, which the selection handler allows only for a level-2 node that is not
 		// last among its siblings.
-		d.Nodes.Insert(c.Index + 1, c);
+		int e = c.Index;
+		atfs = true;
+		d.Nodes.RemoveAt(e);
+		atfs = false;
+		d.Nodes.Insert(e + 1, c);
 		setupTree.SelectedNode = c;
 		setupTree.Focus();
 		TreeRefresher.SaveTreeView(setupTree, RenderSettings.Label10());

@@ -157,7 +157,7 @@ public sealed partial class ItemFilterForm : Form
     {
         components = new System.ComponentModel.Container();
         setupGroup = new GroupBox { Location = new Point(8, 4), Size = new Size(262, 420), Text = "Setups" };
-        setupTree = new TreeView { Location = new Point(8, 18), Size = new Size(246, 360), AllowDrop = true, HideSelection = false, ShowNodeToolTips = true };
+        setupTree = new TreeView { Location = new Point(8, 18), Size = new Size(246, 360), AllowDrop = true, HideSelection = false };
         treeImages = new ImageList(components);
         treeImages.Images.Add(StringTable.awkv(1213426234), ImageResources.LoadBitmap17());
         treeImages.Images.Add(StringTable.Decode(1213426572), new Bitmap(16, 16));
@@ -275,6 +275,7 @@ public sealed partial class ItemFilterForm : Form
 
         // The hand grid with its cell menu.
         gridPanel = new FrequencyGridView { Location = new Point(596, 8), Size = new Size(390, 390) };
+        gridPanel.Paint += PaintGridCells;
         gridPanel.MouseMove += OnCellHover;
         gridPanel.MouseUp += OnCellRightClick;
         cellMenu = new ContextMenuStrip(components);

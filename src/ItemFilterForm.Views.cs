@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using UI.DLLS.HLPLib;
@@ -71,8 +72,25 @@ public sealed partial class ItemFilterForm : Form
         cellValues = ratioRadio.Checked ? ReadTertiaryMatrix(cellGrid) : ReadQuaternaryMatrix(statGrid);
         bool[,] range = ratioRadio.Checked ? first : second;
         gridPanel.SetValues(GridHelper.awuh(cellValues, useSecondValue ? lastValueB : lastValueA, range));
-        gridPanel.Invalidate();
         Invalidate();
+    }
+
+    /// <summary>
+    /// Paints the grid: each hand's name on its cell, green when it is selected.
+    /// </summary>
+    private void PaintGridCells(object sender, PaintEventArgs e)
+    {
+        int size = gridPanel.Height / 13;
+        List<ComboResult>[,] values = gridPanel.GetValues();
+        for (int row = 0; row < 13; row++)
+        {
+            for (int column = 0; column < 13; column++)
+            {
+                bool selected = values[row, column] != null && values[row, column].Any(c => c.IsSelected);
+                e.Graphics.FillRectangle(selected ? System.Drawing.Brushes.YellowGreen : System.Drawing.Brushes.WhiteSmoke, column * size, row * size, size - 1, size - 1);
+                e.Graphics.DrawString(GridHelper.awuh(column, row), gridPanel.Font, System.Drawing.Brushes.Black, column * size + 1, row * size + 2);
+            }
+        }
     }
 
     /// <summary>
