@@ -160,10 +160,10 @@ public static partial class GridHelper
     }
 
     /// <summary>
-    /// The played share of each cell of the grid, times the scale in percent: the clipboard
-    /// weights of a grid.
+    /// The clipboard weights of a grid: the share of each cell's combos that are selected with a
+    /// value above the threshold.
     /// </summary>
-    public static double[,] awuh(List<ComboResult>[,] values, double scale)
+    public static double[,] awuh(List<ComboResult>[,] values, double threshold)
     {
         double[,] result = new double[13, 13];
         for (int row = 0; row < 13; row++)
@@ -173,7 +173,7 @@ public static partial class GridHelper
                 List<ComboResult> combos = values[row, column];
                 if (combos != null && combos.Count > 0)
                 {
-                    result[row, column] = combos.Count(c => c.IsSelected) * scale / (combos.Count * 100d);
+                    result[row, column] = combos.Count(c => c.IsSelected && c.Payoff2 > threshold) / (double)combos.Count;
                 }
             }
         }
