@@ -320,8 +320,8 @@ public sealed partial class CardBoard : System.Windows.Forms.UserControl {
     private FillStyle CreateCardByName(string cardname) {
         FillStyle card = new FillStyle();
         card.Text(cardname);
-        // getX and getY return -1 for an unrecognised rank or suit. In that case no Fill is set,
-        // and the card is placed off the grid when drawn.
+        // getX and getY return -1 for an unrecognised rank or suit. In that case the card gets a
+        // neutral fill and is placed off the grid when drawn.
         card.LineWidth(getX(cardname));
         card.Spacing(getY(cardname));
 
@@ -333,6 +333,8 @@ public sealed partial class CardBoard : System.Windows.Forms.UserControl {
             card.Fill(Brushes.SteelBlue);
         } else if (card.Spacing() == 3) {
             card.Fill(Brushes.Gray);
+        } else {
+            card.Fill(Brushes.DimGray);
         }
 
         return card;

@@ -17,6 +17,7 @@ public sealed class MainForm : Form
         buttonPanel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, Padding = new Padding(10) };
         Controls.Add(buttonPanel);
         AddButton("Bankroll simulator", delegate { using (SimulatorForm simulator = new SimulatorForm()) simulator.ShowDialog(this); });
+        AddButton("Range analysis", delegate { new RangeForm(this).Show(); });
         AddButton("About", delegate { using (InfoDialog dialog = new InfoDialog()) dialog.ShowDialog(this); });
     }
 
