@@ -199,20 +199,20 @@ public sealed class ComboCache
     public double axdm() { return GetCount23(); }
     public double axdn() { return GetPercent24(); }
     public double axdo() { return GetCount24(); }
-    public double axdp() { return GetPercent26(); }
-    public double axdq() { return GetCount26(); }
-    public double axdr() { return GetPercent25(); }
-    public double axds() { return GetCount25(); }
+    public double axdp() { return GetPercent25(); }
+    public double axdq() { return GetCount25(); }
+    public double axdr() { return GetPercent26(); }
+    public double axds() { return GetCount26(); }
     public double axdt() { return GetPercent27(); }
     public double axdu() { return GetCount27(); }
     public double axdv() { return GetPercent28(); }
     public double axdw() { return GetCount28(); }
-    public double axdx() { return GetPercent32(); }
-    public double axdy() { return GetCount32(); }
-    public double axdz() { return GetPercent31(); }
-    public double axea() { return GetCount31(); }
-    public double axeb() { return GetPercent30(); }
-    public double axec() { return GetCount30(); }
-    public double axed() { return GetPercent29(); }
-    public double axee() { return GetCount29(); }
+    public double axdx() { return GetPercent29(); }
+    public double axdy() { return GetCount29(); }
+    public double axdz() { return GetPercent30(); }
+    public double axea() { return GetCount30(); }
+    public double axeb() { return GetPercent31(); }
+    public double axec() { return GetCount31(); }
+    public double axed() { return GetPercent32(); }
+    public double axee() { return GetCount32(); }
 }

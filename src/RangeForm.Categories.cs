@@ -6,12 +6,18 @@ using UI.DLLS.HLPLib;
 /// <summary>
 /// The hand categories of the 32 bars, a range sorted into them on a board (BuildComboCache) and a range narrowed
 /// by the categories marked, blocked, filtered and weighted on the bars (FilterCombos). Category NN is the one
-/// ComboBarNN shows; README lists the 32.
+/// bar barNumbers[NN - 1] shows; README lists them by bar.
 /// </summary>
 public sealed partial class RangeForm
 {
-    /// <summary>For bar NN (index NN - 1): the number of its mark, block (+ 32) and weight in TableMarks and TableWeights.</summary>
-    private static readonly int[] markNumbers = { 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 1, 18, 19, 20, 21, 16, 17, 22, 23, 24, 25, 26, 28, 27, 29, 30, 31, 32 };
+    /// <summary>For category NN of a ComboCache (index NN - 1): the bar that shows it.</summary>
+    private static readonly int[] barNumbers = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 26, 25, 27, 28, 32, 31, 30, 29 };
+
+    /// <summary>For category NN: the number of its mark, block (+ 32) and weight in TableMarks and TableWeights.</summary>
+    private static readonly int[] markNumbers = { 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 1, 18, 19, 20, 21, 16, 17, 22, 23, 24, 26, 25, 28, 27, 32, 31, 30, 29 };
+
+    /// <summary>For category NN: the number of its filter flag and grid in TableFilters.</summary>
+    private static readonly int[] filterNumbers = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 26, 25, 28, 27, 32, 31, 30, 29 };
 
     /// <summary>The live combos of a range (in it, counted, no card already out) sorted into the categories on a board.</summary>
     private ComboCache BuildComboCache(List<string> board, List<ComboResult>[,] grid)
@@ -23,8 +29,8 @@ public sealed partial class RangeForm
                 foreach (ComboResult combo in grid[row, column].Where(combo => combo.IsPaired2 && combo.IsSuited2 && !combo.IsSelected))
                 {
                     total += combo.Payoff2;
-                    foreach (int category in Categorize(combo.Description2, combo.Tag2, board))
-                        cache.Add(category, row, column, combo);
+                    foreach (int bar in Categorize(combo.Description2, combo.Tag2, board))
+                        cache.Add(Array.IndexOf(barNumbers, bar) + 1, row, column, combo);
                 }
         cache.Complete(total);
         return cache;
@@ -43,17 +49,17 @@ public sealed partial class RangeForm
         Dictionary<ulong, ComboResult>[] cells = new Dictionary<ulong, ComboResult>[169];
         for (int cell = 0; cell < 169; cell++)
             cells[cell] = result[cell / 13, cell % 13].ToDictionary(combo => combo.Id);
-        bool anyMarked = Enumerable.Range(1, ComboCache.CategoryCount).Any(bar => Flag(marks, markNumbers[bar - 1]));
+        bool anyMarked = markNumbers.Any(number => Flag(marks, number));
         HashSet<ulong> kept = new HashSet<ulong>();
         HashSet<ulong> dropped = new HashSet<ulong>();
-        for (int bar = 1; bar <= ComboCache.CategoryCount; bar++)
+        for (int category = 1; category <= ComboCache.CategoryCount; category++)
         {
-            int number = markNumbers[bar - 1];
+            int number = markNumbers[category - 1], filter = filterNumbers[category - 1];
             bool marked = Flag(marks, number), blocked = Flag(marks, number + 32);
-            bool filtered = (bool)Call(filters, "GetFilterFlag" + bar.ToString("00"));
-            List<ComboResult>[,] filterGrid = (List<ComboResult>[,])Call(filters, "GetFilterGrid" + bar.ToString("00"));
+            bool filtered = (bool)Call(filters, "GetFilterFlag" + filter.ToString("00"));
+            List<ComboResult>[,] filterGrid = (List<ComboResult>[,])Call(filters, "GetFilterGrid" + filter.ToString("00"));
             double weight = (double)Call(weights, "Weight" + number.ToString("00"));
-            List<ComboResult>[,] members = (List<ComboResult>[,])Call(cache, "GetComboGrid" + bar.ToString("00"));
+            List<ComboResult>[,] members = (List<ComboResult>[,])Call(cache, "GetComboGrid" + category.ToString("00"));
             for (int row = 0; row < 13; row++)
                 for (int column = 0; column < 13; column++)
                     foreach (ComboResult member in members[row, column])
@@ -93,7 +99,7 @@ public sealed partial class RangeForm
     }
 
     /// <summary>
-    /// The categories (bar numbers) of a hand on a board. The made hands (bars 1 to 15) take one each; the draws
+    /// The categories of a hand on a board, by the bar that shows each. The made hands (bars 1 to 15) take one each; the draws
     /// (22 to 24, 16 to 21) and the details (25 to 32) come on top of them.
     /// </summary>
     private static List<int> Categorize(string first, string second, List<string> board)
@@ -103,15 +109,16 @@ public sealed partial class RangeForm
         if (board.Count < 3 || hole.Concat(board).Any(card => card.Length != 2 || GridHelper.CharToIndex(card[0]) < 0 || "SHCDshcd".IndexOf(card[1]) < 0))
             return categories;
         int[] holeRanks = hole.Select(Rank).ToArray(), boardRanks = board.Select(Rank).OrderByDescending(rank => rank).ToArray();
-        int type = RankProbabilityEstimator.GetHandRank(RankProbabilityEstimator.azrf(string.Join(string.Empty, hole.Concat(board))));
-        int boardType = board.Count == 5 ? RankProbabilityEstimator.GetHandRank(RankProbabilityEstimator.azrf(string.Join(string.Empty, board))) : -1;
+        ulong cards = RankProbabilityEstimator.azrf(string.Join(string.Empty, hole.Concat(board)));
+        ulong boardCards = RankProbabilityEstimator.azrf(string.Join(string.Empty, board));
+        int type = RankProbabilityEstimator.GetHandRank(cards);
         int[] distinct = boardRanks.Distinct().ToArray();
         bool pocketPair = holeRanks[0] == holeRanks[1];
         bool[] pairsBoard = holeRanks.Select(rank => boardRanks.Contains(rank)).ToArray();
-        bool playsBoard = !pocketPair && !pairsBoard[0] && !pairsBoard[1] && type <= 3 || type == boardType;
+        bool playsBoard = board.Count == 5 && RankProbabilityEstimator.aupa(cards, 7) == RankProbabilityEstimator.aupa(boardCards, 5);
 
         int made;
-        if (type >= 4 && type == boardType) made = 0;
+        if (playsBoard) made = 0;
         else if (type == 8) made = 1;
         else if (type == 7) made = 2;
         else if (type == 6) made = 3;
