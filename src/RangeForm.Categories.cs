@@ -160,10 +160,11 @@ public sealed partial class RangeForm
         if (straightOuts >= 2) categories.Add(23);
         if (straightOuts == 1) categories.Add(24);
         bool pair = made >= 9 && made <= 13;
-        if (flushDraw && straightOuts > 0) categories.Add(16);
+        bool twoOvercards = made >= 14 && holeRanks.All(rank => rank > distinct[0]);
+        if (flushDraw && straightOuts >= 2) categories.Add(16);
         if (pair && flushDraw) categories.Add(20);
         if (pair && straightOuts > 0) categories.Add(21);
-        if (made >= 14 && holeRanks.All(rank => rank > distinct[0])) categories.Add(17);
+        if (twoOvercards) categories.Add(17);
         if (made >= 14 && holeRanks.Count(rank => rank > distinct[0]) == 1) categories.Add(18);
         if (backdoorFlush) categories.Add(19);
 
@@ -175,9 +176,9 @@ public sealed partial class RangeForm
         }
         if (playsBoard) categories.Add(28);
         if (nutFlushDraw) categories.Add(32);
-        if (board.Count == 3 && straightOuts == 0 && type < 4 && BackdoorStraight(holeRanks, boardRanks)) categories.Add(29);
-        if (pocketPair) categories.Add(30);
-        if (char.ToUpperInvariant(first[1]) == char.ToUpperInvariant(second[1])) categories.Add(31);
+        if (flushDraw && twoOvercards) categories.Add(29);
+        if (straightOuts >= 2 && twoOvercards) categories.Add(30);
+        if (flushDraw && straightOuts == 1) categories.Add(31);
         return categories;
     }
 
@@ -206,23 +207,6 @@ public sealed partial class RangeForm
         {
             int window = 31 << low;
             if ((after & window) == window && (before & window) != window && (holeBits & window) != 0)
-                return true;
-        }
-        return false;
-    }
-
-    /// <summary>True when three ranks of a five-rank window, one of them a hole card, leave a straight two cards away.</summary>
-    private static bool BackdoorStraight(int[] hole, int[] board)
-    {
-        int bits = RankBits(hole.Concat(board)), holeBits = RankBits(hole);
-        for (int low = 0; low <= 9; low++)
-        {
-            int window = 31 << low;
-            int count = 0;
-            for (int bit = 0; bit < 14; bit++)
-                if ((bits & window & (1 << bit)) != 0)
-                    count++;
-            if (count >= 3 && (holeBits & window) != 0)
                 return true;
         }
         return false;

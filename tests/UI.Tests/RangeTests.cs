@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using UI.CustomControls;
 using UI.DLLS.HLPLib;
 using Xunit;
 
@@ -15,11 +16,33 @@ public class RangeTests
         return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
     }
 
-    private static void Call(object target, string name, params object[] arguments)
+    private static object Call(object target, string name, params object[] arguments)
     {
-        target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+        return target.GetType().GetMethods(BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
             .First(method => method.Name == name && method.GetParameters().Length == arguments.Length).Invoke(target, arguments);
     }
+
+    /// <summary>Opens the window in the full edition and picks board cards ({rank column, suit row}) on its board picker.</summary>
+    private static RangeForm OpenOnBoard(MainForm main, params Point[] cards)
+    {
+        RangeForm form = Open(main);
+        PickCards(form, cards);
+        return form;
+    }
+
+    private static void PickCards(RangeForm form, params Point[] cards)
+    {
+        CardBoard board = Get<CardBoard>(form, "exportState");
+        foreach (Point card in cards)
+            Call(board, "CardBoard_MouseDown", board, new MouseEventArgs(MouseButtons.Left, 1, card.X * 28 + 5, card.Y * 28 + 5, 0));
+    }
+
+    private static ProbabilityBar Bar(RangeForm form, int number)
+    {
+        return Get<ProbabilityBar>(form, "ComboBar" + number.ToString("00"));
+    }
+
+    private static readonly Point[] Flop = { new Point(0, 0), new Point(1, 1), new Point(12, 3) };
 
     private static RangeForm Open(MainForm main)
     {
@@ -117,10 +140,7 @@ public class RangeTests
             using (MainForm main = Program.Start())
             using (RangeForm form = Open(main))
             {
-                CardBoard board = Get<CardBoard>(form, "exportState");
-                MethodInfo down = typeof(CardBoard).GetMethod("CardBoard_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
-                foreach (Point cell in new[] { new Point(0, 0), new Point(1, 1), new Point(12, 3) })
-                    down.Invoke(board, new object[] { board, new MouseEventArgs(MouseButtons.Left, 1, cell.X * 28 + 5, cell.Y * 28 + 5, 0) });
+                PickCards(form, Flop);
                 Assert.Equal(new[] { "AS", "KH", "2D" }, form.CurrentValues);
                 Assert.True(Get<ToggleIndicator>(form, "chartModelOne").GetIsActive());
                 Assert.Equal(3, form.GetResultGridFour()[0, 0].Count(combo => combo.IsSelected));
@@ -149,5 +169,143 @@ public class RangeTests
         List<ComboResult>[,] dead = GridHelper.FilterGrid(new List<string> { "AS", "KH" }, GridHelper.CreateGrid(true));
         Assert.Equal(new[] { 3, 2, 5 }, new[] { dead[0, 0], dead[0, 1], dead[1, 0] }.Select(cell => cell.Count(combo => combo.IsSelected)));
         Assert.Equal(1326 - 101, GridHelper.ComputeStats(dead)[4]);
+    }
+
+    [Fact]
+    public void BarsBreakBothRangesDownOnFlopTurnAndRiver()
+    {
+        RenderSettings.ShowGrid(true);
+        try
+        {
+            using (MainForm main = Program.Start())
+            using (RangeForm form = OpenOnBoard(main, Flop))
+            {
+                // The villain range holds the pocket pairs: KK and 22 make sets on A K 2, AA no longer a pair of aces.
+                Assert.Equal(9, Bar(form, 6).CombosCountVillainFirst);
+                Assert.True(Bar(form, 6).Visible);
+                PickCards(form, new Point(6, 2));
+                Assert.Equal(4, form.CurrentValues.Count);
+                Assert.True(Get<ToggleIndicator>(form, "chartModelTwo").GetIsActive());
+                PickCards(form, new Point(6, 0));
+                Assert.Equal(5, form.CurrentValues.Count);
+                Assert.True(Bar(form, 3).CombosCountVillainFirst > 0);
+                Assert.Equal(0, Bar(form, 22).CombosCountHeroFirst + Bar(form, 22).CombosCountVillainFirst);
+            }
+        }
+        finally
+        {
+            RenderSettings.ShowGrid(false);
+        }
+    }
+
+    [Fact]
+    public void StreetFilterAndFocusedBarNarrowTheRange()
+    {
+        RenderSettings.ShowGrid(true);
+        try
+        {
+            using (MainForm main = Program.Start())
+            using (RangeForm form = OpenOnBoard(main, Flop))
+            {
+                double open = GridHelper.ComputeStats(form.GetResultGridTwo())[4];
+                Get<ToggleIndicator>(form, "chartModelOne").ApplyChecked(true);
+                double kept = GridHelper.ComputeStats(form.GetResultGridThree())[4];
+                Assert.InRange(kept, 1, open - 1);
+                Assert.Equal(kept, GridHelper.ComputeStats(Get<HandGridControl>(form, "heroGrid").GetAllResults())[4]);
+
+                ProbabilityBar top = Bar(form, 10);
+                top.FilterMain = true;
+                Assert.True(Get<Panel>(form, "heroFilterPanel").Visible);
+                top.HeroBlocked = true;
+                Assert.Equal(kept - top.CombosCountHeroFirst, GridHelper.ComputeStats(form.GetResultGridThree())[4]);
+                Get<VerticalSlider>(form, "filterSetThree").SetValueAndNotify(50);
+                Assert.Equal(0.5, top.HeroWeight);
+            }
+        }
+        finally
+        {
+            RenderSettings.ShowGrid(false);
+        }
+    }
+
+    [Fact]
+    public void CellHandAgainstRangeChartAndResultsWindow()
+    {
+        RenderSettings.ShowGrid(true);
+        try
+        {
+            using (MainForm main = Program.Start())
+            using (RangeForm form = OpenOnBoard(main, Flop))
+            {
+                HandGridControl hero = Get<HandGridControl>(form, "heroGrid");
+                int size = hero.Height / 13;
+                Cursor.Position = hero.PointToScreen(new Point(size + 5, 5));
+                Call(form, "HandleHeroBoardClick", hero, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+                Panel detail = Get<Panel>(form, "firstPanel");
+                DateTime end = DateTime.Now.AddSeconds(30);
+                while (DateTime.Now < end && !detail.Controls.OfType<MetricsToolbar>().Any())
+                    Application.DoEvents();
+                Assert.Equal(4, detail.Controls.OfType<MetricsToolbar>().Count());
+
+                Call(form, "OnHeroModeMouseDown", null, null);
+                CardGridPanel summary = Get<CardGridPanel>(form, "leftSummary");
+                foreach (int suit in new[] { 0, 1 })
+                    Call(summary, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2 * 25 + 3, suit * 22 + 3, 0));
+                Assert.Equal(new[] { "QS", "QH" }, summary.GetPlacedTileNames());
+                Assert.InRange(double.Parse(summary.GetValue()), 1, 99);
+
+                Call(form, "ShowResultsOnClick", null, null);
+                Assert.True(Get<Panel>(form, "panelFour").Visible);
+                Assert.False(Get<Panel>(form, "barContainer").Visible);
+
+                Call(form, "OnHeroModeMouseDown", null, null);
+                Call(form, "ShowResultsOnClick", null, null);
+                Application.OpenForms.OfType<ResultWindow>().Single().Close();
+            }
+        }
+        finally
+        {
+            RenderSettings.ShowGrid(false);
+        }
+    }
+
+    private static List<int> Categories(string hole, string board)
+    {
+        List<string> cards = Enumerable.Range(0, board.Length / 2).Select(i => board.Substring(i * 2, 2)).ToList();
+        return (List<int>)typeof(RangeForm).GetMethod("Categorize", BindingFlags.Static | BindingFlags.NonPublic)
+            .Invoke(null, new object[] { hole.Substring(0, 2), hole.Substring(2, 2), cards });
+    }
+
+    [Fact]
+    public void CategoryRulesFilterOfMarksAndBlocksAndEquityOnAFullBoard()
+    {
+        Assert.Equal(6, Categories("7S7H", "7D2CKS")[0]);
+        Assert.Equal(8, Categories("KSQH", "KDQC2S")[0]);
+        Assert.Equal(new[] { 14, 22, 17, 32, 29 }, Categories("ASTS", "9S4S2C"));
+        Assert.Equal(new[] { 10, 25 }, Categories("KSAH", "KD7C2S"));
+        Assert.Equal(new[] { 13, 24, 21 }, Categories("4S4H", "5D6C8S").Take(3));
+        Assert.Equal(5, Categories("9S8H", "TD7C6S")[0]);
+        Assert.Equal(new[] { 15, 28 }, Categories("2S3H", "AHKHQHJHTH"));
+
+        using (MainForm main = Program.Start())
+        using (RangeForm form = Open(main))
+        {
+            List<string> board = new List<string> { "2C", "7D", "9H", "JS", "3C" };
+            List<ComboResult>[,] range = GridHelper.CreateGrid(false);
+            range[1, 1] = GridHelper.Make(1, 1, true);
+            range[11, 11] = GridHelper.Make(11, 11, true);
+            range = GridHelper.FilterGrid(board, range);
+            Tuple<double[], List<ComboResult>[,], List<ComboResult>[,], List<ComboResult>[,]> split =
+                (Tuple<double[], List<ComboResult>[,], List<ComboResult>[,], List<ComboResult>[,]>)Call(form, "SplitResultsByRange", "ASAH", board, range);
+            Assert.Equal(200d / 3, split.Item1[0], 6);
+
+            ComboCache cache = (ComboCache)Call(form, "BuildComboCache", board, range);
+            TableMarks marks = new TableMarks();
+            marks.Flag07(true);
+            Assert.Equal(3, GridHelper.ComputeStats((List<ComboResult>[,])Call(form, "FilterCombos", range, cache, marks, new TableFilters(), new TableWeights()))[4]);
+            marks.Flag07(false);
+            marks.Flag39(true);
+            Assert.Equal(6, GridHelper.ComputeStats((List<ComboResult>[,])Call(form, "FilterCombos", range, cache, marks, new TableFilters(), new TableWeights()))[4]);
+        }
     }
 }
