@@ -152,8 +152,8 @@ public static partial class GridHelper
     public static List<ComboResult>[,] azxn(double low, double high, List<int[]> order) { return BuildRange(low, high, order); }
 
     /// <summary>
-    /// The figures of a range: [0] its combos, [1] their weighted share of all combos in percent, [2] the share of
-    /// the live ones, [3] the weighted count, [4] the weighted count of the live ones.
+    /// The figures of a range: [0] its combos, [1] their weighted count, [2] the weighted count of the live ones,
+    /// [3] the weighted share of all combos in percent, [4] the share of the live ones.
     /// </summary>
     public static double[] azxo(List<ComboResult>[,] grid)
     {
@@ -162,23 +162,17 @@ public static partial class GridHelper
             foreach (ComboResult combo in cell.Where(combo => combo.IsPaired2))
             {
                 stats[0]++;
-                stats[3] += combo.Payoff2;
+                stats[1] += combo.Payoff2;
                 if (combo.IsSuited2 && !combo.IsSelected)
-                    stats[4] += combo.Payoff2;
+                    stats[2] += combo.Payoff2;
             }
-        stats[1] = stats[3] * 100d / AllCombos;
-        stats[2] = stats[4] * 100d / AllCombos;
+        stats[3] = stats[1] * 100d / AllCombos;
+        stats[4] = stats[2] * 100d / AllCombos;
         return stats;
     }
 
     public static double[] ComputeStats(List<ComboResult>[,] grid) { return azxo(grid); }
-
-    /// <summary>The combos of a range: [0] in it, [1] weighted, [2] weighted and alive.</summary>
-    public static double[] CountCombos(List<ComboResult>[,] grid)
-    {
-        double[] stats = azxo(grid);
-        return new double[] { stats[0], stats[3], stats[4] };
-    }
+    public static double[] CountCombos(List<ComboResult>[,] grid) { return azxo(grid); }
 
     /// <summary>True when no combo of the range is alive.</summary>
     public static bool azxp(List<ComboResult>[,] grid)

@@ -67,7 +67,7 @@ public class RangeTests
 
     private static double Combos(List<ComboResult>[,] grid)
     {
-        return GridHelper.ComputeStats(grid)[3];
+        return GridHelper.ComputeStats(grid)[1];
     }
 
     [Fact]
@@ -123,7 +123,7 @@ public class RangeTests
             ComboWeight painted = form.GetWeightGridOne()[5, 5];
             Assert.Equal(0.4, painted.Value2, 3);
             Assert.True(form.GetResultGridOne()[5, 5].All(combo => combo.IsPaired2));
-            double weighted = GridHelper.ComputeStats(GridHelper.Combine(form.GetResultGridOne(), form.GetWeightGridOne()))[3];
+            double weighted = GridHelper.ComputeStats(GridHelper.Combine(form.GetResultGridOne(), form.GetWeightGridOne()))[1];
             Assert.Equal(Combos(form.GetResultGridOne()) - 6 * 0.6, weighted, 3);
 
             Call(form, "OnHeroResultMouseDown", null, null);
@@ -168,7 +168,7 @@ public class RangeTests
 
         List<ComboResult>[,] dead = GridHelper.FilterGrid(new List<string> { "AS", "KH" }, GridHelper.CreateGrid(true));
         Assert.Equal(new[] { 3, 2, 5 }, new[] { dead[0, 0], dead[0, 1], dead[1, 0] }.Select(cell => cell.Count(combo => combo.IsSelected)));
-        Assert.Equal(1326 - 101, GridHelper.ComputeStats(dead)[4]);
+        Assert.Equal(1326 - 101, GridHelper.ComputeStats(dead)[2]);
     }
 
     [Fact]
@@ -207,17 +207,17 @@ public class RangeTests
             using (MainForm main = Program.Start())
             using (RangeForm form = OpenOnBoard(main, Flop))
             {
-                double open = GridHelper.ComputeStats(form.GetResultGridTwo())[4];
+                double open = GridHelper.ComputeStats(form.GetResultGridTwo())[2];
                 Get<ToggleIndicator>(form, "chartModelOne").ApplyChecked(true);
-                double kept = GridHelper.ComputeStats(form.GetResultGridThree())[4];
+                double kept = GridHelper.ComputeStats(form.GetResultGridThree())[2];
                 Assert.InRange(kept, 1, open - 1);
-                Assert.Equal(kept, GridHelper.ComputeStats(Get<HandGridControl>(form, "heroGrid").GetAllResults())[4]);
+                Assert.Equal(kept, GridHelper.ComputeStats(Get<HandGridControl>(form, "heroGrid").GetAllResults())[2]);
 
                 ProbabilityBar top = Bar(form, 10);
                 top.FilterMain = true;
                 Assert.True(Get<Panel>(form, "heroFilterPanel").Visible);
                 top.HeroBlocked = true;
-                Assert.Equal(kept - top.CombosCountHeroFirst, GridHelper.ComputeStats(form.GetResultGridThree())[4]);
+                Assert.Equal(kept - top.CombosCountHeroFirst, GridHelper.ComputeStats(form.GetResultGridThree())[2]);
                 Get<VerticalSlider>(form, "filterSetThree").SetValueAndNotify(50);
                 Assert.Equal(0.5, top.HeroWeight);
             }
@@ -302,10 +302,10 @@ public class RangeTests
             ComboCache cache = (ComboCache)Call(form, "BuildComboCache", board, range);
             TableMarks marks = new TableMarks();
             marks.Flag07(true);
-            Assert.Equal(3, GridHelper.ComputeStats((List<ComboResult>[,])Call(form, "FilterCombos", range, cache, marks, new TableFilters(), new TableWeights()))[4]);
+            Assert.Equal(3, GridHelper.ComputeStats((List<ComboResult>[,])Call(form, "FilterCombos", range, cache, marks, new TableFilters(), new TableWeights()))[2]);
             marks.Flag07(false);
             marks.Flag39(true);
-            Assert.Equal(6, GridHelper.ComputeStats((List<ComboResult>[,])Call(form, "FilterCombos", range, cache, marks, new TableFilters(), new TableWeights()))[4]);
+            Assert.Equal(6, GridHelper.ComputeStats((List<ComboResult>[,])Call(form, "FilterCombos", range, cache, marks, new TableFilters(), new TableWeights()))[2]);
         }
     }
 }
