@@ -46,7 +46,7 @@ public sealed class CustomRangeDialog : Form
     }
 
     /// <summary>Takes the preset out of the list, renumbers the rest in their order and saves the list.</summary>
-    public void DeletePreset()
+    private void DeletePreset()
     {
         CustomRangeAdvanced preset = presets.FirstOrDefault(p => p.Title2 == presetName);
         if (preset == null)

@@ -308,4 +308,114 @@ public class RangeTests
             Assert.Equal(6, GridHelper.ComputeStats((List<ComboResult>[,])Call(form, "FilterCombos", range, cache, marks, new TableFilters(), new TableWeights()))[2]);
         }
     }
+
+    /// <summary>Runs the action on the dialog of the given type once the next modal loop shows it.</summary>
+    private static void WhenShown<T>(Action<T> action) where T : Form
+    {
+        EventHandler idle = null;
+        idle = (sender, e) =>
+        {
+            T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Visible);
+            if (dialog == null)
+                return;
+            Application.Idle -= idle;
+            action(dialog);
+        };
+        Application.Idle += idle;
+    }
+
+    private static void SavePreset(ComboBoardForm board, string name)
+    {
+        WhenShown<RangeEditorForm>(dialog => { Get<TextBox>(dialog, "nameTextBox").Text = name; Call(dialog, "OnSaveClick", null, EventArgs.Empty); });
+        Call(board, "ButtonSave_Click", null, EventArgs.Empty);
+    }
+
+    [Fact]
+    public void ComboBoardPaintsWithWeightsBuildsFromTheStripInEachOrderAndAppliesToBothSides()
+    {
+        using (MainForm main = Program.Start())
+        using (RangeForm form = Open(main))
+        {
+            Get<Button>(form, "buttonOne").PerformClick();
+            ComboBoardForm board = Get<ComboBoardForm>(form, "floatingPanel");
+            ChartSeries strip = Get<ChartSeries>(board, "chartSeries");
+            ComboBox order = Get<ComboBox>(board, "comboBoxOrder");
+            List<double> sizes = new List<double>();
+            for (int index = 0; index < 4; index++)
+            {
+                order.SelectedIndex = index;
+                Call(board, "ComboBoxOrder_SelectionChangeCommitted", order, EventArgs.Empty);
+                strip.SetValueA(0d);
+                strip.SetValueB(5d);
+                Call(board, "ChartSeries_RangeCommitted", strip, EventArgs.Empty);
+                List<ComboResult>[,] range = Get<List<ComboResult>[,]>(board, "_results");
+                Assert.True(range[0, 0].All(combo => combo.IsPaired2));
+                sizes.Add(Combos(range));
+            }
+            Assert.All(sizes, size => Assert.InRange(size, 50, 67));
+
+            Call(board, "LabelWeight2_MouseDown", null, null);
+            Get<VerticalSlider>(board, "sliderWeight").SetValueAndNotify(25);
+            HandGridControl grid = Get<HandGridControl>(board, "handGrid");
+            int cell = grid.Height / 13;
+            Cursor.Position = grid.PointToScreen(new Point(12 * cell + cell / 2, 12 * cell + cell / 2));
+            Call(board, "HandGrid_MouseDown", grid, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Assert.Equal(0.25, Get<ComboWeight[,]>(board, "_weights")[12, 12].Value2);
+            List<ComboResult>[,] painted = Get<List<ComboResult>[,]>(board, "_results");
+
+            Get<Button>(board, "buttonApply").PerformClick();
+            Assert.Equal(Combos(painted), Combos(form.GetResultGridOne()));
+            Assert.Equal(0.25, form.GetWeightGridOne()[12, 12].Value2);
+
+            Get<Button>(form, "buttonTwo").PerformClick();
+            board = Get<ComboBoardForm>(form, "floatingPanel");
+            Call(board, "HandGrid_MouseDown", Get<HandGridControl>(board, "handGrid"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            List<ComboResult>[,] villain = Get<List<ComboResult>[,]>(board, "_results");
+            Get<Button>(board, "buttonApply").PerformClick();
+            Assert.Equal(Combos(villain), Combos(form.GetResultGridFour()));
+        }
+    }
+
+    [Fact]
+    public void ComboBoardPresetsSurviveAndCopiedWeightsPasteBack()
+    {
+        using (MainForm main = Program.Start())
+        using (RangeForm form = Open(main))
+        {
+            System.IO.File.Delete(RenderSettings.Label15());
+            TreeRefresher.SaveList(new List<CustomRangeAdvanced>(), RenderSettings.Label15());
+            Get<Button>(form, "buttonOne").PerformClick();
+            ComboBoardForm board = Get<ComboBoardForm>(form, "floatingPanel");
+            ListBox list = Get<ListBox>(board, "listBoxPresets");
+            double first = Combos(Get<List<ComboResult>[,]>(board, "_results"));
+            SavePreset(board, "one");
+            Call(board, "LabelFull_MouseDown", null, null);
+            Cursor.Position = Get<HandGridControl>(board, "handGrid").PointToScreen(new Point(3, 3));
+            Call(board, "HandGrid_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            SavePreset(board, "two");
+            list.SelectedIndex = 1;
+            Call(board, "ButtonMoveUp_Click", null, EventArgs.Empty);
+            Assert.Equal(new object[] { "two", "one" }, list.Items.Cast<object>());
+
+            list.SelectedIndex = 0;
+            WhenShown<RangeEditorForm>(dialog => { Get<TextBox>(dialog, "nameTextBox").Text = "renamed"; Call(dialog, "OnSaveClick", null, EventArgs.Empty); });
+            Call(board, "ButtonEdit_Click", null, EventArgs.Empty);
+            list.SelectedIndex = 0;
+            WhenShown<CustomRangeDialog>(dialog => Call(dialog, "OnDeleteClick", null, EventArgs.Empty));
+            Call(board, "ButtonDelete_Click", null, EventArgs.Empty);
+
+            Get<Button>(form, "buttonOne").PerformClick();
+            board = Get<ComboBoardForm>(form, "floatingPanel");
+            list = Get<ListBox>(board, "listBoxPresets");
+            Assert.Equal(new object[] { "one" }, list.Items.Cast<object>());
+            list.SelectedIndex = 0;
+            Assert.Equal(first, Combos(Get<List<ComboResult>[,]>(board, "_results")));
+
+            Call(board, "MenuItemCopy_Click", null, EventArgs.Empty);
+            Call(board, "HandGrid_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Assert.NotEqual(first, Combos(Get<List<ComboResult>[,]>(board, "_results")));
+            Call(board, "MenuItemPaste_Click", null, EventArgs.Empty);
+            Assert.Equal(first, Combos(Get<List<ComboResult>[,]>(board, "_results")));
+        }
+    }
 }
