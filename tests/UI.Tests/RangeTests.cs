@@ -8,7 +8,6 @@ using UI.CustomControls;
 using UI.DLLS.HLPLib;
 using Xunit;
 
-[Collection("Edition")]
 public class RangeTests
 {
     private static T Get<T>(object target, string name)
