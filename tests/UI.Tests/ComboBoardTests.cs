@@ -217,4 +217,72 @@ public class ComboBoardTests
             RenderSettings.ShowGrid(false);
         }
     }
+
+    [Fact]
+    public void CopiesWeightsToTheClipboardAndPastesWhatAnotherWindowCopied()
+    {
+        using (MainForm main = Program.Start())
+        {
+            RangeForm form;
+            ComboBoardForm board = OpenBoard(main, true, out form);
+            Call(board, "LabelFull_MouseDoubleClick", null, null);
+            Call(board, "LabelWeight3_MouseDown", null, null);
+            Get<VerticalSlider>(board, "sliderWeight").SetValueAndNotify(60);
+            Paint(board, new Point(1, 1));
+            Call(board, "MenuItemCopy_Click", null, null);
+            Assert.True(RenderSettings.UseCache());
+            double[,] copied = RenderSettings.Weights();
+            List<ComboResult>[,] results = Get<List<ComboResult>[,]>(board, "_results");
+            Assert.Equal(0.6, copied[1, 1], 6);
+            for (int row = 0; row < 13; row++)
+                for (int column = 0; column < 13; column++)
+                    if (row != 1 || column != 1)
+                        Assert.Equal(results[row, column][0].IsPaired2 ? 1d : 0d, copied[row, column]);
+
+            // A strategy's cells as the strategy window copies them: each cell's frequency, 0 for a hand it never plays.
+            double[,] strategy = new double[13, 13];
+            strategy[0, 0] = 1d;
+            strategy[0, 1] = 0.25;
+            strategy[1, 0] = 0.25;
+            strategy[2, 2] = 0.5;
+            RenderSettings.Weights(strategy);
+            Call(board, "MenuItemPaste_Click", null, null);
+            results = Get<List<ComboResult>[,]>(board, "_results");
+            ComboWeight[,] weights = Get<ComboWeight[,]>(board, "_weights");
+            Assert.Equal(4, results.Cast<List<ComboResult>>().Count(cell => cell.All(combo => combo.IsPaired2)));
+            Assert.Equal(new[] { 0.25, 0.25, 0.5 }, new[] { weights[0, 1].Value2, weights[1, 0].Value2, weights[2, 2].Value2 });
+            Assert.Same(weights[0, 1], weights[1, 0]);
+            Assert.Null(weights[0, 0]);
+            Assert.Equal(6d + 4d * 0.25 + 12d * 0.25 + 6d * 0.5, Weighted(results, weights), 6);
+        }
+    }
+
+    [Fact]
+    public void AppliesTheBoardToTheHeroAndToTheVillainSide()
+    {
+        using (MainForm main = Program.Start())
+        {
+            RangeForm form;
+            foreach (bool hero in new[] { true, false })
+            {
+                ComboBoardForm board = OpenBoard(main, hero, out form);
+                ChartSeries strip = Get<ChartSeries>(board, "chartSeries");
+                strip.SetValueA(0d);
+                strip.SetValueB(20d);
+                Call(board, "ChartSeries_RangeCommitted", strip, EventArgs.Empty);
+                Call(board, "LabelWeight1_MouseDown", null, null);
+                Get<VerticalSlider>(board, "sliderWeight").SetValueAndNotify(50);
+                Paint(board, new Point(0, 0));
+                List<ComboResult>[,] painted = Get<List<ComboResult>[,]>(board, "_results");
+                Get<Button>(board, "buttonApply").PerformClick();
+                Assert.True(board.IsDisposed);
+                List<ComboResult>[,] side = hero ? form.GetResultGridOne() : form.GetResultGridFour();
+                ComboWeight[,] weights = hero ? form.GetWeightGridOne() : form.GetWeightGridTwo();
+                Assert.Equal(painted.Cast<List<ComboResult>>().Select(cell => cell[0].IsPaired2), side.Cast<List<ComboResult>>().Select(cell => cell[0].IsPaired2));
+                Assert.Equal(0.5, weights[0, 0].Value2, 6);
+                Assert.Equal(GridHelper.azxo(GridHelper.BuildRange(0d, 20d, new ComboIndexBuilder().awso()))[0] - 3d, Weighted(side, weights), 6);
+                form.Close();
+            }
+        }
+    }
 }
