@@ -66,7 +66,7 @@ public class ComboBoardTests
 
     private static double Weighted(List<ComboResult>[,] grid, ComboWeight[,] weights)
     {
-        return GridHelper.azxo(GridHelper.azxr(grid, weights))[3];
+        return GridHelper.azxo(GridHelper.azxr(grid, weights))[1];
     }
 
     [Fact]
@@ -150,10 +150,10 @@ public class ComboBoardTests
         weights[0, 1] = new ComboWeight { Key2 = "1", Value2 = 0.5 };
         double[] stats = GridHelper.azxo(GridHelper.azxr(GridHelper.awuh(new List<string> { "AS" }, grid), weights));
         Assert.Equal(22d, stats[0]);
-        Assert.Equal(6d + 2d + 12d, stats[3], 6);
-        Assert.Equal(20d * 100d / 1326d, stats[1], 6);
-        Assert.Equal(3d + 1.5d + 9d, stats[4], 6);
-        Assert.Equal(13.5d * 100d / 1326d, stats[2], 6);
+        Assert.Equal(6d + 2d + 12d, stats[1], 6);
+        Assert.Equal(3d + 1.5d + 9d, stats[2], 6);
+        Assert.Equal(20d * 100d / 1326d, stats[3], 6);
+        Assert.Equal(13.5d * 100d / 1326d, stats[4], 6);
     }
 
     /// <summary>Clicks one of the board's preset buttons and answers the dialog it opens.</summary>
