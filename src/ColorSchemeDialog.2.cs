@@ -32,7 +32,7 @@ public sealed partial class ColorSchemeDialog : Form
 
             valueLabel14.Text = p_first.ToString(format) + percent;
             valueLabel18.Text = p_second.ToString(format) + percent;
-            valueLabel44.Text = p_third.ToString(format) + percent;
+            valueLabel36.Text = p_third.ToString(format) + percent;
             valueLabel22.Text = p_fourth.ToString(format) + percent;
             valueLabel21.Text = p_total.ToString(format) + percent;
             valueLabel23.Text = p_rest.ToString(format) + percent;
@@ -108,7 +108,7 @@ public sealed partial class ColorSchemeDialog : Form
             {
                 valueLabel34.Text = StringTable.Get(1213464547);
             }
-            valueLabel49.Text = (first_action + second_action + third_action).ToString(format) + percent;
+            valueLabel26.Text = (first_action + second_action + third_action).ToString(format) + percent;
             valueLabel32.Text = ComputeComboPercent(cells, StringTable.Get(1213428782)).ToString(format) + percent;
         }
         else if (currentStrategy.IsShared2)
@@ -164,7 +164,7 @@ public sealed partial class ColorSchemeDialog : Form
         {
             valueLabel14.Text = blank;
             valueLabel18.Text = blank;
-            valueLabel44.Text = blank;
+            valueLabel36.Text = blank;
             valueLabel22.Text = blank;
             valueLabel21.Text = blank;
             valueLabel23.Text = blank;
@@ -178,7 +178,7 @@ public sealed partial class ColorSchemeDialog : Form
             valueLabel38.Text = blank;
             valueLabel40.Text = blank;
             valueLabel32.Text = blank;
-            valueLabel49.Text = blank;
+            valueLabel26.Text = blank;
             valueLabel28.Text = blank;
             valueLabel30.Text = blank;
             valueLabel34.Text = blank;
@@ -365,9 +365,8 @@ public sealed partial class ColorSchemeDialog : Form
                         continue;
                     }
 
-                    // Both conditions compare the same title, so an entry counts only when infoset
-                    // equals parentPath.
-                    sumProb[i, j] = (double)strategy.MatrixCells2[i, j].Where(o => o.Shade2 != null && o.Shade2.Title2 == infoset && o.Shade2.Title2 == parentPath).Sum(o => o.Frequency2);
+                    // As in ContainsStrategyAction: a cell counts only when it has no parentPath entry.
+                    sumProb[i, j] = strategy.MatrixCells2[i, j].Any(o => o.Shade2 != null && o.Shade2.Title2 == parentPath) ? 0 : (double)strategy.MatrixCells2[i, j].Where(o => o.Shade2 != null && o.Shade2.Title2 == infoset).Sum(o => o.Frequency2);
                 }
             }
         }
@@ -476,7 +475,7 @@ public sealed partial class ColorSchemeDialog : Form
         boardPanel.SetBoard(currentStrategy.MatrixCells2);
         boardPanel.Refresh();
         hintLabel.Text = StringTable.Get(1213401964) + ComputeRangeColorPercent(currentStrategy.MatrixCells2, activeColor).ToString(StringTable.Get(1213435689)) + StringTable.Get(1213463541);
-        if (weightCheckBox.Checked)
+        if (filterCheckBox4.Checked)
         {
             var comboWeights = new ComboWeight[13, 13];
             // Weights are only filled in for a selected colour. With no colour, every slot stays

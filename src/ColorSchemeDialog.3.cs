@@ -22,7 +22,7 @@ public sealed partial class ColorSchemeDialog : Form
         ge.ShowDialog();
         // Reloads the strategies from the file the dialog may have written, replacing the
         // in-memory list through the ref argument.
-        TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13);
+        TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13());
 
         strategyTree.Focus();
     }
@@ -44,7 +44,7 @@ public sealed partial class ColorSchemeDialog : Form
 
             //Костыль для обновления списка примитивов после очитски TreeNode
             pendingStrategy = null;
-            TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13);
+            TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13());
         }
 
         var form = new NodeNameDialog(strategyTree);
@@ -64,7 +64,7 @@ public sealed partial class ColorSchemeDialog : Form
         ge.ShowDialog();
 
         //Костыль для обновления списка примитивов после очитски TreeNode
-        TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13);
+        TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13());
 
         // Deletion is detected by the list shrinking after the dialog closes; if nothing was
         // removed, the selected node stays in the tree.
@@ -91,7 +91,7 @@ public sealed partial class ColorSchemeDialog : Form
 
             //Костыль для обновления списка примитивов после очитски TreeNode
             pendingStrategy = null;
-            TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13);
+            TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13());
         }
         
         var form = new RenameNodeForm(strategyTree);
@@ -112,7 +112,7 @@ public sealed partial class ColorSchemeDialog : Form
 
             //Костыль для обновления списка примитивов после очитски TreeNode
             pendingStrategy = null;
-            TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13);
+            TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13());
         }
         
         strategyTree.Focus();
@@ -123,18 +123,17 @@ public sealed partial class ColorSchemeDialog : Form
         isModified = true;
         // RemoveAt and Insert raise selection changes; isModified suppresses the strategy reload
         // in OnTreeNodeSelected while the node is detached.
-        parentNodeSelectedNode.Nodes.RemoveAt(selectedNode.Index);
+        // The index is read before RemoveAt: a removed node reports Index 0 on Mono.
+        int index = selectedNode.Index;
+        parentNodeSelectedNode.Nodes.RemoveAt(index);
         isModified = false;
-        // After RemoveAt the node no longer belongs to the collection, so its Index has already
-        // changed; the insert position depends on the value it reports here, not the one before
-        // removal.
         parentNodeSelectedNode.Nodes.Insert(
-            selectedNode.Index - 1,
+            index - 1,
             selectedNode
             );
         strategyTree.SelectedNode = selectedNode;
         strategyTree.Focus();
-        TreeRefresher.Sync(strategyTree, RenderSettings.Label12);
+        TreeRefresher.Sync(strategyTree, RenderSettings.Label12());
         
     }
 
@@ -152,7 +151,7 @@ public sealed partial class ColorSchemeDialog : Form
 
             //Костыль для обновления списка примитивов после очитски TreeNode
             pendingStrategy = null;
-            TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13);
+            TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13());
         }
 
         strategyTree.Focus();
@@ -161,17 +160,16 @@ public sealed partial class ColorSchemeDialog : Form
         // only for nodes that have a next sibling.
         var parentNodeSelectedNode = strategyTree.SelectedNode.Parent;
         isModified = true;
-        parentNodeSelectedNode.Nodes.RemoveAt(selectedNode.Index);
+        int index = selectedNode.Index;
+        parentNodeSelectedNode.Nodes.RemoveAt(index);
         isModified = false;
-        // The Index read here is taken after removal, which shifts the result; check the resulting
-        // position before changing this offset.
         parentNodeSelectedNode.Nodes.Insert(
-            selectedNode.Index + 1,
+            index + 1,
             selectedNode
             );
         strategyTree.SelectedNode = selectedNode;
         strategyTree.Focus();
-        TreeRefresher.Sync(strategyTree, RenderSettings.Label12);
+        TreeRefresher.Sync(strategyTree, RenderSettings.Label12());
     }
 
     /// <summary>
@@ -188,14 +186,14 @@ public sealed partial class ColorSchemeDialog : Form
 
             //Костыль для обновления списка примитивов после очитски TreeNode
             pendingStrategy = null;
-            TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13);
+            TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13());
         }
 
         var form = new NewStrategyForm(strategyTree, strategies);
         form.ShowDialog();
 
         //Костыль для обновления списка примитивов после очитски TreeNode
-        TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13);
+        TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13());
         strategyTree.Focus();
     }
 
@@ -213,12 +211,12 @@ public sealed partial class ColorSchemeDialog : Form
 
             //Костыль для обновления списка примитивов после очитски TreeNode
             pendingStrategy = null;
-            TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13);
+            TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13());
         }
 
         var open = new OpenFileDialog();
         open.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-        open.Filter = "файл стратегии|*.xml";
+        open.Filter = "файл стратегии|*.hst";
         open.Title = "Выбор файла";
 
         if (open.ShowDialog() == DialogResult.OK)
@@ -226,7 +224,7 @@ public sealed partial class ColorSchemeDialog : Form
             try
             {
                 var stratagyEi = new StrategyEI();
-                stratagyEi = TreeRefresher.LoadStrategy(open.FileName);
+                stratagyEi = TreeRefresher.LoadStrategies(open.FileName);
 
                 String guid = string.Empty;
                 var newNone = new TreeNode();
@@ -244,9 +242,7 @@ public sealed partial class ColorSchemeDialog : Form
                     // imported nodes cannot collide with names that already exist.
                     RenameNodes(strategy.Name2, guid, stratagyEi.RootNode2);
 
-                    // The rename is applied to the first strategy whose IsFinal2 matches, which
-                    // may be a different strategy from the one in this iteration.
-                    stratagyEi.Strategies2.Where(item => item.IsFinal2 == strategy.IsFinal2).First().Name2 = guid;
+                    stratagyEi.Strategies2.Where(item => item.Name2 == strategy.Name2).First().Name2 = guid;
 
                     strategies.Add(strategy);
                 }
@@ -257,11 +253,11 @@ public sealed partial class ColorSchemeDialog : Form
                 newNone.Nodes.Add(stratagyEi.RootNode2);
                 strategyTree.Nodes[0].Nodes.Add(newNone);
 
-                TreeRefresher.Sync(strategyTree, RenderSettings.Label12);
+                TreeRefresher.Sync(strategyTree, RenderSettings.Label12());
                 // The tree and the strategy list are saved only after the whole import succeeds;
                 // any exception before this point leaves both files untouched and shows the
                 // warning.
-                TreeRefresher.Save<Strategy>(strategies, RenderSettings.Label13);
+                TreeRefresher.SaveList<Strategy>(strategies, RenderSettings.Label13());
             }
             catch
             {
@@ -283,41 +279,41 @@ public sealed partial class ColorSchemeDialog : Form
     {
         // The previously highlighted node is reset to default colours before the new one is
         // painted, so only one node is highlighted at a time.
-        atma.BackColor = System.Drawing.SystemColors.Window;
-        atma.ForeColor = System.Drawing.SystemColors.WindowText;
+        pendingLoadNode.BackColor = System.Drawing.SystemColors.Window;
+        pendingLoadNode.ForeColor = System.Drawing.SystemColors.WindowText;
 
         e.Node.BackColor = System.Drawing.SystemColors.MenuHighlight;
         e.Node.ForeColor = System.Drawing.SystemColors.Window;
 
-        atma = e.Node;
+        pendingLoadNode = e.Node;
 
-        if (RenderSettings.ShowGrid)
+        if (RenderSettings.ShowGrid())
         {
             // Depth 0 is the root and depth 1 a strategy group; neither holds a description, so
             // the description box is cleared and disabled for both.
             if (GetNodeDepth(e.Node, null) == 0)
             {
-                atnn.Enabled = false;
+                openListButton.Enabled = false;
                 copyButton.Enabled = false;
-                atmp.Enabled = false;
-                atmn.Enabled = false;
-                atmo.Enabled = false;
-                atmm.Enabled = false;
-                atml.Enabled = false;
-                atsp.Clear();
-                atsp.Enabled = false;
+                createStrategyButton.Enabled = false;
+                addNodeButton.Enabled = false;
+                manageGroupsButton.Enabled = false;
+                moveUpButton.Enabled = false;
+                moveDownButton.Enabled = false;
+                commentBox.Clear();
+                commentBox.Enabled = false;
             }
             else if (GetNodeDepth(e.Node, null) == 1)
             {
-                atnn.Enabled = true;
+                openListButton.Enabled = true;
                 copyButton.Enabled = false;
-                atmp.Enabled = false;
-                atmn.Enabled = true;
-                atmo.Enabled = false;
-                atmm.Enabled = false;
-                atml.Enabled = false;
-                atsp.Clear();
-                atsp.Enabled = false;
+                createStrategyButton.Enabled = false;
+                addNodeButton.Enabled = true;
+                manageGroupsButton.Enabled = false;
+                moveUpButton.Enabled = false;
+                moveDownButton.Enabled = false;
+                commentBox.Clear();
+                commentBox.Enabled = false;
             }
             else
             {
@@ -330,52 +326,52 @@ public sealed partial class ColorSchemeDialog : Form
                     copyButton.Enabled = false;
                 }
 
-                atnn.Enabled = true;
-                atmp.Enabled = true;
-                atmn.Enabled = true;
-                atmo.Enabled = true;
+                openListButton.Enabled = true;
+                createStrategyButton.Enabled = true;
+                addNodeButton.Enabled = true;
+                manageGroupsButton.Enabled = true;
 
                 // Up and down buttons follow the node's position: both are disabled for an only
                 // child, one is disabled at either end, and both are enabled in the middle.
                 if (e.Node.Parent.Nodes.Count < 2)
                 {
-                    atmm.Enabled = false;
-                    atml.Enabled = false;
+                    moveUpButton.Enabled = false;
+                    moveDownButton.Enabled = false;
                 }
                 else
                 {
                     if (e.Node.Index == 0)
                     {
-                        atmm.Enabled = false;
-                        atml.Enabled = true;
+                        moveUpButton.Enabled = false;
+                        moveDownButton.Enabled = true;
                     }
                     else
                     {
                         if (e.Node.Index == e.Node.Parent.Nodes.Count - 1)
                         {
-                            atmm.Enabled = true;
-                            atml.Enabled = false;
+                            moveUpButton.Enabled = true;
+                            moveDownButton.Enabled = false;
                         }
                         else
                         {
-                            atmm.Enabled = true;
-                            atml.Enabled = true;
+                            moveUpButton.Enabled = true;
+                            moveDownButton.Enabled = true;
                         }
                     }
                 }
 
-                atsp.Enabled = true;
+                commentBox.Enabled = true;
                 // The placeholder text is shown in light grey and treated as empty, so saving it
                 // back into ToolTipText does not count as a real description.
                 if (e.Node.ToolTipText.Length == 0 || e.Node.ToolTipText.Contains("Введите описание выбранного примитива."))
                 {
-                    atsp.Text = "Введите описание выбранного примитива.";
-                    atsp.ForeColor = System.Drawing.Color.LightGray;
+                    commentBox.Text = "Введите описание выбранного примитива.";
+                    commentBox.ForeColor = System.Drawing.Color.LightGray;
                 }
                 else
                 {
-                    atsp.Text = e.Node.ToolTipText;
-                    atsp.ForeColor = System.Drawing.Color.FromArgb(32, 32, 32);
+                    commentBox.Text = e.Node.ToolTipText;
+                    commentBox.ForeColor = System.Drawing.Color.FromArgb(32, 32, 32);
                 }
             }
         }
@@ -400,9 +396,9 @@ public sealed partial class ColorSchemeDialog : Form
     {
         // When this flag is set, the activation dialog is shown and the application then exits,
         // whatever the click was.
-        if (RenderSettings.ShowLegend == true)
+        if (RenderSettings.ShowLegend() == true)
         {
-            var teeForm = new ActivationDialog(RenderSettings.Label2, RenderSettings.Label1);
+            var teeForm = new ActivationDialog(RenderSettings.Label2(), RenderSettings.Label1());
             teeForm.ShowDialog();
             Application.Exit();
         }
@@ -420,7 +416,7 @@ public sealed partial class ColorSchemeDialog : Form
 
                 //Костыль для обновления списка примитивов после очитски TreeNode
                 pendingStrategy = null;
-                TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13);
+                TreeRefresher.Sync<Strategy>(ref strategies, RenderSettings.Label13());
             }
 
             // Assigning a new selection raises AfterSelect, which loads the strategy; a click on
@@ -443,7 +439,7 @@ public sealed partial class ColorSchemeDialog : Form
             if (e.Button == MouseButtons.Right
                 && (GetNodeDepth(tn, null) == 2))
             {
-                atmy.Text = "Удалить \"" + tn.Text + "\"";
+                contextMenuItem1.Text = "Удалить \"" + tn.Text + "\"";
             
                 if (tn.ImageKey == "Primitive")
                 {
@@ -468,12 +464,12 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void OnItemDrag(object sender, ItemDragEventArgs e)
     {
-        atmc = (TreeNode)e.Item;
+        dragNode = (TreeNode)e.Item;
         // The depth check is always true when the result is non-negative, so every node can be
         // dragged.
-        if (GetNodeDepth(atmc, null) >= 0)
+        if (GetNodeDepth(dragNode, null) >= 0)
         {
-            atmd = atmc;
+            dropTargetNode = dragNode;
             strategyTree.DoDragDrop(e.Item, DragDropEffects.Move);
         }
     }
@@ -494,13 +490,13 @@ public sealed partial class ColorSchemeDialog : Form
             e.Effect = DragDropEffects.Move;
             // Highlighting moves from the previous hover target to the new one, so at most one
             // node is drawn as a drop target.
-            if ((object)atmd != (object)newNode)
+            if ((object)dropTargetNode != (object)newNode)
             {
-                atmd.BackColor = System.Drawing.SystemColors.Window;
-                atmd.ForeColor = System.Drawing.SystemColors.WindowText;
+                dropTargetNode.BackColor = System.Drawing.SystemColors.Window;
+                dropTargetNode.ForeColor = System.Drawing.SystemColors.WindowText;
                 newNode.BackColor = System.Drawing.Color.YellowGreen;
                 newNode.ForeColor = System.Drawing.Color.White;
-                atmd = newNode;
+                dropTargetNode = newNode;
             }
         }
     }
@@ -510,31 +506,32 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void OnTreeDragDrop(object sender, DragEventArgs e)
     {
-        atmd.BackColor = System.Drawing.SystemColors.Window;
-        atmd.ForeColor = System.Drawing.SystemColors.WindowText;
-        if ((object)atmc != (object)atmd
-            && !this.IsDescendantOf(atmd, atmc)
-            && (object)atmc.Parent != (object)atmd)
+        dropTargetNode.BackColor = System.Drawing.SystemColors.Window;
+        dropTargetNode.ForeColor = System.Drawing.SystemColors.WindowText;
+        if ((object)dragNode != (object)dropTargetNode
+            && !this.IsDescendantOf(dropTargetNode, dragNode)
+            && (object)dragNode.Parent != (object)dropTargetNode)
         {
-            if ((object)atmc.Parent == (object)atmd.Parent
-                && atmd.ImageKey != "StrategyTypeType")
+            if ((object)dragNode.Parent == (object)dropTargetNode.Parent
+                && dropTargetNode.ImageKey != "StrategyTypeType")
             {
                 isModified = true;
-                // Sibling reorder: atmc leaves the shared parent before atmd's Index is read, so
+                // Sibling reorder: dragNode leaves the shared parent before dropTargetNode's Index is read, so
                 // the comparison below uses indexes that are already shifted.
-                atmd.Parent.Nodes.RemoveAt(atmc.Index);
+                int dragIndex = dragNode.Index;
+                dropTargetNode.Parent.Nodes.RemoveAt(dragIndex);
                 isModified = false;
                 // When the target sits above the source, the dragged node takes the target's
                 // place; otherwise it goes just after it.
-                if (atmd.Index < atmc.Index)
+                if (dropTargetNode.Index < dragIndex)
                 {
-                    atmd.Parent.Nodes.Insert(atmd.Index, atmc);
+                    dropTargetNode.Parent.Nodes.Insert(dropTargetNode.Index, dragNode);
                 }
                 else
                 {
-                    if (atmd.Index >= atmc.Index)
+                    if (dropTargetNode.Index >= dragIndex)
                     {
-                        atmd.Parent.Nodes.Insert(atmd.Index + 1, atmc);
+                        dropTargetNode.Parent.Nodes.Insert(dropTargetNode.Index + 1, dragNode);
                     }
                 }
             }
@@ -543,36 +540,36 @@ public sealed partial class ColorSchemeDialog : Form
                 isModified = true;
                 // A root-level node is owned by the TreeView's own collection, not by a parent's,
                 // so it has to be removed from there.
-                if (atmc.Parent == null)
+                if (dragNode.Parent == null)
                 {
-                    strategyTree.Nodes.Remove(atmc);
+                    strategyTree.Nodes.Remove(dragNode);
                 }
                 else
                 {
-                    atmc.Parent.Nodes.Remove(atmc);
+                    dragNode.Parent.Nodes.Remove(dragNode);
                 }
                 isModified = false;
                 // A primitive cannot hold children, so a node dropped on a primitive becomes its
                 // sibling; any other node receives it as a child.
-                if (atmd.ImageKey == "Primitive")
+                if (dropTargetNode.ImageKey == "Primitive")
                 {
-                    atmd.Parent.Nodes.Add(atmc);
-                    atmd.Parent.Expand();
+                    dropTargetNode.Parent.Nodes.Add(dragNode);
+                    dropTargetNode.Parent.Expand();
                 }
                 else
                 {
-                    atmd.Nodes.Add(atmc);
-                    atmd.Expand();
+                    dropTargetNode.Nodes.Add(dragNode);
+                    dropTargetNode.Expand();
                 }
             }
 
-            strategyTree.SelectedNode = atmc;
+            strategyTree.SelectedNode = dragNode;
             
-            atmc = null;
+            dragNode = null;
             // The drag-scroll timer is stopped only after a drop that moves a node; after other
             // drops it stays as it was.
             dragScrollTimer.Enabled = false;
-            TreeRefresher.Sync(strategyTree, RenderSettings.Label12);
+            TreeRefresher.Sync(strategyTree, RenderSettings.Label12());
         }
     }
 
@@ -654,18 +651,18 @@ public sealed partial class ColorSchemeDialog : Form
         RoundedShapeExtensions.FillRoundedRect(
             e.Graphics,
             SystemBrushes.Info,
-            atme.X,
-            atme.Y,
-            atme.Width,
-            atme.Height,
+            leftPanelBounds.X,
+            leftPanelBounds.Y,
+            leftPanelBounds.Width,
+            leftPanelBounds.Height,
             3);
         RoundedShapeExtensions.DrawRoundedRect(
             e.Graphics,
             new Pen(Color.Gray, 1f),
-            atme.X,
-            atme.Y,
-            atme.Width,
-            atme.Height,
+            leftPanelBounds.X,
+            leftPanelBounds.Y,
+            leftPanelBounds.Width,
+            leftPanelBounds.Height,
             3);
     }
 
@@ -677,18 +674,18 @@ public sealed partial class ColorSchemeDialog : Form
         RoundedShapeExtensions.FillRoundedRect(
             e.Graphics,
             SystemBrushes.Info,
-            atmf.X,
-            atmf.Y,
-            atmf.Width,
-            atmf.Height,
+            middlePanelBounds.X,
+            middlePanelBounds.Y,
+            middlePanelBounds.Width,
+            middlePanelBounds.Height,
             3);
         RoundedShapeExtensions.DrawRoundedRect(
             e.Graphics,
             new Pen(Color.Gray, 1f),
-            atmf.X,
-            atmf.Y,
-            atmf.Width,
-            atmf.Height,
+            middlePanelBounds.X,
+            middlePanelBounds.Y,
+            middlePanelBounds.Width,
+            middlePanelBounds.Height,
             3);
     }
 
@@ -700,18 +697,18 @@ public sealed partial class ColorSchemeDialog : Form
         RoundedShapeExtensions.FillRoundedRect(
             e.Graphics,
             SystemBrushes.Info,
-            atmg.X,
-            atmg.Y,
-            atmg.Width,
-            atmg.Height,
+            rightPanelBounds.X,
+            rightPanelBounds.Y,
+            rightPanelBounds.Width,
+            rightPanelBounds.Height,
             3);
         RoundedShapeExtensions.DrawRoundedRect(
             e.Graphics,
             new Pen(Color.Gray, 1f),
-            atmg.X,
-            atmg.Y,
-            atmg.Width,
-            atmg.Height,
+            rightPanelBounds.X,
+            rightPanelBounds.Y,
+            rightPanelBounds.Width,
+            rightPanelBounds.Height,
             3);
     }
 
@@ -744,21 +741,21 @@ public sealed partial class ColorSchemeDialog : Form
     private void SelectRangeColor(object sender, EventArgs e)
     {
         // The first flag set on the strategy, checked in this order, chooses which colour list is
-        // searched; if the selected Id is in none, activeColor becomes null.
-        if (currentStrategy.IsPreflop2 && colorsFirst.Where(n => n.Id == Int32.Parse(boardPanel.SelectedValue)).Count() > 0) 
-            activeColor = colorsFirst.Where(n => n.Id == Int32.Parse(boardPanel.SelectedValue)).First();
+        // searched; if the selected code is in none, activeColor becomes null.
+        if (currentStrategy.IsPreflop2 && colorsFirst.Where(n => n.Code2 == rangeListBox.Text).Count() > 0) 
+            activeColor = colorsFirst.Where(n => n.Code2 == rangeListBox.Text).First();
         else 
-            if (currentStrategy.IsFinal2 && SecondaryRanges.Where(n => n.Id == Int32.Parse(boardPanel.SelectedValue)).Count() > 0) 
-                activeColor = SecondaryRanges.Where(n => n.Id == Int32.Parse(boardPanel.SelectedValue)).First();
+            if (currentStrategy.IsFinal2 && SecondaryRanges.Where(n => n.Code2 == rangeListBox.Text).Count() > 0) 
+                activeColor = SecondaryRanges.Where(n => n.Code2 == rangeListBox.Text).First();
             else 
-                if (currentStrategy.IsShared2 && colorsThird.Where(n => n.Id == Int32.Parse(boardPanel.SelectedValue)).Count() > 0) 
-                    activeColor = colorsThird.Where(n => n.Id == Int32.Parse(boardPanel.SelectedValue)).First();
+                if (currentStrategy.IsShared2 && colorsThird.Where(n => n.Code2 == rangeListBox.Text).Count() > 0) 
+                    activeColor = colorsThird.Where(n => n.Code2 == rangeListBox.Text).First();
                 else 
-                    if (currentStrategy.IsBalanced2 && colorsFourth.Where(n => n.Id == Int32.Parse(boardPanel.SelectedValue)).Count() > 0) 
-                        activeColor = colorsFourth.Where(n => n.Id == Int32.Parse(boardPanel.SelectedValue)).First();
+                    if (currentStrategy.IsBalanced2 && colorsFourth.Where(n => n.Code2 == rangeListBox.Text).Count() > 0) 
+                        activeColor = colorsFourth.Where(n => n.Code2 == rangeListBox.Text).First();
                     else 
-                        if (currentStrategy.IsOptimal2 && colorsFifth.Where(n => n.Id == Int32.Parse(boardPanel.SelectedValue)).Count() > 0) 
-                            activeColor = colorsFifth.Where(n => n.Id == Int32.Parse(boardPanel.SelectedValue)).First();
+                        if (currentStrategy.IsOptimal2 && colorsFifth.Where(n => n.Code2 == rangeListBox.Text).Count() > 0) 
+                            activeColor = colorsFifth.Where(n => n.Code2 == rangeListBox.Text).First();
                         else activeColor = null;
 
         RecalculateAndDisplay();
@@ -793,11 +790,10 @@ public sealed partial class ColorSchemeDialog : Form
                 FontStyle.Regular
                 );
 
-            // The first list is matched by Id, while the others are matched by colour name, so the
-            // item text must be in that form for each list.
-            if (currentStrategy.IsPreflop2 && colorsFirst.Where(t => t.Id.ToString() == n).Count() > 0)
+            // Each list is matched by the item text, which is the colour's code.
+            if (currentStrategy.IsPreflop2 && colorsFirst.Where(t => t.Code2 == n).Count() > 0)
             {
-                var color = colorsFirst.Where(t => t.Id.ToString() == n).First().Tint2;
+                var color = colorsFirst.Where(t => t.Code2 == n).First().Tint2;
                 Brush b1 = new SolidBrush(color);
                 g.DrawString(((ComboBox)sender).Items[e.Index].ToString(),
                      f,
@@ -822,9 +818,9 @@ public sealed partial class ColorSchemeDialog : Form
                    3);
             }
             else
-                if (currentStrategy.IsFinal2 && SecondaryRanges.Where(t => t.Tint2.Name == n).Count() > 0)
+                if (currentStrategy.IsFinal2 && SecondaryRanges.Where(t => t.Code2 == n).Count() > 0)
                 {
-                    var color = SecondaryRanges.Where(t => t.Tint2.Name == n).First().Tint2;
+                    var color = SecondaryRanges.Where(t => t.Code2 == n).First().Tint2;
                     Brush b1 = new SolidBrush(color);
                     g.DrawString(((ComboBox)sender).Items[e.Index].ToString(),
                          f,
@@ -847,9 +843,9 @@ public sealed partial class ColorSchemeDialog : Form
                        3);
                 }
                 else
-                    if (currentStrategy.IsShared2 && colorsThird.Where(t => t.Tint2.Name == n).Count() > 0)
+                    if (currentStrategy.IsShared2 && colorsThird.Where(t => t.Code2 == n).Count() > 0)
                     {
-                        var color = colorsThird.Where(t => t.Tint2.Name == n).First().Tint2;
+                        var color = colorsThird.Where(t => t.Code2 == n).First().Tint2;
                         Brush b1 = new SolidBrush(color);
                         g.DrawString(((ComboBox)sender).Items[e.Index].ToString(),
                              f,
@@ -872,9 +868,9 @@ public sealed partial class ColorSchemeDialog : Form
                            3);
                     }
                     else
-                        if (currentStrategy.IsBalanced2 && colorsFourth.Where(t => t.Tint2.Name == n).Count() > 0)
+                        if (currentStrategy.IsBalanced2 && colorsFourth.Where(t => t.Code2 == n).Count() > 0)
                         {
-                            var color = colorsFourth.Where(t => t.Tint2.Name == n).First().Tint2;
+                            var color = colorsFourth.Where(t => t.Code2 == n).First().Tint2;
                             Brush b1 = new SolidBrush(color);
                             g.DrawString(((ComboBox)sender).Items[e.Index].ToString(),
                                  f,
@@ -897,9 +893,9 @@ public sealed partial class ColorSchemeDialog : Form
                                3);
                         }
                         else
-                            if (currentStrategy.IsOptimal2 && colorsFifth.Where(t => t.Tint2.Name == n).Count() > 0)
+                            if (currentStrategy.IsOptimal2 && colorsFifth.Where(t => t.Code2 == n).Count() > 0)
                             {
-                                var color = colorsFifth.Where(t => t.Tint2.Name == n).First().Tint2;
+                                var color = colorsFifth.Where(t => t.Code2 == n).First().Tint2;
                                 Brush b1 = new SolidBrush(color);
                                 g.DrawString(((ComboBox)sender).Items[e.Index].ToString(),
                                      f,

@@ -35,7 +35,7 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
         int row = boardPanel.PointToClient(Control.MousePosition).Y / cellSize;
 
         // Check if the coordinates are valid
-        if (column >= 0 && column < 13 && row >= 0 && row < 13 && currentStrategy.MatrixCells2()[row, column] != null) {
+        if (column >= 0 && column < 13 && row >= 0 && row < 13 && currentStrategy.MatrixCells2[row, column] != null) {
             Cursor.Current = Cursors.Hand;
 
             // Update the coordinates of the last active cell
@@ -54,30 +54,30 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
                 if (activeWeight > 0.0M) {
                     // Painting goes through the backwards variant, which takes any excess weight
                     // from the smallest existing shares first.
-                    this.ApplyRangeWeightBackwards(row, column, currentStrategy.MatrixCells2(), activeColor, activeWeight);
+                    this.ApplyRangeWeightBackwards(row, column, currentStrategy.MatrixCells2, activeColor, activeWeight);
                 }
 
                 // Show the details of the selected cell
-                this.ShowCellDetails(currentStrategy.MatrixCells2()[row, column]);
+                this.ShowCellDetails(currentStrategy.MatrixCells2[row, column]);
 
                 this.RecalculateAndDisplay();
             }
             else if (e.Button == MouseButtons.Right) {
                 // Each option in the first group is shown only when the current strategy has the
                 // matching flag.
-                contextMenuItem3.Visible = currentStrategy.IsPreflop2();
-                contextMenuItem14.Visible = currentStrategy.IsFinal2();
-                menuItemThree.Visible = currentStrategy.IsShared2();
-                contextMenuItem18.Visible = currentStrategy.IsBalanced2();
-                menuItemFive.Visible = currentStrategy.IsOptimal2();
+                contextMenuItem3.Visible = currentStrategy.IsPreflop2;
+                contextMenuItem14.Visible = currentStrategy.IsFinal2;
+                menuItemThree.Visible = currentStrategy.IsShared2;
+                contextMenuItem18.Visible = currentStrategy.IsBalanced2;
+                menuItemFive.Visible = currentStrategy.IsOptimal2;
 
                 // The second group uses the same flags for visibility. Its enabled state depends
                 // on UseCache, which every preset action turns on.
-                contextMenuItem20.Visible = currentStrategy.IsPreflop2();
-                menuItemSeven.Visible = currentStrategy.IsFinal2();
-                menuItemEight.Visible = currentStrategy.IsShared2();
-                menuItemNine.Visible = currentStrategy.IsBalanced2();
-                menuItemTen.Visible = currentStrategy.IsOptimal2();
+                contextMenuItem20.Visible = currentStrategy.IsPreflop2;
+                menuItemSeven.Visible = currentStrategy.IsFinal2;
+                menuItemEight.Visible = currentStrategy.IsShared2;
+                menuItemNine.Visible = currentStrategy.IsBalanced2;
+                menuItemTen.Visible = currentStrategy.IsOptimal2;
 
                 // Enable/Disable the second group of menu options
                 if (RenderSettings.UseCache()) {
@@ -113,25 +113,25 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
         else {
             if (cells[row, column].Count == 0) {
                 StrategyMatrixCell newCell = new StrategyMatrixCell();
-                newCell.Shade2(color);
-                newCell.Frequency2(weight);
+                newCell.Shade2 = color;
+                newCell.Frequency2 = weight;
                 cells[row, column].Add(newCell);
             }
             else if (cells[row, column].Count == 1) {
-                if (cells[row, column][0].Shade2().Title2() == color.Title2()) {
-                    cells[row, column][0].Frequency2(weight);
+                if (cells[row, column][0].Shade2.Title2 == color.Title2) {
+                    cells[row, column][0].Frequency2 = weight;
                 }
                 else {
                     // This applies when a second colour is added. The first share is cut to the
                     // remainder only if the two shares would add up to more than 1. For example,
                     // 0.7 plus a new 0.5 leaves 0.5 and 0.5.
-                    if ((cells[row, column][0].Frequency2() + weight) > 1.0M) {
-                        cells[row, column][0].Frequency2(1.0M - weight);
+                    if ((cells[row, column][0].Frequency2 + weight) > 1.0M) {
+                        cells[row, column][0].Frequency2 = 1.0M - weight;
                     }
 
                     StrategyMatrixCell newCell = new StrategyMatrixCell();
-                    newCell.Shade2(color);
-                    newCell.Frequency2(weight);
+                    newCell.Shade2 = color;
+                    newCell.Frequency2 = weight;
                     cells[row, column].Add(newCell);
                 }
             }
@@ -139,61 +139,61 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
                 // When the colour is already one of the two entries, the other entry is trimmed so
                 // that the pair does not exceed 1, and then the matching entry takes the new
                 // weight.
-                if (cells[row, column][0].Shade2().Title2() == color.Title2()) {
-                    if (cells[row, column][1].Frequency2() + weight > 1.0M) {
-                        cells[row, column][1].Frequency2(1.0M - weight);
+                if (cells[row, column][0].Shade2.Title2 == color.Title2) {
+                    if (cells[row, column][1].Frequency2 + weight > 1.0M) {
+                        cells[row, column][1].Frequency2 = 1.0M - weight;
                     }
 
-                    cells[row, column][0].Frequency2(weight);
+                    cells[row, column][0].Frequency2 = weight;
                 }
-                else if (cells[row, column][1].Shade2().Title2() == color.Title2()) {
-                    if (cells[row, column][0].Frequency2() + weight > 1.0M) {
-                        cells[row, column][0].Frequency2(1.0M - weight);
+                else if (cells[row, column][1].Shade2.Title2 == color.Title2) {
+                    if (cells[row, column][0].Frequency2 + weight > 1.0M) {
+                        cells[row, column][0].Frequency2 = 1.0M - weight;
                     }
 
-                    cells[row, column][1].Frequency2(weight);
+                    cells[row, column][1].Frequency2 = weight;
                 }
                 else {
                     // This applies when a third colour is added. The overflow is weight minus
                     // remaining. It is taken from the first entry, and any part the first entry
                     // cannot cover comes from the second. For example, entries 0.6 and 0.3 with a
                     // new 0.4 give an overflow of 0.3, so the first entry becomes 0.3.
-                    if (cells[row, column].Sum(cell => cell.Frequency2()) + weight > 1.0M) {
-                        decimal remaining = 1.0M - cells[row, column].Sum(cell => cell.Frequency2());
-                        if (cells[row, column][0].Frequency2() < cells[row, column][1].Frequency2()) {
-                            if (cells[row, column][0].Frequency2() >= (weight - remaining)) {
-                                cells[row, column][0].Frequency2(cells[row, column][0].Frequency2() - (weight - remaining));
+                    if (cells[row, column].Sum(cell => cell.Frequency2) + weight > 1.0M) {
+                        decimal remaining = 1.0M - cells[row, column].Sum(cell => cell.Frequency2);
+                        if (cells[row, column][0].Frequency2 < cells[row, column][1].Frequency2) {
+                            if (cells[row, column][0].Frequency2 >= (weight - remaining)) {
+                                cells[row, column][0].Frequency2 = cells[row, column][0].Frequency2 - (weight - remaining);
                             }
                             else {
-                                cells[row, column][1].Frequency2(cells[row, column][1].Frequency2() - (weight - remaining - cells[row, column][0].Frequency2()));
-                                cells[row, column][0].Frequency2(0.0M);
+                                cells[row, column][1].Frequency2 = cells[row, column][1].Frequency2 - (weight - remaining - cells[row, column][0].Frequency2);
+                                cells[row, column][0].Frequency2 = 0.0M;
                             }
                         }
                         else {
-                            if (cells[row, column][0].Frequency2() >= (weight - remaining)) {
-                                cells[row, column][0].Frequency2(cells[row, column][0].Frequency2() - (weight - remaining));
+                            if (cells[row, column][0].Frequency2 >= (weight - remaining)) {
+                                cells[row, column][0].Frequency2 = cells[row, column][0].Frequency2 - (weight - remaining);
                             }
                             else {
-                                cells[row, column][1].Frequency2(cells[row, column][1].Frequency2() - (weight - remaining - cells[row, column][0].Frequency2()));
-                                cells[row, column][0].Frequency2(0.0M);
+                                cells[row, column][1].Frequency2 = cells[row, column][1].Frequency2 - (weight - remaining - cells[row, column][0].Frequency2);
+                                cells[row, column][0].Frequency2 = 0.0M;
                             }
                         }
                     }
 
                     StrategyMatrixCell newCell = new StrategyMatrixCell();
-                    newCell.Shade2(color);
-                    newCell.Frequency2(weight);
+                    newCell.Shade2 = color;
+                    newCell.Frequency2 = weight;
                     cells[row, column].Add(newCell);
                 }
             }
 
             // Entries trimmed to zero are removed so that a cell never keeps a colour with no
             // weight.
-            cells[row, column].RemoveAll(delegate (StrategyMatrixCell cell) { return cell.Frequency2() <= 0.0M; });
+            cells[row, column].RemoveAll(delegate (StrategyMatrixCell cell) { return cell.Frequency2 <= 0.0M; });
 
             // The list is rebuilt in descending weight order. The display labels and the backwards
             // trimming both rely on index 0 being the largest share.
-            cells[row, column] = new List<StrategyMatrixCell>(cells[row, column].ToList().OrderByDescending(cell => cell.Frequency2()));
+            cells[row, column] = new List<StrategyMatrixCell>(cells[row, column].ToList().OrderByDescending(cell => cell.Frequency2));
         }
     }
 
@@ -208,12 +208,12 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
         else {
             if (cells[row, column].Count == 0) {
                 StrategyMatrixCell newCell = new StrategyMatrixCell();
-                newCell.Shade2(color);
-                newCell.Frequency2(weight);
+                newCell.Shade2 = color;
+                newCell.Frequency2 = weight;
                 cells[row, column].Add(newCell);
             }
             else {
-                StrategyMatrixCell existing = cells[row, column].FirstOrDefault(cell => cell.Shade2().Title2() == color.Title2());
+                StrategyMatrixCell existing = cells[row, column].FirstOrDefault(cell => cell.Shade2.Title2 == color.Title2);
                 if (existing == null) {
                     // A cell holds at most three colours, so a new fourth colour first drops the
                     // smallest entry, which is the last one because of the sort.
@@ -223,7 +223,7 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
 
                     // The remaining share is what is left of 1 after the kept entries. Only the
                     // part of the new weight above it is taken from existing shares.
-                    decimal remaining = 1.0M - cells[row, column].Sum(cell => cell.Frequency2());
+                    decimal remaining = 1.0M - cells[row, column].Sum(cell => cell.Frequency2);
                     if (remaining < weight) {
                         decimal excess = weight - remaining;
 
@@ -232,60 +232,60 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
                         // 0.5 and 0.1 remaining give an excess of 0.4. The 0.1 entry goes to zero,
                         // and the 0.3 entry takes the last 0.3 and becomes 0.
                         for (int index = cells[row, column].Count - 1; index >= 0; index--) {
-                            if (cells[row, column][index].Frequency2() >= excess) {
-                                cells[row, column][index].Frequency2(cells[row, column][index].Frequency2() - excess);
+                            if (cells[row, column][index].Frequency2 >= excess) {
+                                cells[row, column][index].Frequency2 = cells[row, column][index].Frequency2 - excess;
                                 break;
                             }
                             else {
-                                excess -= cells[row, column][index].Frequency2();
-                                cells[row, column][index].Frequency2(0.0M);
+                                excess -= cells[row, column][index].Frequency2;
+                                cells[row, column][index].Frequency2 = 0.0M;
                             }
                         }
                     }
 
                     StrategyMatrixCell newCell = new StrategyMatrixCell();
-                    newCell.Shade2(color);
-                    newCell.Frequency2(weight);
+                    newCell.Shade2 = color;
+                    newCell.Frequency2 = weight;
                     cells[row, column].Add(newCell);
                 }
                 else {
                     // When the colour already exists, lowering its weight only frees share and
                     // trims nothing. Raising it trims other colours by the amount that exceeds the
                     // free share.
-                    if (existing.Frequency2() < weight) {
-                        decimal remaining = 1.0M - cells[row, column].Sum(cell => cell.Frequency2());
-                        if (remaining < (weight - existing.Frequency2())) {
+                    if (existing.Frequency2 < weight) {
+                        decimal remaining = 1.0M - cells[row, column].Sum(cell => cell.Frequency2);
+                        if (remaining < (weight - existing.Frequency2)) {
                             // For example, with the existing colour at 0.2, another at 0.7,
                             // remaining 0.1 and a target of 0.6, the excess is 0.6 − 0.1 − 0.2 =
                             // 0.3, so the other colour drops to 0.4.
-                            decimal excess = weight - remaining - existing.Frequency2();
+                            decimal excess = weight - remaining - existing.Frequency2;
 
                             for (int index = cells[row, column].Count - 1; index >= 0; index--) {
                                 // The colour being set is skipped, so its own share is never used
                                 // to cover the increase.
-                                if (cells[row, column][index].Shade2().Title2() != color.Title2()) {
-                                    if (cells[row, column][index].Frequency2() >= excess) {
-                                        cells[row, column][index].Frequency2(cells[row, column][index].Frequency2() - excess);
+                                if (cells[row, column][index].Shade2.Title2 != color.Title2) {
+                                    if (cells[row, column][index].Frequency2 >= excess) {
+                                        cells[row, column][index].Frequency2 = cells[row, column][index].Frequency2 - excess;
                                         break;
                                     }
                                     else {
-                                        excess -= cells[row, column][index].Frequency2();
-                                        cells[row, column][index].Frequency2(0.0M);
+                                        excess -= cells[row, column][index].Frequency2;
+                                        cells[row, column][index].Frequency2 = 0.0M;
                                     }
                                 }
                             }
                         }
                     }
 
-                    existing.Frequency2(weight);
+                    existing.Frequency2 = weight;
                 }
             }
 
             // Zeroed entries are removed and the order is restored, so that the next call can rely
             // on the last entry being the smallest.
-            cells[row, column].RemoveAll(delegate (StrategyMatrixCell cell) { return cell.Frequency2() <= 0.0M; });
+            cells[row, column].RemoveAll(delegate (StrategyMatrixCell cell) { return cell.Frequency2 <= 0.0M; });
 
-            cells[row, column] = new List<StrategyMatrixCell>(cells[row, column].ToList().OrderByDescending(cell => cell.Frequency2()));
+            cells[row, column] = new List<StrategyMatrixCell>(cells[row, column].ToList().OrderByDescending(cell => cell.Frequency2));
         }
     }
 
@@ -308,23 +308,23 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
             if (e.Button == MouseButtons.Left) {
                 // Apply the active color on the selected cell when a weight is set
                 if (activeWeight > 0.0M) {
-                    this.ApplyRangeWeightBackwards(row, column, currentStrategy.MatrixCells2(), activeColor, activeWeight);
+                    this.ApplyRangeWeightBackwards(row, column, currentStrategy.MatrixCells2, activeColor, activeWeight);
                 }
 
                 // Show the details of the selected cell
-                this.ShowCellDetails(currentStrategy.MatrixCells2()[row, column]);
+                this.ShowCellDetails(currentStrategy.MatrixCells2[row, column]);
 
                 this.RecalculateAndDisplay();
             }
             else if (e.Button == MouseButtons.Right) {
                 // Delete the results of the selected cell
-                currentStrategy.MatrixCells2()[row, column] = null;
+                currentStrategy.MatrixCells2[row, column].Clear();
 
                 this.RecalculateAndDisplay();
             }
 
             // Details are shown for any button, including plain hover with no button pressed.
-            this.ShowCellDetails(currentStrategy.MatrixCells2()[row, column]);
+            this.ShowCellDetails(currentStrategy.MatrixCells2[row, column]);
         }
     }
 
@@ -349,55 +349,55 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
             thirdCellWeight = 0.0;
         }
         else if (cells.Count == 1) {
-            firstWeightLabel.Text = cells[0].Frequency2().ToString("0.00%");
+            firstWeightLabel.Text = cells[0].Frequency2.ToString("0.00%");
             secondWeightLabel.Text = "-";
             thirdWeightLabel.Text = "-";
-            firstNameLabel.Text = cells[0].Shade2().Code2();
+            firstNameLabel.Text = cells[0].Shade2.Code2;
             secondNameLabel.Text = "(-)";
             thirdNameLabel.Text = "(-)";
 
-            FirstRange = cells[0].Shade2();
+            FirstRange = cells[0].Shade2;
             secondCellColor = null;
             thirdCellColor = null;
-            firstCellWeight = (double)cells[0].Frequency2();
+            firstCellWeight = (double)cells[0].Frequency2;
             secondCellWeight = 0.0;
             thirdCellWeight = 0.0;
         }
         else if (cells.Count == 2) {
-            firstWeightLabel.Text = cells[0].Frequency2().ToString("0.00%");
-            secondWeightLabel.Text = cells[1].Frequency2().ToString("0.00%");
+            firstWeightLabel.Text = cells[0].Frequency2.ToString("0.00%");
+            secondWeightLabel.Text = cells[1].Frequency2.ToString("0.00%");
             thirdWeightLabel.Text = "-";
-            firstNameLabel.Text = cells[0].Shade2().Code2();
-            secondNameLabel.Text = cells[1].Shade2().Code2();
+            firstNameLabel.Text = cells[0].Shade2.Code2;
+            secondNameLabel.Text = cells[1].Shade2.Code2;
             thirdNameLabel.Text = "(-)";
 
-            FirstRange = cells[0].Shade2();
-            secondCellColor = cells[1].Shade2();
+            FirstRange = cells[0].Shade2;
+            secondCellColor = cells[1].Shade2;
             thirdCellColor = null;
-            firstCellWeight = (double)cells[0].Frequency2();
-            secondCellWeight = (double)cells[1].Frequency2();
+            firstCellWeight = (double)cells[0].Frequency2;
+            secondCellWeight = (double)cells[1].Frequency2;
             thirdCellWeight = 0.0;
         }
         else if (cells.Count == 3) {
-            firstWeightLabel.Text = cells[0].Frequency2().ToString("0.00%");
-            secondWeightLabel.Text = cells[1].Frequency2().ToString("0.00%");
-            thirdWeightLabel.Text = cells[2].Frequency2().ToString("0.00%");
-            firstNameLabel.Text = cells[0].Shade2().Code2();
-            secondNameLabel.Text = cells[1].Shade2().Code2();
-            thirdNameLabel.Text = cells[2].Shade2().Code2();
+            firstWeightLabel.Text = cells[0].Frequency2.ToString("0.00%");
+            secondWeightLabel.Text = cells[1].Frequency2.ToString("0.00%");
+            thirdWeightLabel.Text = cells[2].Frequency2.ToString("0.00%");
+            firstNameLabel.Text = cells[0].Shade2.Code2;
+            secondNameLabel.Text = cells[1].Shade2.Code2;
+            thirdNameLabel.Text = cells[2].Shade2.Code2;
 
-            FirstRange = cells[0].Shade2();
-            secondCellColor = cells[1].Shade2();
-            thirdCellColor = cells[2].Shade2();
-            firstCellWeight = (double)cells[0].Frequency2();
-            secondCellWeight = (double)cells[1].Frequency2();
-            thirdCellWeight = (double)cells[2].Frequency2();
+            FirstRange = cells[0].Shade2;
+            secondCellColor = cells[1].Shade2;
+            thirdCellColor = cells[2].Shade2;
+            firstCellWeight = (double)cells[0].Frequency2;
+            secondCellWeight = (double)cells[1].Frequency2;
+            thirdCellWeight = (double)cells[2].Frequency2;
         }
 
         // With the tooltip option on, the first weight label is replaced by the number of ranges
         // in the whole matrix that use the cell's top colour.
         if (showCellTooltip && cells != null && cells.Count > 0) {
-            firstWeightLabel.Text = this.ComputeRangeColorPercent(currentStrategy.MatrixCells2(), cells[0].Shade2()).ToString("N0") + " ranges";
+            firstWeightLabel.Text = this.ComputeRangeColorPercent(currentStrategy.MatrixCells2, cells[0].Shade2).ToString("N0") + " ranges";
         }
 
         // The status panel is refreshed so that it repaints from the fields just set.
@@ -417,7 +417,7 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
     /// </summary>
     private void OnEditColorsClick(object sender, System.Windows.Forms.MouseEventArgs e)
     {
-        RangeColorForm colorForm = new RangeColorForm(colorsFifth, rangeListBox.Text, activeColor.Tint2());
+        RangeColorForm colorForm = new RangeColorForm(colorsFifth, rangeListBox.Text, activeColor.Tint2);
         colorForm.ShowDialog();
 
         // The list is cleared before the colours are reloaded from storage, which may have been
@@ -454,7 +454,7 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
         saveDialog.FileName = strategyTree.SelectedNode.Text;
 
         if (saveDialog.ShowDialog() == DialogResult.OK) {
-            TreeRefresher.awxy(strategyTree.SelectedNode, strategies, saveDialog.FileName);
+            TreeRefresher.SaveCustomSetups(strategyTree.SelectedNode, strategies, saveDialog.FileName);
         }
     }
 
@@ -462,7 +462,7 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
     private void OnManageStrategiesClick(object sender, System.EventArgs e)
     {
         if (pendingStrategy != null) {
-            this.FindNodeTextByName(strategyTree.Nodes[0], pendingStrategy.Name2());
+            this.FindNodeTextByName(strategyTree.Nodes[0], pendingStrategy.Name2);
 
             // Show the item edit dialog
             StrategyEditDialog editDialog = new StrategyEditDialog(strategies, currentStrategy, filterText, false);
@@ -550,33 +550,33 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
         // each coloured cell given weight 1.0. Cells with no colour get an empty list rather than
         // null.
         foreach (Strategy strategy in strategies) {
-            if (strategy.MatrixCells2() == null) {
+            if (strategy.MatrixCells2 == null) {
                 // Fill the Matrix of the active strategy
-                strategy.MatrixCells2(new List<StrategyMatrixCell>[13, 13]);
+                strategy.MatrixCells2 = new List<StrategyMatrixCell>[13, 13];
 
                 for (int row = 0; row < 13; row++) {
                     for (int column = 0; column < 13; column++) {
                         // Create new list of matrix list
-                        strategy.MatrixCells2()[row, column] = new List<StrategyMatrixCell>();
+                        strategy.MatrixCells2[row, column] = new List<StrategyMatrixCell>();
 
                         // Check if the matrix has values by the cell
-                        if (strategy.ColorGrid()[row, column] != null) {
+                        if (strategy.ColorGrid[row, column] != null) {
                             // Add the color with a full weight
                             StrategyMatrixCell cell = new StrategyMatrixCell();
-                            cell.Shade2(strategy.ColorGrid()[row, column]);
-                            cell.Frequency2(1.0M);
-                            strategy.MatrixCells2()[row, column].Add(cell);
+                            cell.Shade2 = strategy.ColorGrid[row, column];
+                            cell.Frequency2 = 1.0M;
+                            strategy.MatrixCells2[row, column].Add(cell);
                         }
                     }
                 }
             }
 
             // Set the matrix value to null after filling the combine color matrix
-            strategy.ColorGrid((RangeColorType[,])null);
+            strategy.ColorGrid = (RangeColorType[,])null;
         }
 
         // Save the strategies
-        TreeRefresher.awxz<Strategy>(strategies, RenderSettings.Label13());
+        TreeRefresher.SaveList<Strategy>(strategies, RenderSettings.Label13());
 
         // Load the color list
         TreeRefresher.awxy<RangeColorType>(ref colorsFirst, RenderSettings.Label16());
@@ -586,7 +586,7 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
         TreeRefresher.awxy<RangeColorType>(ref colorsFifth, RenderSettings.Label20());
 
         // Refresh and binds the treeviews of the list
-        TreeRefresher.awxz(strategyTree, RenderSettings.Label12());
+        TreeRefresher.LoadTreeView(strategyTree, RenderSettings.Label12());
 
         // Expand the treeview items
         foreach (TreeNode node in strategyTree.Nodes) {

@@ -3,9 +3,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using UI.DLLS.Chart;
 using UI.DLLS.HLPLib;
-using UI.STLib;
 #endregion
 
 /// <summary>
@@ -281,11 +279,11 @@ public sealed partial class ColorSchemeDialog : Form
         ScaleMenuThree.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213429183), StringTable.awkv(1213401828));
         ScaleMenuFour.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213429162), string.Empty);
         ScaleMenuFive.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401839), string.Empty);
-        atsk.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213428868), string.Empty);
+        contextMenuItem54.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213428868), string.Empty);
         ScaleMenuSix.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213429162), StringTable.awkv(1213401828));
         ScaleMenuSeven.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213429081), string.Empty);
         ScaleMenuEight.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401759), string.Empty);
-        atsl.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213428863), string.Empty);
+        contextMenuItem55.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213428863), string.Empty);
         ScaleMenuNine.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213429081), StringTable.awkv(1213401828));
         ScaleMenuTen.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213429060), string.Empty);
     }
@@ -296,10 +294,10 @@ public sealed partial class ColorSchemeDialog : Form
     private void UpdatePageMenuEnabled(object sender, EventArgs e)
     {
         PageMenuOne.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401743), string.Empty);
-        atta.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213428847), string.Empty);
-        attb.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213428740), string.Empty);
-        atsy.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213428797), string.Empty);
-        atsw.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213428782), string.Empty);
+        contextMenuItem58.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213428847), string.Empty);
+        contextMenuItem59.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213428740), string.Empty);
+        contextMenuItem57.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213428797), string.Empty);
+        contextMenuItem56.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213428782), string.Empty);
     }
 
     /// <summary>
@@ -308,10 +306,10 @@ public sealed partial class ColorSchemeDialog : Form
     private void UpdateViewMenuEnabled(object sender, EventArgs e)
     {
         ViewMenuOne.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401763), string.Empty);
-        attg.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213402078), string.Empty);
-        atth.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213402100), string.Empty);
-        atte.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213402090), string.Empty);
-        attc.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213402012), string.Empty);
+        contextMenuItem62.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213402078), string.Empty);
+        contextMenuItem63.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213402100), string.Empty);
+        contextMenuItem61.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213402090), string.Empty);
+        contextMenuItem60.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213402012), string.Empty);
     }
 
     /// <summary>
@@ -320,10 +318,10 @@ public sealed partial class ColorSchemeDialog : Form
     private void UpdateExportMenuEnabled(object sender, EventArgs e)
     {
         ExportMenuOne.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401684), string.Empty);
-        attm.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401998), string.Empty);
-        attn.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213402020), string.Empty);
-        attk.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401946), string.Empty);
-        atti.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401932), string.Empty);
+        contextMenuItem66.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401998), string.Empty);
+        contextMenuItem67.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213402020), string.Empty);
+        contextMenuItem65.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401946), string.Empty);
+        contextMenuItem64.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401932), string.Empty);
     }
 
     /// <summary>
@@ -344,7 +342,7 @@ public sealed partial class ColorSchemeDialog : Form
     {
         // Each zoom preset only sets the slider value through SetValueAndNotify. The label and
         // weight are updated in UpdateZoomLabel.
-        atow.SetValueAndNotify(100);
+        rangeSlider.SetValueAndNotify(100);
     }
 
     /// <summary>
@@ -352,7 +350,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ZoomTo75(object sender, MouseEventArgs e)
     {
-        atow.SetValueAndNotify(75);
+        rangeSlider.SetValueAndNotify(75);
     }
 
     /// <summary>
@@ -360,7 +358,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ZoomTo50(object sender, MouseEventArgs e)
     {
-        atow.SetValueAndNotify(50);
+        rangeSlider.SetValueAndNotify(50);
     }
 
     /// <summary>
@@ -368,7 +366,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ZoomTo25(object sender, MouseEventArgs e)
     {
-        atow.SetValueAndNotify(25);
+        rangeSlider.SetValueAndNotify(25);
     }
 
     /// <summary>
@@ -391,10 +389,10 @@ public sealed partial class ColorSchemeDialog : Form
     {
         TextBox tmpTB = sender as TextBox;
         // The box counts as empty when nothing is left after this string is removed. In that case
-        // the placeholder text is restored in light grey and atly is reset.
+        // the placeholder text is restored in light grey and isFirstEntry is reset.
         if (tmpTB.Text.Replace(StringTable.awkv(1213451081), string.Empty).Length == 0)
         {
-            atly = false;
+            isFirstEntry = false;
             tmpTB.Text = StringTable.awkv(1213426585);
             tmpTB.ForeColor = Color.LightGray;
         }
@@ -410,7 +408,7 @@ public sealed partial class ColorSchemeDialog : Form
         // placeholder part. The colour is reset to the normal dark input colour.
         if (tmpTB.Text.Contains(StringTable.awkv(1213426585)))
         {
-            atly = false;
+            isFirstEntry = false;
             tmpTB.Clear();
             tmpTB.ForeColor = Color.FromArgb(32, 32, 32);
         }
@@ -421,17 +419,17 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void PaintTabs(object sender, PaintEventArgs e)
     {
-        // Widths are reduced by 2, or by 4 with a 1-pixel shift for atoy, so the rounded shapes
+        // Widths are reduced by 2, or by 4 with a 1-pixel shift for valueLabel46, so the rounded shapes
         // fit inside each tab's bounds. Fills are drawn before outlines so the borders stay
         // visible.
-        RoundedShapeExtensions.FillRoundedRect(e.Graphics, Brushes.LightYellow, atoy.Location.X + 1, atoy.Location.Y, atoy.Width - 4, atoy.Height, 3);
-        RoundedShapeExtensions.FillRoundedRect(e.Graphics, Brushes.LightYellow, atoz.Location.X, atoz.Location.Y, atoz.Width - 2, atoz.Height, 3);
+        RoundedShapeExtensions.FillRoundedRect(e.Graphics, Brushes.LightYellow, valueLabel46.Location.X + 1, valueLabel46.Location.Y, valueLabel46.Width - 4, valueLabel46.Height, 3);
+        RoundedShapeExtensions.FillRoundedRect(e.Graphics, Brushes.LightYellow, valueLabel47.Location.X, valueLabel47.Location.Y, valueLabel47.Width - 2, valueLabel47.Height, 3);
         RoundedShapeExtensions.FillRoundedRect(e.Graphics, Brushes.LightYellow, RightTab.Location.X, RightTab.Location.Y, RightTab.Width - 2, RightTab.Height, 3);
-        RoundedShapeExtensions.FillRoundedRect(e.Graphics, Brushes.LightYellow, atpa.Location.X, atpa.Location.Y, atpa.Width - 2, atpa.Height, 3);
-        RoundedShapeExtensions.DrawRoundedRect(e.Graphics, new Pen(Color.Gray, 1), atoy.Location.X + 1, atoy.Location.Y, atoy.Width - 4, atoy.Height, 3);
-        RoundedShapeExtensions.DrawRoundedRect(e.Graphics, new Pen(Color.Gray, 1), atoz.Location.X, atoz.Location.Y, atoz.Width - 2, atoz.Height, 3);
+        RoundedShapeExtensions.FillRoundedRect(e.Graphics, Brushes.LightYellow, valueLabel48.Location.X, valueLabel48.Location.Y, valueLabel48.Width - 2, valueLabel48.Height, 3);
+        RoundedShapeExtensions.DrawRoundedRect(e.Graphics, new Pen(Color.Gray, 1), valueLabel46.Location.X + 1, valueLabel46.Location.Y, valueLabel46.Width - 4, valueLabel46.Height, 3);
+        RoundedShapeExtensions.DrawRoundedRect(e.Graphics, new Pen(Color.Gray, 1), valueLabel47.Location.X, valueLabel47.Location.Y, valueLabel47.Width - 2, valueLabel47.Height, 3);
         RoundedShapeExtensions.DrawRoundedRect(e.Graphics, new Pen(Color.Gray, 1), RightTab.Location.X, RightTab.Location.Y, RightTab.Width - 2, RightTab.Height, 3);
-        RoundedShapeExtensions.DrawRoundedRect(e.Graphics, new Pen(Color.Gray, 1), atpa.Location.X, atpa.Location.Y, atpa.Width - 2, atpa.Height, 3);
+        RoundedShapeExtensions.DrawRoundedRect(e.Graphics, new Pen(Color.Gray, 1), valueLabel48.Location.X, valueLabel48.Location.Y, valueLabel48.Width - 2, valueLabel48.Height, 3);
     }
 
     /// <summary>
@@ -466,8 +464,8 @@ public sealed partial class ColorSchemeDialog : Form
     private void UpdateZoomLabel(object sender, EventArgs e)
     {
         // The slider value is a percentage, so 75 gives an activeWeight of 0.75.
-        activeWeight = (decimal)atow.GetValue() / 100.0m;
-        atox.Text = atow.GetValue().ToString(StringTable.awkv(1213460696)) + StringTable.awkv(1213463541);
+        activeWeight = (decimal)rangeSlider.GetValue() / 100.0m;
+        valueLabel45.Text = rangeSlider.GetValue().ToString(StringTable.awkv(1213460696)) + StringTable.awkv(1213463541);
     }
 
     /// <summary>
@@ -497,7 +495,7 @@ public sealed partial class ColorSchemeDialog : Form
             // part of the bar unpainted. For example, tmpWidth 99 with weight 0.5 gives a length
             // of 49.
             tmpBoundary_1 = (int)(tmpWidth * firstCellWeight);
-            DrawRangeSegment(e.Graphics, FirstRange.Tint2(), tmpWidth, tmpBoundary_1, 0, FirstRange.Title2().Contains(StringTable.awkv(1213461593)));
+            DrawRangeSegment(e.Graphics, FirstRange.Tint2, tmpWidth, tmpBoundary_1, 0, FirstRange.Title2.Contains(StringTable.awkv(1213461593)));
         }
         else if (thirdCellColor == null)
         {
@@ -521,8 +519,8 @@ public sealed partial class ColorSchemeDialog : Form
                 }
             }
 
-            DrawRangeSegment(e.Graphics, FirstRange.Tint2(), tmpWidth, tmpBoundary_1, 0, FirstRange.Title2().Contains(StringTable.awkv(1213461593)));
-            DrawRangeSegment(e.Graphics, secondCellColor.Tint2(), tmpWidth, tmpBoundary_2, tmpBoundary_1, secondCellColor.Title2().Contains(StringTable.awkv(1213461593)));
+            DrawRangeSegment(e.Graphics, FirstRange.Tint2, tmpWidth, tmpBoundary_1, 0, FirstRange.Title2.Contains(StringTable.awkv(1213461593)));
+            DrawRangeSegment(e.Graphics, secondCellColor.Tint2, tmpWidth, tmpBoundary_2, tmpBoundary_1, secondCellColor.Title2.Contains(StringTable.awkv(1213461593)));
         }
         else
         {
@@ -545,9 +543,9 @@ public sealed partial class ColorSchemeDialog : Form
             }
             // Each segment starts where the previous ones end, so the offsets must be computed
             // after the first length has been corrected.
-            DrawRangeSegment(e.Graphics, FirstRange.Tint2(), tmpWidth, tmpBoundary_1, 0, FirstRange.Title2().Contains(StringTable.awkv(1213461593)));
-            DrawRangeSegment(e.Graphics, secondCellColor.Tint2(), tmpWidth, tmpBoundary_2, tmpBoundary_1, secondCellColor.Title2().Contains(StringTable.awkv(1213461593)));
-            DrawRangeSegment(e.Graphics, thirdCellColor.Tint2(), tmpWidth, tmpBoundary_3, tmpBoundary_2 + tmpBoundary_1, thirdCellColor.Title2().Contains(StringTable.awkv(1213461593)));
+            DrawRangeSegment(e.Graphics, FirstRange.Tint2, tmpWidth, tmpBoundary_1, 0, FirstRange.Title2.Contains(StringTable.awkv(1213461593)));
+            DrawRangeSegment(e.Graphics, secondCellColor.Tint2, tmpWidth, tmpBoundary_2, tmpBoundary_1, secondCellColor.Title2.Contains(StringTable.awkv(1213461593)));
+            DrawRangeSegment(e.Graphics, thirdCellColor.Tint2, tmpWidth, tmpBoundary_3, tmpBoundary_2 + tmpBoundary_1, thirdCellColor.Title2.Contains(StringTable.awkv(1213461593)));
 
         }
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Threading;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 using UI.DLLS.HLPLib;
 
 public sealed partial class ColorSchemeDialog : Form
@@ -1244,7 +1243,7 @@ public sealed partial class ColorSchemeDialog : Form
         valueLabel43.Name = "pbRun";
         valueLabel43.Size = new Size(30, 24);
         valueLabel43.TabIndex = 198;
-        valueLabel43.Paint += PaintRunIcon;
+        valueLabel43.Paint += PaintLegendFrame;
         valueLabel43.MouseDown += SelectMatchingItem;
         valueLabel43.MouseEnter += OnLinkMouseEnter;
         valueLabel43.MouseLeave += OnLinkMouseLeave;

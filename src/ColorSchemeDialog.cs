@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml.Linq;
 using System.Linq;
 
@@ -51,11 +50,11 @@ public sealed partial class ColorSchemeDialog : Form
 	private Rectangle bottomPanelBounds;
 	private bool showCellTooltip;
 	private Button clearButton;
-	private Button actionButton1;
-	private Button actionButton2;
-	private Button actionButton3;
-	private Button actionButton4;
-	private Button actionButton5;
+	private Button moveDownButton;
+	private Button moveUpButton;
+	private Button addNodeButton;
+	private Button manageGroupsButton;
+	private Button createStrategyButton;
 	private Button copyButton;
 	private TreeView strategyTree;
 	private StrategyGridView boardPanel;
@@ -79,7 +78,7 @@ public sealed partial class ColorSchemeDialog : Form
 	private Label valueLabel11;
 	private Label valueLabel12;
 	private Label valueLabel13;
-	private Button actionButton6;
+	private Button openListButton;
 	private Label valueLabel14;
 	private Label valueLabel15;
 	private Label valueLabel16;
@@ -92,7 +91,7 @@ public sealed partial class ColorSchemeDialog : Form
 	private Label valueLabel23;
 	private Label valueLabel24;
 	private Panel leftPanel;
-	private Panel middlePanel;
+	private Panel centerPanel;
 	private Label valueLabel25;
 	private Label valueLabel26;
 	private Label valueLabel27;
@@ -114,13 +113,13 @@ public sealed partial class ColorSchemeDialog : Form
 	private Label valueLabel43;
 	private ContextMenuStrip cellContextMenu;
 	private Label statusPanel;
-	private VerticalSlider weightSlider;
+	private VerticalSlider rangeSlider;
 	private Label valueLabel45;
 	private Label valueLabel46;
 	private Label valueLabel47;
 	private Label valueLabel48;
 	private Label RightTab;
-	private Panel optionsPanel;
+	private Panel sliderPanel;
 	private CheckBox filterCheckBox1;
 	private CheckBox filterCheckBox2;
 	private CheckBox filterCheckBox3;
@@ -208,10 +207,10 @@ public sealed partial class ColorSchemeDialog : Form
 	private ToolStripMenuItem ScaleMenuEleven;
 	private ToolStripMenuItem contextMenuItem54;
 	private ToolStripMenuItem contextMenuItem55;
-	private Label titleLabel;
-	private ImageList nodeImageList;
-	private GroupBox nameGroupBox;
-	private TextBox nameTextBox;
+	private Label valueLabel71;
+	private ImageList treeImageList;
+	private GroupBox commentGroupBox;
+	private TextBox commentBox;
 	private Label firstWeightLabel;
 	private Label firstNameLabel;
 	private Label secondNameLabel;
@@ -237,7 +236,7 @@ public sealed partial class ColorSchemeDialog : Form
 	private ToolStripMenuItem contextMenuItem66;
 	private ToolStripMenuItem contextMenuItem67;
 	private ToolStripMenuItem menuItemFive;
-	private CheckBox optionCheckBox;
+	private CheckBox filterCheckBox4;
 	private System.ComponentModel.IContainer components = null;
 
 	public ColorSchemeDialog(MainForm parent)
@@ -254,12 +253,12 @@ public sealed partial class ColorSchemeDialog : Form
         // Every one of the 13×13 cells gets its own empty list. This lets later code add to any
         // cell without first checking for null.
         currentStrategy = new Strategy();
-        currentStrategy.MatrixCells2(new List<StrategyMatrixCell>[13, 13]);
+        currentStrategy.MatrixCells2 = new List<StrategyMatrixCell>[13, 13];
         for (int i = 0; i < 13; i++)
         {
             for (int j = 0; j < 13; j++)
             {
-                currentStrategy.MatrixCells2()[i, j] = new List<StrategyMatrixCell>();
+                currentStrategy.MatrixCells2[i, j] = new List<StrategyMatrixCell>();
             }
         }
 
@@ -274,11 +273,11 @@ public sealed partial class ColorSchemeDialog : Form
         // Width and Height are reduced by 1 so a rectangle drawn with these bounds keeps its right
         // and bottom edges inside the panel.
         leftPanelBounds = new Rectangle(0, 0, leftPanel.Width - 1, leftPanel.Height - 1);
-		middlePanelBounds = new Rectangle(0, 0, middlePanel.Width - 1, middlePanel.Height - 1);
+		middlePanelBounds = new Rectangle(0, 0, centerPanel.Width - 1, centerPanel.Height - 1);
 		rightPanelBounds = new Rectangle(0, 0, rightPanel.Width - 1, rightPanel.Height - 1);
 		bottomPanelBounds = new Rectangle(0, 0, bottomPanel.Width - 1, bottomPanel.Height - 1);
 
-		activeWeight = (decimal)(weightSlider.GetValue() / 100);
+		activeWeight = (decimal)(rangeSlider.GetValue() / 100);
 
 		rangeListBox.DrawMode = DrawMode.OwnerDrawFixed;
 
@@ -295,14 +294,14 @@ public sealed partial class ColorSchemeDialog : Form
         // dialog. The constructor sets this only once.
         if (!(RenderSettings.ShowGrid()))
         {
-            actionButton6.Enabled = false;
+            openListButton.Enabled = false;
             copyButton.Enabled = false;
-            actionButton5.Enabled = false;
-            actionButton3.Enabled = false;
-            actionButton4.Enabled = false;
+            createStrategyButton.Enabled = false;
+            addNodeButton.Enabled = false;
+            manageGroupsButton.Enabled = false;
             clearButton.Enabled = false;
-            actionButton2.Enabled = false;
-            actionButton1.Enabled = false;
+            moveUpButton.Enabled = false;
+            moveDownButton.Enabled = false;
         }
 	}
 
@@ -312,7 +311,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ResetDetailLayout()
     {
-        optionsPanel.Visible = false;
+        sliderPanel.Visible = false;
         firstWeightLabel.Font = new System.Drawing.Font(firstWeightLabel.Font.FontFamily, 9.0F);
         firstWeightLabel.ForeColor = System.Drawing.Color.Black;
         firstWeightLabel.Location = new System.Drawing.Point(firstWeightLabel.Location.X + 2, firstWeightLabel.Location.Y + 2);
@@ -377,7 +376,7 @@ public sealed partial class ColorSchemeDialog : Form
 	{
 		foreach (TreeNode node in ((IEnumerable) fromnode.Nodes))
 		{
-			strategylist.RemoveAll(delegate(Strategy s) { return s.Code == node.Name; });
+			strategylist.RemoveAll(delegate(Strategy s) { return s.Name2 == node.Name; });
 			if (node.Nodes.Count > 0)
 			{
 				//' There are children
@@ -444,11 +443,11 @@ public sealed partial class ColorSchemeDialog : Form
 	/// </summary>
 	private void RefreshRangeList()
 	{
-        if (currentStrategy.IsPreflop2() == true)
+        if (currentStrategy.IsPreflop2 == true)
 		{
-			titleLabel.Text = StringTable.Get(1213429351) + strategyTree.SelectedNode.Text + StringTable.Get(1213463159);
+			valueLabel71.Text = StringTable.Get(1213429351) + strategyTree.SelectedNode.Text + StringTable.Get(1213463159);
 			leftPanel.Visible = true;
-			middlePanel.Visible = false;
+			centerPanel.Visible = false;
 			rightPanel.Visible = false;
 			bottomPanel.Visible = false;
 			boardPanel.SetRangeColors(colorsFirst);
@@ -456,7 +455,7 @@ public sealed partial class ColorSchemeDialog : Form
 			rangeListBox.Items.Clear();
 			foreach (RangeColorType rct in colorsFirst)
 			{
-				rangeListBox.Items.Add(rct.Code2());
+				rangeListBox.Items.Add(rct.Code2);
 				ctr += 1;
 				// In the preflop list, the extra table entry follows the 5th, 10th and 15th
 				// colours. List positions are therefore shifted from colorsFirst indexes. For
@@ -475,27 +474,27 @@ public sealed partial class ColorSchemeDialog : Form
 			// lists are never empty.
 			rangeListBox.SelectedIndex = 0;
 		}
-		else if (currentStrategy.IsFinal2() == true)
+		else if (currentStrategy.IsFinal2 == true)
 		{
-			titleLabel.Text = StringTable.Get(1213429284) + strategyTree.SelectedNode.Text + StringTable.Get(1213463159);
+			valueLabel71.Text = StringTable.Get(1213429284) + strategyTree.SelectedNode.Text + StringTable.Get(1213463159);
 			leftPanel.Visible = false;
-			middlePanel.Visible = true;
+			centerPanel.Visible = true;
 			rightPanel.Visible = false;
 			bottomPanel.Visible = false;
 			boardPanel.SetRangeColors(SecondaryRanges);
 			rangeListBox.Items.Clear();
 			foreach (RangeColorType rct in SecondaryRanges)
 			{
-				rangeListBox.Items.Add(rct.Code2());
+				rangeListBox.Items.Add(rct.Code2);
 			}
 			rangeListBox.Items.Add(StringTable.Get(1213429275));
             rangeListBox.SelectedIndex = 0;
         } 
-		else if (currentStrategy.IsShared2() == true)
+		else if (currentStrategy.IsShared2 == true)
 		{
-			titleLabel.Text = StringTable.Get(1213429214) + strategyTree.SelectedNode.Text + StringTable.Get(1213463159);
+			valueLabel71.Text = StringTable.Get(1213429214) + strategyTree.SelectedNode.Text + StringTable.Get(1213463159);
 			leftPanel.Visible = false;
-			middlePanel.Visible = false;
+			centerPanel.Visible = false;
 			// Shared and balanced strategies both show rightPanel. Only the colour list differs
 			// between them.
 			rightPanel.Visible = true;
@@ -504,39 +503,39 @@ public sealed partial class ColorSchemeDialog : Form
 			rangeListBox.Items.Clear();
             foreach (RangeColorType rct in colorsThird)
 			{
-				rangeListBox.Items.Add(rct.Code2());
+				rangeListBox.Items.Add(rct.Code2);
 			}
 			rangeListBox.Items.Add(StringTable.Get(1213429275));
 			rangeListBox.SelectedIndex = 0;
         }
-		else if (currentStrategy.IsBalanced2() == true)
+		else if (currentStrategy.IsBalanced2 == true)
 		{
-			titleLabel.Text = StringTable.Get(1213429247) + strategyTree.SelectedNode.Text + StringTable.Get(1213463159);
+			valueLabel71.Text = StringTable.Get(1213429247) + strategyTree.SelectedNode.Text + StringTable.Get(1213463159);
 			leftPanel.Visible = false;
-			middlePanel.Visible = false;
+			centerPanel.Visible = false;
 			rightPanel.Visible = true;
 			bottomPanel.Visible = false;
             boardPanel.SetRangeColors(colorsFourth);
 			rangeListBox.Items.Clear();
             foreach (RangeColorType rct in colorsFourth)
 			{
-				rangeListBox.Items.Add(rct.Code2());
+				rangeListBox.Items.Add(rct.Code2);
 			}
 			rangeListBox.Items.Add(StringTable.Get(1213429275));
             rangeListBox.SelectedIndex = 0;
 		}
-		else if (currentStrategy.IsOptimal2() == true)
+		else if (currentStrategy.IsOptimal2 == true)
 		{
-			titleLabel.Text = StringTable.Get(1213429151) + strategyTree.SelectedNode.Text + StringTable.Get(1213463159);
+			valueLabel71.Text = StringTable.Get(1213429151) + strategyTree.SelectedNode.Text + StringTable.Get(1213463159);
 			leftPanel.Visible = false;
-			middlePanel.Visible = false;
+			centerPanel.Visible = false;
 			rightPanel.Visible = false;
 			bottomPanel.Visible = true;
             boardPanel.SetRangeColors(colorsFifth);
 			rangeListBox.Items.Clear();
             foreach (RangeColorType rct in colorsFifth)
 			{
-				rangeListBox.Items.Add(rct.Code2());
+				rangeListBox.Items.Add(rct.Code2);
 			}
 			rangeListBox.Items.Add(StringTable.Get(1213429275));
 			rangeListBox.SelectedIndex = 0;
@@ -550,19 +549,19 @@ public sealed partial class ColorSchemeDialog : Form
 	/// </summary>
 	private void SelectStrategyByName(List<Strategy> strategylist, string selectedcode)
 	{
-		if ((strategylist.Where(s => s.Code == selectedcode).Count() == 0))
+		if ((strategylist.Where(s => s.Name2 == selectedcode).Count() == 0))
 		{
 			return;
 		}
-        Strategy logicalstrategy = strategylist.Where(s => s.Code == selectedcode).First();
-		currentStrategy.IsPreflop2(logicalstrategy.IsPreflop2());
-		currentStrategy.IsFinal2(logicalstrategy.IsFinal2());
-		currentStrategy.IsShared2(logicalstrategy.IsShared2());
-		currentStrategy.IsBalanced2(logicalstrategy.IsBalanced2());
-		currentStrategy.IsOptimal2(logicalstrategy.IsOptimal2());
-		currentStrategy.Name2((string) logicalstrategy.Name2().Clone());
+        Strategy logicalstrategy = strategylist.Where(s => s.Name2 == selectedcode).First();
+		currentStrategy.IsPreflop2 = logicalstrategy.IsPreflop2;
+		currentStrategy.IsFinal2 = logicalstrategy.IsFinal2;
+		currentStrategy.IsShared2 = logicalstrategy.IsShared2;
+		currentStrategy.IsBalanced2 = logicalstrategy.IsBalanced2;
+		currentStrategy.IsOptimal2 = logicalstrategy.IsOptimal2;
+		currentStrategy.Name2 = (string) logicalstrategy.Name2.Clone();
 		// The matrix is passed through GridHelper.CloneMatrix rather than assigned directly.
-		currentStrategy.MatrixCells2(GridHelper.CloneMatrix(logicalstrategy.MatrixCells2()));
+		currentStrategy.MatrixCells2 = GridHelper.CloneMatrix(logicalstrategy.MatrixCells2);
 
 	}
 }

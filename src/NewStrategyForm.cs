@@ -127,7 +127,7 @@ public sealed partial class NewStrategyForm : Form
             Strats.Add(strat);
             // The strategy list is saved before the node is added, so if the tree work below
             // throws, the saved list holds a strategy that the saved tree has no node for.
-            TreeRefresher.SerializateAdd(Strats, RenderSettings.Label13);
+            TreeRefresher.SerializateAdd(Strats, RenderSettings.Label13());
             Node = new TreeNode();
             Node.Name = storeGuid;
             Node.Text = TextBox_Name.Text;
@@ -148,7 +148,7 @@ public sealed partial class NewStrategyForm : Form
             // Selecting the new node before saving makes the caller's tree point at what was just
             // created.
             Tree.SelectedNode = Node;
-            TreeRefresher.SerializateTreeView(Tree, RenderSettings.Label12);
+            TreeRefresher.SerializateTreeView(Tree, RenderSettings.Label12());
         }
     }
     #endregion

@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using UI.DLLS.HLPLib;
 
 public static class Program
 {
@@ -30,6 +34,45 @@ public static class Program
         RenderSettings.Label18(Path.Combine(data, "ColorTypes3.dat"));
         RenderSettings.Label19(Path.Combine(data, "ColorTypes4.dat"));
         RenderSettings.Label20(Path.Combine(data, "ColorTypes5.dat"));
+        CreateStrategyFiles();
         return new MainForm();
+    }
+
+    /// <summary>
+    /// Writes the strategy window's files that are absent: the tree with its root node, an empty
+    /// strategy list and the five colour lists holding the colours that the window names.
+    /// </summary>
+    private static void CreateStrategyFiles()
+    {
+        if (!File.Exists(RenderSettings.Label12()))
+        {
+            TreeView tree = new TreeView();
+            TreeNode root = tree.Nodes.Add("Strategies", "Strategies", StringTable.Get(1213426234), StringTable.Get(1213426234));
+            tree.SelectedNode = root;
+            TreeRefresher.SaveTreeView(tree, RenderSettings.Label12());
+        }
+        if (!File.Exists(RenderSettings.Label13()))
+        {
+            TreeRefresher.SaveList(new List<Strategy>(), RenderSettings.Label13());
+        }
+        string[] preflop = new[] { 1213429183, 1213429162, 1213429081, 1213429060, 1213429106, 1213429090, 1213429015, 1213429000, 1213429053,
+            1213428957, 1213428941, 1213428990, 1213428883, 1213428868, 1213428916, 1213428900, 1213428825, 1213428810, 1213428863, 1213401673,
+            1213401722, 1213401711, 1213401600, 1213401653, 1213401638, 1213401828, 1213401844, 1213401839, 1213401759 }
+            .Select(id => StringTable.Get(id)).Concat(new[] { "Common Color", "Strict Color" }).ToArray();
+        CreateColorFile(RenderSettings.Label16(), preflop);
+        CreateColorFile(RenderSettings.Label17(), new[] { 1213428847, 1213428740, 1213428797, 1213428782, 1213401743 }.Select(id => StringTable.Get(id)).ToArray());
+        CreateColorFile(RenderSettings.Label18(), new[] { 1213402078, 1213402100, 1213402090, 1213402012, 1213401763 }.Select(id => StringTable.Get(id)).ToArray());
+        CreateColorFile(RenderSettings.Label19(), new[] { 1213401998, 1213402020, 1213401946, 1213401932, 1213401684 }.Select(id => StringTable.Get(id)).ToArray());
+        CreateColorFile(RenderSettings.Label20(), new[] { StringTable.Get(1213401982) });
+    }
+
+    private static void CreateColorFile(string path, string[] titles)
+    {
+        if (File.Exists(path))
+        {
+            return;
+        }
+        Color[] tints = { Color.IndianRed, Color.SteelBlue, Color.MediumSeaGreen, Color.Goldenrod, Color.MediumOrchid, Color.Coral, Color.CadetBlue, Color.OliveDrab };
+        TreeRefresher.SaveList(titles.Select((title, i) => new RangeColorType { Code2 = title, Title2 = title, Tint2 = tints[i % tints.Length] }).ToList(), path);
     }
 }

@@ -31,7 +31,7 @@ public sealed class RangeColorDialog : Form
 		this.InitializeComponent();
 		this.colors = allColorsOfInstallationType;
 		this.selectedColor = thisSelectedColor;
-		this.messageLabel.Text = StringTable.Get(1213429401) + this.selectedColor.Code2() + StringTable.Get(1213418605);
+		this.messageLabel.Text = StringTable.Get(1213429401) + this.selectedColor.Code2 + StringTable.Get(1213418605);
 	}
 
 	private void ReplaceColor()
@@ -136,6 +136,6 @@ public sealed class RangeColorDialog : Form
 
 	private bool IsSelectedColor(RangeColorType m)
 	{
-		return m.Code2() == this.selectedColor.Code2() && m.Tint2() == this.selectedColor.Tint2();
+		return m.Code2 == this.selectedColor.Code2 && m.Tint2 == this.selectedColor.Tint2;
 	}
 }

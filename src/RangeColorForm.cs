@@ -74,11 +74,12 @@ public sealed class RangeColorForm : Form {
 
     void OnSaveClick(object sender, EventArgs e) {
         RangeColorType objRange = new RangeColorType();
-        objRange.Code2(nameTextBox.Text);
-        objRange.Tint2(colorPalette.GetSelectedColor());
+        objRange.Code2 = nameTextBox.Text;
+        objRange.Title2 = nameTextBox.Text;
+        objRange.Tint2 = colorPalette.GetSelectedColor();
         // Duplicate codes are blocked only by the Save button state set in OnNameTextChanged.
         colorTypes.Add(objRange);
-        SaveColorTypes(colorTypes, RenderSettings.Label16()); Close();
+        SaveColorTypes(colorTypes, RenderSettings.Label20()); Close();
     }
 
     static void SaveColorTypes(List<RangeColorType> list, string path) {
@@ -108,8 +109,7 @@ public sealed class RangeColorForm : Form {
         // Finds the entry by the colour shown in the preview, not by name; First() throws when no
         // entry has that colour.
         RangeColorType colorType = colorTypes.Where(HasSameColor).First();
-        colorType.Code2(nameTextBox.Text);
-        // Writes to the Label20 path, while Save writes to the Label16 path.
+        colorType.Code2 = nameTextBox.Text;
         SaveColorTypes(colorTypes, RenderSettings.Label20());
     }
 
@@ -203,10 +203,10 @@ public sealed class RangeColorForm : Form {
     }
 
     bool HasSameCode(RangeColorType colorType) {
-        return colorType.Code2() == nameTextBox.Text;
+        return colorType.Code2 == nameTextBox.Text;
     }
 
     bool HasSameColor(RangeColorType colorType) {
-        return colorType.Tint2() == previewPanel.BackColor;
+        return colorType.Tint2 == previewPanel.BackColor;
     }
 }

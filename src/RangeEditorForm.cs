@@ -121,7 +121,7 @@ public sealed class RangeEditorForm : Form {
 
         // In rename mode a taken name disables Save; in create mode it only warns, because saving
         // overwrites the existing range.
-        if (ranges.Where(r => r.ayws == text).Count() > 0) {
+        if (ranges.Where(r => r.Title2 == text).Count() > 0) {
             if (isRenaming) {
                 warningLabel.Text = StringTable.awkv(1213416152);
                 saveButton.Enabled = false;
@@ -159,20 +159,20 @@ public sealed class RangeEditorForm : Form {
     /// </summary>
     void AddOrUpdateRange(string name) {
         if (name.Length > 0) {
-            if (ranges.Where(r => r.ayws == name).Count() == 0) {
+            if (ranges.Where(r => r.Title2 == name).Count() == 0) {
                 CustomRange range = new CustomRange();
-                range.Title2(nameTextBox.Text);
-                range.Mask2(rangeMask);
-                range.Weights2(rangeWeights);
+                range.Title2 = nameTextBox.Text;
+                range.Mask2 = rangeMask;
+                range.Weights2 = rangeWeights;
                 // The new range gets the list count before it is added, so the first range gets 0.
-                range.Size2(ranges.Count);
+                range.Size2 = ranges.Count;
 
                 ranges.Add(range);
             } else {
                 // Same name: mask and weights are replaced and the title and Size2 value stay as
                 // they were.
-                ranges.Where(r => r.ayws == name).First().Mask2(rangeMask);
-                ranges.Where(r => r.ayws == name).First().Weights2(rangeWeights);
+                ranges.Where(r => r.Title2 == name).First().Mask2 = rangeMask;
+                ranges.Where(r => r.Title2 == name).First().Weights2 = rangeWeights;
             }
 
             SaveRanges(ranges, RenderSettings.Label14());
@@ -183,9 +183,9 @@ public sealed class RangeEditorForm : Form {
         if (newName.Length > 0) {
             // When the name is unchanged, taken or empty, nothing is written.
             if (newName != originalName) {
-                if (ranges.Where(r => r.ayws == newName).Count() == 0) {
+                if (ranges.Where(r => r.Title2 == newName).Count() == 0) {
                     // First() throws if oldName is no longer in the list.
-                    ranges.Where(r => r.ayws == oldName).First().Title2(newName);
+                    ranges.Where(r => r.Title2 == oldName).First().Title2 = newName;
                     
                     SaveRanges(ranges, RenderSettings.Label14());
                 }

@@ -101,7 +101,7 @@ public sealed partial class RenameNodeForm : Form
             Tree.SelectedNode.Text = TextBox_Name.Text;
             // Only the tree is saved, because the displayed name lives in the node, not in the
             // strategy or setup lists.
-            TreeRefresher.SerializateTreeView(Tree, RenderSettings.Label12);
+            TreeRefresher.SerializateTreeView(Tree, RenderSettings.Label12());
         }
     }
     #endregion

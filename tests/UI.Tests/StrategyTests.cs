@@ -1,9 +1,15 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using UI.DLLS.HLPLib;
 using Xunit;
+
+// The windows share RenderSettings and the Data folder, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class StrategyTests
 {
