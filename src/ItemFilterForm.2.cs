@@ -16,7 +16,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 		b.Node.BackColor = System.Drawing.SystemColors.MenuHighlight;
 		b.Node.ForeColor = System.Drawing.SystemColors.Window;
 		ataw = b.Node;
-		if(RenderSettings.ShowGrid) {
+		if(RenderSettings.ShowGrid()) {
 			// Level 0 is a root, level 1 a group, and deeper nodes are setups. Only setups enable
 			// editing, moving and the tooltip text box.
 			if(GetNodeLevel(b.Node, null) == 0) {
@@ -137,14 +137,16 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 			if(draggedNode.Parent == atfr.Parent && atfr.ImageKey != StringTable.Decode(1213426572)) {
 				atfs = true;
 				// Removal fires tree events; the flag set around it makes handlers such as
-				// OnTreeNodeSelected skip applying a setup while the node is detached.
-				atfr.Parent.Nodes.RemoveAt(draggedNode.Index);
+				// OnTreeNodeSelected skip applying a setup while the node is detached. A detached
+				// node's Index no longer tells where it was, so its index is read first.
+				int c = draggedNode.Index;
+				atfr.Parent.Nodes.RemoveAt(c);
 				atfs = false;
 				// The index comparison runs after removal, so the target's index has already
 				// shifted when the dragged node sat above it. Example: dragging index 1 onto index
 				// 3 leaves the target at 2, and inserting at 3 places the dragged node after it.
-				if(atfr.Index < draggedNode.Index) atfr.Parent.Nodes.Insert(atfr.Index, draggedNode);
-				else if(atfr.Index >= draggedNode.Index) atfr.Parent.Nodes.Insert(atfr.Index + 1, draggedNode);
+				if(atfr.Index < c) atfr.Parent.Nodes.Insert(atfr.Index, draggedNode);
+				else if(atfr.Index >= c) atfr.Parent.Nodes.Insert(atfr.Index + 1, draggedNode);
 			}
 			else {
 				atfs = true;
@@ -168,7 +170,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 			draggedNode = null;
 			// The drag has ended, so edge scrolling stops; the tree order is saved right after.
 			atgl.Enabled = false;
-			TreeRefresher.SaveTree(setupTree, RenderSettings.Label10);
+			TreeRefresher.SaveTreeView(setupTree, RenderSettings.Label10());
 		}
 	}
 
@@ -186,6 +188,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 			if(setupTree.SelectedNode != d) setupTree.SelectedNode = d;
 			else if(d.ImageKey == StringTable.Decode(1213426669)) {
 				ApplySetup(atft, d.Name);
+				UpdateFormatSelection();
 				UpdateRangeView();
 				UpdateWeightView();
 				UpdateValueFields();
@@ -373,7 +376,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 		g.ShowDialog();
 		// The dialog may have changed the saved setups, so the in-memory list is reloaded from
 		// disk.
-		TreeRefresher.LoadList(ref atft, RenderSettings.Label11);
+		TreeRefresher.LoadList(ref customSetups, RenderSettings.Label11());
 		setupTree.Focus();
 	}
 	
@@ -471,7 +474,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 			IsDirty2 = atbh
 		});
 		g.ShowDialog();
-		TreeRefresher.LoadList(ref atft, RenderSettings.Label11);
+		TreeRefresher.LoadList(ref customSetups, RenderSettings.Label11());
 		setupTree.Focus();
 	}
 
@@ -487,7 +490,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 		int d = atft.Count;
 		CustomSetupDeleteForm e = new CustomSetupDeleteForm(setupTree, atft);
 		e.ShowDialog();
-		TreeRefresher.LoadList(ref atft, RenderSettings.Label11);
+		TreeRefresher.LoadList(ref customSetups, RenderSettings.Label11());
 		if(atft.Count < d) setupTree.Nodes.Remove(c);
 		setupTree.Focus();
 	}
@@ -511,17 +514,17 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 		setupTree.Focus();
 		System.Windows.Forms.TreeNode c = setupTree.SelectedNode;
 		System.Windows.Forms.TreeNode d = setupTree.SelectedNode.Parent;
+		// A detached node's Index no longer tells where it was, so the index is read before the
+		// removal. This handler runs only when exportButton is enabled, which the selection
+		// handler allows only for a level-2 node that is not first among its siblings.
+		int e = c.Index;
 		atfs = true;
-		d.Nodes.RemoveAt(c.Index);
+		d.Nodes.RemoveAt(e);
 		atfs = false;
-		// After RemoveAt the detached node's Index reads as -1 in Windows Forms, so the insert
-		// position is not computed from the original index. This handler runs only when
-		// exportButton is enabled, which the selection handler allows only for a level-2 node that
-		// is not first among its siblings.
-		d.Nodes.Insert(c.Index - 1, c);
+		d.Nodes.Insert(e - 1, c);
 		setupTree.SelectedNode = c;
 		setupTree.Focus();
-		TreeRefresher.SaveTree(setupTree, RenderSettings.Label10);
+		TreeRefresher.SaveTreeView(setupTree, RenderSettings.Label10());
 	}
 
 	/// <summary>
@@ -533,16 +536,17 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 		setupTree.Focus();
 		System.Windows.Forms.TreeNode c = setupTree.SelectedNode;
 		System.Windows.Forms.TreeNode d = setupTree.SelectedNode.Parent;
-		atfs = true;
-		d.Nodes.RemoveAt(c.Index);
-		atfs = false;
-		// As in MoveNodeUp, the insert position is read after removal. This handler runs only when
+		// As in MoveNodeUp, the index is read before the removal. This handler runs only when
 		// atgn is enabled, which the selection handler allows only for a level-2 node that is not
 		// last among its siblings.
-		d.Nodes.Insert(c.Index + 1, c);
+		int e = c.Index;
+		atfs = true;
+		d.Nodes.RemoveAt(e);
+		atfs = false;
+		d.Nodes.Insert(e + 1, c);
 		setupTree.SelectedNode = c;
 		setupTree.Focus();
-		TreeRefresher.SaveTree(setupTree, RenderSettings.Label10);
+		TreeRefresher.SaveTreeView(setupTree, RenderSettings.Label10());
 	}
 	
 	/// <summary>
@@ -569,7 +573,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 			setupTree.Nodes[0].Nodes.Add(d);
 			foreach(string e in c.FileNames) {
 				try {
-					UI.DLLS.HLPLib.CustomSetupEI f = TreeRefresher.ImportSetups(e);
+					UI.DLLS.HLPLib.CustomSetupEI f = TreeRefresher.LoadCustomSetups(e);
 					string g = string.Empty;
 					foreach(UI.DLLS.HLPLib.CustomSetup h in f.Setups) {
 						// Each imported setup gets a new GUID as its label, and the nodes that
@@ -587,8 +591,8 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 					d.Nodes.Add(f.RootNode2);
 					// Tree and list are saved after each file, so files imported before a later
 					// failure stay saved.
-					TreeRefresher.SaveTree(setupTree, RenderSettings.Label10);
-					TreeRefresher.SaveList(atft, RenderSettings.Label11);
+					TreeRefresher.SaveTreeView(setupTree, RenderSettings.Label10());
+					TreeRefresher.SaveList(atft, RenderSettings.Label11());
 				}
 				catch {
 					System.Windows.Forms.MessageBox.Show(StringTable.Decode(1213426458) + e + StringTable.Decode(1213426481), StringTable.Decode(1213426472), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
@@ -616,8 +620,8 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 	private void OnFormLoad(object a, System.EventArgs b) {
 		// The form opens offset from atar's location.
 		Location = new System.Drawing.Point(atar.Location.X + 10, atar.Location.Y + 40);
-		TreeRefresher.LoadTree(setupTree, RenderSettings.Label10);
-		TreeRefresher.LoadList(ref atft, RenderSettings.Label11);
+		TreeRefresher.LoadTreeView(setupTree, RenderSettings.Label10());
+		TreeRefresher.LoadList(ref customSetups, RenderSettings.Label11());
 		foreach(System.Windows.Forms.TreeNode c in setupTree.Nodes) c.Expand();
 		// This assumes the loaded tree has at least one root node.
 		setupTree.SelectedNode = setupTree.Nodes[0];

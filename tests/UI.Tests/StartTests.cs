@@ -6,10 +6,16 @@ using Xunit;
 public class StartTests
 {
     [Fact]
-    public void StartSetsDataFilesAndCreatesMainWindow()
+    public void StartShowsSplashSetsDataFilesAndCreatesMainWindow()
     {
+        SplashWatch watch = new SplashWatch();
+        Application.AddMessageFilter(watch);
         using (MainForm form = Program.Start())
         {
+            Application.RemoveMessageFilter(watch);
+            SplashForm splash = watch.Splash;
+            Assert.NotNull(splash);
+            Assert.True(splash.IsDisposed);
             form.Show();
             Assert.True(form.Visible);
             Assert.Equal("Data", Path.GetFileName(Path.GetDirectoryName(RenderSettings.Label12())));
@@ -41,6 +47,17 @@ public class StartTests
             ((Button)form.Controls.Find("About", true)[0]).PerformClick();
             Assert.NotNull(shown);
             Assert.False(shown.Visible);
+        }
+    }
+
+    private sealed class SplashWatch : IMessageFilter
+    {
+        public SplashForm Splash;
+
+        public bool PreFilterMessage(ref Message m)
+        {
+            Splash = Splash ?? Control.FromHandle(m.HWnd) as SplashForm;
+            return false;
         }
     }
 }

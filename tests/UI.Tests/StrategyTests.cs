@@ -8,9 +8,6 @@ using System.Windows.Forms;
 using UI.DLLS.HLPLib;
 using Xunit;
 
-// The windows share RenderSettings and the Data folder, so the tests run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 public class StrategyTests
 {
     [Fact]
