@@ -75,8 +75,6 @@ public static partial class GridHelper
         form.BringToFront();
     }
 
-    private const string Ranks = "AKQJT98765432";
-
     /// <summary>
     /// The hand names of the marked cells (row = first rank; above the diagonal suited, below
     /// offsuit), null where a cell is not marked.
@@ -90,7 +88,7 @@ public static partial class GridHelper
             {
                 if (mask[i, j])
                 {
-                    hands[i, j] = i == j ? Ranks[i].ToString() + Ranks[j] : i < j ? Ranks[i].ToString() + Ranks[j] + "s" : Ranks[j].ToString() + Ranks[i] + "o";
+                    hands[i, j] = Make(j, i);
                 }
             }
         }

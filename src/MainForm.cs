@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 /// <summary>
@@ -18,6 +19,8 @@ public sealed class MainForm : Form
         Controls.Add(buttonPanel);
         AddButton("Bankroll simulator", delegate { using (SimulatorForm simulator = new SimulatorForm()) simulator.ShowDialog(this); });
         AddButton("Range analysis", delegate { new RangeForm(this).Show(); });
+        // The strategy window has no close button: its button opens it and closes it again.
+        AddButton("Strategies", delegate { ColorSchemeDialog open = OwnedForms.OfType<ColorSchemeDialog>().FirstOrDefault(); if (open != null) open.Close(); else new ColorSchemeDialog(this).Show(this); });
         AddButton("About", delegate { using (InfoDialog dialog = new InfoDialog()) dialog.ShowDialog(this); });
     }
 
