@@ -49,12 +49,12 @@ public class StrategyTests : IDisposable
     private TreeView Tree { get { return Get<TreeView>("strategyTree"); } }
 
     // Runs the action on the next dialog of type T that opens.
-    private static void Answer<T>(Action<T> act) where T : Form
+    private static void Answer<T>(Action<T> act, Func<T, bool> which = null) where T : Form
     {
         EventHandler idle = null;
         idle = delegate
         {
-            T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+            T form = Application.OpenForms.OfType<T>().FirstOrDefault(which ?? (f => true));
             if (form != null)
             {
                 Application.Idle -= idle;
@@ -186,6 +186,8 @@ public class StrategyTests : IDisposable
         // The range text lists the hands of the chosen colour, with their weight when asked.
         Get<CheckBox>("filterCheckBox4").Checked = true;
         Assert.Equal("AKs:0.5", Get<TextBox>("EditorBox").Text);
+        // The statistics show the colour's share of the 1326 combos: half of AKs' 4.
+        Assert.Equal((2 / 1326d * 100).ToString(StringTable.Get(1213460782)) + StringTable.Get(1213463541), Get<Label>("valueLabel18").Text);
     }
 
     [Fact]
@@ -214,6 +216,16 @@ public class StrategyTests : IDisposable
         TreeNode node = NewStrategy("Described", "RadioButton_HLF");
         Get<TextBox>("commentBox").Text = "about";
         Assert.Equal("about", SavedTree().Nodes[0].Nodes[node.Name].ToolTipText);
+    }
+
+    [Fact]
+    public void StrategyRenamedFromTheNodeMenu()
+    {
+        Open(true);
+        TreeNode node = NewStrategy("Old", "RadioButton_HLF");
+        Answer<RenameStrategyForm>(form => { form.Controls.OfType<TextBox>().Single().Text = "New name"; ((Button)form.AcceptButton).PerformClick(); });
+        Call("OnManageStrategiesClick", null, EventArgs.Empty);
+        Assert.Equal("New name", SavedTree().Nodes[0].Nodes[node.Name].Text);
     }
 
     [Fact]
@@ -259,5 +271,44 @@ public class StrategyTests : IDisposable
         Assert.Equal("guid-1", export.Strategies2.Single().Name2);
         Assert.Equal("Primitive", export.RootNode2.Nodes["guid-1"].ImageKey);
         File.Delete(path);
+    }
+
+    // Answers the next file dialog with the path.
+    private static void AnswerFile(string path)
+    {
+        Answer<Form>(form =>
+        {
+            List<Control> controls = new List<Control>();
+            Action<Control> walk = null;
+            walk = c => { foreach (Control child in c.Controls) { controls.Add(child); walk(child); } };
+            walk(form);
+            controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+        }, form => form.GetType().DeclaringType == typeof(CommonDialog));
+    }
+
+    [Fact]
+    public void ExportedFolderIsImportedUnderANewFolderWithNewKeys()
+    {
+        Open(true);
+        Answer<NodeNameDialog>(form => ((Button)form.AcceptButton).PerformClick());
+        Get<Button>("addNodeButton").PerformClick();
+        TreeNode folder = Tree.SelectedNode;
+        NewStrategy("One", "RadioButton_HLF");
+        NewStrategy("Two", "RadioButton_HLF");
+        Tree.SelectedNode = folder;
+        string path = Path.Combine(Path.GetTempPath(), "exported.hst");
+        File.Delete(path);
+        AnswerFile(path);
+        Call("OnExportClick", null, EventArgs.Empty);
+
+        AnswerFile(path);
+        Get<Button>("clearButton").PerformClick();
+        TreeNode imported = Tree.Nodes[0].Nodes[1];
+        Assert.Equal("StrategyTypeType", imported.ImageKey);
+        string[] keys = imported.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name).ToArray();
+        Assert.Equal(2, keys.Length);
+        Assert.Equal(folder.Nodes.Cast<TreeNode>().Select(n => n.Name).Concat(keys), SavedStrategies().Select(s => s.Name2));
+        Assert.Equal(keys, SavedTree().Nodes[0].Nodes[1].Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name));
     }
 }
