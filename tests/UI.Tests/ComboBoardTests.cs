@@ -219,41 +219,58 @@ public class ComboBoardTests
     }
 
     [Fact]
-    public void CopiesWeightsToTheClipboardAndPastesWhatAnotherWindowCopied()
+    public void WeightsGoThroughTheClipboardToTheStrategyWindowAndBackToTheVillainBoard()
     {
-        using (MainForm main = Program.Start())
+        RenderSettings.ShowGrid(true);
+        try
         {
-            RangeForm form;
-            ComboBoardForm board = OpenBoard(main, true, out form);
-            Call(board, "LabelFull_MouseDoubleClick", null, null);
-            Call(board, "LabelWeight3_MouseDown", null, null);
-            Get<VerticalSlider>(board, "sliderWeight").SetValueAndNotify(60);
-            Paint(board, new Point(1, 1));
-            Call(board, "MenuItemCopy_Click", null, null);
-            Assert.True(RenderSettings.UseCache());
-            double[,] copied = RenderSettings.Weights();
-            List<ComboResult>[,] results = Get<List<ComboResult>[,]>(board, "_results");
-            Assert.Equal(0.6, copied[1, 1], 6);
-            for (int row = 0; row < 13; row++)
-                for (int column = 0; column < 13; column++)
-                    if (row != 1 || column != 1)
-                        Assert.Equal(results[row, column][0].IsPaired2 ? 1d : 0d, copied[row, column]);
+            using (MainForm main = Program.Start())
+            {
+                RangeForm form;
+                ComboBoardForm board = OpenBoard(main, true, out form);
+                Call(board, "LabelFull_MouseDoubleClick", null, null);
+                Call(board, "LabelWeight3_MouseDown", null, null);
+                Get<VerticalSlider>(board, "sliderWeight").SetValueAndNotify(60);
+                Paint(board, new Point(1, 1), new Point(2, 2));
+                Call(board, "LabelWeight1_MouseDown", null, null);
+                Get<VerticalSlider>(board, "sliderWeight").SetValueAndNotify(25);
+                Paint(board, new Point(0, 1));
+                List<ComboResult>[,] painted = Get<List<ComboResult>[,]>(board, "_results");
+                ComboWeight[,] paintedWeights = Get<ComboWeight[,]>(board, "_weights");
+                Call(board, "MenuItemCopy_Click", null, null);
+                double[,] copied = RenderSettings.Weights();
+                Assert.Equal(new[] { 0.6, 0.6, 0.25 }, new[] { copied[1, 1], copied[2, 2], copied[0, 1] });
+                Assert.Equal(painted.Cast<List<ComboResult>>().Select(cell => cell[0].IsPaired2), copied.Cast<double>().Select(value => value > 0d));
+                board.Close();
 
-            // A strategy's cells as the strategy window copies them: each cell's frequency, 0 for a hand it never plays.
-            double[,] strategy = new double[13, 13];
-            strategy[0, 0] = 1d;
-            strategy[0, 1] = 0.25;
-            strategy[1, 0] = 0.25;
-            strategy[2, 2] = 0.5;
-            RenderSettings.Weights(strategy);
-            Call(board, "MenuItemPaste_Click", null, null);
-            results = Get<List<ComboResult>[,]>(board, "_results");
-            ComboWeight[,] weights = Get<ComboWeight[,]>(board, "_weights");
-            Assert.Equal(4, results.Cast<List<ComboResult>>().Count(cell => cell.All(combo => combo.IsPaired2)));
-            Assert.Equal(new[] { 0.25, 0.25, 0.5 }, new[] { weights[0, 1].Value2, weights[1, 0].Value2, weights[2, 2].Value2 });
-            Assert.Same(weights[0, 1], weights[1, 0]);
-            Assert.Null(weights[0, 0]);
-            Assert.Equal(6d + 4d * 0.25 + 12d * 0.25 + 6d * 0.5, Weighted(results, weights), 6);
+                // The strategy window pastes the copy as a colour of a new strategy, and copies that colour back.
+                ((Button)main.Controls.Find("Strategies", true)[0]).PerformClick();
+                ColorSchemeDialog strategies = main.OwnedForms.OfType<ColorSchemeDialog>().Single();
+                WhenShown<NewStrategyForm>(dialog =>
+                {
+                    dialog.Controls.Find("TextBox_Name", true)[0].Text = "Pasted";
+                    ((RadioButton)dialog.Controls.Find("RadioButton_HLLUF", true)[0]).Checked = true;
+                    ((Button)dialog.Controls.Find("Button_OK", true)[0]).PerformClick();
+                });
+                Get<Button>(strategies, "openListButton").PerformClick();
+                Call(strategies, "ApplyQuinaryOption1", null, null);
+                RenderSettings.Weights(new double[13, 13]);
+                Call(strategies, "ShowReport", null, null);
+                Assert.Equal(copied, RenderSettings.Weights());
+
+                Get<Button>(form, "buttonTwo").PerformClick();
+                board = Get<ComboBoardForm>(form, "floatingPanel");
+                Call(board, "MenuItemPaste_Click", null, null);
+                ComboWeight[,] weights = Get<ComboWeight[,]>(board, "_weights");
+                Assert.Equal(new[] { 0.6, 0.6, 0.25 }, new[] { weights[1, 1].Value2, weights[2, 2].Value2, weights[0, 1].Value2 });
+                Assert.Same(weights[1, 1], weights[2, 2]);
+                Assert.Equal(Weighted(painted, paintedWeights), Weighted(Get<List<ComboResult>[,]>(board, "_results"), weights), 6);
+            }
+        }
+        finally
+        {
+            RenderSettings.ShowGrid(false);
+            RenderSettings.UseCache(false);
         }
     }
 
