@@ -17,6 +17,8 @@ public sealed class StrategyEditDialog : StrategyDialog
     {
         this.strategies = strategies;
         this.current = current;
+        // Saving belongs to the full edition; the restricted one can only leave the changes.
+        Button_OK.Enabled = RenderSettings.ShowGrid();
     }
 
     protected override void Apply()
