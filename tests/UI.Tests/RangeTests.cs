@@ -307,4 +307,31 @@ public class RangeTests
             Assert.Equal(6, GridHelper.ComputeStats((List<ComboResult>[,])Call(form, "FilterCombos", range, cache, marks, new TableFilters(), new TableWeights()))[2]);
         }
     }
+
+    [Fact]
+    public void AnalysisSavedToAFileLoadsBackIntoAnotherWindow()
+    {
+        RenderSettings.ShowGrid(true);
+        string path = System.IO.Path.GetTempFileName();
+        try
+        {
+            using (MainForm main = Program.Start())
+            using (RangeForm saved = OpenOnBoard(main, Flop))
+            using (RangeForm loaded = Open(main))
+            {
+                saved.GetWeightGridOne()[0, 0] = new ComboWeight { Key2 = StringTable.Get(1213437766), Value2 = 0.5 };
+                TreeRefresher.SaveEquityDiffer((EquityDifferEI)Call(saved, "BuildEquityDiffer"), path);
+                loaded.LoadState(TreeRefresher.LoadEquityDiffer(path));
+                Assert.Equal(saved.CurrentValues, loaded.CurrentValues);
+                Assert.Equal(Combos(saved.GetResultGridOne()), Combos(loaded.GetResultGridOne()));
+                Assert.Equal(0.5, loaded.GetWeightGridOne()[0, 0].Value2);
+                Assert.Equal(Bar(saved, 6).CombosCountVillainFirst, Bar(loaded, 6).CombosCountVillainFirst);
+            }
+        }
+        finally
+        {
+            RenderSettings.ShowGrid(false);
+            System.IO.File.Delete(path);
+        }
+    }
 }
