@@ -21,6 +21,7 @@ public sealed class MainForm : Form
         AddButton("Range analysis", delegate { new RangeForm(this).Show(); });
         // The strategy window has no close button: its button opens it and closes it again.
         AddButton("Strategies", delegate { ColorSchemeDialog open = OwnedForms.OfType<ColorSchemeDialog>().FirstOrDefault(); if (open != null) open.Close(); else new ColorSchemeDialog(this).Show(this); });
+        AddButton("Push/fold setups", delegate { new ItemFilterForm(this).Show(); });
         AddButton("About", delegate { using (InfoDialog dialog = new InfoDialog()) dialog.ShowDialog(this); });
     }
 

@@ -108,13 +108,13 @@ public sealed partial class NewCustomSetupForm : Form
             Node = new TreeNode();
             Node.Name = storeGuid;
             Node.Text = TextBox_Name.Text;
-            Node.ImageKey = Resources.ITEM;
-            Node.SelectedImageKey = Resources.ITEM;
+            Node.ImageKey = StringTable.Decode(1213426669);
+            Node.SelectedImageKey = StringTable.Decode(1213426669);
 
             string folderTest = Tree.SelectedNode.ImageKey;
             // An item cannot hold children: when an item is selected the new node becomes its
             // sibling; otherwise it goes inside the selected folder.
-            if (folderTest == Resources.ITEM) //--check if selected node is an item
+            if (folderTest == StringTable.Decode(1213426669)) //--check if selected node is an item
             {
                 Tree.SelectedNode.Parent.Nodes.Add(Node);
             }
