@@ -74,7 +74,11 @@ public sealed class ChartSeries : UserControl
         if (e.Button == MouseButtons.Left)
         {
             double value = ValueAt(e.X);
-            selectedIndex = Math.Abs(value - low) <= Math.Abs(value - high) && value <= high ? 0 : 1;
+            // Where the two thumbs stand together, the one that can move towards the press is taken.
+            if (low == high)
+                selectedIndex = value < low || high >= 100d ? 0 : 1;
+            else
+                selectedIndex = Math.Abs(value - low) <= Math.Abs(value - high) && value <= high ? 0 : 1;
             dragging = true;
             MoveThumb(value);
         }

@@ -93,9 +93,13 @@ public class RangeTests
         using (RangeForm form = Open(main))
         {
             ChartSeries strip = Get<ChartSeries>(form, "chartSeriesOne");
+            // Both thumbs start together at 0: a press there and a drag to the right widen the band.
             strip.SetValueA(0d);
-            strip.SetValueB(10d);
-            Call(form, "InitializeBoards", strip, EventArgs.Empty);
+            strip.SetValueB(0d);
+            Call(strip, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 8, 5, 0));
+            Call(strip, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 1, 8 + (strip.Width - 16) / 10, 5, 0));
+            Call(strip, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 8 + (strip.Width - 16) / 10, 5, 0));
+            Assert.Equal(10d, strip.GetHigh(), 0);
             List<ComboResult>[,] range = form.GetResultGridOne();
             Assert.InRange(Combos(range), 120, 133);
             Assert.True(range[0, 0].All(combo => combo.IsPaired2));
