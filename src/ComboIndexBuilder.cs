@@ -5,12 +5,13 @@ using System.Linq;
 /// <summary>
 /// The 169 starting hands as grid cells {row, column}, strongest first, in the four orders of the range strips:
 /// by the share of the pot a hand wins all in before the flop against one (awso), two (awsp), three (awsq) and
-/// five (awsr) random hands. The shares are worked out once, with the program's own evaluator, over a fixed
-/// series of random deals, so every run gives the same orders.
+/// five (awsr) random hands. The shares are worked out once, with the program's own evaluator, over one fixed
+/// series of random deals that every hand plays, so close hands compare on the same deals and every run gives
+/// the same orders.
 /// </summary>
 public sealed class ComboIndexBuilder
 {
-    private const int Deals = 600;
+    private const int Deals = 10000;
     private static readonly Dictionary<int, List<int[]>> orders = new Dictionary<int, List<int[]>>();
 
     public List<int[]> Build() { return awso(); }
@@ -45,7 +46,7 @@ public sealed class ComboIndexBuilder
             {
                 int[] cell = new int[] { row, column };
                 cells.Add(cell);
-                shares[cell] = Share(GridHelper.awuh(row, column, true)[0].Id, deck, opponents, new Random(row * 13 + column));
+                shares[cell] = Share(GridHelper.awuh(row, column, true)[0].Id, deck, opponents, new Random(opponents));
             }
         return cells.OrderByDescending(cell => shares[cell]).ThenBy(cell => cell[0] * 13 + cell[1]).ToList();
     }

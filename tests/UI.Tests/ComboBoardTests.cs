@@ -132,6 +132,10 @@ public class ComboBoardTests
         {
             Assert.Equal(169, order.Select(cell => cell[0] * 13 + cell[1]).Distinct().Count());
             Assert.Equal(new[] { 0, 0 }, order[0]);
+            // A suited hand (row < column) stands before the offsuit hand of the same ranks.
+            for (int row = 0; row < 13; row++)
+                for (int column = row + 1; column < 13; column++)
+                    Assert.True(order.FindIndex(cell => cell[0] == row && cell[1] == column) < order.FindIndex(cell => cell[0] == column && cell[1] == row));
         }
         // Against one hand a pair of deuces (12, 12) beats seven-deuce offsuit (12, 7); the more hands, the more suited hands rise.
         List<int[]> one = builder.awso(), five = builder.awsr();
