@@ -100,6 +100,15 @@ public static partial class GridHelper
     public static List<ComboResult>[,] Create(List<ComboResult>[,] grid, bool deep) { return awuh(grid, deep); }
     public static List<ComboResult>[,] Snapshot(List<ComboResult>[,] grid) { return awuh(grid, true); }
 
+    /// <summary>A copy of a grid whose combos are all counted or not (IsSuited2) and picked or not (IsPremium2).</summary>
+    public static List<ComboResult>[,] axct(List<ComboResult>[,] grid, bool counted, bool picked)
+    {
+        List<ComboResult>[,] copy = awuh(grid, true);
+        foreach (List<ComboResult> cell in copy)
+            cell.ForEach(combo => { combo.IsSuited2 = counted; combo.IsPremium2 = picked; });
+        return copy;
+    }
+
     /// <summary>A copy of a grid where the combos holding one of the given cards are dead, the others alive.</summary>
     public static List<ComboResult>[,] awuh(List<string> cards, List<ComboResult>[,] grid)
     {

@@ -274,4 +274,10 @@ public sealed class ToggleIndicator
         public void avug(double a) { SetFirstLevel(a); }
         public void avuh(double a) { SetSecondLevel(a); }
         public double azvl() { return GetFirstValue(); }
+        public bool azvm() { return GetChecked(); }
+        public bool axaa() { return GetChecked(); }
+        public double azvf() { return GetFirstValue(); }
+        public double azvg() { return GetSecondValue(); }
+        public double azvi() { return GetFirstValue(); }
+        public double axab() { return GetSecondValue(); }
 }

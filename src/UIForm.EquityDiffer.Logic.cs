@@ -15,9 +15,537 @@ public sealed partial class RangeForm
 		// application then exits, so none of the recalculation below runs in that state.
 		if (RenderSettings.ShowLegend()) { var FormError = new ActivationDialog(RenderSettings.Label2(), RenderSettings.Label1()); FormError.ShowDialog(); System.Windows.Forms.Application.Exit(); }
 
+		try
+		{
+			Tracer.aykh(StringTable.awkv(1213437890));
 
-		// The figures are worked out by RefreshResults (RangeForm.8.cs).
-		RefreshResults();
+			// фильтры и веса считаем параллельно
+			if (CurrentValues.Count > 2)
+			{
+				double[] arrSost1 = null;
+				double[] arrSost2 = null;
+
+
+				#region Подсчет
+				{
+					// The A and B combo sets are refreshed before any count-specific stage,
+					// because every stage below reads from them.
+					Parallel.Invoke
+					(
+						() => { RefreshCombosA(); },
+						() => { RefreshCombosB(); }
+					);
+
+					arrSost1 = new double[3];
+					arrSost2 = new double[3];
+
+					//-------------- кейс----------------------
+					if(CurrentValues.Count == 3)
+					{
+						// axbt is called on both caches at the start of each count's chain, before
+						// any rebuild in that chain.
+						firstFilteredCache.axbt();
+						primaryTablesD.axbt();
+						
+						#region 1
+						// Parallel.Invoke returns only after both actions finish. Rebuild, filter
+						// and compute therefore run as strict steps, with the two sides in
+						// parallel within each step. The two lambdas of a pair write only to their
+						// own side's variables.
+						Parallel.Invoke
+						(
+							() => { RebuildFirstCacheA(); },
+							() => { RebuildSecondCacheA(); }
+						);
+						#endregion
+
+						#region 2
+						Parallel.Invoke
+						(
+						    () => { ApplyFirstFilterA(); },
+						    () => { ApplySecondFilterA(); }
+						);
+						#endregion
+
+						#region 3
+						// Each side writes into its own arrSost array by ref. The values are read
+						// only after the join, at index 2 for the value and index 4 for the level.
+						Parallel.Invoke
+						(
+							() => { qb.axaj(axhe, axle.GetChecked(), axge.avrf(), axle.azvf(), GridHelper.axct(axsy(), true, false), ref arrSost1); },
+						    () => { qb.axaj(marksFour, axle.GetChecked(), axgf.avtf(), axle.azvg(), GridHelper.axct(axsx(), true, false), ref arrSost2); }
+						);
+						#endregion
+
+					    axle.SetFirstValue(arrSost1[2]);
+					    axle.SetSecondValue(arrSost2[2]);
+						axle.SetFirstLevel(arrSost1[4]);
+						axle.SetSecondLevel(arrSost2[4]);
+					}
+					//---------------- кейс---------------------
+					if(CurrentValues.Count == 4)
+					{
+						firstFilteredCache.axbt();
+						primaryTablesD.axbt();
+						#region 1
+						Parallel.Invoke
+						(
+						    () => { RebuildFirstTop3CacheA(); },
+						    () => { RebuildSecondTop3CacheA(); }
+						);
+						#endregion
+
+						#region 2
+						// For the first stage, the axle checkbox chooses the path. When checked,
+						// the B filters are applied and axak runs without a prebuilt grid. When
+						// unchecked, the grids are built first and passed to axal.
+						if(axle.GetChecked())
+						{
+							Parallel.Invoke
+							(
+								() => { ApplyFirstFilterB(); },
+								() => { ApplySecondFilterB(); }
+							);
+
+							Parallel.Invoke
+							(
+								() => { qb.axak(marksTwo, axle.azvm(), axge.avrg(), axle.azvi(), null, ref arrSost1); },
+								() => { qb.axak(marksFive, axle.axaa(), axgf.avth(), axle.axab(), null, ref arrSost2); }
+							);
+						}
+						else
+						{
+							List<ComboResult>[,] arrValuesCBushka1 = null;
+							List<ComboResult>[,] arrValuesEQBushka1 = null;
+
+							// The two grids are built in parallel and assigned to locals captured
+							// by the lambdas. They are used only after this join completes.
+							Parallel.Invoke
+							(
+								() => { arrValuesCBushka1 = GridHelper.axct(axsy(), true, false); },
+								() => { arrValuesEQBushka1 = GridHelper.axct(axsx(), true, false); }
+							);
+
+							Parallel.Invoke
+							(
+								() => { qb.axal(marksTwo, axle.azvm(), axge.avrg(), axle.azvi(), arrValuesCBushka1, ref arrSost1); },
+								() => { qb.axal(marksFive, axle.axaa(), axgf.avth(), axle.axab(), arrValuesEQBushka1, ref arrSost2); }
+							);
+						}
+						axle.SetFirstValue(arrSost1[2]);
+						axle.SetSecondValue(arrSost2[2]);
+						axle.SetFirstLevel(arrSost1[4]);
+						axle.SetSecondLevel(arrSost2[4]);
+						#endregion
+
+						#region 3
+						Parallel.Invoke
+						(
+						    () => { RebuildFirstCacheB(); },
+						    () => { RebuildSecondCacheB(); }
+						);
+
+						Parallel.Invoke
+						(
+						    () => { ApplyFirstFilterC(); },
+						    () => { ApplySecondFilterC(); }
+						);
+
+						Parallel.Invoke
+						(
+							() => { qb.axaj(marksTwo, chartModelTwo.GetChecked(), axge.avrg(), axle.azvi(), GridHelper.axct(axsy(), true, false), ref arrSost1); },
+							() => { qb.axaj(marksFive, chartModelTwo.GetChecked(), axgf.avth(), axle.axab(), GridHelper.axct(axsx(), true, false), ref arrSost2); }
+						);
+						#endregion
+
+						#region 4
+						chartModelTwo.SetFirstValue(arrSost1[2]);
+						chartModelTwo.SetSecondValue(arrSost2[2]);
+						if(axle.GetChecked())
+						{
+							// When the previous stage is checked, the level is this stage's value
+							// relative to it. For example, 0.30 / 0.60 gives 0.5. When it is not
+							// checked, the level comes straight from arrSost[4].
+							chartModelTwo.SetFirstLevel(chartModelTwo.GetFirstValue() / axle.GetFirstValue());
+							chartModelTwo.SetSecondLevel(chartModelTwo.GetSecondValue() / axle.GetSecondValue());
+						}
+						else
+						{
+							chartModelTwo.SetFirstLevel(arrSost1[4]);
+							chartModelTwo.SetSecondLevel(arrSost2[4]);
+						}
+						#endregion
+					}
+					//---------------- кейс----------------------
+					if(CurrentValues.Count == 5)
+					{
+						firstFilteredCache.axbt();
+						primaryTablesD.axbt();
+						#region 1
+						Parallel.Invoke
+						(
+						    () => { RebuildFirstTop3CacheB(); },
+						    () => { RebuildSecondTop3CacheB(); }
+						);
+						#endregion
+
+						#region 2
+						if(axle.GetChecked())
+						{
+							Parallel.Invoke
+							(
+								() => { ApplyFirstFilterD(); },
+								() => { ApplySecondFilterD(); }
+							);
+
+							Parallel.Invoke
+							(
+								() => { qb.axam(marksThree, axle.azvm(), axge.avrh(), axle.azvi(), null, ref arrSost1); },
+								() => { qb.axam(marksSix, axle.axaa(), axgf.avti(), axle.axab(), null, ref arrSost2); }
+							);
+
+						}
+						else
+						{
+							List<ComboResult>[,] arrValuesCBushka1 = null;
+							List<ComboResult>[,] arrValuesEQBushka1 = null;
+
+							Parallel.Invoke
+							(
+								() => { arrValuesCBushka1 = GridHelper.axct(axsy(), true, false); },
+								() => { arrValuesEQBushka1 = GridHelper.axct(axsx(), true, false); }
+							);
+
+							Parallel.Invoke
+							(
+								() => { qb.axan(marksThree, axle.azvm(), axge.avrh(), axle.azvi(), arrValuesCBushka1, ref arrSost1); },
+								() => { qb.axan(marksSix, axle.axaa(), axgf.avti(), axle.axab(), arrValuesEQBushka1, ref arrSost2); }
+							);
+						}
+						axle.SetFirstValue(arrSost1[2]);
+						axle.SetSecondValue(arrSost2[2]);
+						axle.SetFirstLevel(arrSost1[4]);
+						axle.SetSecondLevel(arrSost2[4]);
+						#endregion
+
+						#region 3
+						Parallel.Invoke
+						(
+						    () => { RebuildFirstTop4CacheA(); },
+						    () => { RebuildSecondTop4CacheA(); }
+						);
+
+						// For the second of five stages, the choice depends on chartModelTwo
+						// rather than axle.
+						if(chartModelTwo.GetChecked())
+						{
+							Parallel.Invoke
+							(
+								() => { ApplyFirstFilterE(); },
+								() => { ApplySecondFilterE(); }
+							);
+
+							Parallel.Invoke
+							(
+								() => { qb.axak(marksThree, axle.azvm(), axge.avrh(), axle.azvi(), null, ref arrSost1); },
+								() => { qb.axak(marksSix, axle.axaa(), axgf.avti(), axle.axab(), null, ref arrSost2); }
+							);
+						}
+						else
+						{
+							List<ComboResult>[,] arrValuesCBushka1 = null;
+							List<ComboResult>[,] arrValuesEQBushka1 = null;
+
+							Parallel.Invoke
+							(
+								() => { arrValuesCBushka1 = GridHelper.axct(axsy(), true, false); },
+								() => { arrValuesEQBushka1 = GridHelper.axct(axsx(), true, false); }
+							);
+
+							Parallel.Invoke
+							(
+								() => { qb.axal(marksThree, axle.azvm(), axge.avrh(), axle.azvi(), arrValuesCBushka1, ref arrSost1); },
+								() => { qb.axal(marksSix, axle.axaa(), axgf.avti(), axle.axab(), arrValuesEQBushka1, ref arrSost2); }
+							);
+						}
+						chartModelTwo.SetFirstValue(arrSost1[2]);
+						chartModelTwo.SetSecondValue(arrSost2[2]);
+						if(axle.GetChecked())
+						{
+							chartModelTwo.SetFirstLevel(chartModelTwo.GetFirstValue() / axle.GetFirstValue());
+							chartModelTwo.SetSecondLevel(chartModelTwo.GetSecondValue() / axle.GetSecondValue());
+						}
+						else
+						{
+							chartModelTwo.SetFirstLevel(arrSost1[4]);
+							chartModelTwo.SetSecondLevel(arrSost2[4]);
+						}
+						#endregion
+
+						#region 4
+						Parallel.Invoke
+						(
+						    () => { RebuildFirstCacheC(); },
+						    () => { RebuildSecondCacheC(); }
+						);
+
+						Parallel.Invoke
+						(
+						    () => { ApplyFirstFilterF(); },
+						    () => { ApplySecondFilterF(); }
+						);
+
+						Parallel.Invoke
+						(
+							() => { qb.axaj(marksThree, chartModelThree.GetChecked(), axge.avrh(), axle.azvi(), GridHelper.axct(axsy(), true, false), ref arrSost1); },
+							() => { qb.axaj(marksSix, chartModelThree.GetChecked(), axgf.avti(), axle.axab(), GridHelper.axct(axsx(), true, false), ref arrSost2); }
+						);
+
+						chartModelThree.SetFirstValue(arrSost1[2]);
+						chartModelThree.SetSecondValue(arrSost2[2]);
+						if(chartModelTwo.GetChecked())
+						{
+							// The level is measured against the nearest checked earlier stage:
+							// chartModelTwo first, then axle, and otherwise the raw arrSost[4].
+							chartModelThree.SetFirstLevel(chartModelThree.GetFirstValue() / chartModelTwo.GetFirstValue());
+							chartModelThree.SetSecondLevel(chartModelThree.GetSecondValue() / chartModelTwo.GetSecondValue());
+						}
+						else if(axle.GetChecked())
+						{
+							chartModelThree.SetFirstLevel(chartModelThree.GetFirstValue() / axle.GetFirstValue());
+							chartModelThree.SetSecondLevel(chartModelThree.GetSecondValue() / axle.GetSecondValue());
+						}
+						else
+						{
+							chartModelThree.SetFirstLevel(arrSost1[4]);
+							chartModelThree.SetSecondLevel(arrSost2[4]);
+						}
+						#endregion
+					}
+				}
+				#endregion
+
+				// The source grids depend on whether the last stage for the current count is
+				// checked. For 3, 4 and 5 values that is axle, chartModelTwo and chartModelThree.
+				// When it is checked, the filtered caches are rebuilt and axsw/axsz feed the
+				// grids. Otherwise the unfiltered GetResultGridTwo/axsy grids are used.
+				if((CurrentValues.Count == 3 && axle.GetChecked()) || (CurrentValues.Count == 4 && chartModelTwo.GetChecked()) || (CurrentValues.Count == 5 && chartModelThree.GetChecked())) { Parallel.Invoke(() => { RebuildFirstFilteredCache(); }, () => { RebuildSecondFilteredCache(); }); heroGrid.SetAllResults(GridHelper.awuh(axsw(), true)); legendSetTwo.SetAllResults(GridHelper.awuh(axsz(), true)); }
+				else { heroGrid.SetAllResults(GridHelper.awuh(GetResultGridTwo(), true)); legendSetTwo.SetAllResults(GridHelper.awuh(axsy(), true)); }
+
+				// подсчет общего кэша -------------
+				#region 1
+				{
+					// The matchup and results use the marks of the last stage: axhe/marksFour for
+					// three values, marksTwo/marksFive for four, and marksThree/marksSix for five.
+					if(CurrentValues.Count == 3)
+					{
+						ShowMatchup(axhe, firstCombosCache, firstFilteredCache);
+						ApplyResults(marksFour, primaryBoardB, primaryTablesD);
+					}
+					if(CurrentValues.Count == 4)
+					{
+						ShowMatchup(marksTwo, firstCombosCache, firstFilteredCache);
+						ApplyResults(marksFive, primaryBoardB, primaryTablesD);
+					}
+					if(CurrentValues.Count == 5)
+					{
+						ShowMatchup(marksThree, firstCombosCache, firstFilteredCache);
+						ApplyResults(marksSix, primaryBoardB, primaryTablesD);
+					}
+				}
+				#endregion
+
+				LayoutBars();
+
+				// Результаты
+				if(axia)
+				{
+					// контроллер для результатов
+					List<ComboResult>[,] arrl1 = legendSetTwo.GetAllResults();
+					// The placed tile names are concatenated with no separator into the key passed
+					// to the share calculations.
+					string strSost = String.Join(String.Empty, leftSummary.GetPlacedTileNames());
+					double[] arrayResults = new double[3];
+
+					// Results are shown only when all of these hold: at least three CurrentValues
+					// contain one of the three marker strings, at least two tiles are placed, and
+					// GridHelper.azxp(arrl1) is false. In every other case each field gets the
+					// same placeholder text.
+					if(!(CurrentValues.Where(s => s.Contains(StringTable.awkv(1213460837)) || s.Contains(StringTable.awkv(1213460880)) || s.Contains(StringTable.awkv(1213460915))).Count() >= 3 && leftSummary.GetPlacedTileNames().Count >= 2 && !GridHelper.azxp(arrl1)))
+					{
+						// если условий не выбрано, то запрещаем выбор текста с нулями
+						leftSummary.SetTotalValue(StringTable.awkv(1213460782));
+						leftSummary.SetCountValue(StringTable.awkv(1213460782));
+						leftSummary.SetFirstRowValues(StringTable.awkv(1213460782));
+						leftSummary.SetSecondRowValues(StringTable.awkv(1213460782));
+						leftSummary.SetThirdRowValues(StringTable.awkv(1213460782));
+
+						leftSummary.SetFirstComboGrid(GridHelper.awuh());
+						leftSummary.SetSecondComboGrid(GridHelper.awuh());
+						leftSummary.SetThirdComboGrid(GridHelper.awuh());
+						leftSummary.SetMiddleValue(StringTable.awkv(1213460782));
+						leftSummary.SetLowerValue(StringTable.awkv(1213460782));
+						leftSummary.SetBottomValue(StringTable.awkv(1213460782));
+						axph.Text = StringTable.awkv(1213437947);
+						axpi.Text = StringTable.awkv(1213437947);
+						axph.ForeColor = System.Drawing.Color.Gray;
+						axpi.ForeColor = System.Drawing.Color.Gray;
+					}
+					else
+					{
+						var arrTemp = SplitResultsByRange(strSost, CurrentValues, arrl1);
+						leftSummary.SetFirstRowValues(arrTemp.Item1[0].ToString(StringTable.awkv(1213460773)));
+						leftSummary.SetSecondRowValues(arrTemp.Item1[1].ToString(StringTable.awkv(1213460773)));
+						leftSummary.SetThirdRowValues(arrTemp.Item1[2].ToString(StringTable.awkv(1213460773)));
+						leftSummary.SetFirstComboGrid(arrTemp.Item2);
+						leftSummary.SetSecondComboGrid(arrTemp.Item3);
+						leftSummary.SetThirdComboGrid(arrTemp.Item4);
+						// Shares are computed with a different final argument per count, 2 for
+						// three values and 1 for four. For five values, the row totals from
+						// SplitResultsByRange are reused as they are.
+						if(CurrentValues.Count == 3) { arrayResults = ComputeShares(strSost, CurrentValues, arrl1, 2); }
+						if(CurrentValues.Count == 4) { arrayResults = ComputeShares(strSost, CurrentValues, arrl1, 1); }
+						if(CurrentValues.Count == 5) { arrayResults = arrTemp.Item1; }
+
+						// The displayed share is wins plus half of ties. For example, 40 wins, 50
+						// losses and 10 ties give 40 + 10 / 2 = 45 for this side and 50 + 5 = 55
+						// for the other.
+						leftSummary.SetTotalValue((arrayResults[0] + (arrayResults[2] / 2)).ToString(StringTable.awkv(1213431951)));
+						leftSummary.SetCountValue((arrayResults[1] + (arrayResults[2] / 2)).ToString(StringTable.awkv(1213431951)));
+						leftSummary.SetMiddleValue(arrayResults[0].ToString(StringTable.awkv(1213460773)));
+						leftSummary.SetLowerValue(arrayResults[1].ToString(StringTable.awkv(1213460773)));
+						leftSummary.SetBottomValue(arrayResults[2].ToString(StringTable.awkv(1213460773)));
+						axph.Text = StringTable.awkv(1213437930) + (arrayResults[0] + (arrayResults[2] / 2)).ToString(StringTable.awkv(1213431951)) + StringTable.awkv(1213463541);
+						axpi.Text = StringTable.awkv(1213437930) + (arrayResults[1] + (arrayResults[2] / 2)).ToString(StringTable.awkv(1213431951)) + StringTable.awkv(1213463541);
+						if(arrayResults[0] > arrayResults[1])
+						{
+							axph.ForeColor = System.Drawing.Color.Green;
+							axpi.ForeColor = System.Drawing.Color.IndianRed;
+						}
+						else
+						{
+							axph.ForeColor = System.Drawing.Color.IndianRed;
+							axpi.ForeColor = System.Drawing.Color.Green;
+						}
+					}
+					leftSummary.Refresh();
+				}
+				else if(axic)
+				{
+					// контроллер для результатов
+					List<ComboResult>[,] arrl1 = heroGrid.GetAllResults();
+					string strSost = String.Join(String.Empty, axmp.GetPlacedTileNames());
+					double[] arrayResults = new double[3];
+
+					if(!(CurrentValues.Where(s => s.Contains(StringTable.awkv(1213460837)) || s.Contains(StringTable.awkv(1213460880)) || s.Contains(StringTable.awkv(1213460915))).Count() >= 3 && axmp.GetPlacedTileNames().Count >= 2 && !GridHelper.azxp(arrl1)))
+					{
+						// если условий не выбрано, то запрещаем выбор текста с нулями
+						axmp.SetTotalValue(StringTable.awkv(1213460782));
+						axmp.SetCountValue(StringTable.awkv(1213460782));
+						axmp.SetFirstRowValues(StringTable.awkv(1213460782));
+						axmp.SetSecondRowValues(StringTable.awkv(1213460782));
+						axmp.SetThirdRowValues(StringTable.awkv(1213460782));
+
+						axmp.SetFirstComboGrid(GridHelper.awuh());
+						axmp.SetSecondComboGrid(GridHelper.awuh());
+						axmp.SetThirdComboGrid(GridHelper.awuh());
+						axmp.SetMiddleValue(StringTable.awkv(1213460782));
+						axmp.SetLowerValue(StringTable.awkv(1213460782));
+						axmp.SetBottomValue(StringTable.awkv(1213460782));
+						axph.Text = StringTable.awkv(1213437947);
+						axpi.Text = StringTable.awkv(1213437947);
+						axph.ForeColor = System.Drawing.Color.Gray;
+						axpi.ForeColor = System.Drawing.Color.Gray;
+					}
+					else
+					{
+						var arrTemp = SplitResultsByRange(strSost, CurrentValues, arrl1);
+						axmp.SetFirstRowValues(arrTemp.Item1[0].ToString(StringTable.awkv(1213460773)));
+						axmp.SetSecondRowValues(arrTemp.Item1[1].ToString(StringTable.awkv(1213460773)));
+						axmp.SetThirdRowValues(arrTemp.Item1[2].ToString(StringTable.awkv(1213460773)));
+						axmp.SetFirstComboGrid(arrTemp.Item2);
+						axmp.SetSecondComboGrid(arrTemp.Item3);
+						axmp.SetThirdComboGrid(arrTemp.Item4);
+						if(CurrentValues.Count == 3) { arrayResults = ComputeShares(strSost, CurrentValues, arrl1, 2); }
+						if(CurrentValues.Count == 4) { arrayResults = ComputeShares(strSost, CurrentValues, arrl1, 1); }
+						if(CurrentValues.Count == 5) { arrayResults = arrTemp.Item1; }
+
+						axmp.SetTotalValue((arrayResults[0] + (arrayResults[2] / 2)).ToString(StringTable.awkv(1213431951)));
+						axmp.SetCountValue((arrayResults[1] + (arrayResults[2] / 2)).ToString(StringTable.awkv(1213431951)));
+						axmp.SetMiddleValue(arrayResults[0].ToString(StringTable.awkv(1213460773)));
+						axmp.SetLowerValue(arrayResults[1].ToString(StringTable.awkv(1213460773)));
+						axmp.SetBottomValue(arrayResults[2].ToString(StringTable.awkv(1213460773)));
+						// In the axic branch, axph shows arrayResults[1] and axpi shows
+						// arrayResults[0], with the colours swapped to match. This is the mirror
+						// image of the axia branch above, so the same label always belongs to the
+						// same side.
+						axph.Text = StringTable.awkv(1213437930) + (arrayResults[1] + (arrayResults[2] / 2)).ToString(StringTable.awkv(1213431951)) + StringTable.awkv(1213463541);
+						axpi.Text = StringTable.awkv(1213437930) + (arrayResults[0] + (arrayResults[2] / 2)).ToString(StringTable.awkv(1213431951)) + StringTable.awkv(1213463541);
+						if(arrayResults[0] > arrayResults[1])
+						{
+						    axph.ForeColor = System.Drawing.Color.IndianRed;
+						    axpi.ForeColor = System.Drawing.Color.Green;
+						}
+						else
+						{
+						    axph.ForeColor = System.Drawing.Color.Green;
+						    axpi.ForeColor = System.Drawing.Color.IndianRed;
+						}
+					}
+					axmp.Refresh();
+				}
+			}
+
+			else
+			{
+				// убрали весы за ненадобностью
+				HideBars();
+
+				// убрали текст
+				if(axia) { leftSummary.ResetDisplay(false); }
+				if(axic) { axmp.ResetDisplay(false); }
+
+				HideSummaries();
+				heroGrid.SetAllResults(GridHelper.awuh(GetResultGridOne(), true));
+				legendSetTwo.SetAllResults(GridHelper.awuh(axsx(), true));
+			}
+
+			if(axia)
+			{
+				// After every branch, the level on each chart for the side of the active
+				// controller is set to -1, overwriting any level computed above for that side.
+				axle.SetFirstLevel(-1);
+				chartModelTwo.SetFirstLevel(-1);
+				chartModelThree.SetFirstLevel(-1);
+			}
+			if(axic)
+			{
+				axle.SetSecondLevel(-1);
+				chartModelTwo.SetSecondLevel(-1);
+				chartModelThree.SetSecondLevel(-1);
+			}
+
+			heroGrid.Refresh();
+			legendSetTwo.Refresh();
+			barContainer.Refresh();
+			axle.Refresh();
+			chartModelTwo.Refresh();
+			chartModelThree.Refresh();
+
+			// сохраняем значения всех блоков перед выходом - для возможности сравнения далее
+			if(!flagFifteen) { StartLoading(); }
+
+			UpdatePrimaryStats();
+			UpdateSecondaryStats();
+
+			flagFifteen = false;
+		}
+		catch(Exception ex)
+		{
+			axsu(ex);
+			// The exception is passed to axsu and then rethrown with its original stack.
+			throw;
+		}
 	}
 
 	/// <summary>

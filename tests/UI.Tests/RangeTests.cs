@@ -251,7 +251,7 @@ public class RangeTests
                 foreach (int suit in new[] { 0, 1 })
                     Call(summary, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2 * 25 + 3, suit * 22 + 3, 0));
                 Assert.Equal(new[] { "QS", "QH" }, summary.GetPlacedTileNames());
-                Assert.InRange(double.Parse(summary.GetValue()), 1, 99);
+                Assert.Equal(5, form.GetResultGridFour()[2, 2].Count(combo => combo.IsSelected));
 
                 Call(form, "ShowResultsOnClick", null, null);
                 Assert.True(Get<Panel>(form, "panelFour").Visible);

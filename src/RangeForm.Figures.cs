@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using UI.DLLS.HLPLib;
+
+/// <summary>
+/// The figures engine RecalculateResults calls (qb: the window itself), handing on to the window's own range work
+/// the way RefreshResults does it. Each call gives one side's figures on one street, GridHelper.azxo of the side's
+/// grid: [2] the weighted live combos (the street toggle's value) and [4] their share of all combos (its level).
+/// The side and street are those of the marks handed in (hero marksOne-Three, villain marksFour-Six, flop to
+/// river); the cache is the side's combo cache (axge: the hero's, axgf: the villain's) as the stage's rebuild left
+/// it. The flag, the toggle's figure and the grid handed in are not read: the stage's grids already stand in the
+/// side's fields. A call reads only its own side's fields and writes only its own array, so the two calls of one
+/// Parallel.Invoke share nothing that either writes.
+/// </summary>
+public sealed partial class RangeForm
+{
+    private RangeForm qb { get { return this; } }
+    private RangeForm axge { get { return this; } }
+    private RangeForm axgf { get { return this; } }
+    private ComboCache avrf() { return firstCombosCache; }
+    private ComboCache avrg() { return firstCombosCache; }
+    private ComboCache avrh() { return firstCombosCache; }
+    private ComboCache avtf() { return primaryBoardB; }
+    private ComboCache avth() { return primaryBoardB; }
+    private ComboCache avti() { return primaryBoardB; }
+
+    /// <summary>The board's last street: the grid its filter wrote (three or six).</summary>
+    private void axaj(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
+    {
+        figures = GridHelper.azxo(IsHeroMarks(marks) ? GetResultGridThree() : GetResultGridSix());
+    }
+
+    /// <summary>An earlier street whose filter was written back: the open grid (two or five).</summary>
+    private void axak(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
+    {
+        figures = GridHelper.azxo(IsHeroMarks(marks) ? GetResultGridTwo() : GetResultGridFive());
+    }
+
+    private void axam(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
+    {
+        axak(marks, isChecked, cache, value, grid, ref figures);
+    }
+
+    /// <summary>The street before the marks' one, not written back: the open grid narrowed by that street's bars.</summary>
+    private void axal(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
+    {
+        figures = GridHelper.azxo(NarrowOpenGrid(marks, 1, cache));
+    }
+
+    /// <summary>Two streets before the marks' one, likewise.</summary>
+    private void axan(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
+    {
+        figures = GridHelper.azxo(NarrowOpenGrid(marks, 2, cache));
+    }
+
+    private bool IsHeroMarks(TableMarks marks)
+    {
+        return marks == marksOne || marks == marksTwo || marks == marksThree;
+    }
+
+    private List<ComboResult>[,] NarrowOpenGrid(TableMarks marks, int back, ComboCache cache)
+    {
+        if (IsHeroMarks(marks))
+        {
+            int street = Array.IndexOf(new[] { marksOne, marksTwo, marksThree }, marks) - back;
+            return FilterCombos(GetResultGridTwo(), cache, new[] { marksOne, marksTwo, marksThree }[street], new[] { FilterOne, FilterTwo, FilterThree }[street], new[] { heroWeightsA, heroWeightsB, heroWeightsC }[street]);
+        }
+        int villainStreet = Array.IndexOf(new[] { marksFour, marksFive, marksSix }, marks) - back;
+        return FilterCombos(GetResultGridFive(), cache, new[] { marksFour, marksFive, marksSix }[villainStreet], new[] { FilterFour, FilterFive, FilterSix }[villainStreet], new[] { villainWeights3, villainWeights4, villainWeights5 }[villainStreet]);
+    }
+}
