@@ -6,19 +6,20 @@ using UI.Properties;
 /// Names a new folder and adds it inside the selected folder (beside the selected item), then
 /// saves the tree.
 /// </summary>
-public sealed class NodeNameDialog : StrategyDialog
+public sealed class NodeNameDialog : SetupDialog
 {
     private TreeView tree;
 
     public NodeNameDialog(TreeView tree)
-        : base("Folder name:", Resources.NEW)
+        : base("Folder", "Folder name:", true)
     {
+        nameBox.Text = Resources.NEW;
         this.tree = tree;
     }
 
-    protected override void Apply()
+    protected override void Accept()
     {
-        TreeNode node = new TreeNode(TextBox_Name.Text);
+        TreeNode node = new TreeNode(nameBox.Text);
         node.Name = Guid.NewGuid().ToString();
         node.ImageKey = "StrategyTypeType";
         node.SelectedImageKey = "StrategyTypeType";

@@ -5,19 +5,20 @@ using UI.DLLS.HLPLib;
 /// <summary>
 /// Renames the selected strategy's node (the strategy keeps its key) and saves the tree.
 /// </summary>
-public sealed class RenameStrategyForm : StrategyDialog
+public sealed class RenameStrategyForm : SetupDialog
 {
     private TreeView tree;
 
     public RenameStrategyForm(TreeView tree, Strategy current, List<Strategy> strategies)
-        : base("Strategy name:", tree.SelectedNode.Text)
+        : base("Rename", "Strategy name:", true)
     {
+        nameBox.Text = tree.SelectedNode.Text;
         this.tree = tree;
     }
 
-    protected override void Apply()
+    protected override void Accept()
     {
-        tree.SelectedNode.Text = TextBox_Name.Text;
+        tree.SelectedNode.Text = nameBox.Text;
         TreeRefresher.SaveTreeView(tree, RenderSettings.Label12());
     }
 }

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
-/// The plain layout shared by the small dialogs of the push/fold window: a text, an optional name
+/// The plain layout shared by the small dialogs of the push/fold and strategy windows: a text, an optional name
 /// box, OK and Cancel. OK runs Accept and closes; Cancel, Esc or the close glyph close unchanged.
 /// </summary>
 public abstract class SetupDialog : Form

@@ -6,19 +6,19 @@ using UI.DLLS.HLPLib;
 /// Confirms, then deletes the selected node with every strategy under it, and saves the
 /// strategy list and the tree.
 /// </summary>
-public sealed class StrategyDeleteForm : StrategyDialog
+public sealed class StrategyDeleteForm : SetupDialog
 {
     private TreeView tree;
     private List<Strategy> strategies;
 
     public StrategyDeleteForm(TreeView tree, List<Strategy> strategies)
-        : base("Delete \"" + tree.SelectedNode.Text + "\"?", null)
+        : base(tree.SelectedNode.Text, "Delete \"" + tree.SelectedNode.Text + "\"?", false)
     {
         this.tree = tree;
         this.strategies = strategies;
     }
 
-    protected override void Apply()
+    protected override void Accept()
     {
         TreeNode node = tree.SelectedNode;
         RemoveStrategies(node);

@@ -7,21 +7,21 @@ using UI.DLLS.HLPLib;
 /// name and saves the strategy list. Opened from the edit button (editMode) or, before another
 /// job, while painted changes are pending.
 /// </summary>
-public sealed class StrategyEditDialog : StrategyDialog
+public sealed class StrategyEditDialog : SetupDialog
 {
     private List<Strategy> strategies;
     private Strategy current;
 
     public StrategyEditDialog(List<Strategy> strategies, Strategy current, string nodeText, bool editMode)
-        : base((editMode ? "Save \"" : "Save the changes to \"") + nodeText + "\"?", null)
+        : base(nodeText, (editMode ? "Save \"" : "Save the changes to \"") + nodeText + "\"?", false)
     {
         this.strategies = strategies;
         this.current = current;
         // Saving belongs to the full edition; the restricted one can only leave the changes.
-        Button_OK.Enabled = RenderSettings.ShowGrid();
+        okButton.Enabled = RenderSettings.ShowGrid();
     }
 
-    protected override void Apply()
+    protected override void Accept()
     {
         Strategy stored = strategies.FirstOrDefault(s => s.Name2 == current.Name2);
         if (stored == null)
