@@ -19,13 +19,13 @@ public sealed class ComboCache
         axbt();
     }
 
-    /// <summary>Empties every category.</summary>
+    /// <summary>Empties every category; its percents stand below zero until built, so a bar shows its other set.</summary>
     public void axbt()
     {
         for (int i = 0; i < CategoryCount; i++)
         {
             counts[i] = 0d;
-            percents[i] = 0d;
+            percents[i] = -1d;
             grids[i] = GridHelper.awuh();
         }
         percentMax = 0d;
@@ -38,13 +38,13 @@ public sealed class ComboCache
         grids[category - 1][row, col].Add(combo);
     }
 
-    /// <summary>Turns the counts into percents of a range of the given weighted size.</summary>
+    /// <summary>Turns the counts into shares (0 to 1, as the bars read them) of a range of the given weighted size.</summary>
     public void Complete(double total)
     {
         percentMax = 0d;
         for (int i = 0; i < CategoryCount; i++)
         {
-            percents[i] = total > 0 ? counts[i] * 100d / total : 0d;
+            percents[i] = total > 0 ? counts[i] / total : 0d;
             if (percents[i] > percentMax)
                 percentMax = percents[i];
         }

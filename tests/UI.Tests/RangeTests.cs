@@ -202,6 +202,30 @@ public class RangeTests
     }
 
     [Fact]
+    public void BarShowsItsCategorysShareOfTheRange()
+    {
+        RenderSettings.ShowGrid(true);
+        try
+        {
+            using (MainForm main = Program.Start())
+            using (RangeForm form = OpenOnBoard(main, Flop))
+            {
+                ProbabilityBar sets = Bar(form, 6);
+                using (Bitmap image = new Bitmap(sets.Width, sets.Height))
+                using (Graphics graphics = Graphics.FromImage(image))
+                    Call(sets, "BProbabilityBar_Paint", sets, new PaintEventArgs(graphics, sets.ClientRectangle));
+                double shown = Get<double>(sets, "_PercentVillain");
+                Assert.True(shown > 0);
+                Assert.Equal(sets.CombosCountVillainFirst / GridHelper.ComputeStats(form.GetResultGridFive())[2], shown, 6);
+            }
+        }
+        finally
+        {
+            RenderSettings.ShowGrid(false);
+        }
+    }
+
+    [Fact]
     public void StreetFilterAndFocusedBarNarrowTheRange()
     {
         RenderSettings.ShowGrid(true);
