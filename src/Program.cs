@@ -17,26 +17,6 @@ public static class Program
     }
 
     /// <summary>
-    /// Writes the push/fold window's files when they are absent: a setup tree holding its root
-    /// node, and an empty setup list.
-    /// </summary>
-    private static void CreateSetupFiles()
-    {
-        if (!File.Exists(RenderSettings.Label10()))
-        {
-            TreeView tree = new TreeView();
-            TreeNode root = new TreeNode("Setups") { Name = "Setups", ImageKey = StringTable.awkv(1213426234), SelectedImageKey = StringTable.awkv(1213426234) };
-            tree.Nodes.Add(root);
-            tree.SelectedNode = root;
-            TreeRefresher.SaveTreeView(tree, RenderSettings.Label10());
-        }
-        if (!File.Exists(RenderSettings.Label11()))
-        {
-            TreeRefresher.SaveList(new List<UI.DLLS.HLPLib.CustomSetup>(), RenderSettings.Label11());
-        }
-    }
-
-    /// <summary>
     /// Shows the splash while it sets the data file paths to the Data folder beside the executable and
     /// creates the main window; closes the splash before handing the main window on.
     /// </summary>
@@ -64,6 +44,26 @@ public static class Program
         MainForm main = new MainForm();
         splash.Close();
         return main;
+    }
+
+    /// <summary>
+    /// Writes the push/fold window's files when they are absent: a setup tree holding its root
+    /// node, and an empty setup list.
+    /// </summary>
+    private static void CreateSetupFiles()
+    {
+        if (!File.Exists(RenderSettings.Label10()))
+        {
+            TreeView tree = new TreeView();
+            TreeNode root = new TreeNode("Setups") { Name = "Setups", ImageKey = StringTable.awkv(1213426234), SelectedImageKey = StringTable.awkv(1213426234) };
+            tree.Nodes.Add(root);
+            tree.SelectedNode = root;
+            TreeRefresher.SaveTreeView(tree, RenderSettings.Label10());
+        }
+        if (!File.Exists(RenderSettings.Label11()))
+        {
+            TreeRefresher.SaveList(new List<UI.DLLS.HLPLib.CustomSetup>(), RenderSettings.Label11());
+        }
     }
 
     /// <summary>
