@@ -276,6 +276,9 @@ public class StrategyTests : IDisposable
     // Answers the next file dialog with the path.
     private static void AnswerFile(string path)
     {
+        // Mono's file dialog opens in the folder it used last, kept in the user's settings; where that folder is
+        // gone it stops on a message box, so the dialog is pointed at the temp folder first.
+        typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig")?.GetMethod("SetValue")?.Invoke(null, new object[] { "FileDialog", "LastFolder", Path.GetTempPath() });
         Answer<Form>(form =>
         {
             List<Control> controls = new List<Control>();
