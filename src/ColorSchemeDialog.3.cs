@@ -516,8 +516,8 @@ public sealed partial class ColorSchemeDialog : Form
                 && dropTargetNode.ImageKey != "StrategyTypeType")
             {
                 isModified = true;
-                // Sibling reorder: dragNode leaves the shared parent before dropTargetNode's Index is read, so
-                // the comparison below uses indexes that are already shifted.
+                // Sibling reorder: dragNode's index is read before it leaves the shared parent, since
+                // a removed node reports no index of its own.
                 int dragIndex = dragNode.Index;
                 dropTargetNode.Parent.Nodes.RemoveAt(dragIndex);
                 isModified = false;

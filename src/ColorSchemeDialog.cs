@@ -368,8 +368,8 @@ public sealed partial class ColorSchemeDialog : Form
 	}
 	
 	/// <summary>
-	/// Removes from strategylist every strategy whose Code matches the Name of any descendant of
-	/// fromnode. Matches are found by code only, so all duplicates go. fromnode's own strategy is
+	/// Removes from strategylist every strategy whose Name2 matches the Name of any descendant of
+	/// fromnode. Matches are found by name only, so all duplicates go. fromnode's own strategy is
 	/// left in the list.
 	/// </summary>
 	private void RemoveStrategiesFromNodes(TreeNode fromnode, List<Strategy> strategylist)

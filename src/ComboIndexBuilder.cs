@@ -5,9 +5,9 @@ using System.Linq;
 /// <summary>
 /// The 169 starting hands as grid cells {row, column}, strongest first, in the four orders of the range strips:
 /// by the share of the pot a hand wins all in before the flop against one (awso), two (awsp), three (awsq) and
-/// five (awsr) random hands. The shares are worked out once, with the program's own evaluator, over one fixed
-/// series of random deals that every hand plays, so close hands compare on the same deals and every run gives
-/// the same orders.
+/// five (awsr) random hands. The shares are worked out once, with the program's own evaluator, over deals that
+/// every hand draws from one seeded random series (redrawing a card that clashes with its own), so every run
+/// gives the same orders.
 /// </summary>
 public sealed class ComboIndexBuilder
 {

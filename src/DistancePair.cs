@@ -3,15 +3,12 @@
 /// </summary>
 public sealed class DistancePair<T1, T2>
 {
-    private readonly T1 first;
     private readonly T2 second;
 
     public DistancePair(T1 first, T2 second)
     {
-        this.first = first;
         this.second = second;
     }
 
-    public T1 First() { return first; }
     public T2 Second() { return second; }
 }

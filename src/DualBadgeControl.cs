@@ -175,10 +175,6 @@ public sealed class DualBadgeControl : System.Windows.Forms.UserControl
 	/// set the color and images for the left and right labels
 	/// </summary>
 	/// <remarks></remarks>
-	// The names the range window calls: the text goes into the left badge.
-	public void SetText(string text) { LeftValue = text; }
-	public void UpdateDisplay() { RefreshBadges(); }
-
 	public void RefreshBadges()
 	{
 		// A null value fails this check and then throws at Substring. Only String.Empty clears the
@@ -240,6 +236,9 @@ public sealed class DualBadgeControl : System.Windows.Forms.UserControl
 		//make sure we are refreshed
 		this.Refresh();
 	}
+	// The names the range window calls: the text goes into the left badge.
+	public void SetText(string text) { LeftValue = text; }
+	public void UpdateDisplay() { RefreshBadges(); }
 	private void DualBadgeControl_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 	{
 

@@ -169,10 +169,10 @@ public sealed partial class GridBlockStore
         int an3, an4;
         RegisterBlock[,] result;
 
-        // Em30 is the larger of valueA and valueB, and valueA when they are equal. It is taken
-        // before normalization and then scaled with the rest. For example, A=4, B=6 and scale=1.5
-        // give Em30=6, then 2, while A becomes 4/3.
-        if (valueA < valueB)
+        // Em30 is the smaller of valueA and valueB (the effective stack), and valueA when they are
+        // equal. It is taken before normalization and then scaled with the rest. For example, A=4,
+        // B=6 and scale=1.5 give Em30=4, then 4/3, as A becomes 4/3.
+        if (valueA > valueB)
             Em30 = valueB;
         else
             Em30 = valueA;
@@ -250,9 +250,9 @@ public sealed partial class GridBlockStore
         int an3, an4;
         ParameterBlock[,] result;
 
-        // Em30 is chosen before scaling, as in BuildStateTable, so it stays the maximum of the
+        // Em30 is chosen before scaling, as in BuildStateTable, so it stays the minimum of the
         // scaled A and B.
-        if (valueA < valueB)
+        if (valueA > valueB)
             Em30 = valueB;
         else
             Em30 = valueA;
@@ -305,7 +305,7 @@ public sealed partial class GridBlockStore
         double C30 = 0, a30 = 0, d30 = 0, b03 = 0, l30 = 0, L30 = 0, Em30 = 0, h30 = 0, t30 = 0, h00 = 0, h03 = 0, I30 = 0, i03 = 0, Or30 = 0, Kp30 = 0, d30V = 0;
         RegisterBlock act;
 
-        if (valueA < valueB)
+        if (valueA > valueB)
             Em30 = valueB;
         else
             Em30 = valueA;
@@ -364,7 +364,7 @@ public sealed partial class GridBlockStore
         double K30 = 0, q30 = 0, L30 = 0, k30 = 0, s30 = 0, b03 = 0, e03 = 0, O03 = 0, B03 = 0, Em30 = 0;
         ParameterBlock act;
 
-        if (valueA < valueB)
+        if (valueA > valueB)
             Em30 = valueB;
         else
             Em30 = valueA;

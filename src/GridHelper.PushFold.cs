@@ -10,8 +10,6 @@ using UI.DLLS.HLPLib;
 /// </summary>
 public static partial class GridHelper
 {
-    private const string Ranks = "AKQJT98765432";
-
     /// <summary>
     /// The number of two-card combos of the cell.
     /// </summary>
@@ -25,11 +23,7 @@ public static partial class GridHelper
     /// </summary>
     public static string awuh(int column, int row)
     {
-        if (row == column)
-        {
-            return Ranks.Substring(row, 1) + Ranks.Substring(row, 1);
-        }
-        return row < column ? Ranks[row] + Ranks.Substring(column, 1) + "s" : Ranks[column] + Ranks.Substring(row, 1) + "o";
+        return Make(column, row);
     }
 
     /// <summary>

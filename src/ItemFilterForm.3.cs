@@ -519,8 +519,9 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
                 }
             }
         }
-        // Refresh runs for every mode, even when no ranges were rebuilt, because the unit labels
-        // and thresholds may have changed.
+        // The grid is worked out again for every mode, since the blind that its values use has
+        // changed, and Refresh repaints it with the unit labels and thresholds.
+        UpdateRanges();
         this.Refresh();
         NotifySettingsChanged();
     }

@@ -200,7 +200,7 @@ public sealed partial class ItemFilterForm : Form
     private void OpenCellSummary(object sender, EventArgs e)
     {
         GetActiveRanges(out bool[,] first, out bool[,] second, out ComboWeight[,] weightsA, out ComboWeight[,] weightsB);
-        new SummaryForm(useFirstValue, useSecondValue, cellLabelItem.Text, cellGrid[menuCell.Y, menuCell.X], leftLabel.Text, rightLabel.Text, GridHelper.Compute(second, GridHelper.Compute(weightsB))).Show(this);
+        new SummaryForm(useFirstValue, useSecondValue, cellLabelItem.Text, cellGrid[menuCell.Y, menuCell.X], leftLabel.Text, rightLabel.Text, GridHelper.Compute(second, GridHelper.Compute(weightsB)) / 100d).Show(this);
     }
 
     /// <summary>

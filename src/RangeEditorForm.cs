@@ -134,8 +134,8 @@ public sealed class RangeEditorForm : Form {
         } else {
             warningLabel.Visible = false;
 
-            // Re-enables Save once the name is free again, undoing the rename-mode block.
-            if (!saveButton.Enabled)
+            // Re-enables Save once a non-empty name is free again, undoing the rename-mode block.
+            if (!saveButton.Enabled && text.Length > 0)
                 saveButton.Enabled = true;
         }
     }

@@ -21,8 +21,8 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
             Tracer.aykh(StringTable.awkv(1213439005));
 
             List<MetricsToolbar> toolbars = new List<MetricsToolbar>();
-            // This is declared outside the loop, so a combo can reuse the shares from an earlier
-            // combo when the text count is neither 3 nor 4.
+            // The shares of each combo: worked out for three and four cards, the split's row
+            // totals for five.
             double[] shares = new double[3];
 
             int textCount = cards.Where(HasText).Count();
@@ -73,12 +73,13 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                         toolbar.SetComboResultsSecondary(split.Item3); toolbar.SetComboResultsTertiary(split.Item4);
 
                         // The last argument depends on how many cards have text: 2 for three and 1
-                        // for four. With any other count, shares keeps the values from the last
-                        // combo that set it, or zeros if none did.
+                        // for four. For five, the row totals of the split are the shares.
                         if (textCount == 3)
                             shares = this.ComputeShares(combo.Name, cards, GridHelper.awuh(items, grid), 2);
                         else if (textCount == 4)
                             shares = this.ComputeShares(combo.Name, cards, GridHelper.awuh(items, grid), 1);
+                        else if (textCount == 5)
+                            shares = split.Item1;
 
                         // The first value counts the first share in full and the third share at
                         // half. For example, shares of 0.40, 0.30 and 0.30 give 0.40 + 0.15 =

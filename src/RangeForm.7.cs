@@ -275,9 +275,7 @@ public sealed partial class RangeForm : Form
 							labelThirty.Text=StringTable.Get(1213436332);
 							labelTwentyEight.Text=StringTable.Get(1213436343)+z[2].ToString(StringTable.Get(1213460782))+StringTable.Get(1213436350);
 
-						// The format choice depends on the fourth statistic of the hero grid, but
-						// the value printed is the fifth.
-						if(z[3]<1.0)
+						if(z[4]<1.0)
 									labelTwentyNine.Text=StringTable.Get(1213436343)+z[4].ToString(StringTable.Get(1213434723));
 								else
 									labelTwentyNine.Text=StringTable.Get(1213436343)+z[4].ToString(StringTable.Get(1213435668));
@@ -320,7 +318,7 @@ public sealed partial class RangeForm : Form
 							labelThirtyOne.Text=StringTable.Get(1213436332);
 							labelThirtyTwo.Text=StringTable.Get(1213436343)+z[2].ToString(StringTable.Get(1213460782))+StringTable.Get(1213436350);
 
-						if(z[3]<1.0)
+						if(z[4]<1.0)
 									labelThirtyThree.Text=StringTable.Get(1213436343)+z[4].ToString(StringTable.Get(1213434723));
 								else
 									labelThirtyThree.Text=StringTable.Get(1213436343)+z[4].ToString(StringTable.Get(1213435668));

@@ -71,9 +71,9 @@ public sealed class SimulatorForm : Form
         // require an integer, so 2.5 runs two rounds.
         for (int i = 1; i <= pocetOpakovani; i++)
         {
-            // rand.Next(0, 100) returns 0..99, so the win branch runs with probability (100 -
-            // uspech)/100. uspech 0 always wins and uspech 100 never wins.
-            if (rand.Next(0, 100) >= uspech)
+            // rand.Next(0, 100) returns 0..99, so the win branch runs with probability
+            // uspech/100. uspech 0 never wins and uspech 100 always wins.
+            if (rand.Next(0, 100) < uspech)
             {
                 tmp = tmp + vyhra;
                 tmp2 = tmp2 + (vyhra + poplatek);
@@ -178,6 +178,7 @@ public sealed class SimulatorForm : Form
         {
             pocatecniKapital = value;
             pocatecniKapital_texBox.ForeColor = System.Drawing.SystemColors.WindowText;
+            programNovychPenez_textBox_TextChanged(sender, e);
         }
 
         else
@@ -192,6 +193,7 @@ public sealed class SimulatorForm : Form
         {
             prumernaVyhra = value;
             prumernaVyhra_textBox.ForeColor = System.Drawing.SystemColors.WindowText;
+            programNovychPenez_textBox_TextChanged(sender, e);
         }
 
         else
@@ -239,8 +241,7 @@ public sealed class SimulatorForm : Form
 
             // This breaks even as the ratio of expected win to expected loss, minus one, in
             // percent. Example: capital 100, win 40, uspech 50 gives (60*50)/(100*50) - 1 = -40.
-            // uspech 100 divides by zero and shows Infinity. Only this handler updates
-            // title6_textBox; changing capital or win later leaves it stale.
+            // uspech 100 divides by zero and shows Infinity.
             double result = ((((pocatecniKapital - prumernaVyhra) * uspech) / (pocatecniKapital * (100 - uspech))) - 1) * 100;
             title6_textBox.Text = result.ToString();
 

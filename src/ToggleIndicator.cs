@@ -262,7 +262,7 @@ public sealed class ToggleIndicator
                 this.MouseDown += new MouseEventHandler(OnIndicatorMouseDown);
                 this.ResumeLayout(false);
             }
-    
+
         // The names the range window's files call the same members by.
         public bool IsPressed() { return GetChecked(); }
         public bool IsChecked() { return GetChecked(); }
@@ -280,4 +280,4 @@ public sealed class ToggleIndicator
         public double azvg() { return GetSecondValue(); }
         public double azvi() { return GetFirstValue(); }
         public double axab() { return GetSecondValue(); }
-}
+    }

@@ -85,7 +85,6 @@ namespace Tools
         public YyLexer tokens;
         public string yytext;
         public int m_pch;
-        private string buffer;
 
         public Lexer(YyLexer tokens)
         {
@@ -104,7 +103,6 @@ namespace Tools
 
         public void Start(string text)
         {
-            buffer = text;
             m_pch = 0;
             yytext = string.Empty;
         }

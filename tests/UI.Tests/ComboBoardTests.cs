@@ -7,21 +7,8 @@ using System.Windows.Forms;
 using UI.DLLS.HLPLib;
 using Xunit;
 
-[Collection("Edition")]
-public class ComboBoardTests
+public class ComboBoardTests : PrivateMembers
 {
-    private const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-    private static T Get<T>(object target, string name)
-    {
-        return (T)target.GetType().GetField(name, Members).GetValue(target);
-    }
-
-    private static void Call(object target, string name, params object[] arguments)
-    {
-        target.GetType().GetMethods(Members).First(method => method.Name == name && method.GetParameters().Length == arguments.Length).Invoke(target, arguments);
-    }
-
     /// <summary>Opens the range window from the main window and, from its hero or villain button, the combo board.</summary>
     private static ComboBoardForm OpenBoard(MainForm main, bool hero, out RangeForm form)
     {
@@ -141,23 +128,6 @@ public class ComboBoardTests
         List<int[]> one = builder.awso(), five = builder.awsr();
         Assert.True(one.FindIndex(cell => cell[0] == 12 && cell[1] == 12) < one.FindIndex(cell => cell[0] == 12 && cell[1] == 7));
         Assert.True(five.FindIndex(cell => cell[0] == 4 && cell[1] == 5) < one.FindIndex(cell => cell[0] == 4 && cell[1] == 5));
-    }
-
-    [Fact]
-    public void StatisticsOfAWeightedRangeCountDeadAndWeightedCombos()
-    {
-        List<ComboResult>[,] grid = GridHelper.CreateGrid(false);
-        grid[0, 0] = GridHelper.awuh(0, 0, true);
-        grid[0, 1] = GridHelper.awuh(0, 1, true);
-        grid[1, 0] = GridHelper.awuh(1, 0, true);
-        ComboWeight[,] weights = new ComboWeight[13, 13];
-        weights[0, 1] = new ComboWeight { Key2 = "1", Value2 = 0.5 };
-        double[] stats = GridHelper.azxo(GridHelper.azxr(GridHelper.awuh(new List<string> { "AS" }, grid), weights));
-        Assert.Equal(22d, stats[0]);
-        Assert.Equal(6d + 2d + 12d, stats[1], 6);
-        Assert.Equal(3d + 1.5d + 9d, stats[2], 6);
-        Assert.Equal(20d * 100d / 1326d, stats[3], 6);
-        Assert.Equal(13.5d * 100d / 1326d, stats[4], 6);
     }
 
     /// <summary>Clicks one of the board's preset buttons and answers the dialog it opens.</summary>

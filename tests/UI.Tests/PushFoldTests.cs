@@ -11,24 +11,11 @@ using Xunit;
 /// <summary>
 /// The push/fold window, opened from the main window and driven through its own handlers.
 /// </summary>
-public class PushFoldTests
+public class PushFoldTests : PrivateMembers
 {
-    private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-    private static T Get<T>(object o, string name)
-    {
-        FieldInfo field = o.GetType().GetField(name, Any);
-        return (T)(field != null ? field.GetValue(o) : o.GetType().GetProperty(name, Any).GetValue(o));
-    }
-
     private static void Set(object o, string name, object value)
     {
         o.GetType().GetField(name, Any).SetValue(o, value);
-    }
-
-    private static object Call(object o, string name, params object[] args)
-    {
-        return o.GetType().GetMethods(Any).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
     }
 
     /// <summary>
@@ -221,6 +208,12 @@ public class PushFoldTests
         other.Text = "2113";
         Assert.Equal(1244d, form.GetStepSizeA());
         Assert.Equal(2113d, form.GetStepSizeB());
+        // All in, only the smaller stack changes hands: both players' tables win, tie or lose the own stack.
+        RegisterBlock first = Get<RegisterBlock[,]>(form, "cellGrid")[0, 0];
+        ParameterBlock second = Get<ParameterBlock[,]>(form, "statGrid")[0, 0];
+        Assert.Equal(new[] { 2 * first.Register10(), 0 }, new[] { first.Register8(), first.Register12() });
+        Assert.Equal(second.Slot4() - second.Slot6(), second.Slot6() - second.Slot8(), 9);
+        Assert.Equal(first.Register10(), second.Slot6() - second.Slot8(), 9);
         other.Text = "12";
         Assert.Equal(Color.Crimson, other.ForeColor);
         Assert.Equal(2113d, form.GetStepSizeB());
@@ -255,23 +248,15 @@ public class PushFoldTests
     }
 
     [Fact]
-    public void ShareOfARangeCountsCombosByWeight()
-    {
-        bool[,] range = new bool[13, 13];
-        range[0, 0] = true;
-        range[0, 1] = true;
-        range[1, 0] = true;
-        ComboWeight[,] weights = new ComboWeight[13, 13];
-        weights[1, 0] = new ComboWeight { Value2 = 0.5 };
-        Assert.Equal(22d, GridHelper.awuh(range));
-        Assert.Equal(16d * 100d / 1326d, GridHelper.Compute(range, GridHelper.Compute(weights)), 9);
-        Assert.Equal(new[] { "AA", "AKs", "AKo" }, GridHelper.azxk(range).Split(new[] { ", " }, StringSplitOptions.None));
-    }
-
-    [Fact]
     public void InspectsACellAndOpensItsTables()
     {
         ItemFilterForm form = Open(false);
+        object[] ranges = new object[4];
+        Call(form, "GetActiveRanges", ranges);
+        bool[,] second = (bool[,])ranges[1];
+        Array.Clear(second, 0, 169);
+        second[0, 0] = second[0, 1] = true;
+        ((ComboWeight[,])ranges[3])[0, 1] = new ComboWeight { Value2 = 0.5 };
         Control grid = Get<Control>(form, "gridPanel");
         Cursor.Position = grid.PointToScreen(new Point(grid.Height / 13 + 2, 2));
         Call(form, "OnCellHover", grid, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
@@ -281,7 +266,8 @@ public class PushFoldTests
         Get<ContextMenuStrip>(form, "cellMenu").Close();
         Get<ToolStripMenuItem>(form, "clearMenuItem").PerformClick();
         Get<ToolStripMenuItem>(form, "cellActionItem").PerformClick();
-        Assert.Single(Application.OpenForms.OfType<SummaryForm>());
+        // The push table takes the share of the second range's combos, each counted with its weight: AA's 6, half AKs' 4.
+        Assert.Equal(8d / 1326d, Get<double>(Application.OpenForms.OfType<SummaryForm>().Single(), "shareRatio"), 9);
         Assert.Single(Application.OpenForms.OfType<ResultForm>());
         Application.OpenForms.OfType<SummaryForm>().Single().Close();
         Application.OpenForms.OfType<ResultForm>().Single().Close();

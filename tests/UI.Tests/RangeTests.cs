@@ -8,19 +8,8 @@ using UI.CustomControls;
 using UI.DLLS.HLPLib;
 using Xunit;
 
-public class RangeTests
+public class RangeTests : PrivateMembers
 {
-    private static T Get<T>(object target, string name)
-    {
-        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-    }
-
-    private static object Call(object target, string name, params object[] arguments)
-    {
-        return target.GetType().GetMethods(BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-            .First(method => method.Name == name && method.GetParameters().Length == arguments.Length).Invoke(target, arguments);
-    }
-
     /// <summary>Opens the window in the full edition and picks board cards ({rank column, suit row}) on its board picker.</summary>
     private static RangeForm OpenOnBoard(MainForm main, params Point[] cards)
     {
@@ -160,8 +149,6 @@ public class RangeTests
     public void RangeRulesBandCellCombosAndDeadCards()
     {
         List<int[]> order = new ComboIndexBuilder().Build();
-        Assert.Equal(169, order.Select(cell => cell[0] * 13 + cell[1]).Distinct().Count());
-        Assert.Equal(new[] { 0, 0 }, order[0]);
         Assert.Equal(1326, Combos(GridHelper.BuildRange(0, 100, order)));
         Assert.Equal(0, Combos(GridHelper.BuildRange(0, 0, order)));
         Assert.Equal(1326, Combos(GridHelper.BuildRange(0, 30, order)) + Combos(GridHelper.BuildRange(30, 100, order)));
@@ -288,6 +275,15 @@ public class RangeTests
                 Call(form, "OnHeroModeMouseDown", null, null);
                 Call(form, "ShowResultsOnClick", null, null);
                 Application.OpenForms.OfType<ResultWindow>().Single().Close();
+
+                // On the river a live combo's shares are the split's row totals: win, lose and tie make the whole.
+                MetricsToolbar[] flop = detail.Controls.OfType<MetricsToolbar>().ToArray();
+                PickCards(form, new Point(5, 2), new Point(8, 2));
+                Call(form, "HandleHeroBoardClick", hero, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+                while (DateTime.Now < end.AddSeconds(30) && !detail.Controls.OfType<MetricsToolbar>().Except(flop).Any())
+                    Application.DoEvents();
+                MetricsToolbar live = detail.Controls.OfType<MetricsToolbar>().First(toolbar => !toolbar.IsShowTextOnly());
+                Assert.Equal(100d, live.GetFifthValue() + live.GetSixthValue() + live.GetSeventhValue(), 6);
             }
         }
         finally

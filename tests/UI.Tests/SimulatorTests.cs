@@ -37,6 +37,7 @@ public class SimulatorTests
         {
             main.Show();
             double[][] lines = null;
+            double[] sure = null;
             string final = null, ratio = null;
             Application.Idle += Drive;
             void Drive(object sender, EventArgs e)
@@ -51,6 +52,8 @@ public class SimulatorTests
                 lines = Lines(shown);
                 final = Find<Label>(shown, 1213410798).Text;
                 ratio = Find<Label>(shown, 1213410505).Text;
+                Run(shown, "100", "40", "5", "100", "50");
+                sure = Lines(shown)[0];
                 shown.Close();
             }
             ((Button)main.Controls.Find("Bankroll simulator", true)[0]).PerformClick();
@@ -66,6 +69,8 @@ public class SimulatorTests
             }
             Assert.Equal(lines[0][200].ToString("f2"), final);
             Assert.Equal((lines[0][200] / 20000).ToString("f5"), ratio);
+            // Success 100 wins every round.
+            Assert.Equal(Enumerable.Range(0, 51).Select(i => 60d * i), sure);
         }
     }
 
@@ -97,6 +102,11 @@ public class SimulatorTests
             Find<TextBox>(form, Capital).Text = "0";
             Find<TextBox>(form, Success).Text = "50";
             Assert.Equal("-40", Find<TextBox>(form, 1213411181).Text);
+            // An accepted capital or average win works the figure out again.
+            Find<TextBox>(form, Capital).Text = "80";
+            Assert.Equal("-50", Find<TextBox>(form, 1213411181).Text);
+            Find<TextBox>(form, AverageWin).Text = "60";
+            Assert.Equal("-75", Find<TextBox>(form, 1213411181).Text);
         }
     }
 

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -39,7 +40,9 @@ public class StartTests
                 if (shown != null)
                 {
                     Application.Idle -= Close;
-                    Assert.Equal(GridHelper.GetSystemVersion(), shown.Controls.Find("mtbSystemVersion", true)[0].Text);
+                    Assembly assembly = typeof(MainForm).Assembly;
+                    Assert.Equal(assembly.GetName().Version.ToString(), shown.Controls.Find("mtbSystemVersion", true)[0].Text);
+                    Assert.StartsWith(assembly.GetCustomAttribute<AssemblyTitleAttribute>().Title, shown.Controls.Find("mtbSystemDescription", true)[0].Text);
                     shown.Controls.Find("button2", true)[0].Select();
                     ((Button)shown.Controls.Find("button2", true)[0]).PerformClick();
                 }

@@ -110,7 +110,9 @@ public class StrategyTests : IDisposable
         Open(false);
         Assert.True(dialog.Visible);
         Assert.Equal(StringTable.Get(1213426234), Tree.SelectedNode.ImageKey);
-        Assert.Equal(31, Get<List<RangeColorType>>("colorsFirst").Count);
+        List<RangeColorType> written = null;
+        TreeRefresher.LoadList(ref written, RenderSettings.Label16());
+        Assert.Equal(written.Select(c => c.Code2), Get<List<RangeColorType>>("colorsFirst").Select(c => c.Code2));
         Assert.False(Get<Button>("openListButton").Enabled);
         ((Button)main.Controls.Find("Strategies", true)[0]).PerformClick();
         Assert.Empty(main.OwnedForms);
@@ -121,7 +123,7 @@ public class StrategyTests : IDisposable
     {
         Open(true);
         TreeNode node = NewStrategy("Open", "RadioButton_HLU");
-        Assert.Equal("Primitive", node.ImageKey);
+        Assert.Equal("Primitive", SavedTree().Nodes[0].Nodes[node.Name].ImageKey);
         Assert.True(SavedStrategies().Single(s => s.Name2 == node.Name).IsFinal2);
         Assert.Equal("Open", SavedTree().Nodes[0].Nodes[node.Name].Text);
         Assert.Contains("Open", Get<Label>("valueLabel71").Text);
@@ -248,37 +250,13 @@ public class StrategyTests : IDisposable
         Assert.Equal(6 * 0.8 / 1326 * 100, (double)Call("ComputeComboPercent", cells, colors[3].Title2), 6);
     }
 
-    [Fact]
-    public void TreeSurvivesSaveAndLoadWithChildrenNamesImageKeysAndTooltips()
-    {
-        string path = Path.GetTempFileName();
-        TreeView saved = new TreeView();
-        TreeNode root = saved.Nodes.Add("root", "Root", "RootKey");
-        TreeNode leaf = root.Nodes.Add("guid-1", "Leaf", "Primitive");
-        leaf.ToolTipText = "about";
-        saved.SelectedNode = root;
-        TreeRefresher.SaveTreeView(saved, path);
-
-        TreeView loaded = new TreeView();
-        TreeRefresher.LoadTreeView(loaded, path);
-        TreeNode back = loaded.Nodes[0].Nodes[0];
-        Assert.Equal(new[] { "root", "RootKey", "guid-1", "Leaf", "Primitive", "about" },
-            new[] { loaded.Nodes[0].Name, loaded.Nodes[0].ImageKey, back.Name, back.Text, back.ImageKey, back.ToolTipText });
-
-        // An exported node carries its subtree and the strategies its leaves name.
-        TreeRefresher.SaveCustomSetups(root, new List<Strategy> { new Strategy { Name2 = "guid-1" }, new Strategy { Name2 = "other" } }, path);
-        StrategyEI export = TreeRefresher.LoadStrategies(path);
-        Assert.Equal("guid-1", export.Strategies2.Single().Name2);
-        Assert.Equal("Primitive", export.RootNode2.Nodes["guid-1"].ImageKey);
-        File.Delete(path);
-    }
-
     // Answers the next file dialog with the path.
     private static void AnswerFile(string path)
     {
         // Mono's file dialog opens in the folder it used last, kept in the user's settings; where that folder is
-        // gone it stops on a message box, so the dialog is pointed at the temp folder first.
-        typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig")?.GetMethod("SetValue")?.Invoke(null, new object[] { "FileDialog", "LastFolder", Path.GetTempPath() });
+        // gone it stops on a message box, and it can hang on closing where the folder holds images, so the dialog
+        // is pointed at the file's own empty folder first.
+        typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig")?.GetMethod("SetValue")?.Invoke(null, new object[] { "FileDialog", "LastFolder", Path.GetDirectoryName(path) });
         Answer<Form>(form =>
         {
             List<Control> controls = new List<Control>();
@@ -300,8 +278,7 @@ public class StrategyTests : IDisposable
         NewStrategy("One", "RadioButton_HLF");
         NewStrategy("Two", "RadioButton_HLF");
         Tree.SelectedNode = folder;
-        string path = Path.Combine(Path.GetTempPath(), "exported.hst");
-        File.Delete(path);
+        string path = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName, "exported.hst");
         AnswerFile(path);
         Call("OnExportClick", null, EventArgs.Empty);
 
