@@ -29,6 +29,7 @@ internal static class RoundedShapeExtensions {
         // A radius of at least half the shorter side would make the corner arcs overlap, so a
         // capsule is used. For example, 40 by 20 bounds with radius 10 give a capsule.
         if (radius >= Math.Min(bounds.Width, bounds.Height) / 2d) {
+            path.Dispose();
             return CreateCapsulePath(graphics, bounds);
         }
         float diameter = radius * 2f;
@@ -81,7 +82,7 @@ internal static class RoundedShapeExtensions {
     }
 
     /// <summary>
-    /// The path is never disposed here. Anti-aliasing is turned on only for this call, and the
+    /// The path is disposed once drawn. Anti-aliasing is turned on only for this call, and the
     /// caller's smoothing mode is then restored.
     /// </summary>
     public static void DrawRoundedRect(this Graphics graphics, Pen pen, float x, float y, float width, float height, float radius) {
@@ -90,6 +91,7 @@ internal static class RoundedShapeExtensions {
         graphics.SmoothingMode = SmoothingMode.AntiAlias;
         graphics.DrawPath(pen, path);
         graphics.SmoothingMode = previousMode;
+        path.Dispose();
     }
 
     public static void DrawRoundedRect(this Graphics graphics, Pen pen, int x, int y, int width, int height, int radius) {
@@ -106,6 +108,7 @@ internal static class RoundedShapeExtensions {
         graphics.SmoothingMode = SmoothingMode.AntiAlias;
         graphics.FillPath(brush, path);
         graphics.SmoothingMode = previousMode;
+        path.Dispose();
     }
 
     public static void FillRoundedRect(this Graphics graphics, Brush brush, int x, int y, int width, int height, int radius) {
