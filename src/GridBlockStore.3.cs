@@ -332,9 +332,9 @@ public sealed partial class GridBlockStore
             for (int column = 0; column < 13; column++)
             {
                 CellBlock block = new CellBlock();
-                // The win, tie and lose odds come from secondRange even though thirdShare drives
-                // the showdown term.
-                vector = ComputeAverageVector(row, column, secondRange);
+                // The win, tie and lose odds come from thirdRange, the range that goes to
+                // showdown.
+                vector = ComputeAverageVector(row, column, thirdRange);
                 tieChance = vector[1];
                 winChance = vector[0];
                 loseChance = vector[2];
