@@ -106,9 +106,11 @@ public sealed class RangeColorForm : Form {
     }
 
     void OnRenameClick(object sender, EventArgs e) {
-        // Finds the entry by the colour shown in the preview, not by name; First() throws when no
+        // Finds the entry by the colour shown in the preview, not by name; nothing is renamed when no
         // entry has that colour.
-        RangeColorType colorType = colorTypes.Where(HasSameColor).First();
+        RangeColorType colorType = colorTypes.Where(HasSameColor).FirstOrDefault();
+        if (colorType == null)
+            return;
         colorType.Code2 = nameTextBox.Text;
         SaveColorTypes(colorTypes, RenderSettings.Label20());
     }
