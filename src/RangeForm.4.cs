@@ -113,7 +113,7 @@ public sealed partial class RangeForm : Form
 				axsu(true, false, CurrentValues.Count, GridHelper.awuh(heroGrid.GetMarkedResults(), true));
 				// Turning the filter on without raising its event keeps OnHeroFilterChanged from
 				// running again and rebuilding the marked grid just written.
-				if (!focusedBar.HeroFilter)
+				if (focusedBar != null && !focusedBar.HeroFilter)
 				{
 					axsu(true, false, CurrentValues.Count, true);
 					focusedBar.HeroFilterNoEvent = true;
@@ -158,7 +158,7 @@ public sealed partial class RangeForm : Form
 				axsu(false, true, CurrentValues.Count, GridHelper.awuh(legendSetTwo.GetMarkedResults(), true));
 				// Set through the NoEvent property so OnVillainFilterChanged does not fire in
 				// response to this handler.
-				if (!focusedBar.VillainFilter)
+				if (focusedBar != null && !focusedBar.VillainFilter)
 				{
 					axsu(false, true, CurrentValues.Count, true);
 					focusedBar.VillainFilterNoEvent = true;
