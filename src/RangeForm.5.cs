@@ -189,7 +189,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
             // through Controls itself would change the collection mid-loop.
             List<MetricsToolbar> toolbars = firstPanel.Controls.OfType<MetricsToolbar>().ToList();
 
-            foreach (MetricsToolbar toolbar in toolbars) firstPanel.Controls.Remove(toolbar);
+            foreach (MetricsToolbar toolbar in toolbars) { firstPanel.Controls.Remove(toolbar); toolbar.Dispose(); }
         }
         catch (Exception ex) { this.axsu(ex); throw; }
     }
@@ -203,7 +203,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
         {
             Tracer.aykh(StringTable.awkv(1213436815));
             List<MetricsToolbar> toolbars = panelOne.Controls.OfType<MetricsToolbar>().ToList();
-            foreach (MetricsToolbar toolbar in toolbars) panelOne.Controls.Remove(toolbar);
+            foreach (MetricsToolbar toolbar in toolbars) { panelOne.Controls.Remove(toolbar); toolbar.Dispose(); }
         }
         catch (Exception ex) { this.axsu(ex); throw; }
     }
