@@ -558,10 +558,10 @@ public sealed partial class RankProbabilityEstimator : IComparable
             // The union counts shared cards once, so overlapping masks lower this number. A value
             // below 5 reaches the range check and throws.
             CountFreedomDegrees = BitCount(bettingHandString | responseHandString);
-            // The scale factor is 990 when the union has exactly 5 cards and 45 for every other
+            // The scale factor is 990 when the union has exactly 5 cards and 44 for every other
             // accepted count. It multiplies the row totals used as denominators further down, so
             // changing it changes the reported ratios by the same factor in both outputs.
-            NHands = (CountFreedomDegrees == 5) ? 990 : 45;
+            NHands = (CountFreedomDegrees == 5) ? 990 : 44;
 
             // This check runs after NHands has been set, but it throws before anything reads
             // NHands, so the order does not affect the result. Only 5, 6 or 7 distinct cards are
@@ -617,8 +617,8 @@ public sealed partial class RankProbabilityEstimator : IComparable
             }
 
             // Denominators: lost-row completions plus half of the tied ones, scaled by NHands.
-            // Example: HandsCountRole1 = {10, 4, 6} with NHands = 45 gives 45 * (10 + 2) = 540
-            // here and 45 * (6 + 2) = 360 for the response side.
+            // Example: HandsCountRole1 = {10, 4, 6} with NHands = 44 gives 44 * (10 + 2) = 528
+            // here and 44 * (6 + 2) = 352 for the response side.
             betHandProb = NHands * (HandsCountRole1[0] + HandsCountRole1[1] / (double)2);
             responseHandProb = NHands * (HandsCountRole1[2] + HandsCountRole1[1] / (double)2);
 
@@ -628,7 +628,7 @@ public sealed partial class RankProbabilityEstimator : IComparable
             {
                 // The numerator takes full credit for column 2 in row 0 and half credit for ties
                 // in either direction. Example: T[0,2] = 300, T[0,1] = 20, T[1,2] = 40 gives (300
-                // + 10 + 20) / 540 ≈ 0.611.
+                // + 10 + 20) / 528 = 0.625.
                 betHandProb =( TContingency[0, 2] + TContingency[0, 1] / (double)2 + TContingency[1, 2] / (double)2) / betHandProb;
             }
             else
@@ -640,7 +640,7 @@ public sealed partial class RankProbabilityEstimator : IComparable
             {
                 // This is the mirror of the betting ratio using row 2 and column 0, with half
                 // credit for tied cells. Example: T[2,0] = 200, T[2,1] = 10, T[1,0] = 30 gives
-                // (200 + 5 + 15) / 360 ≈ 0.611.
+                // (200 + 5 + 15) / 352 = 0.625.
                 responseHandProb = (TContingency[2, 0] + TContingency[2, 1] /(double) 2 + TContingency[1, 0] /(double)2)/ responseHandProb;
             }
             else
