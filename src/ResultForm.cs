@@ -73,7 +73,7 @@ public sealed class ResultForm : global::System.Windows.Forms.Form {
 		bottomCaptionLabel.Text = secondName + StringTable.awkv(1213423110);
 		string prefix = string.Empty;
 		string suffix = string.Empty;
-		int factor = 0;
+		int factor = 1;
 		bool flag = !usePrefix;
 		if (!flag) {
 			prefix = StringTable.awkv(1213432585);
