@@ -96,9 +96,9 @@ public sealed class SummaryForm : System.Windows.Forms.Form {
 		}
 		var prefix = string.Empty;
 		var suffix = string.Empty;
-		// Stays 0 when neither flag is set. Every amount except the result is multiplied by it
+		// Stays 1 when neither flag is set. Every amount except the result is multiplied by it
 		// before formatting.
-		var multiplier = 0;
+		var multiplier = 1;
 		// showPrefix wins when both flags are true; the symbol is then placed only before the
 		// amount.
 		if (showPrefix) {
