@@ -130,15 +130,22 @@ public sealed class TreeRefresher
     }
     public static void SaveTreeView(TreeView tv, string filePath)
     {
-        tv.SelectedNode.BackColor = System.Drawing.SystemColors.Window;
-        tv.SelectedNode.ForeColor = System.Drawing.SystemColors.WindowText;
+        TreeNode selected = tv.SelectedNode;
+        if (selected != null)
+        {
+            selected.BackColor = System.Drawing.SystemColors.Window;
+            selected.ForeColor = System.Drawing.SystemColors.WindowText;
+        }
         using (Stream stream = File.Open(filePath, FileMode.Create))
         {
             BinaryFormatter bin = NewFormatter();
             bin.Serialize(stream, tv.Nodes.Cast<TreeNode>().ToList());
         }
-        tv.SelectedNode.BackColor = System.Drawing.SystemColors.MenuHighlight;
-        tv.SelectedNode.ForeColor = System.Drawing.SystemColors.Window;
+        if (selected != null)
+        {
+            selected.BackColor = System.Drawing.SystemColors.MenuHighlight;
+            selected.ForeColor = System.Drawing.SystemColors.Window;
+        }
     }
     public static void LoadTreeView(TreeView tv, string filePath)
     {
