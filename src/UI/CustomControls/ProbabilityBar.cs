@@ -615,7 +615,7 @@ namespace UI.CustomControls
             _BrushBarMain = Brushes.SkyBlue;
             _ColorBarMain = Color.SkyBlue;
 
-            _ColorBorder = Color.Blue;
+            ColorBorder = Color.Blue;
 
             _BrushText = Brushes.Black;
             _ColorText = Color.Black;
