@@ -192,6 +192,7 @@ public sealed class VerticalSlider : UserControl {
         private void OnSliderMouseUp(object sender, MouseEventArgs e) {
                 Cursor = Cursors.Default;
                 this.dragging = false;
+                this.thumbTop = this.snappedTop;
         }
 
         private void OnSliderMouseMove(object sender, MouseEventArgs e) {
