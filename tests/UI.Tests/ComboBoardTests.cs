@@ -80,6 +80,21 @@ public class ComboBoardTests : PrivateMembers
             Assert.Null(weights[12, 12]);
             Call(board, "LabelFull_MouseDoubleClick", null, null);
             Assert.Null(weights[12, 11]);
+
+            // A fast drag moves the drawn thumb one 5 % step (10 px) a move; once let go, the thumb
+            // is taken up again where it is drawn.
+            VerticalSlider slider = Get<VerticalSlider>(board, "sliderWeight");
+            slider.SetValueAndNotify(25);
+            MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+            foreach (int[] drag in new[] { new[] { 152, 182 }, new[] { 162, 172 } })
+            {
+                Cursor.Position = slider.PointToScreen(new Point(8, drag[0]));
+                Call(slider, "OnSliderMouseDown", slider, left);
+                Cursor.Position = slider.PointToScreen(new Point(8, drag[1]));
+                Call(slider, "OnSliderMouseMove", slider, left);
+                Call(slider, "OnSliderMouseUp", slider, left);
+            }
+            Assert.Equal(15, slider.GetValue());
         }
     }
 
