@@ -7,7 +7,7 @@ using UI.DLLS.HLPLib;
 
 /// <summary>
 /// The names the partial files of the window call its members by, each handing on to the member it stands for
-/// (the grids, weights and filters declared in RangeForm.cs and RangeForm.12.cs, its controls and flags).
+/// (the grids, weights and filters declared in RangeForm.cs and RangeForm.FilterStore.cs, its controls and flags).
 /// </summary>
 public sealed partial class RangeForm
 {
