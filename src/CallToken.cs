@@ -10,7 +10,7 @@ public class CallToken : TokenBase2 {
         get {
             // The name key differs from the other tokens' keys and must stay in step with the
             // string table.
-            string name = StringTable.awkv(1213456987);
+            string name = StringTable.Get(1213456987);
             return name;
         }
     }

@@ -474,31 +474,31 @@ public sealed partial class CardBoard : System.Windows.Forms.UserControl {
         int x = -1;
         string rank = cardname.Substring(0, 1);
 
-        if (rank == StringTable.awkv(1213457320)) {
+        if (rank == StringTable.Get(1213457320)) {
             x = 0;
-        } else if (rank == StringTable.awkv(1213457232)) {
+        } else if (rank == StringTable.Get(1213457232)) {
             x = 1;
-        } else if (rank == StringTable.awkv(1213457240)) {
+        } else if (rank == StringTable.Get(1213457240)) {
             x = 2;
-        } else if (rank == StringTable.awkv(1213457216)) {
+        } else if (rank == StringTable.Get(1213457216)) {
             x = 3;
-        } else if (rank == StringTable.awkv(1213457224)) {
+        } else if (rank == StringTable.Get(1213457224)) {
             x = 4;
-        } else if (rank == StringTable.awkv(1213457264)) {
+        } else if (rank == StringTable.Get(1213457264)) {
             x = 5;
-        } else if (rank == StringTable.awkv(1213457272)) {
+        } else if (rank == StringTable.Get(1213457272)) {
             x = 6;
-        } else if (rank == StringTable.awkv(1213457248)) {
+        } else if (rank == StringTable.Get(1213457248)) {
             x = 7;
-        } else if (rank == StringTable.awkv(1213457256)) {
+        } else if (rank == StringTable.Get(1213457256)) {
             x = 8;
-        } else if (rank == StringTable.awkv(1213457168)) {
+        } else if (rank == StringTable.Get(1213457168)) {
             x = 9;
-        } else if (rank == StringTable.awkv(1213457176)) {
+        } else if (rank == StringTable.Get(1213457176)) {
             x = 10;
-        } else if (rank == StringTable.awkv(1213457152)) {
+        } else if (rank == StringTable.Get(1213457152)) {
             x = 11;
-        } else if (rank == StringTable.awkv(1213457160)) {
+        } else if (rank == StringTable.Get(1213457160)) {
             x = 12;
         }
 

@@ -43,87 +43,87 @@ public sealed class ColorPalette : UserControl {
                 // Keys come from the string table, and several keys map to the same colour, since
                 // some columns repeat a shade.
                 this.swatchColors = new Dictionary<string, Color>();
-                this.swatchColors[StringTable.awkv(1213435531)] = Color.FromArgb(255, 255, 255);
-                this.swatchColors[StringTable.awkv(1213435573)] = Color.FromArgb(242, 242, 242);
-                this.swatchColors[StringTable.awkv(1213435583)] = Color.FromArgb(216, 216, 216);
-                this.swatchColors[StringTable.awkv(1213435561)] = Color.FromArgb(191, 191, 191);
-                this.swatchColors[StringTable.awkv(1213435475)] = Color.FromArgb(165, 165, 165);
-                this.swatchColors[StringTable.awkv(1213435485)] = Color.FromArgb(127, 127, 127);
+                this.swatchColors[StringTable.Get(1213435531)] = Color.FromArgb(255, 255, 255);
+                this.swatchColors[StringTable.Get(1213435573)] = Color.FromArgb(242, 242, 242);
+                this.swatchColors[StringTable.Get(1213435583)] = Color.FromArgb(216, 216, 216);
+                this.swatchColors[StringTable.Get(1213435561)] = Color.FromArgb(191, 191, 191);
+                this.swatchColors[StringTable.Get(1213435475)] = Color.FromArgb(165, 165, 165);
+                this.swatchColors[StringTable.Get(1213435485)] = Color.FromArgb(127, 127, 127);
 
-                this.swatchColors[StringTable.awkv(1213435463)] = Color.FromArgb(0, 0, 0);
-                this.swatchColors[StringTable.awkv(1213435505)] = Color.FromArgb(127, 127, 127);
-                this.swatchColors[StringTable.awkv(1213435515)] = Color.FromArgb(89, 89, 89);
-                this.swatchColors[StringTable.awkv(1213435493)] = Color.FromArgb(63, 63, 63);
-                this.swatchColors[StringTable.awkv(1213435503)] = Color.FromArgb(38, 38, 38);
-                this.swatchColors[StringTable.awkv(1213435417)] = Color.FromArgb(12, 12, 12);
+                this.swatchColors[StringTable.Get(1213435463)] = Color.FromArgb(0, 0, 0);
+                this.swatchColors[StringTable.Get(1213435505)] = Color.FromArgb(127, 127, 127);
+                this.swatchColors[StringTable.Get(1213435515)] = Color.FromArgb(89, 89, 89);
+                this.swatchColors[StringTable.Get(1213435493)] = Color.FromArgb(63, 63, 63);
+                this.swatchColors[StringTable.Get(1213435503)] = Color.FromArgb(38, 38, 38);
+                this.swatchColors[StringTable.Get(1213435417)] = Color.FromArgb(12, 12, 12);
 
-                this.swatchColors[StringTable.awkv(1213435395)] = Color.FromArgb(238, 236, 225);
-                this.swatchColors[StringTable.awkv(1213435405)] = Color.FromArgb(221, 217, 195);
-                this.swatchColors[StringTable.awkv(1213435447)] = Color.FromArgb(196, 189, 151);
-                this.swatchColors[StringTable.awkv(1213435425)] = Color.FromArgb(147, 137, 83);
-                this.swatchColors[StringTable.awkv(1213435435)] = Color.FromArgb(73, 68, 41);
-                this.swatchColors[StringTable.awkv(1213435349)] = Color.FromArgb(29, 27, 16);
+                this.swatchColors[StringTable.Get(1213435395)] = Color.FromArgb(238, 236, 225);
+                this.swatchColors[StringTable.Get(1213435405)] = Color.FromArgb(221, 217, 195);
+                this.swatchColors[StringTable.Get(1213435447)] = Color.FromArgb(196, 189, 151);
+                this.swatchColors[StringTable.Get(1213435425)] = Color.FromArgb(147, 137, 83);
+                this.swatchColors[StringTable.Get(1213435435)] = Color.FromArgb(73, 68, 41);
+                this.swatchColors[StringTable.Get(1213435349)] = Color.FromArgb(29, 27, 16);
 
-                this.swatchColors[StringTable.awkv(1213435359)] = Color.FromArgb(31, 73, 125);
-                this.swatchColors[StringTable.awkv(1213435337)] = Color.FromArgb(198, 217, 240);
-                this.swatchColors[StringTable.awkv(1213435379)] = Color.FromArgb(141, 179, 226);
-                this.swatchColors[StringTable.awkv(1213435389)] = Color.FromArgb(84, 141, 212);
-                this.swatchColors[StringTable.awkv(1213435367)] = Color.FromArgb(23, 54, 93);
-                this.swatchColors[StringTable.awkv(1213435281)] = Color.FromArgb(15, 36, 62);
+                this.swatchColors[StringTable.Get(1213435359)] = Color.FromArgb(31, 73, 125);
+                this.swatchColors[StringTable.Get(1213435337)] = Color.FromArgb(198, 217, 240);
+                this.swatchColors[StringTable.Get(1213435379)] = Color.FromArgb(141, 179, 226);
+                this.swatchColors[StringTable.Get(1213435389)] = Color.FromArgb(84, 141, 212);
+                this.swatchColors[StringTable.Get(1213435367)] = Color.FromArgb(23, 54, 93);
+                this.swatchColors[StringTable.Get(1213435281)] = Color.FromArgb(15, 36, 62);
 
-                this.swatchColors[StringTable.awkv(1213435291)] = Color.FromArgb(79, 129, 189);
-                this.swatchColors[StringTable.awkv(1213435269)] = Color.FromArgb(198, 217, 240);
-                this.swatchColors[StringTable.awkv(1213435279)] = Color.FromArgb(184, 204, 228);
-                this.swatchColors[StringTable.awkv(1213435321)] = Color.FromArgb(149, 179, 215);
-                this.swatchColors[StringTable.awkv(1213435299)] = Color.FromArgb(54, 96, 146);
-                this.swatchColors[StringTable.awkv(1213435309)] = Color.FromArgb(36, 64, 97);
+                this.swatchColors[StringTable.Get(1213435291)] = Color.FromArgb(79, 129, 189);
+                this.swatchColors[StringTable.Get(1213435269)] = Color.FromArgb(198, 217, 240);
+                this.swatchColors[StringTable.Get(1213435279)] = Color.FromArgb(184, 204, 228);
+                this.swatchColors[StringTable.Get(1213435321)] = Color.FromArgb(149, 179, 215);
+                this.swatchColors[StringTable.Get(1213435299)] = Color.FromArgb(54, 96, 146);
+                this.swatchColors[StringTable.Get(1213435309)] = Color.FromArgb(36, 64, 97);
 
-                this.swatchColors[StringTable.awkv(1213435223)] = Color.FromArgb(192, 80, 77);
-                this.swatchColors[StringTable.awkv(1213435201)] = Color.FromArgb(242, 220, 219);
-                this.swatchColors[StringTable.awkv(1213435211)] = Color.FromArgb(229, 185, 183);
-                this.swatchColors[StringTable.awkv(1213435253)] = Color.FromArgb(217, 150, 148);
-                this.swatchColors[StringTable.awkv(1213435263)] = Color.FromArgb(140, 51, 49);
-                this.swatchColors[StringTable.awkv(1213435241)] = Color.FromArgb(99, 36, 35);
+                this.swatchColors[StringTable.Get(1213435223)] = Color.FromArgb(192, 80, 77);
+                this.swatchColors[StringTable.Get(1213435201)] = Color.FromArgb(242, 220, 219);
+                this.swatchColors[StringTable.Get(1213435211)] = Color.FromArgb(229, 185, 183);
+                this.swatchColors[StringTable.Get(1213435253)] = Color.FromArgb(217, 150, 148);
+                this.swatchColors[StringTable.Get(1213435263)] = Color.FromArgb(140, 51, 49);
+                this.swatchColors[StringTable.Get(1213435241)] = Color.FromArgb(99, 36, 35);
 
-                this.swatchColors[StringTable.awkv(1213435155)] = Color.FromArgb(155, 187, 89);
-                this.swatchColors[StringTable.awkv(1213435165)] = Color.FromArgb(235, 241, 221);
-                this.swatchColors[StringTable.awkv(1213435143)] = Color.FromArgb(215, 227, 188);
-                this.swatchColors[StringTable.awkv(1213435185)] = Color.FromArgb(195, 214, 155);
-                this.swatchColors[StringTable.awkv(1213435195)] = Color.FromArgb(118, 146, 60);
-                this.swatchColors[StringTable.awkv(1213435173)] = Color.FromArgb(79, 97, 40);
+                this.swatchColors[StringTable.Get(1213435155)] = Color.FromArgb(155, 187, 89);
+                this.swatchColors[StringTable.Get(1213435165)] = Color.FromArgb(235, 241, 221);
+                this.swatchColors[StringTable.Get(1213435143)] = Color.FromArgb(215, 227, 188);
+                this.swatchColors[StringTable.Get(1213435185)] = Color.FromArgb(195, 214, 155);
+                this.swatchColors[StringTable.Get(1213435195)] = Color.FromArgb(118, 146, 60);
+                this.swatchColors[StringTable.Get(1213435173)] = Color.FromArgb(79, 97, 40);
 
-                this.swatchColors[StringTable.awkv(1213435183)] = Color.FromArgb(128, 100, 162);
-                this.swatchColors[StringTable.awkv(1213435097)] = Color.FromArgb(229, 224, 236);
-                this.swatchColors[StringTable.awkv(1213435075)] = Color.FromArgb(204, 193, 217);
-                this.swatchColors[StringTable.awkv(1213435085)] = Color.FromArgb(178, 162, 199);
-                this.swatchColors[StringTable.awkv(1213435127)] = Color.FromArgb(95, 73, 122);
-                this.swatchColors[StringTable.awkv(1213435105)] = Color.FromArgb(63, 49, 81);
+                this.swatchColors[StringTable.Get(1213435183)] = Color.FromArgb(128, 100, 162);
+                this.swatchColors[StringTable.Get(1213435097)] = Color.FromArgb(229, 224, 236);
+                this.swatchColors[StringTable.Get(1213435075)] = Color.FromArgb(204, 193, 217);
+                this.swatchColors[StringTable.Get(1213435085)] = Color.FromArgb(178, 162, 199);
+                this.swatchColors[StringTable.Get(1213435127)] = Color.FromArgb(95, 73, 122);
+                this.swatchColors[StringTable.Get(1213435105)] = Color.FromArgb(63, 49, 81);
 
-                this.swatchColors[StringTable.awkv(1213435115)] = Color.FromArgb(75, 172, 198);
-                this.swatchColors[StringTable.awkv(1213435029)] = Color.FromArgb(219, 238, 243);
-                this.swatchColors[StringTable.awkv(1213435039)] = Color.FromArgb(183, 221, 232);
-                this.swatchColors[StringTable.awkv(1213435017)] = Color.FromArgb(146, 205, 220);
-                this.swatchColors[StringTable.awkv(1213435059)] = Color.FromArgb(49, 133, 155);
-                this.swatchColors[StringTable.awkv(1213435069)] = Color.FromArgb(32, 88, 103);
+                this.swatchColors[StringTable.Get(1213435115)] = Color.FromArgb(75, 172, 198);
+                this.swatchColors[StringTable.Get(1213435029)] = Color.FromArgb(219, 238, 243);
+                this.swatchColors[StringTable.Get(1213435039)] = Color.FromArgb(183, 221, 232);
+                this.swatchColors[StringTable.Get(1213435017)] = Color.FromArgb(146, 205, 220);
+                this.swatchColors[StringTable.Get(1213435059)] = Color.FromArgb(49, 133, 155);
+                this.swatchColors[StringTable.Get(1213435069)] = Color.FromArgb(32, 88, 103);
 
-                this.swatchColors[StringTable.awkv(1213435047)] = Color.FromArgb(247, 150, 70);
-                this.swatchColors[StringTable.awkv(1213434961)] = Color.FromArgb(253, 234, 218);
-                this.swatchColors[StringTable.awkv(1213434971)] = Color.FromArgb(251, 213, 181);
-                this.swatchColors[StringTable.awkv(1213434949)] = Color.FromArgb(250, 192, 143);
-                this.swatchColors[StringTable.awkv(1213434959)] = Color.FromArgb(171, 82, 7);
-                this.swatchColors[StringTable.awkv(1213435001)] = Color.FromArgb(151, 72, 6);
+                this.swatchColors[StringTable.Get(1213435047)] = Color.FromArgb(247, 150, 70);
+                this.swatchColors[StringTable.Get(1213434961)] = Color.FromArgb(253, 234, 218);
+                this.swatchColors[StringTable.Get(1213434971)] = Color.FromArgb(251, 213, 181);
+                this.swatchColors[StringTable.Get(1213434949)] = Color.FromArgb(250, 192, 143);
+                this.swatchColors[StringTable.Get(1213434959)] = Color.FromArgb(171, 82, 7);
+                this.swatchColors[StringTable.Get(1213435001)] = Color.FromArgb(151, 72, 6);
 
-                this.swatchColors[StringTable.awkv(1213434979)] = Color.FromArgb(192, 0, 0);
-                this.swatchColors[StringTable.awkv(1213434989)] = Color.FromArgb(255, 0, 0);
-                this.swatchColors[StringTable.awkv(1213434903)] = Color.FromArgb(255, 192, 0);
-                this.swatchColors[StringTable.awkv(1213434881)] = Color.FromArgb(255, 255, 0);
+                this.swatchColors[StringTable.Get(1213434979)] = Color.FromArgb(192, 0, 0);
+                this.swatchColors[StringTable.Get(1213434989)] = Color.FromArgb(255, 0, 0);
+                this.swatchColors[StringTable.Get(1213434903)] = Color.FromArgb(255, 192, 0);
+                this.swatchColors[StringTable.Get(1213434881)] = Color.FromArgb(255, 255, 0);
 
-                this.swatchColors[StringTable.awkv(1213434891)] = Color.FromArgb(146, 208, 80);
-                this.swatchColors[StringTable.awkv(1213434933)] = Color.FromArgb(0, 176, 80);
-                this.swatchColors[StringTable.awkv(1213434943)] = Color.FromArgb(0, 176, 240);
-                this.swatchColors[StringTable.awkv(1213434921)] = Color.FromArgb(0, 108, 186);
-                this.swatchColors[StringTable.awkv(1213432787)] = Color.FromArgb(0, 32, 96);
-                this.swatchColors[StringTable.awkv(1213432797)] = Color.FromArgb(112, 48, 160);
+                this.swatchColors[StringTable.Get(1213434891)] = Color.FromArgb(146, 208, 80);
+                this.swatchColors[StringTable.Get(1213434933)] = Color.FromArgb(0, 176, 80);
+                this.swatchColors[StringTable.Get(1213434943)] = Color.FromArgb(0, 176, 240);
+                this.swatchColors[StringTable.Get(1213434921)] = Color.FromArgb(0, 108, 186);
+                this.swatchColors[StringTable.Get(1213432787)] = Color.FromArgb(0, 32, 96);
+                this.swatchColors[StringTable.Get(1213432797)] = Color.FromArgb(112, 48, 160);
 
                 // Builds the 9 x 7 grid of generated swatches, one column at a time, each placed
                 // beside the panel to its left.
@@ -136,12 +136,12 @@ public sealed class ColorPalette : UserControl {
                                 // Name is the prefix followed by column then row, so j = 3 and i =
                                 // 5 gives prefix + "35". The same scheme is used for the lookup on
                                 // the next lines.
-                                p.Name = StringTable.awkv(1213432775) + j + i;
+                                p.Name = StringTable.Get(1213432775) + j + i;
                                 p.Size = new System.Drawing.Size(13, 13);
                                 // Find returns an empty array when the left neighbour is missing,
                                 // and indexing [0] then throws, so the designer names must follow
                                 // this same pattern.
-                                System.Drawing.Point pnt = this.Controls.Find(StringTable.awkv(1213432775) + (j - 1) + i, false)[0].Location;
+                                System.Drawing.Point pnt = this.Controls.Find(StringTable.Get(1213432775) + (j - 1) + i, false)[0].Location;
                                 // Each step moves 17 px to the right, made of a 13 px swatch and a
                                 // 4 px gap. For example, X = 4 becomes 21.
                                 p.Location = new System.Drawing.Point(pnt.X + 4 + 13, pnt.Y);
@@ -271,7 +271,7 @@ public sealed class ColorPalette : UserControl {
                 this.moreColorsPanel.BackColor = System.Drawing.Color.Transparent;
                 this.moreColorsPanel.Cursor = System.Windows.Forms.Cursors.Hand;
                 this.moreColorsPanel.Location = new System.Drawing.Point(4, 142);
-                this.moreColorsPanel.Name = StringTable.awkv(1213432783);
+                this.moreColorsPanel.Name = StringTable.Get(1213432783);
                 this.moreColorsPanel.Size = new System.Drawing.Size(167, 21);
                 this.moreColorsPanel.TabIndex = 16;
                 this.moreColorsPanel.MouseClick += this.OnMoreColorsClick;
@@ -279,7 +279,7 @@ public sealed class ColorPalette : UserControl {
                 this.darkRedSwatch.Cursor = System.Windows.Forms.Cursors.Hand;
                 this.darkRedSwatch.Location = new System.Drawing.Point(4, 126);
                 this.darkRedSwatch.Margin = new System.Windows.Forms.Padding(0);
-                this.darkRedSwatch.Name = StringTable.awkv(1213434979);
+                this.darkRedSwatch.Name = StringTable.Get(1213434979);
                 this.darkRedSwatch.Size = new System.Drawing.Size(13, 13);
                 this.darkRedSwatch.TabIndex = 15;
                 this.darkRedSwatch.MouseClick += this.OnSwatchClick;
@@ -287,7 +287,7 @@ public sealed class ColorPalette : UserControl {
                 this.graySwatch5.Cursor = System.Windows.Forms.Cursors.Hand;
                 this.graySwatch5.Location = new System.Drawing.Point(4, 89);
                 this.graySwatch5.Margin = new System.Windows.Forms.Padding(0);
-                this.graySwatch5.Name = StringTable.awkv(1213435485);
+                this.graySwatch5.Name = StringTable.Get(1213435485);
                 this.graySwatch5.Size = new System.Drawing.Size(13, 13);
                 this.graySwatch5.TabIndex = 14;
                 this.graySwatch5.MouseClick += this.OnSwatchClick;
@@ -295,7 +295,7 @@ public sealed class ColorPalette : UserControl {
                 this.graySwatch4.Cursor = System.Windows.Forms.Cursors.Hand;
                 this.graySwatch4.Location = new System.Drawing.Point(4, 77);
                 this.graySwatch4.Margin = new System.Windows.Forms.Padding(0);
-                this.graySwatch4.Name = StringTable.awkv(1213435475);
+                this.graySwatch4.Name = StringTable.Get(1213435475);
                 this.graySwatch4.Size = new System.Drawing.Size(13, 13);
                 this.graySwatch4.TabIndex = 13;
                 this.graySwatch4.MouseClick += this.OnSwatchClick;
@@ -303,7 +303,7 @@ public sealed class ColorPalette : UserControl {
                 this.graySwatch3.Cursor = System.Windows.Forms.Cursors.Hand;
                 this.graySwatch3.Location = new System.Drawing.Point(4, 65);
                 this.graySwatch3.Margin = new System.Windows.Forms.Padding(0);
-                this.graySwatch3.Name = StringTable.awkv(1213435561);
+                this.graySwatch3.Name = StringTable.Get(1213435561);
                 this.graySwatch3.Size = new System.Drawing.Size(13, 13);
                 this.graySwatch3.TabIndex = 12;
                 this.graySwatch3.MouseClick += this.OnSwatchClick;
@@ -311,7 +311,7 @@ public sealed class ColorPalette : UserControl {
                 this.graySwatch2.Cursor = System.Windows.Forms.Cursors.Hand;
                 this.graySwatch2.Location = new System.Drawing.Point(4, 52);
                 this.graySwatch2.Margin = new System.Windows.Forms.Padding(0);
-                this.graySwatch2.Name = StringTable.awkv(1213435583);
+                this.graySwatch2.Name = StringTable.Get(1213435583);
                 this.graySwatch2.Size = new System.Drawing.Size(13, 13);
                 this.graySwatch2.TabIndex = 11;
                 this.graySwatch2.MouseClick += this.OnSwatchClick;
@@ -319,7 +319,7 @@ public sealed class ColorPalette : UserControl {
                 this.graySwatch1.Cursor = System.Windows.Forms.Cursors.Hand;
                 this.graySwatch1.Location = new System.Drawing.Point(4, 39);
                 this.graySwatch1.Margin = new System.Windows.Forms.Padding(0);
-                this.graySwatch1.Name = StringTable.awkv(1213435573);
+                this.graySwatch1.Name = StringTable.Get(1213435573);
                 this.graySwatch1.Size = new System.Drawing.Size(13, 13);
                 this.graySwatch1.TabIndex = 10;
                 this.graySwatch1.MouseClick += this.OnSwatchClick;
@@ -327,7 +327,7 @@ public sealed class ColorPalette : UserControl {
                 this.whiteSwatch.Cursor = System.Windows.Forms.Cursors.Hand;
                 this.whiteSwatch.Location = new System.Drawing.Point(4, 20);
                 this.whiteSwatch.Margin = new System.Windows.Forms.Padding(0);
-                this.whiteSwatch.Name = StringTable.awkv(1213435531);
+                this.whiteSwatch.Name = StringTable.Get(1213435531);
                 this.whiteSwatch.Size = new System.Drawing.Size(13, 13);
                 this.whiteSwatch.TabIndex = 9;
                 this.whiteSwatch.MouseClick += this.OnSwatchClick;
@@ -341,7 +341,7 @@ public sealed class ColorPalette : UserControl {
                 this.Controls.Add(this.graySwatch2);
                 this.Controls.Add(this.graySwatch1);
                 this.Controls.Add(this.whiteSwatch);
-                this.Name = StringTable.awkv(1213432801);
+                this.Name = StringTable.Get(1213432801);
                 this.Size = new System.Drawing.Size(174, 166);
                 this.ResumeLayout(false);
         }

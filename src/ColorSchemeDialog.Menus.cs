@@ -21,7 +21,7 @@ public sealed partial class ColorSchemeDialog : Form
         // Each preset handler writes the weights for one string key into one colour group of the
         // current strategy, then recalculates. The menu-opening handlers enable an item using the
         // same key, so a preset is only clickable when the strategy has that action.
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.awkv(1213401673));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.Get(1213401673));
         RecalculateAndDisplay();
     }
 
@@ -30,7 +30,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyPrimaryOption2(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.awkv(1213429000));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.Get(1213429000));
         RecalculateAndDisplay();
     }
 
@@ -39,7 +39,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyPrimaryOption3(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.awkv(1213401722));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.Get(1213401722));
         RecalculateAndDisplay();
     }
 
@@ -48,7 +48,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyPrimaryOption4(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.awkv(1213428941));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.Get(1213428941));
         RecalculateAndDisplay();
     }
 
@@ -57,7 +57,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyPrimaryOption5(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.awkv(1213428990));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.Get(1213428990));
         RecalculateAndDisplay();
     }
 
@@ -66,7 +66,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyPrimaryOption6(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.awkv(1213401711));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.Get(1213401711));
         RecalculateAndDisplay();
     }
 
@@ -75,7 +75,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyPrimaryOption7(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.awkv(1213428883));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.Get(1213428883));
         RecalculateAndDisplay();
     }
 
@@ -84,7 +84,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyPrimaryOption8(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.awkv(1213401600));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.Get(1213401600));
         RecalculateAndDisplay();
     }
 
@@ -93,7 +93,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyPrimaryOption9(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.awkv(1213428900));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.Get(1213428900));
         RecalculateAndDisplay();
     }
 
@@ -102,7 +102,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyPrimaryOption10(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.awkv(1213428825));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.Get(1213428825));
         RecalculateAndDisplay();
     }
 
@@ -111,7 +111,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyPrimaryOption11(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.awkv(1213401653));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.Get(1213401653));
         RecalculateAndDisplay();
     }
 
@@ -120,7 +120,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyPrimaryOption12(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.awkv(1213428810));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.Get(1213428810));
         RecalculateAndDisplay();
     }
 
@@ -129,7 +129,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyPrimaryOption13(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.awkv(1213401638));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.Get(1213401638));
         RecalculateAndDisplay();
     }
 
@@ -138,7 +138,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyPrimaryOption14(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.awkv(1213429060));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFirst, StringTable.Get(1213429060));
         RecalculateAndDisplay();
     }
 
@@ -149,7 +149,7 @@ public sealed partial class ColorSchemeDialog : Form
     {
         // The secondary presets write into SecondaryRanges instead of colorsFirst. Their keys
         // match the ones checked in UpdatePageMenuEnabled.
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), SecondaryRanges, StringTable.awkv(1213428782));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), SecondaryRanges, StringTable.Get(1213428782));
         RecalculateAndDisplay();
     }
 
@@ -158,7 +158,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplySecondaryOption2(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), SecondaryRanges, StringTable.awkv(1213428797));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), SecondaryRanges, StringTable.Get(1213428797));
         RecalculateAndDisplay();
     }
 
@@ -167,7 +167,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplySecondaryOption3(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), SecondaryRanges, StringTable.awkv(1213428847));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), SecondaryRanges, StringTable.Get(1213428847));
         RecalculateAndDisplay();
     }
 
@@ -176,7 +176,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplySecondaryOption4(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), SecondaryRanges, StringTable.awkv(1213428740));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), SecondaryRanges, StringTable.Get(1213428740));
         RecalculateAndDisplay();
     }
 
@@ -187,7 +187,7 @@ public sealed partial class ColorSchemeDialog : Form
     {
         // The tertiary presets write into colorsThird. Their keys match the ones checked in
         // UpdateViewMenuEnabled.
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsThird, StringTable.awkv(1213402012));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsThird, StringTable.Get(1213402012));
         RecalculateAndDisplay();
     }
 
@@ -196,7 +196,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyTertiaryOption2(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsThird, StringTable.awkv(1213402090));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsThird, StringTable.Get(1213402090));
         RecalculateAndDisplay();
     }
 
@@ -205,7 +205,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyTertiaryOption3(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsThird, StringTable.awkv(1213402078));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsThird, StringTable.Get(1213402078));
         RecalculateAndDisplay();
     }
 
@@ -214,7 +214,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyTertiaryOption4(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsThird, StringTable.awkv(1213402100));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsThird, StringTable.Get(1213402100));
         RecalculateAndDisplay();
     }
 
@@ -225,7 +225,7 @@ public sealed partial class ColorSchemeDialog : Form
     {
         // The quaternary presets write into colorsFourth. Their keys match the ones checked in
         // UpdateExportMenuEnabled.
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFourth, StringTable.awkv(1213401932));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFourth, StringTable.Get(1213401932));
         RecalculateAndDisplay();
     }
 
@@ -234,7 +234,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyQuaternaryOption2(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFourth, StringTable.awkv(1213401946));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFourth, StringTable.Get(1213401946));
         RecalculateAndDisplay();
     }
 
@@ -243,7 +243,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyQuaternaryOption3(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFourth, StringTable.awkv(1213401998));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFourth, StringTable.Get(1213401998));
         RecalculateAndDisplay();
     }
 
@@ -252,7 +252,7 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void ApplyQuaternaryOption4(object sender, EventArgs e)
     {
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFourth, StringTable.awkv(1213402020));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFourth, StringTable.Get(1213402020));
         RecalculateAndDisplay();
     }
 
@@ -262,7 +262,7 @@ public sealed partial class ColorSchemeDialog : Form
     private void ApplyQuinaryOption1(object sender, EventArgs e)
     {
         // This key is the same one ShowReport uses to build its default weights.
-        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFifth, StringTable.awkv(1213401982));
+        ApplyRangeWeights(currentStrategy, RenderSettings.Weights(), colorsFifth, StringTable.Get(1213401982));
         RecalculateAndDisplay();
     }
 
@@ -273,19 +273,19 @@ public sealed partial class ColorSchemeDialog : Form
     {
         // An empty second argument checks for the action alone. A non-empty second argument
         // narrows the check, which is how the Three/Six/Nine items differ from One/Four/Seven.
-        ScaleMenuOne.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213429183), string.Empty);
-        ScaleMenuTwo.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401844), string.Empty);
-        ScaleMenuEleven.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213429053), string.Empty);
-        ScaleMenuThree.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213429183), StringTable.awkv(1213401828));
-        ScaleMenuFour.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213429162), string.Empty);
-        ScaleMenuFive.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401839), string.Empty);
-        contextMenuItem54.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213428868), string.Empty);
-        ScaleMenuSix.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213429162), StringTable.awkv(1213401828));
-        ScaleMenuSeven.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213429081), string.Empty);
-        ScaleMenuEight.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401759), string.Empty);
-        contextMenuItem55.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213428863), string.Empty);
-        ScaleMenuNine.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213429081), StringTable.awkv(1213401828));
-        ScaleMenuTen.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213429060), string.Empty);
+        ScaleMenuOne.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213429183), string.Empty);
+        ScaleMenuTwo.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213401844), string.Empty);
+        ScaleMenuEleven.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213429053), string.Empty);
+        ScaleMenuThree.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213429183), StringTable.Get(1213401828));
+        ScaleMenuFour.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213429162), string.Empty);
+        ScaleMenuFive.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213401839), string.Empty);
+        contextMenuItem54.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213428868), string.Empty);
+        ScaleMenuSix.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213429162), StringTable.Get(1213401828));
+        ScaleMenuSeven.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213429081), string.Empty);
+        ScaleMenuEight.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213401759), string.Empty);
+        contextMenuItem55.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213428863), string.Empty);
+        ScaleMenuNine.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213429081), StringTable.Get(1213401828));
+        ScaleMenuTen.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213429060), string.Empty);
     }
 
     /// <summary>
@@ -293,11 +293,11 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void UpdatePageMenuEnabled(object sender, EventArgs e)
     {
-        PageMenuOne.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401743), string.Empty);
-        contextMenuItem58.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213428847), string.Empty);
-        contextMenuItem59.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213428740), string.Empty);
-        contextMenuItem57.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213428797), string.Empty);
-        contextMenuItem56.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213428782), string.Empty);
+        PageMenuOne.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213401743), string.Empty);
+        contextMenuItem58.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213428847), string.Empty);
+        contextMenuItem59.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213428740), string.Empty);
+        contextMenuItem57.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213428797), string.Empty);
+        contextMenuItem56.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213428782), string.Empty);
     }
 
     /// <summary>
@@ -305,11 +305,11 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void UpdateViewMenuEnabled(object sender, EventArgs e)
     {
-        ViewMenuOne.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401763), string.Empty);
-        contextMenuItem62.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213402078), string.Empty);
-        contextMenuItem63.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213402100), string.Empty);
-        contextMenuItem61.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213402090), string.Empty);
-        contextMenuItem60.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213402012), string.Empty);
+        ViewMenuOne.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213401763), string.Empty);
+        contextMenuItem62.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213402078), string.Empty);
+        contextMenuItem63.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213402100), string.Empty);
+        contextMenuItem61.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213402090), string.Empty);
+        contextMenuItem60.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213402012), string.Empty);
     }
 
     /// <summary>
@@ -317,11 +317,11 @@ public sealed partial class ColorSchemeDialog : Form
     /// </summary>
     private void UpdateExportMenuEnabled(object sender, EventArgs e)
     {
-        ExportMenuOne.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401684), string.Empty);
-        contextMenuItem66.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401998), string.Empty);
-        contextMenuItem67.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213402020), string.Empty);
-        contextMenuItem65.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401946), string.Empty);
-        contextMenuItem64.Enabled = ContainsStrategyAction(currentStrategy, StringTable.awkv(1213401932), string.Empty);
+        ExportMenuOne.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213401684), string.Empty);
+        contextMenuItem66.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213401998), string.Empty);
+        contextMenuItem67.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213402020), string.Empty);
+        contextMenuItem65.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213401946), string.Empty);
+        contextMenuItem64.Enabled = ContainsStrategyAction(currentStrategy, StringTable.Get(1213401932), string.Empty);
     }
 
     /// <summary>
@@ -332,7 +332,7 @@ public sealed partial class ColorSchemeDialog : Form
         // Caching is switched on before the weights are assigned, so the new weight matrix is set
         // with caching active.
         RenderSettings.UseCache(true);
-        RenderSettings.Weights(BuildCellWeightMatrix(currentStrategy, StringTable.awkv(1213401982), string.Empty));
+        RenderSettings.Weights(BuildCellWeightMatrix(currentStrategy, StringTable.Get(1213401982), string.Empty));
     }
 
     /// <summary>
@@ -390,10 +390,10 @@ public sealed partial class ColorSchemeDialog : Form
         TextBox tmpTB = sender as TextBox;
         // The box counts as empty when nothing is left after this string is removed. In that case
         // the placeholder text is restored in light grey and isFirstEntry is reset.
-        if (tmpTB.Text.Replace(StringTable.awkv(1213451081), string.Empty).Length == 0)
+        if (tmpTB.Text.Replace(StringTable.Get(1213451081), string.Empty).Length == 0)
         {
             isFirstEntry = false;
-            tmpTB.Text = StringTable.awkv(1213426585);
+            tmpTB.Text = StringTable.Get(1213426585);
             tmpTB.ForeColor = Color.LightGray;
         }
     }
@@ -406,7 +406,7 @@ public sealed partial class ColorSchemeDialog : Form
         TextBox tmpTB = sender as TextBox;
         // Any text that contains the placeholder string is cleared completely, not just the
         // placeholder part. The colour is reset to the normal dark input colour.
-        if (tmpTB.Text.Contains(StringTable.awkv(1213426585)))
+        if (tmpTB.Text.Contains(StringTable.Get(1213426585)))
         {
             isFirstEntry = false;
             tmpTB.Clear();
@@ -465,7 +465,7 @@ public sealed partial class ColorSchemeDialog : Form
     {
         // The slider value is a percentage, so 75 gives an activeWeight of 0.75.
         activeWeight = (decimal)rangeSlider.GetValue() / 100.0m;
-        valueLabel45.Text = rangeSlider.GetValue().ToString(StringTable.awkv(1213460696)) + StringTable.awkv(1213463541);
+        valueLabel45.Text = rangeSlider.GetValue().ToString(StringTable.Get(1213460696)) + StringTable.Get(1213463541);
     }
 
     /// <summary>
@@ -495,7 +495,7 @@ public sealed partial class ColorSchemeDialog : Form
             // part of the bar unpainted. For example, tmpWidth 99 with weight 0.5 gives a length
             // of 49.
             tmpBoundary_1 = (int)(tmpWidth * firstCellWeight);
-            DrawRangeSegment(e.Graphics, FirstRange.Tint2, tmpWidth, tmpBoundary_1, 0, FirstRange.Title2.Contains(StringTable.awkv(1213461593)));
+            DrawRangeSegment(e.Graphics, FirstRange.Tint2, tmpWidth, tmpBoundary_1, 0, FirstRange.Title2.Contains(StringTable.Get(1213461593)));
         }
         else if (thirdCellColor == null)
         {
@@ -519,8 +519,8 @@ public sealed partial class ColorSchemeDialog : Form
                 }
             }
 
-            DrawRangeSegment(e.Graphics, FirstRange.Tint2, tmpWidth, tmpBoundary_1, 0, FirstRange.Title2.Contains(StringTable.awkv(1213461593)));
-            DrawRangeSegment(e.Graphics, secondCellColor.Tint2, tmpWidth, tmpBoundary_2, tmpBoundary_1, secondCellColor.Title2.Contains(StringTable.awkv(1213461593)));
+            DrawRangeSegment(e.Graphics, FirstRange.Tint2, tmpWidth, tmpBoundary_1, 0, FirstRange.Title2.Contains(StringTable.Get(1213461593)));
+            DrawRangeSegment(e.Graphics, secondCellColor.Tint2, tmpWidth, tmpBoundary_2, tmpBoundary_1, secondCellColor.Title2.Contains(StringTable.Get(1213461593)));
         }
         else
         {
@@ -543,9 +543,9 @@ public sealed partial class ColorSchemeDialog : Form
             }
             // Each segment starts where the previous ones end, so the offsets must be computed
             // after the first length has been corrected.
-            DrawRangeSegment(e.Graphics, FirstRange.Tint2, tmpWidth, tmpBoundary_1, 0, FirstRange.Title2.Contains(StringTable.awkv(1213461593)));
-            DrawRangeSegment(e.Graphics, secondCellColor.Tint2, tmpWidth, tmpBoundary_2, tmpBoundary_1, secondCellColor.Title2.Contains(StringTable.awkv(1213461593)));
-            DrawRangeSegment(e.Graphics, thirdCellColor.Tint2, tmpWidth, tmpBoundary_3, tmpBoundary_2 + tmpBoundary_1, thirdCellColor.Title2.Contains(StringTable.awkv(1213461593)));
+            DrawRangeSegment(e.Graphics, FirstRange.Tint2, tmpWidth, tmpBoundary_1, 0, FirstRange.Title2.Contains(StringTable.Get(1213461593)));
+            DrawRangeSegment(e.Graphics, secondCellColor.Tint2, tmpWidth, tmpBoundary_2, tmpBoundary_1, secondCellColor.Title2.Contains(StringTable.Get(1213461593)));
+            DrawRangeSegment(e.Graphics, thirdCellColor.Tint2, tmpWidth, tmpBoundary_3, tmpBoundary_2 + tmpBoundary_1, thirdCellColor.Title2.Contains(StringTable.Get(1213461593)));
 
         }
 

@@ -53,11 +53,11 @@ partial class ComboBoardForm
         // 
         this.buttonMoveDown.AutoSize = true;
         this.buttonMoveDown.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.buttonMoveDown.Font = new System.Drawing.Font(StringTable.awkv(1213418516), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.buttonMoveDown.Font = new System.Drawing.Font(StringTable.Get(1213418516), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
         this.buttonMoveDown.ForeColor = System.Drawing.Color.Gray;
-        this.buttonMoveDown.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.awkv(1213415817))));
+        this.buttonMoveDown.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.Get(1213415817))));
         this.buttonMoveDown.Location = new System.Drawing.Point(574, 455);
-        this.buttonMoveDown.Name = StringTable.awkv(1213415870);
+        this.buttonMoveDown.Name = StringTable.Get(1213415870);
         this.buttonMoveDown.Size = new System.Drawing.Size(28, 28);
         this.buttonMoveDown.TabIndex = 75;
         this.buttonMoveDown.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -68,11 +68,11 @@ partial class ComboBoardForm
         // 
         this.buttonMoveUp.AutoSize = true;
         this.buttonMoveUp.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.buttonMoveUp.Font = new System.Drawing.Font(StringTable.awkv(1213418516), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.buttonMoveUp.Font = new System.Drawing.Font(StringTable.Get(1213418516), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
         this.buttonMoveUp.ForeColor = System.Drawing.Color.Gray;
-        this.buttonMoveUp.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.awkv(1213415761))));
+        this.buttonMoveUp.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.Get(1213415761))));
         this.buttonMoveUp.Location = new System.Drawing.Point(536, 455);
-        this.buttonMoveUp.Name = StringTable.awkv(1213415750);
+        this.buttonMoveUp.Name = StringTable.Get(1213415750);
         this.buttonMoveUp.Size = new System.Drawing.Size(28, 28);
         this.buttonMoveUp.TabIndex = 74;
         this.buttonMoveUp.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -83,12 +83,12 @@ partial class ComboBoardForm
         // 
         this.buttonDelete.AutoSize = true;
         this.buttonDelete.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.buttonDelete.Font = new System.Drawing.Font(StringTable.awkv(1213418516), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.buttonDelete.Font = new System.Drawing.Font(StringTable.Get(1213418516), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
         this.buttonDelete.ForeColor = System.Drawing.Color.Gray;
-        this.buttonDelete.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.awkv(1213415801))));
+        this.buttonDelete.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.Get(1213415801))));
         this.buttonDelete.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
         this.buttonDelete.Location = new System.Drawing.Point(499, 455);
-        this.buttonDelete.Name = StringTable.awkv(1213415696);
+        this.buttonDelete.Name = StringTable.Get(1213415696);
         this.buttonDelete.Size = new System.Drawing.Size(28, 28);
         this.buttonDelete.TabIndex = 72;
         this.buttonDelete.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -99,12 +99,12 @@ partial class ComboBoardForm
         // 
         this.buttonEdit.AutoSize = true;
         this.buttonEdit.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.buttonEdit.Font = new System.Drawing.Font(StringTable.awkv(1213418516), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.buttonEdit.Font = new System.Drawing.Font(StringTable.Get(1213418516), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
         this.buttonEdit.ForeColor = System.Drawing.Color.Gray;
-        this.buttonEdit.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.awkv(1213415685))));
+        this.buttonEdit.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.Get(1213415685))));
         this.buttonEdit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
         this.buttonEdit.Location = new System.Drawing.Point(462, 455);
-        this.buttonEdit.Name = StringTable.awkv(1213415740);
+        this.buttonEdit.Name = StringTable.Get(1213415740);
         this.buttonEdit.Size = new System.Drawing.Size(28, 28);
         this.buttonEdit.TabIndex = 73;
         this.buttonEdit.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -115,12 +115,12 @@ partial class ComboBoardForm
         // 
         this.buttonSave.AutoSize = true;
         this.buttonSave.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.buttonSave.Font = new System.Drawing.Font(StringTable.awkv(1213418516), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.buttonSave.Font = new System.Drawing.Font(StringTable.Get(1213418516), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
         this.buttonSave.ForeColor = System.Drawing.Color.Gray;
-        this.buttonSave.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.awkv(1213415633))));
+        this.buttonSave.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.Get(1213415633))));
         this.buttonSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
         this.buttonSave.Location = new System.Drawing.Point(425, 455);
-        this.buttonSave.Name = StringTable.awkv(1213415622);
+        this.buttonSave.Name = StringTable.Get(1213415622);
         this.buttonSave.Size = new System.Drawing.Size(28, 28);
         this.buttonSave.TabIndex = 71;
         this.buttonSave.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -129,10 +129,10 @@ partial class ComboBoardForm
         // 
         // listBoxPresets
         // 
-        this.listBoxPresets.Font = new System.Drawing.Font(StringTable.awkv(1213463789), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.listBoxPresets.Font = new System.Drawing.Font(StringTable.Get(1213463789), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
         this.listBoxPresets.FormattingEnabled = true;
         this.listBoxPresets.Location = new System.Drawing.Point(425, 30);
-        this.listBoxPresets.Name = StringTable.awkv(1213415673);
+        this.listBoxPresets.Name = StringTable.Get(1213415673);
         this.listBoxPresets.Size = new System.Drawing.Size(177, 420);
         this.listBoxPresets.TabIndex = 70;
         this.listBoxPresets.SelectedIndexChanged += new System.EventHandler(this.ListBoxPresets_SelectedIndexChanged);
@@ -141,15 +141,15 @@ partial class ComboBoardForm
         // 
         this.buttonApply.AutoSize = true;
         this.buttonApply.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.buttonApply.Font = new System.Drawing.Font(StringTable.awkv(1213463789), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.buttonApply.Font = new System.Drawing.Font(StringTable.Get(1213463789), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
         this.buttonApply.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
         this.buttonApply.Image = ImageResources.LoadBitmap67();
         this.buttonApply.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
         this.buttonApply.Location = new System.Drawing.Point(196, 457);
-        this.buttonApply.Name = StringTable.awkv(1213415571);
+        this.buttonApply.Name = StringTable.Get(1213415571);
         this.buttonApply.Size = new System.Drawing.Size(85, 25);
         this.buttonApply.TabIndex = 77;
-        this.buttonApply.Text = StringTable.awkv(1213415557);
+        this.buttonApply.Text = StringTable.Get(1213415557);
         this.buttonApply.UseVisualStyleBackColor = true;
         this.buttonApply.Click += new System.EventHandler(this.ButtonApply_Click);
         // 
@@ -157,38 +157,38 @@ partial class ComboBoardForm
         // 
         this.buttonCancel.AutoSize = true;
         this.buttonCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.buttonCancel.Font = new System.Drawing.Font(StringTable.awkv(1213463789), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.buttonCancel.Font = new System.Drawing.Font(StringTable.Get(1213463789), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
         this.buttonCancel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
         this.buttonCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
         this.buttonCancel.Location = new System.Drawing.Point(287, 457);
-        this.buttonCancel.Name = StringTable.awkv(1213418949);
+        this.buttonCancel.Name = StringTable.Get(1213418949);
         this.buttonCancel.Size = new System.Drawing.Size(85, 25);
         this.buttonCancel.TabIndex = 78;
-        this.buttonCancel.Text = StringTable.awkv(1213418999);
+        this.buttonCancel.Text = StringTable.Get(1213418999);
         this.buttonCancel.UseVisualStyleBackColor = true;
         this.buttonCancel.Click += new System.EventHandler(this.ButtonCancel_Click);
         // 
         // labelCombos
         // 
         this.labelCombos.AutoSize = true;
-        this.labelCombos.Font = new System.Drawing.Font(StringTable.awkv(1213463789), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.labelCombos.Font = new System.Drawing.Font(StringTable.Get(1213463789), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
         this.labelCombos.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
         this.labelCombos.Location = new System.Drawing.Point(22, 461);
-        this.labelCombos.Name = StringTable.awkv(1213444680);
+        this.labelCombos.Name = StringTable.Get(1213444680);
         this.labelCombos.Size = new System.Drawing.Size(106, 13);
         this.labelCombos.TabIndex = 374;
-        this.labelCombos.Text = StringTable.awkv(1213415601);
+        this.labelCombos.Text = StringTable.Get(1213415601);
         // 
         // labelPercent
         // 
         this.labelPercent.AutoSize = true;
-        this.labelPercent.Font = new System.Drawing.Font(StringTable.awkv(1213463789), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.labelPercent.Font = new System.Drawing.Font(StringTable.Get(1213463789), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
         this.labelPercent.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
         this.labelPercent.Location = new System.Drawing.Point(22, 442);
-        this.labelPercent.Name = StringTable.awkv(1213444795);
+        this.labelPercent.Name = StringTable.Get(1213444795);
         this.labelPercent.Size = new System.Drawing.Size(143, 13);
         this.labelPercent.TabIndex = 373;
-        this.labelPercent.Text = StringTable.awkv(1213415592);
+        this.labelPercent.Text = StringTable.Get(1213415592);
         // 
         // panelWeights
         // 
@@ -200,7 +200,7 @@ partial class ComboBoardForm
         this.panelWeights.Controls.Add(this.labelWeightValue);
         this.panelWeights.Controls.Add(this.sliderWeight);
         this.panelWeights.Location = new System.Drawing.Point(384, 30);
-        this.panelWeights.Name = StringTable.awkv(1213415499);
+        this.panelWeights.Name = StringTable.Get(1213415499);
         this.panelWeights.Size = new System.Drawing.Size(40, 453);
         this.panelWeights.TabIndex = 409;
         this.panelWeights.Paint += new System.Windows.Forms.PaintEventHandler(this.PanelWeights_Paint);
@@ -208,48 +208,48 @@ partial class ComboBoardForm
         // labelWeight4
         // 
         this.labelWeight4.BackColor = System.Drawing.Color.Transparent;
-        this.labelWeight4.Font = new System.Drawing.Font(StringTable.awkv(1213446045), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.labelWeight4.Font = new System.Drawing.Font(StringTable.Get(1213446045), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
         this.labelWeight4.Location = new System.Drawing.Point(8, 80);
-        this.labelWeight4.Name = StringTable.awkv(1213415548);
+        this.labelWeight4.Name = StringTable.Get(1213415548);
         this.labelWeight4.Size = new System.Drawing.Size(15, 15);
         this.labelWeight4.TabIndex = 88;
-        this.labelWeight4.Text = StringTable.awkv(1213457176);
+        this.labelWeight4.Text = StringTable.Get(1213457176);
         this.labelWeight4.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
         this.labelWeight4.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LabelWeight4_MouseDown);
         // 
         // labelWeight2
         // 
         this.labelWeight2.BackColor = System.Drawing.Color.Transparent;
-        this.labelWeight2.Font = new System.Drawing.Font(StringTable.awkv(1213446045), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.labelWeight2.Font = new System.Drawing.Font(StringTable.Get(1213446045), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
         this.labelWeight2.Location = new System.Drawing.Point(8, 44);
-        this.labelWeight2.Name = StringTable.awkv(1213415535);
+        this.labelWeight2.Name = StringTable.Get(1213415535);
         this.labelWeight2.Size = new System.Drawing.Size(15, 15);
         this.labelWeight2.TabIndex = 87;
-        this.labelWeight2.Text = StringTable.awkv(1213457160);
+        this.labelWeight2.Text = StringTable.Get(1213457160);
         this.labelWeight2.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
         this.labelWeight2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LabelWeight2_MouseDown);
         // 
         // labelWeight3
         // 
         this.labelWeight3.BackColor = System.Drawing.Color.Transparent;
-        this.labelWeight3.Font = new System.Drawing.Font(StringTable.awkv(1213446045), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.labelWeight3.Font = new System.Drawing.Font(StringTable.Get(1213446045), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
         this.labelWeight3.Location = new System.Drawing.Point(8, 62);
-        this.labelWeight3.Name = StringTable.awkv(1213415455);
+        this.labelWeight3.Name = StringTable.Get(1213415455);
         this.labelWeight3.Size = new System.Drawing.Size(15, 15);
         this.labelWeight3.TabIndex = 86;
-        this.labelWeight3.Text = StringTable.awkv(1213457152);
+        this.labelWeight3.Text = StringTable.Get(1213457152);
         this.labelWeight3.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
         this.labelWeight3.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LabelWeight3_MouseDown);
         // 
         // labelWeight1
         // 
         this.labelWeight1.BackColor = System.Drawing.Color.Transparent;
-        this.labelWeight1.Font = new System.Drawing.Font(StringTable.awkv(1213446045), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.labelWeight1.Font = new System.Drawing.Font(StringTable.Get(1213446045), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
         this.labelWeight1.Location = new System.Drawing.Point(8, 26);
-        this.labelWeight1.Name = StringTable.awkv(1213415438);
+        this.labelWeight1.Name = StringTable.Get(1213415438);
         this.labelWeight1.Size = new System.Drawing.Size(15, 15);
         this.labelWeight1.TabIndex = 85;
-        this.labelWeight1.Text = StringTable.awkv(1213445435);
+        this.labelWeight1.Text = StringTable.Get(1213445435);
         this.labelWeight1.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
         this.labelWeight1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LabelWeight1_MouseDown);
         // 
@@ -257,23 +257,23 @@ partial class ComboBoardForm
         // 
         this.labelFull.BackColor = System.Drawing.Color.Transparent;
         this.labelFull.Location = new System.Drawing.Point(7, 3);
-        this.labelFull.Name = StringTable.awkv(1213415486);
+        this.labelFull.Name = StringTable.Get(1213415486);
         this.labelFull.Size = new System.Drawing.Size(18, 18);
         this.labelFull.TabIndex = 84;
-        this.labelFull.Text = StringTable.awkv(1213445341);
+        this.labelFull.Text = StringTable.Get(1213445341);
         this.labelFull.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
         this.labelFull.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.LabelFull_MouseDoubleClick);
         this.labelFull.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LabelFull_MouseDown);
         // 
         // labelWeightValue
         // 
-        this.labelWeightValue.Font = new System.Drawing.Font(StringTable.awkv(1213463789), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.labelWeightValue.Font = new System.Drawing.Font(StringTable.Get(1213463789), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
         this.labelWeightValue.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(32)))), ((int)(((byte)(32)))), ((int)(((byte)(32)))));
         this.labelWeightValue.Location = new System.Drawing.Point(1, 104);
-        this.labelWeightValue.Name = StringTable.awkv(1213415471);
+        this.labelWeightValue.Name = StringTable.Get(1213415471);
         this.labelWeightValue.Size = new System.Drawing.Size(36, 13);
         this.labelWeightValue.TabIndex = 83;
-        this.labelWeightValue.Text = StringTable.awkv(1213445344);
+        this.labelWeightValue.Text = StringTable.Get(1213445344);
         this.labelWeightValue.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
         // 
         // comboBoxOrder
@@ -281,16 +281,16 @@ partial class ComboBoardForm
         this.comboBoxOrder.BackColor = System.Drawing.SystemColors.Window;
         this.comboBoxOrder.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this.comboBoxOrder.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.comboBoxOrder.Font = new System.Drawing.Font(StringTable.awkv(1213463789), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.comboBoxOrder.Font = new System.Drawing.Font(StringTable.Get(1213463789), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
         this.comboBoxOrder.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
         this.comboBoxOrder.FormattingEnabled = true;
         this.comboBoxOrder.Items.AddRange(new object[] {
-        StringTable.awkv(1213440062),
-        StringTable.awkv(1213440046),
-        StringTable.awkv(1213440111),
-        StringTable.awkv(1213440007)});
+        StringTable.Get(1213440062),
+        StringTable.Get(1213440046),
+        StringTable.Get(1213440111),
+        StringTable.Get(1213440007)});
         this.comboBoxOrder.Location = new System.Drawing.Point(243, 430);
-        this.comboBoxOrder.Name = StringTable.awkv(1213417409);
+        this.comboBoxOrder.Name = StringTable.Get(1213417409);
         this.comboBoxOrder.Size = new System.Drawing.Size(130, 21);
         this.comboBoxOrder.TabIndex = 410;
         this.comboBoxOrder.SelectedIndexChanged += new System.EventHandler(this.ComboBoxOrder_SelectedIndexChanged);
@@ -302,7 +302,7 @@ partial class ComboBoardForm
         this.panelTitle.Controls.Add(this.labelTitle);
         this.panelTitle.Controls.Add(this.labelClose);
         this.panelTitle.Location = new System.Drawing.Point(1, 1);
-        this.panelTitle.Name = StringTable.awkv(1213417466);
+        this.panelTitle.Name = StringTable.Get(1213417466);
         this.panelTitle.Size = new System.Drawing.Size(610, 21);
         this.panelTitle.TabIndex = 411;
         // 
@@ -310,19 +310,19 @@ partial class ComboBoardForm
         // 
         this.labelTitle.AutoSize = true;
         this.labelTitle.BackColor = System.Drawing.Color.Transparent;
-        this.labelTitle.Font = new System.Drawing.Font(StringTable.awkv(1213463789), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.labelTitle.Font = new System.Drawing.Font(StringTable.Get(1213463789), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
         this.labelTitle.Location = new System.Drawing.Point(9, 4);
-        this.labelTitle.Name = StringTable.awkv(1213433479);
+        this.labelTitle.Name = StringTable.Get(1213433479);
         this.labelTitle.Size = new System.Drawing.Size(134, 13);
         this.labelTitle.TabIndex = 90;
-        this.labelTitle.Text = StringTable.awkv(1213417452);
+        this.labelTitle.Text = StringTable.Get(1213417452);
         // 
         // labelClose
         // 
         this.labelClose.BackColor = System.Drawing.Color.Transparent;
         this.labelClose.Image = ImageResources.LoadBitmap37();
         this.labelClose.Location = new System.Drawing.Point(594, 5);
-        this.labelClose.Name = StringTable.awkv(1213433492);
+        this.labelClose.Name = StringTable.Get(1213433492);
         this.labelClose.Size = new System.Drawing.Size(10, 10);
         this.labelClose.TabIndex = 92;
         this.labelClose.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LabelClose_MouseDown);
@@ -337,36 +337,36 @@ partial class ComboBoardForm
         this.menuSeparator,
         this.menuItemPaste,
         this.menuItemUser});
-        this.contextMenuGrid.Name = StringTable.awkv(1213417357);
+        this.contextMenuGrid.Name = StringTable.Get(1213417357);
         this.contextMenuGrid.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
         this.contextMenuGrid.Size = new System.Drawing.Size(103, 76);
         // 
         // menuItemCopy
         // 
         this.menuItemCopy.Image = ImageResources.LoadBitmap51();
-        this.menuItemCopy.Name = StringTable.awkv(1213417391);
+        this.menuItemCopy.Name = StringTable.Get(1213417391);
         this.menuItemCopy.Size = new System.Drawing.Size(102, 22);
-        this.menuItemCopy.Text = StringTable.awkv(1213417291);
+        this.menuItemCopy.Text = StringTable.Get(1213417291);
         this.menuItemCopy.Click += new System.EventHandler(this.MenuItemCopy_Click);
         // 
         // menuSeparator
         // 
-        this.menuSeparator.Name = StringTable.awkv(1213417332);
+        this.menuSeparator.Name = StringTable.Get(1213417332);
         this.menuSeparator.Size = new System.Drawing.Size(99, 6);
         // 
         // menuItemPaste
         // 
         this.menuItemPaste.Image = ImageResources.LoadBitmap52();
-        this.menuItemPaste.Name = StringTable.awkv(1213417327);
+        this.menuItemPaste.Name = StringTable.Get(1213417327);
         this.menuItemPaste.Size = new System.Drawing.Size(102, 22);
-        this.menuItemPaste.Text = StringTable.awkv(1213417226);
+        this.menuItemPaste.Text = StringTable.Get(1213417226);
         this.menuItemPaste.Click += new System.EventHandler(this.MenuItemPaste_Click);
         // 
         // menuItemUser
         // 
-        this.menuItemUser.Name = StringTable.awkv(1213417270);
+        this.menuItemUser.Name = StringTable.Get(1213417270);
         this.menuItemUser.Size = new System.Drawing.Size(102, 22);
-        this.menuItemUser.Text = StringTable.awkv(1213417171);
+        this.menuItemUser.Text = StringTable.Get(1213417171);
         this.menuItemUser.Visible = false;
         this.menuItemUser.Click += new System.EventHandler(this.MenuItemUser_Click);
         // 
@@ -378,7 +378,7 @@ partial class ComboBoardForm
         this.sliderWeight.SetTrackColor(System.Drawing.Color.White);
         this.sliderWeight.Enabled = false;
         this.sliderWeight.Location = new System.Drawing.Point(6, 121);
-        this.sliderWeight.Name = StringTable.awkv(1213432717);
+        this.sliderWeight.Name = StringTable.Get(1213432717);
         this.sliderWeight.Size = new System.Drawing.Size(30, 217);
         this.sliderWeight.SetStepCount(20);
         this.sliderWeight.TabIndex = 82;
@@ -397,7 +397,7 @@ partial class ComboBoardForm
         this.handGrid.SetShowSelected(false);
         this.handGrid.SetIsPressed(false);
         this.handGrid.SetIsSelecting(true);
-        this.handGrid.Name = StringTable.awkv(1213417181);
+        this.handGrid.Name = StringTable.Get(1213417181);
         this.handGrid.Size = new System.Drawing.Size(365, 365);
         this.handGrid.TabIndex = 76;
         this.handGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.HandGrid_MouseDown);
@@ -407,7 +407,7 @@ partial class ComboBoardForm
         // 
         this.chartSeries.BackColor = System.Drawing.SystemColors.Window;
         this.chartSeries.Location = new System.Drawing.Point(16, 399);
-        this.chartSeries.Name = StringTable.awkv(1213417193);
+        this.chartSeries.Name = StringTable.Get(1213417193);
         this.chartSeries.avxb(false);
         this.chartSeries.Size = new System.Drawing.Size(359, 30);
         this.chartSeries.TabIndex = 375;
@@ -444,10 +444,10 @@ partial class ComboBoardForm
         this.Controls.Add(this.buttonSave);
         this.Controls.Add(this.chartSeries);
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-        this.Icon = ((System.Drawing.Icon)(resources.GetObject(StringTable.awkv(1213461085))));
-        this.Name = StringTable.awkv(1213417091);
+        this.Icon = ((System.Drawing.Icon)(resources.GetObject(StringTable.Get(1213461085))));
+        this.Name = StringTable.Get(1213417091);
         this.ShowInTaskbar = false;
-        this.Text = StringTable.awkv(1213417140);
+        this.Text = StringTable.Get(1213417140);
         this.Load += new System.EventHandler(this.ComboBoardForm_Load);
         this.Paint += new System.Windows.Forms.PaintEventHandler(this.ComboBoardForm_Paint);
         this.panelWeights.ResumeLayout(false);

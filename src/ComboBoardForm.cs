@@ -172,8 +172,8 @@ public sealed partial class ComboBoardForm : Form
     private void UpdateStats()
     {
         double[] stats = GridHelper.azxo(GridHelper.azxr(_results, _weights));
-        labelPercent.Text = StringTable.awkv(1213415886) + stats[3].ToString(StringTable.awkv(1213434723));
-        labelCombos.Text = StringTable.awkv(1213415906) + string.Format(StringTable.awkv(1213461752), stats[2]);
+        labelPercent.Text = StringTable.Get(1213415886) + stats[3].ToString(StringTable.Get(1213434723));
+        labelCombos.Text = StringTable.Get(1213415906) + string.Format(StringTable.Get(1213461752), stats[2]);
     }
 
     private void ChartSeries_RangeChanged(object sender, EventArgs e)
@@ -274,7 +274,7 @@ public sealed partial class ComboBoardForm : Form
         int count = listBoxPresets.Items.Count;
         string name;
         if (listBoxPresets.SelectedItem == null)
-            name = StringTable.awkv(1213415833);
+            name = StringTable.Get(1213415833);
         else
             name = listBoxPresets.SelectedItem.ToString();
 
@@ -419,26 +419,26 @@ public sealed partial class ComboBoardForm : Form
         _weight4Mode = false;
         _weightLevels = new List<ComboWeight>
         {
-            CreateWeight(StringTable.awkv(1213437791), Color.Yellow),
-            CreateWeight(StringTable.awkv(1213437766), Color.Aqua),
-            CreateWeight(StringTable.awkv(1213437809), Color.FromArgb(255, 180, 255)),
-            CreateWeight(StringTable.awkv(1213437816), Color.Lime),
-            CreateWeight(StringTable.awkv(1213437795), Color.White),
-            CreateWeight(StringTable.awkv(1213437802), Color.White),
-            CreateWeight(StringTable.awkv(1213437717), Color.White),
-            CreateWeight(StringTable.awkv(1213437724), Color.White),
-            CreateWeight(StringTable.awkv(1213437703), Color.White),
-            CreateWeight(StringTable.awkv(1213437710), Color.White),
-            CreateWeight(StringTable.awkv(1213437752), Color.White),
-            CreateWeight(StringTable.awkv(1213437730), Color.White),
-            CreateWeight(StringTable.awkv(1213437740), Color.White),
-            CreateWeight(StringTable.awkv(1213437654), Color.White),
-            CreateWeight(StringTable.awkv(1213437632), Color.White),
-            CreateWeight(StringTable.awkv(1213437642), Color.White),
-            CreateWeight(StringTable.awkv(1213437684), Color.White),
-            CreateWeight(StringTable.awkv(1213437694), Color.White),
-            CreateWeight(StringTable.awkv(1213437672), Color.White),
-            CreateWeight(StringTable.awkv(1213437586), Color.White)
+            CreateWeight(StringTable.Get(1213437791), Color.Yellow),
+            CreateWeight(StringTable.Get(1213437766), Color.Aqua),
+            CreateWeight(StringTable.Get(1213437809), Color.FromArgb(255, 180, 255)),
+            CreateWeight(StringTable.Get(1213437816), Color.Lime),
+            CreateWeight(StringTable.Get(1213437795), Color.White),
+            CreateWeight(StringTable.Get(1213437802), Color.White),
+            CreateWeight(StringTable.Get(1213437717), Color.White),
+            CreateWeight(StringTable.Get(1213437724), Color.White),
+            CreateWeight(StringTable.Get(1213437703), Color.White),
+            CreateWeight(StringTable.Get(1213437710), Color.White),
+            CreateWeight(StringTable.Get(1213437752), Color.White),
+            CreateWeight(StringTable.Get(1213437730), Color.White),
+            CreateWeight(StringTable.Get(1213437740), Color.White),
+            CreateWeight(StringTable.Get(1213437654), Color.White),
+            CreateWeight(StringTable.Get(1213437632), Color.White),
+            CreateWeight(StringTable.Get(1213437642), Color.White),
+            CreateWeight(StringTable.Get(1213437684), Color.White),
+            CreateWeight(StringTable.Get(1213437694), Color.White),
+            CreateWeight(StringTable.Get(1213437672), Color.White),
+            CreateWeight(StringTable.Get(1213437586), Color.White)
         };
         _activeWeight = null;
         sliderWeight.SetValue(100);
@@ -528,7 +528,7 @@ public sealed partial class ComboBoardForm : Form
         else if (_weight4Mode)
             _weightLevels[3].Value2 = sliderWeight.GetValue() / 100d;
 
-        labelWeightValue.Text = sliderWeight.GetValue().ToString() + StringTable.awkv(1213463541);
+        labelWeightValue.Text = sliderWeight.GetValue().ToString() + StringTable.Get(1213463541);
         panelWeights.Refresh();
         handGrid.Refresh();
         UpdateStats();
@@ -562,13 +562,13 @@ public sealed partial class ComboBoardForm : Form
         {
             if (weight == null)
                 continue;
-            if (!hasWeight1 && weight.Key2 == StringTable.awkv(1213437791))
+            if (!hasWeight1 && weight.Key2 == StringTable.Get(1213437791))
                 hasWeight1 = true;
-            else if (!hasWeight2 && weight.Key2 == StringTable.awkv(1213437766))
+            else if (!hasWeight2 && weight.Key2 == StringTable.Get(1213437766))
                 hasWeight2 = true;
-            else if (!hasWeight3 && weight.Key2 == StringTable.awkv(1213437809))
+            else if (!hasWeight3 && weight.Key2 == StringTable.Get(1213437809))
                 hasWeight3 = true;
-            else if (!hasWeight4 && weight.Key2 == StringTable.awkv(1213437816))
+            else if (!hasWeight4 && weight.Key2 == StringTable.Get(1213437816))
                 hasWeight4 = true;
         }
 
@@ -589,8 +589,8 @@ public sealed partial class ComboBoardForm : Form
         int width = 6 + (int)(18d * weight.Value2);
         RoundedShapeExtensions.FillRoundedRect(g, new SolidBrush(weight.Tint2), 6, top, width, 6, 2);
         RoundedShapeExtensions.DrawRoundedRect(g, new Pen(Color.DimGray, 1f), 6, top, width, 6, 2);
-        g.DrawString((weight.Value2 * 100d).ToString(StringTable.awkv(1213460696)) + StringTable.awkv(1213463541),
-                     new Font(StringTable.awkv(1213461101), 7f), Brushes.Black, 4f, top + 6f,
+        g.DrawString((weight.Value2 * 100d).ToString(StringTable.Get(1213460696)) + StringTable.Get(1213463541),
+                     new Font(StringTable.Get(1213461101), 7f), Brushes.Black, 4f, top + 6f,
                      new StringFormat(StringFormatFlags.FitBlackBox));
     }
 
@@ -623,13 +623,13 @@ public sealed partial class ComboBoardForm : Form
     private void ComboBoxOrder_SelectionChangeCommitted(object sender, EventArgs e)
     {
         ComboIndexBuilder builder = new ComboIndexBuilder();
-        if (comboBoxOrder.SelectedItem.ToString() == StringTable.awkv(1213440111))
+        if (comboBoxOrder.SelectedItem.ToString() == StringTable.Get(1213440111))
             _comboOrder = builder.awsr();
-        else if (comboBoxOrder.SelectedItem.ToString() == StringTable.awkv(1213440007))
+        else if (comboBoxOrder.SelectedItem.ToString() == StringTable.Get(1213440007))
             _comboOrder = builder.awsq();
-        else if (comboBoxOrder.SelectedItem.ToString() == StringTable.awkv(1213440062))
+        else if (comboBoxOrder.SelectedItem.ToString() == StringTable.Get(1213440062))
             _comboOrder = builder.awso();
-        else if (comboBoxOrder.SelectedItem.ToString() == StringTable.awkv(1213440046))
+        else if (comboBoxOrder.SelectedItem.ToString() == StringTable.Get(1213440046))
             _comboOrder = builder.awsp();
     }
 

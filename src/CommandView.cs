@@ -5,6 +5,6 @@ public sealed class CommandView : CommandBase {
 	public CommandView(ParseContext context)
 		: base(context)
 	{
-		asqz(StringTable.awkv(1213432650));
+		asqz(StringTable.Get(1213432650));
 	}
 }

@@ -13,15 +13,15 @@ public sealed class ConcatenatedStringNode : ReaderSymbolBase
         // ModuleName is inserted, and the literal is appended only when it is non-empty.
         if (((IdentifierNode)parser.awxw(3).asrq).asqz().Trim() != ((ParserState)parser).ExpectedTypeName)
         {
-            this.asqz(((IdentifierNode)parser.awxw(3).asrq).asqz() + StringTable.awkv(1213463335) + ((StringLiteralToken)parser.awxw(1).asrq).asqz() + StringTable.awkv(1213463255));
+            this.asqz(((IdentifierNode)parser.awxw(3).asrq).asqz() + StringTable.Get(1213463335) + ((StringLiteralToken)parser.awxw(1).asrq).asqz() + StringTable.Get(1213463255));
         }
         else if (((StringLiteralToken)parser.awxw(1).asrq).asqz().Length == 0)
         {
-            this.asqz(((IdentifierNode)parser.awxw(3).asrq).asqz() + StringTable.awkv(1213463335) + ((ParserState)parser).ModuleName + StringTable.awkv(1213463255));
+            this.asqz(((IdentifierNode)parser.awxw(3).asrq).asqz() + StringTable.Get(1213463335) + ((ParserState)parser).ModuleName + StringTable.Get(1213463255));
         }
         else
         {
-            this.asqz(((IdentifierNode)parser.awxw(3).asrq).asqz() + StringTable.awkv(1213463335) + ((ParserState)parser).ModuleName + StringTable.awkv(1213462772) + ((StringLiteralToken)parser.awxw(1).asrq).asqz() + StringTable.awkv(1213463255));
+            this.asqz(((IdentifierNode)parser.awxw(3).asrq).asqz() + StringTable.Get(1213463335) + ((ParserState)parser).ModuleName + StringTable.Get(1213462772) + ((StringLiteralToken)parser.awxw(1).asrq).asqz() + StringTable.Get(1213463255));
         }
     }
 }

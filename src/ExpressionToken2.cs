@@ -10,7 +10,7 @@ public class ExpressionToken2 : TokenBase2 {
         get {
             // The display name comes from the shared string table by key, so it must agree with
             // the table.
-            string name = StringTable.awkv(1213451132);
+            string name = StringTable.Get(1213451132);
             return name;
         }
     }

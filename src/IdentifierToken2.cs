@@ -11,7 +11,7 @@ public class IdentifierToken2 : TokenBase2 {
 
     public override string yyname {
         get {
-            string name = StringTable.awkv(1213451032);
+            string name = StringTable.Get(1213451032);
             return name;
         }
     }

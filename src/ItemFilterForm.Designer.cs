@@ -159,7 +159,7 @@ public sealed partial class ItemFilterForm : Form
         setupGroup = new GroupBox { Location = new Point(8, 4), Size = new Size(262, 420), Text = "Setups" };
         setupTree = new TreeView { Location = new Point(8, 18), Size = new Size(246, 360), AllowDrop = true, HideSelection = false };
         treeImages = new ImageList(components);
-        treeImages.Images.Add(StringTable.awkv(1213426234), ImageResources.LoadBitmap17());
+        treeImages.Images.Add(StringTable.Get(1213426234), ImageResources.LoadBitmap17());
         treeImages.Images.Add(StringTable.Decode(1213426572), new Bitmap(16, 16));
         treeImages.Images.Add(StringTable.Decode(1213426669), new Bitmap(16, 16));
         setupTree.ImageList = treeImages;

@@ -56,7 +56,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
 
     private void OnHelpClick(object sender, MouseEventArgs e)
     {
-        MessageDialog gt2 = new MessageDialog(azpn(StringTable.awkv(1213426226)), azpn(StringTable.awkv(1213462772)));
+        MessageDialog gt2 = new MessageDialog(azpn(StringTable.Get(1213426226)), azpn(StringTable.Get(1213462772)));
         gt2.ShowDialog();
     }
 
@@ -125,13 +125,13 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
         TextBox txt = sender as TextBox;
         // Text counts as empty when nothing remains after removing that string, so the placeholder
         // is restored in that case too.
-        bool flag = txt.Text.Replace(StringTable.awkv(1213451081), string.Empty).Length == 0;
+        bool flag = txt.Text.Replace(StringTable.Get(1213451081), string.Empty).Length == 0;
         if (flag)
         {
             // Clearing the flag first keeps the placeholder assignment below from reaching the
             // tooltip.
             this.atda = false;
-            txt.Text = StringTable.awkv(1213426585);
+            txt.Text = StringTable.Get(1213426585);
             txt.ForeColor = Color.LightGray;
         }
     }
@@ -139,7 +139,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
     private void OnSearchEnter(object sender, EventArgs e)
     {
         TextBox txt = sender as TextBox;
-        bool flag = txt.Text.Contains(StringTable.awkv(1213426585));
+        bool flag = txt.Text.Contains(StringTable.Get(1213426585));
         if (flag)
         {
             this.atda = false;

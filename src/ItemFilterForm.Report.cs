@@ -23,47 +23,47 @@ public sealed partial class ItemFilterForm : Form
         // second each use the same format string.
         report.AppendLine(string.Concat(new string[]
         {
-            StringTable.awkv(1213426217),
+            StringTable.Get(1213426217),
             DateTime.Now.ToShortDateString(),
-            StringTable.awkv(1213456922),
-            DateTime.Now.Hour.ToString(StringTable.awkv(1213426121)),
-            StringTable.awkv(1213432650),
-            DateTime.Now.Minute.ToString(StringTable.awkv(1213426121)),
-            StringTable.awkv(1213432650),
-            DateTime.Now.Second.ToString(StringTable.awkv(1213426121))
+            StringTable.Get(1213456922),
+            DateTime.Now.Hour.ToString(StringTable.Get(1213426121)),
+            StringTable.Get(1213432650),
+            DateTime.Now.Minute.ToString(StringTable.Get(1213426121)),
+            StringTable.Get(1213432650),
+            DateTime.Now.Second.ToString(StringTable.Get(1213426121))
         }));
         report.AppendLine();
         // If neither option is checked, no offset lines are written, but the blank line after them
         // still is.
         if (offsetOptionA.Checked)
         {
-            report.AppendLine(StringTable.awkv(1213426160) + offsetX.ToString(StringTable.awkv(1213460696)));
-            report.AppendLine(StringTable.awkv(1213426147) + offsetY.ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213426160) + offsetX.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213426147) + offsetY.ToString(StringTable.Get(1213460696)));
         }
         else if (offsetOptionB.Checked)
         {
-            report.AppendLine(StringTable.awkv(1213426071) + offsetX.ToString(StringTable.awkv(1213460696)));
-            report.AppendLine(StringTable.awkv(1213426059) + offsetY.ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213426071) + offsetX.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213426059) + offsetY.ToString(StringTable.Get(1213460696)));
         }
         report.AppendLine();
         // The 2d makes this a floating-point division, so an integer partCount cannot truncate it.
         // For example, 120 / (4 * 2) gives 15. A partCount of zero gives Infinity, or NaN when
         // totalLength is also zero, instead of throwing.
-        report.AppendLine(StringTable.awkv(1213426106) + string.Format(culture, StringTable.awkv(1213426002), totalLength / (partCount * 2d)) + StringTable.awkv(1213425984));
-        report.AppendLine(StringTable.awkv(1213425995) + remarkTextBox.Text);
+        report.AppendLine(StringTable.Get(1213426106) + string.Format(culture, StringTable.Get(1213426002), totalLength / (partCount * 2d)) + StringTable.Get(1213425984));
+        report.AppendLine(StringTable.Get(1213425995) + remarkTextBox.Text);
         report.AppendLine();
 
         // The flags are tested in a fixed order (one, eight, nine, two, three, ten, six, five,
         // four, seven). If several are set, only the first one found is reported.
         if (isSetupOne)
         {
-            report.AppendLine(StringTable.awkv(1213426040));
+            report.AppendLine(StringTable.Get(1213426040));
             report.AppendLine();
-            report.AppendLine(StringTable.awkv(1213425937) + offsetX.ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425937) + offsetX.ToString(StringTable.Get(1213460696)));
             // The range total is computed here and computed again inside the AppendWeightsSection
             // arguments below.
             AppendRangeTotal(report, culture, GridHelper.awuh(rangeOneB, GridHelper.awuh(setupOneWeightsB)));
-            report.AppendLine(StringTable.awkv(1213425972) + totalLength.ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425972) + totalLength.ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             AppendWeightsSection(report, culture, 1213425880, 1213425880, setupOneWeightsB,
                 GridHelper.awuh(rangeOneB), GridHelper.awuh(rangeOneB, GridHelper.awuh(setupOneWeightsB)), GridHelper.azxk(rangeOneB));
@@ -71,11 +71,11 @@ public sealed partial class ItemFilterForm : Form
         }
         else if (isSetupEight)
         {
-            report.AppendLine(StringTable.awkv(1213425730));
+            report.AppendLine(StringTable.Get(1213425730));
             report.AppendLine();
-            report.AppendLine(StringTable.awkv(1213425937) + offsetX.ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425937) + offsetX.ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.awuh(range58F, GridHelper.awuh(setupEightWeightsB)));
-            report.AppendLine(StringTable.awkv(1213425972) + totalLength.ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425972) + totalLength.ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             AppendWeightsSection(report, culture, 1213425814, 1213425814, setupEightWeightsB,
                 GridHelper.awuh(range58F), GridHelper.awuh(range58F, GridHelper.awuh(setupEightWeightsB)), GridHelper.azxk(range58F));
@@ -85,15 +85,15 @@ public sealed partial class ItemFilterForm : Form
         {
             // Setups nine, three, six and four report two weight groups. Each gets its own range
             // total line and its own weights section, in the same order.
-            report.AppendLine(StringTable.awkv(1213425790));
+            report.AppendLine(StringTable.Get(1213425790));
             report.AppendLine();
-            report.AppendLine(StringTable.awkv(1213425687) + spacingA.ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425687) + spacingA.ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.awuh(rangeNineA, GridHelper.awuh(setupNineWeightsA)));
-            report.AppendLine(StringTable.awkv(1213425675) + offsetY.ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425675) + offsetY.ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             // This line uses a different format string from the matching lines in the other
             // setups.
-            report.AppendLine(StringTable.awkv(1213425697) + (totalLength - spacingA).ToString(StringTable.awkv(1213426121)));
+            report.AppendLine(StringTable.Get(1213425697) + (totalLength - spacingA).ToString(StringTable.Get(1213426121)));
             AppendRangeTotal(report, culture, GridHelper.awuh(range18D, GridHelper.awuh(setupNineWeightsB)));
             AppendWeightsSection(report, culture, 1213427665, 1213427665, setupNineWeightsA,
                 GridHelper.awuh(rangeNineA), GridHelper.awuh(rangeNineA, GridHelper.awuh(setupNineWeightsA)), GridHelper.azxk(rangeNineA));
@@ -103,12 +103,12 @@ public sealed partial class ItemFilterForm : Form
         }
         else if (isSetupTwo)
         {
-            report.AppendLine(StringTable.awkv(1213427605));
+            report.AppendLine(StringTable.Get(1213427605));
             report.AppendLine();
-            report.AppendLine(StringTable.awkv(1213425687) + spacingA.ToString(StringTable.awkv(1213460696)));
-            report.AppendLine(StringTable.awkv(1213425675) + offsetY.ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425687) + spacingA.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425675) + offsetY.ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.awuh(rangeTwoB, GridHelper.awuh(setupTwoWeightsB)));
-            report.AppendLine(StringTable.awkv(1213425697) + (totalLength - spacingA).ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425697) + (totalLength - spacingA).ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             AppendWeightsSection(report, culture, 1213427708, 1213427708, setupTwoWeightsB,
                 GridHelper.awuh(rangeTwoB), GridHelper.awuh(rangeTwoB, GridHelper.awuh(setupTwoWeightsB)), GridHelper.azxk(rangeTwoB));
@@ -116,14 +116,14 @@ public sealed partial class ItemFilterForm : Form
         }
         else if (isSetupThree)
         {
-            report.AppendLine(StringTable.awkv(1213427633));
+            report.AppendLine(StringTable.Get(1213427633));
             report.AppendLine();
-            report.AppendLine(StringTable.awkv(1213425687) + spacingA.ToString(StringTable.awkv(1213460696)));
-            report.AppendLine(StringTable.awkv(1213427622) + spacingB.ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425687) + spacingA.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213427622) + spacingB.ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.awuh(rangeThreeA, GridHelper.awuh(setupThreeWeightsA)));
-            report.AppendLine(StringTable.awkv(1213425937) + offsetX.ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425937) + offsetX.ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
-            report.AppendLine(StringTable.awkv(1213425972) + (totalLength - spacingB).ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425972) + (totalLength - spacingB).ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.awuh(range18A, GridHelper.awuh(setupThreeWeightsB)));
             AppendWeightsSection(report, culture, 1213427546, 1213427546, setupThreeWeightsA,
                 GridHelper.awuh(rangeThreeA), GridHelper.awuh(rangeThreeA, GridHelper.awuh(setupThreeWeightsA)), GridHelper.azxk(rangeThreeA));
@@ -135,13 +135,13 @@ public sealed partial class ItemFilterForm : Form
         }
         else if (isSetupTen)
         {
-            report.AppendLine(StringTable.awkv(1213427560));
+            report.AppendLine(StringTable.Get(1213427560));
             report.AppendLine();
-            report.AppendLine(StringTable.awkv(1213425687) + spacingA.ToString(StringTable.awkv(1213460696)));
-            report.AppendLine(StringTable.awkv(1213427622) + spacingB.ToString(StringTable.awkv(1213460696)));
-            report.AppendLine(StringTable.awkv(1213425937) + offsetX.ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425687) + spacingA.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213427622) + spacingB.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425937) + offsetX.ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.awuh(rangeTenB, GridHelper.awuh(setupTenWeightsB)));
-            report.AppendLine(StringTable.awkv(1213425972) + (totalLength - spacingB).ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425972) + (totalLength - spacingB).ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             AppendWeightsSection(report, culture, 1213427571, 1213427571, setupTenWeightsB,
                 GridHelper.awuh(rangeTenB), GridHelper.awuh(rangeTenB, GridHelper.awuh(setupTenWeightsB)), GridHelper.azxk(rangeTenB));
@@ -149,13 +149,13 @@ public sealed partial class ItemFilterForm : Form
         }
         else if (isSetupSix)
         {
-            report.AppendLine(StringTable.awkv(1213427516));
+            report.AppendLine(StringTable.Get(1213427516));
             report.AppendLine();
-            report.AppendLine(StringTable.awkv(1213425697) + partCount.ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425697) + partCount.ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.awuh(rangeSixA, GridHelper.awuh(setupSixWeightsA)));
-            report.AppendLine(StringTable.awkv(1213425675) + offsetY.ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425675) + offsetY.ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
-            report.AppendLine(StringTable.awkv(1213425697) + (totalLength - spacingA).ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425697) + (totalLength - spacingA).ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.awuh(range18C, GridHelper.awuh(setupSixWeightsB)));
             AppendWeightsSection(report, culture, 1213427410, 1213427410, setupSixWeightsA,
                 GridHelper.awuh(rangeSixA), GridHelper.awuh(rangeSixA, GridHelper.awuh(setupSixWeightsA)), GridHelper.azxk(rangeSixA));
@@ -165,12 +165,12 @@ public sealed partial class ItemFilterForm : Form
         }
         else if (isSetupFive)
         {
-            report.AppendLine(StringTable.awkv(1213427400));
+            report.AppendLine(StringTable.Get(1213427400));
             report.AppendLine();
-            report.AppendLine(StringTable.awkv(1213425697) + partCount.ToString(StringTable.awkv(1213460696)));
-            report.AppendLine(StringTable.awkv(1213425675) + offsetY.ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425697) + partCount.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425675) + offsetY.ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.awuh(rangeFiveB, GridHelper.awuh(setupFiveWeightsB)));
-            report.AppendLine(StringTable.awkv(1213425697) + (totalLength - spacingA).ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425697) + (totalLength - spacingA).ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             AppendWeightsSection(report, culture, 1213427708, 1213427708, setupFiveWeightsB,
                 GridHelper.awuh(rangeFiveB), GridHelper.awuh(rangeFiveB, GridHelper.awuh(setupFiveWeightsB)), GridHelper.azxk(rangeFiveB));
@@ -178,14 +178,14 @@ public sealed partial class ItemFilterForm : Form
         }
         else if (isSetupFour)
         {
-            report.AppendLine(StringTable.awkv(1213427429));
+            report.AppendLine(StringTable.Get(1213427429));
             report.AppendLine();
-            report.AppendLine(StringTable.awkv(1213425697) + partCount.ToString(StringTable.awkv(1213460696)));
-            report.AppendLine(StringTable.awkv(1213427622) + spacingB.ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425697) + partCount.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213427622) + spacingB.ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.awuh(range58D, GridHelper.awuh(setupFourWeightsA)));
-            report.AppendLine(StringTable.awkv(1213425937) + offsetX.ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425937) + offsetX.ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
-            report.AppendLine(StringTable.awkv(1213425972) + (totalLength - spacingB).ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425972) + (totalLength - spacingB).ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.awuh(rangeFourB, GridHelper.awuh(setupFourWeightsB)));
             AppendWeightsSection(report, culture, 1213427546, 1213427546, setupFourWeightsA,
                 GridHelper.awuh(range58D), GridHelper.awuh(range58D, GridHelper.awuh(setupFourWeightsA)), GridHelper.azxk(range58D));
@@ -195,13 +195,13 @@ public sealed partial class ItemFilterForm : Form
         }
         else if (isSetupSeven)
         {
-            report.AppendLine(StringTable.awkv(1213427356));
+            report.AppendLine(StringTable.Get(1213427356));
             report.AppendLine();
-            report.AppendLine(StringTable.awkv(1213425697) + partCount.ToString(StringTable.awkv(1213460696)));
-            report.AppendLine(StringTable.awkv(1213427622) + spacingB.ToString(StringTable.awkv(1213460696)));
-            report.AppendLine(StringTable.awkv(1213425937) + offsetX.ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425697) + partCount.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213427622) + spacingB.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425937) + offsetX.ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.awuh(range8A, GridHelper.awuh(setupSevenWeightsB)));
-            report.AppendLine(StringTable.awkv(1213425972) + (totalLength - spacingB).ToString(StringTable.awkv(1213460696)));
+            report.AppendLine(StringTable.Get(1213425972) + (totalLength - spacingB).ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             AppendWeightsSection(report, culture, 1213427571, 1213427571, setupSevenWeightsB,
                 GridHelper.awuh(range8A), GridHelper.awuh(range8A, GridHelper.awuh(setupSevenWeightsB)), GridHelper.azxk(range8A));
@@ -215,14 +215,14 @@ public sealed partial class ItemFilterForm : Form
         report.AppendLine();
         // Indexed by row from 0 to 12, so this string needs at least 13 characters or the lookup
         // throws IndexOutOfRangeException.
-        string rowLabels = StringTable.awkv(1213427280);
-        report.AppendLine(StringTable.awkv(1213427268));
+        string rowLabels = StringTable.Get(1213427280);
+        report.AppendLine(StringTable.Get(1213427268));
         // The bounds are fixed at 13, so valueGrid must be at least 13×13.
         for (int row = 0; row < 13; row++)
         {
             // A char plus a string concatenates to a string, so the label character is not treated
             // as a number here.
-            string line = rowLabels[row] + StringTable.awkv(1213431898);
+            string line = rowLabels[row] + StringTable.Get(1213431898);
             for (int col = 0; col < 13; col++)
             {
                 var cell = valueGrid[row, col];
@@ -247,7 +247,7 @@ public sealed partial class ItemFilterForm : Form
                 {
                     formatId = 1213427222;
                 }
-                line = line + string.Format(culture, StringTable.awkv(formatId), cell) + StringTable.awkv(1213431898);
+                line = line + string.Format(culture, StringTable.Get(formatId), cell) + StringTable.Get(1213431898);
             }
             report.AppendLine(line);
         }
@@ -259,7 +259,7 @@ public sealed partial class ItemFilterForm : Form
     /// </summary>
     private static void AppendRangeTotal(StringBuilder report, CultureInfo culture, object total)
     {
-        report.AppendLine(string.Format(culture, StringTable.awkv(1213425927), total) + StringTable.awkv(1213463541));
+        report.AppendLine(string.Format(culture, StringTable.Get(1213425927), total) + StringTable.Get(1213463541));
     }
 
     /// <summary>
@@ -269,11 +269,11 @@ public sealed partial class ItemFilterForm : Form
     {
         if (useLastValueA)
         {
-            report.AppendLine(string.Format(culture, StringTable.awkv(1213425927), GridHelper.azxg(valueGrid, lastValueA)) + StringTable.awkv(1213463541));
+            report.AppendLine(string.Format(culture, StringTable.Get(1213425927), GridHelper.azxg(valueGrid, lastValueA)) + StringTable.Get(1213463541));
         }
         else if (useLastValueB)
         {
-            report.AppendLine(string.Format(culture, StringTable.awkv(1213425927), GridHelper.azxg(valueGrid, lastValueB)) + StringTable.awkv(1213463541));
+            report.AppendLine(string.Format(culture, StringTable.Get(1213425927), GridHelper.azxg(valueGrid, lastValueB)) + StringTable.Get(1213463541));
         }
     }
 
@@ -291,12 +291,12 @@ public sealed partial class ItemFilterForm : Form
             // When a has-flag is false, the matching value stays 0, so every value below is used
             // only behind its flag.
             FindMarkedWeights(weights, out hasFirst, out first, out hasSecond, out second, out hasThird, out third);
-            report.AppendLine(StringTable.awkv(1213425956));
-            report.AppendLine(StringTable.awkv(comboLabelId)
-                + string.Format(culture, StringTable.awkv(1213425927), rangeValue)
-                + StringTable.awkv(1213425870)
-                + string.Format(culture, StringTable.awkv(1213425927), rangeTotal)
-                + StringTable.awkv(1213423473));
+            report.AppendLine(StringTable.Get(1213425956));
+            report.AppendLine(StringTable.Get(comboLabelId)
+                + string.Format(culture, StringTable.Get(1213425927), rangeValue)
+                + StringTable.Get(1213425870)
+                + string.Format(culture, StringTable.Get(1213425927), rangeTotal)
+                + StringTable.Get(1213423473));
             report.AppendLine();
             report.AppendLine(rangeDetails);
             // Marked weights are always printed in the order first, second, third, not in the
@@ -316,8 +316,8 @@ public sealed partial class ItemFilterForm : Form
         }
         else
         {
-            report.AppendLine(StringTable.awkv(1213425956));
-            report.AppendLine(StringTable.awkv(plainLabelId) + string.Format(culture, StringTable.awkv(1213425927), rangeValue) + StringTable.awkv(1213423473));
+            report.AppendLine(StringTable.Get(1213425956));
+            report.AppendLine(StringTable.Get(plainLabelId) + string.Format(culture, StringTable.Get(1213425927), rangeValue) + StringTable.Get(1213423473));
             report.AppendLine();
             report.AppendLine(rangeDetails);
         }
@@ -350,17 +350,17 @@ public sealed partial class ItemFilterForm : Form
                 }
                 // Because this is an else-if chain, one cell can set at most one of the three
                 // results.
-                if (!hasFirst && weight.Key2 == StringTable.awkv(1213437791))
+                if (!hasFirst && weight.Key2 == StringTable.Get(1213437791))
                 {
                     hasFirst = true;
                     first = weight.Value2;
                 }
-                else if (!hasSecond && weight.Key2 == StringTable.awkv(1213437766))
+                else if (!hasSecond && weight.Key2 == StringTable.Get(1213437766))
                 {
                     hasSecond = true;
                     second = weight.Value2;
                 }
-                else if (!hasThird && weight.Key2 == StringTable.awkv(1213437809))
+                else if (!hasThird && weight.Key2 == StringTable.Get(1213437809))
                 {
                     hasThird = true;
                     third = weight.Value2;
@@ -375,11 +375,11 @@ public sealed partial class ItemFilterForm : Form
     /// </summary>
     private static void AppendMarkedWeight(StringBuilder report, CultureInfo culture, ComboWeight[,] weights, double value)
     {
-        report.AppendLine(StringTable.awkv(1213463335)
-            + string.Format(culture, StringTable.awkv(1213425927), GridHelper.awuh(GridHelper.awuh(weights, value)))
-            + StringTable.awkv(1213425870)
-            + value.ToString(StringTable.awkv(1213460696))
-            + StringTable.awkv(1213425913)
+        report.AppendLine(StringTable.Get(1213463335)
+            + string.Format(culture, StringTable.Get(1213425927), GridHelper.awuh(GridHelper.awuh(weights, value)))
+            + StringTable.Get(1213425870)
+            + value.ToString(StringTable.Get(1213460696))
+            + StringTable.Get(1213425913)
             + GridHelper.azxk(GridHelper.awuh(weights, value)));
     }
 
@@ -389,17 +389,17 @@ public sealed partial class ItemFilterForm : Form
     /// </summary>
     private void AppendClosingSection(StringBuilder report, CultureInfo culture, int labelId, int separatorId, int lastValueBFormatId)
     {
-        report.AppendLine(StringTable.awkv(1213425890));
+        report.AppendLine(StringTable.Get(1213425890));
         report.AppendLine();
         if (useLastValueA)
         {
             // Value A is written with ToString and a fixed format, so it does not get the report
             // culture's separator.
-            report.AppendLine(StringTable.awkv(labelId)
-                + string.Format(culture, StringTable.awkv(1213425927), GridHelper.azxg(valueGrid, lastValueA))
-                + StringTable.awkv(separatorId)
-                + lastValueA.ToString(StringTable.awkv(1213460696))
-                + StringTable.awkv(1213425834));
+            report.AppendLine(StringTable.Get(labelId)
+                + string.Format(culture, StringTable.Get(1213425927), GridHelper.azxg(valueGrid, lastValueA))
+                + StringTable.Get(separatorId)
+                + lastValueA.ToString(StringTable.Get(1213460696))
+                + StringTable.Get(1213425834));
             report.AppendLine();
             report.AppendLine(GridHelper.azxi(valueGrid, lastValueA));
         }
@@ -407,11 +407,11 @@ public sealed partial class ItemFilterForm : Form
         {
             // Value B goes through string.Format with the report culture and the caller-chosen
             // format id.
-            report.AppendLine(StringTable.awkv(labelId)
-                + string.Format(culture, StringTable.awkv(1213425927), GridHelper.azxg(valueGrid, lastValueB))
-                + StringTable.awkv(separatorId)
-                + string.Format(culture, StringTable.awkv(lastValueBFormatId), lastValueB)
-                + StringTable.awkv(1213425752));
+            report.AppendLine(StringTable.Get(labelId)
+                + string.Format(culture, StringTable.Get(1213425927), GridHelper.azxg(valueGrid, lastValueB))
+                + StringTable.Get(separatorId)
+                + string.Format(culture, StringTable.Get(lastValueBFormatId), lastValueB)
+                + StringTable.Get(1213425752));
             report.AppendLine();
             report.AppendLine(GridHelper.azxi(valueGrid, lastValueB));
         }

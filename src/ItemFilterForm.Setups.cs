@@ -14,7 +14,7 @@ public sealed partial class ItemFilterForm : Form
         // The input needs at most one dot so the invariant-culture parse below reads it as the
         // decimal separator. If the text fails this check, offsetY is left unchanged and only the
         // colour turns red.
-        if (GridHelper.awuh(input, StringTable.awkv(1213426226)) && (input.Where(IsDotCharacterCopy).Count() <= 1))
+        if (GridHelper.awuh(input, StringTable.Get(1213426226)) && (input.Where(IsDotCharacterCopy).Count() <= 1))
         {
             double value = double.Parse(input, System.Globalization.CultureInfo.InvariantCulture);
             if (IsUseSecondValue())
@@ -282,7 +282,7 @@ public sealed partial class ItemFilterForm : Form
         {
             return GetNodeLevel(node.Parent, node);
         }
-        else if (node.ImageKey == StringTable.awkv(1213426234))
+        else if (node.ImageKey == StringTable.Get(1213426234))
         {
             if (child == null)
             {

@@ -136,7 +136,7 @@ public sealed partial class ItemFilterForm : Form
     /// </summary>
     private void ParseOffsetInput(string input)
     {
-        if (GridHelper.awuh(input, StringTable.awkv(1213426226)) && (input.Where(IsDotCharacterCopy).Count() <= 1))
+        if (GridHelper.awuh(input, StringTable.Get(1213426226)) && (input.Where(IsDotCharacterCopy).Count() <= 1))
         {
             double value = double.Parse(input, System.Globalization.CultureInfo.InvariantCulture);
             if (IsUseSecondValue())

@@ -12,23 +12,23 @@ public sealed partial class ItemFilterForm : Form
     /// </summary>
     private List<TaggedItem> sizeOptions = new List<TaggedItem>
     {
-        new TaggedItem(0, StringTable.awkv(1213420685), 10),
-        new TaggedItem(1, StringTable.awkv(1213420729), 15),
-        new TaggedItem(2, StringTable.awkv(1213420709), 20),
-        new TaggedItem(3, StringTable.awkv(1213420625), 25),
-        new TaggedItem(4, StringTable.awkv(1213420637), 30),
-        new TaggedItem(5, StringTable.awkv(1213420617), 40),
-        new TaggedItem(6, StringTable.awkv(1213420661), 50),
-        new TaggedItem(7, StringTable.awkv(1213420640), 60),
-        new TaggedItem(8, StringTable.awkv(1213420655), 75),
-        new TaggedItem(9, StringTable.awkv(1213420570), 100),
-        new TaggedItem(10, StringTable.awkv(1213420552), 125),
-        new TaggedItem(11, StringTable.awkv(1213420598), 150),
-        new TaggedItem(12, StringTable.awkv(1213420580), 200),
-        new TaggedItem(13, StringTable.awkv(1213426642), 250),
-        new TaggedItem(14, StringTable.awkv(1213426624), 300),
-        new TaggedItem(15, StringTable.awkv(1213426638), 400),
-        new TaggedItem(16, StringTable.awkv(1213426684), 500),
+        new TaggedItem(0, StringTable.Get(1213420685), 10),
+        new TaggedItem(1, StringTable.Get(1213420729), 15),
+        new TaggedItem(2, StringTable.Get(1213420709), 20),
+        new TaggedItem(3, StringTable.Get(1213420625), 25),
+        new TaggedItem(4, StringTable.Get(1213420637), 30),
+        new TaggedItem(5, StringTable.Get(1213420617), 40),
+        new TaggedItem(6, StringTable.Get(1213420661), 50),
+        new TaggedItem(7, StringTable.Get(1213420640), 60),
+        new TaggedItem(8, StringTable.Get(1213420655), 75),
+        new TaggedItem(9, StringTable.Get(1213420570), 100),
+        new TaggedItem(10, StringTable.Get(1213420552), 125),
+        new TaggedItem(11, StringTable.Get(1213420598), 150),
+        new TaggedItem(12, StringTable.Get(1213420580), 200),
+        new TaggedItem(13, StringTable.Get(1213426642), 250),
+        new TaggedItem(14, StringTable.Get(1213426624), 300),
+        new TaggedItem(15, StringTable.Get(1213426638), 400),
+        new TaggedItem(16, StringTable.Get(1213426684), 500),
     };
 
     private MainForm mainForm;
@@ -247,7 +247,7 @@ public sealed partial class ItemFilterForm : Form
         redBrush = new SolidBrush(Color.FromArgb(255, 200, 200));
         borderPen = new Pen(Color.Gray, 1f);
         stringFormat = new StringFormat(StringFormatFlags.FitBlackBox);
-        labelFont = new Font(StringTable.awkv(1213461101), 7f, FontStyle.Bold);
+        labelFont = new Font(StringTable.Get(1213461101), 7f, FontStyle.Bold);
         // The header rectangle starts one pixel left of the label's own location.
         headerLabelX = headerLabel.Location.X - 1;
         headerLabelY = headerLabel.Location.Y;
@@ -1064,7 +1064,7 @@ public sealed partial class ItemFilterForm : Form
     private void OnHelpLinkClicked(object a, EventArgs b)
     {
         // This opens the help target through the shell's default handler.
-        System.Diagnostics.Process.Start(StringTable.awkv(1213463905));
+        System.Diagnostics.Process.Start(StringTable.Get(1213463905));
     }
 
     private void OnLinkMouseEnter(object a, EventArgs b)

@@ -17,7 +17,7 @@ public class LexerOperator : TokenBase2
     {
         get
         {
-            string name = StringTable.awkv(1213457056);
+            string name = StringTable.Get(1213457056);
             return name;
         }
     }

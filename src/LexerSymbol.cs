@@ -17,7 +17,7 @@ public class LexerSymbol : TokenBase2
     {
         get
         {
-            string name = StringTable.awkv(1213451121);
+            string name = StringTable.Get(1213451121);
             return name;
         }
     }

@@ -16,7 +16,7 @@ public sealed class LexerSymbolZero : TokenBase2
     {
         get
         {
-            string name = StringTable.awkv(1213407891);
+            string name = StringTable.Get(1213407891);
             return name;
         }
     }

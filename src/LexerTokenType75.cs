@@ -9,7 +9,7 @@ public class LexerTokenType75 : TokenBase2 {
     }
 
     public override string yyname {
-        get { return StringTable.awkv(1213451048); }
+        get { return StringTable.Get(1213451048); }
     }
 
     public override int yynum {

@@ -9,7 +9,7 @@ public class LexerTokenType79 : TokenBase2 {
     }
 
     public override string yyname {
-        get { return StringTable.awkv(1213450885); }
+        get { return StringTable.Get(1213450885); }
     }
 
     public override int yynum {

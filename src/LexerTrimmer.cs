@@ -16,7 +16,7 @@ public class LexerTrimmer : TokenBase2
     {
         get
         {
-            string name = StringTable.awkv(1213457069);
+            string name = StringTable.Get(1213457069);
             return name;
         }
     }

@@ -12,7 +12,7 @@ public class LinkedNode : Node {
 	}
 	public override string TypeName {
 		get {
-			string name = StringTable.awkv(1213456596);
+			string name = StringTable.Get(1213456596);
 			return name;
 		}
 	}
@@ -21,7 +21,7 @@ public class LinkedNode : Node {
 	/// token's asqz text for a TokenBase2 target, and the index plus TypeName for any other target.
 	/// </summary>
 	public override string ToString() {
-		string text = ((StringTable.awkv(1213456576)) + (LinkIndex));
+		string text = ((StringTable.Get(1213456576)) + (LinkIndex));
 		TokenBase2 token;
 		string result;
 		bool hasTarget = LinkTarget != null;
@@ -31,9 +31,9 @@ public class LinkedNode : Node {
 			hasTarget = !(LinkTarget is TokenBase2);
 			if (!hasTarget) {
 				token = (TokenBase2)LinkTarget;
-				result = (((text) + (StringTable.awkv(1213456614))) + (token.asqz()));
+				result = (((text) + (StringTable.Get(1213456614))) + (token.asqz()));
 			} else {
-				result = (((text) + (StringTable.awkv(1213456543))) + (LinkTarget.TypeName));
+				result = (((text) + (StringTable.Get(1213456543))) + (LinkTarget.TypeName));
 			}
 		}
 		return result;

@@ -8,7 +8,7 @@ public class ListNode2 : TokenBase2
     {
         get
         {
-        { return StringTable.awkv(1213456995);}
+        { return StringTable.Get(1213456995);}
         }
     }
     public override int yynum

@@ -7,7 +7,7 @@ public  class NumberNodeBase : TokenBase2
     {
         get
         {
-        { return StringTable.awkv(1213408185);}
+        { return StringTable.Get(1213408185);}
         }
     }
     public override int yynum

@@ -8,7 +8,7 @@ public sealed class NumberToken : TokenBase2 {
 
     public override string yyname {
         get {
-            string name = StringTable.awkv(1213408149);
+            string name = StringTable.Get(1213408149);
             return name;
         }
     }

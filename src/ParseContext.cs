@@ -24,7 +24,7 @@ public class ParseContext
         ParseAction act;
         if( Trace)
         {
-            System.Console.WriteLine( StringTable.awkv( 1213457865) + msg);
+            System.Console.WriteLine( StringTable.Get( 1213457865) + msg);
         }
         err.asqo = yyn.asrq.asqo;
         if( Parser.symbolInfo[ 0] != null &&
@@ -34,7 +34,7 @@ public class ParseContext
             {
                 if( Trace)
                 {
-                    System.Console.WriteLine( StringTable.awkv( 1213457891), yyn.asrp);
+                    System.Console.WriteLine( StringTable.Get( 1213457891), yyn.asrp);
                 }
                 if( err.asqw( Parser, yyn.asrp, out act))
                 {
@@ -59,13 +59,13 @@ public class ParseContext
                             string s = yyn.asrq.yyname;
                             if( Trace)
                             {
-                                if( s == StringTable.awkv( 1213457885))
+                                if( s == StringTable.Get( 1213457885))
                                 {
-                                System.Console.WriteLine( StringTable.awkv(1213457803), ( ( TokenBase2)( yyn.asrq)).asqz());
+                                System.Console.WriteLine( StringTable.Get(1213457803), ( ( TokenBase2)( yyn.asrq)).asqz());
                                 }
                                 else
                                 {
-                                System.Console.WriteLine( StringTable.awkv(1213457749), s);
+                                System.Console.WriteLine( StringTable.Get(1213457749), s);
                                 }
                             }
                             yyn.asrq = NextSymbol();
@@ -73,7 +73,7 @@ public class ParseContext
                     }
                     if( Trace)
                     {
-                        System.Console.WriteLine( StringTable.awkv(1213457789));
+                        System.Console.WriteLine( StringTable.Get(1213457789));
                     }
                     Parser.erh.counter++;
                     return true;
@@ -81,7 +81,7 @@ public class ParseContext
                 ReduceStack( ref yyn, 1, err);
             }
         }
-        Parser.erh.Error( new ParseError( 13, Scanner, err.asqo, StringTable.awkv( 1213457685),
+        Parser.erh.Error( new ParseError( 13, Scanner, err.asqo, StringTable.Get( 1213457685),
             msg));
         yyn.asrq = err;
         return false;
@@ -113,14 +113,14 @@ public class ParseContext
                 string s = yyn.asrq.yyname;
                 if( Trace)
                 {
-                    if( s.Equals( StringTable.awkv( 1213457885)))
+                    if( s.Equals( StringTable.Get( 1213457885)))
                     {
-                        System.Console.WriteLine( string.Format( StringTable.awkv(1213457670), yyn.asrp, s,
+                        System.Console.WriteLine( string.Format( StringTable.Get(1213457670), yyn.asrp, s,
                             ( ( TokenBase2)( yyn.asrq)).asqz()));
                     }
                     else
                     {
-                        System.Console.WriteLine( string.Format( StringTable.awkv( 1213457703), yyn.asrp, s));
+                        System.Console.WriteLine( string.Format( StringTable.Get( 1213457703), yyn.asrp, s));
                     }
                 }
                 if( yyn.asrq != null && yyn.asrq.asqw( Parser, yyn.asrp, out yya))
@@ -143,12 +143,12 @@ public class ParseContext
                             return save;
                         }
                     }
-                    else if( !ParseStep( ref yyn, StringTable.awkv( 1213457630)))
+                    else if( !ParseStep( ref yyn, StringTable.Get( 1213457630)))
                     {
                         return yyn.asrq;
                     }
                 }
-                else if( !ParseStep( ref yyn, StringTable.awkv( 1213457685)))
+                else if( !ParseStep( ref yyn, StringTable.Get( 1213457685)))
                 {
                     return yyn.asrq;
                 }
@@ -158,9 +158,9 @@ public class ParseContext
                     if( yyn.asrq != null)
                     {
                         o = yyn.asrq.asqn;
-                        System.Console.WriteLine( StringTable.awkv( 1213457653), yyn.asrp,
-                            yyn.asrq.yyname, o == null? StringTable.awkv(1213457560): o.GetType().Name);
-                        if( o != null && o.GetType().Name.Equals( StringTable.awkv( 1213457541)))
+                        System.Console.WriteLine( StringTable.Get( 1213457653), yyn.asrp,
+                            yyn.asrq.yyname, o == null? StringTable.Get(1213457560): o.GetType().Name);
+                        if( o != null && o.GetType().Name.Equals( StringTable.Get( 1213457541)))
                         {
                             System.Console.WriteLine( ( int)o);
                         }
@@ -171,7 +171,7 @@ public class ParseContext
                     }
                     else
                     {
-                        System.Console.WriteLine( StringTable.awkv(1213457585), yyn.asrp);
+                        System.Console.WriteLine( StringTable.Get(1213457585), yyn.asrp);
                     }
                 }
             }
@@ -204,7 +204,7 @@ public class ParseContext
         }
         if( size != 0)
         {
-            Parser.erh.Error( new ParseError( 14, Scanner, StringTable.awkv( 1213457581)));
+            Parser.erh.Error( new ParseError( 14, Scanner, StringTable.Get( 1213457581)));
         }
     }
     public LinkInfo PeekFrame( int pos)
@@ -212,7 +212,7 @@ public class ParseContext
         int count = Stack.Count;
         if( Verbose)
         {
-            Console.WriteLine( StringTable.awkv(1213457500), pos, count);
+            Console.WriteLine( StringTable.Get(1213457500), pos, count);
         }
         LinkInfo yyn;
         LinkInfo curr = ( LinkInfo)Stack[ pos];

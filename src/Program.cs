@@ -55,7 +55,7 @@ public static class Program
         if (!File.Exists(RenderSettings.Label10()))
         {
             TreeView tree = new TreeView();
-            TreeNode root = new TreeNode("Setups") { Name = "Setups", ImageKey = StringTable.awkv(1213426234), SelectedImageKey = StringTable.awkv(1213426234) };
+            TreeNode root = new TreeNode("Setups") { Name = "Setups", ImageKey = StringTable.Get(1213426234), SelectedImageKey = StringTable.Get(1213426234) };
             tree.Nodes.Add(root);
             tree.SelectedNode = root;
             TreeRefresher.SaveTreeView(tree, RenderSettings.Label10());

@@ -67,8 +67,8 @@ public sealed class RangeEditorForm : Form {
             ranges = existingRanges;
 
         warningLabel.Visible = false;
-        Text = StringTable.awkv(1213416215) + name + StringTable.awkv(1213463159);
-        titleLabel.Text = StringTable.awkv(1213416202);
+        Text = StringTable.Get(1213416215) + name + StringTable.Get(1213463159);
+        titleLabel.Text = StringTable.Get(1213416202);
         nameTextBox.Text = name;
 
         borderPen = new Pen(Color.FromArgb(25, 71, 138), 1.0f);
@@ -123,11 +123,11 @@ public sealed class RangeEditorForm : Form {
         // overwrites the existing range.
         if (ranges.Where(r => r.Title2 == text).Count() > 0) {
             if (isRenaming) {
-                warningLabel.Text = StringTable.awkv(1213416152);
+                warningLabel.Text = StringTable.Get(1213416152);
                 saveButton.Enabled = false;
 
             } else {
-                warningLabel.Text = StringTable.awkv(1213416162);
+                warningLabel.Text = StringTable.Get(1213416162);
             }
 
             warningLabel.Visible = true;
@@ -245,61 +245,61 @@ public sealed class RangeEditorForm : Form {
         saveButton.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
         saveButton.Enabled = false;
         saveButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        saveButton.Font = new System.Drawing.Font(StringTable.awkv(1213418516), 8.25F);
+        saveButton.Font = new System.Drawing.Font(StringTable.Get(1213418516), 8.25F);
         saveButton.ForeColor = System.Drawing.Color.FromArgb(((int) (((byte) (64)))), ((int) (((byte) (64)))), ((int) (((byte) (64)))));
         saveButton.Location = new System.Drawing.Point(143, 76);
-        saveButton.Name = StringTable.awkv(1213463797);
+        saveButton.Name = StringTable.Get(1213463797);
         saveButton.Size = new System.Drawing.Size(75, 23);
         saveButton.TabIndex = 14;
-        saveButton.Text = StringTable.awkv(1213463778);
+        saveButton.Text = StringTable.Get(1213463778);
         saveButton.UseVisualStyleBackColor = false;
         saveButton.Click += new System.EventHandler(this.OnSaveClick);
         saveButton.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSaveKeyDown);
         cancelButton.BackColor = System.Drawing.Color.MistyRose;
         cancelButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        cancelButton.Font = new System.Drawing.Font(StringTable.awkv(1213418516), 8.25F);
+        cancelButton.Font = new System.Drawing.Font(StringTable.Get(1213418516), 8.25F);
         cancelButton.ForeColor = System.Drawing.Color.FromArgb(((int) (((byte) (64)))), ((int) (((byte) (64)))), ((int) (((byte) (64)))));
         cancelButton.Location = new System.Drawing.Point(224, 76);
-        cancelButton.Name = StringTable.awkv(1213416097);
+        cancelButton.Name = StringTable.Get(1213416097);
         cancelButton.Size = new System.Drawing.Size(75, 23);
         cancelButton.TabIndex = 13;
-        cancelButton.Text = StringTable.awkv(1213416018);
+        cancelButton.Text = StringTable.Get(1213416018);
         cancelButton.UseVisualStyleBackColor = false;
         cancelButton.Click += new System.EventHandler(this.OnCancelClick);
         cancelButton.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnCancelKeyDown);
         nameTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-        nameTextBox.Font = new System.Drawing.Font(StringTable.awkv(1213425588), 8.25F);
+        nameTextBox.Font = new System.Drawing.Font(StringTable.Get(1213425588), 8.25F);
         nameTextBox.ForeColor = System.Drawing.SystemColors.WindowText;
         nameTextBox.Location = new System.Drawing.Point(72, 39);
-        nameTextBox.Name = StringTable.awkv(1213416001);
+        nameTextBox.Name = StringTable.Get(1213416001);
         nameTextBox.Size = new System.Drawing.Size(227, 21);
         nameTextBox.TabIndex = 12;
         nameTextBox.TextChanged += new System.EventHandler(this.OnNameTextChanged);
         nameTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnNameKeyDown);
         nameLabel.AutoSize = true;
-        nameLabel.Font = new System.Drawing.Font(StringTable.awkv(1213418516), 8.25F);
+        nameLabel.Font = new System.Drawing.Font(StringTable.Get(1213418516), 8.25F);
         nameLabel.Location = new System.Drawing.Point(22, 42);
-        nameLabel.Name = StringTable.awkv(1213416051);
+        nameLabel.Name = StringTable.Get(1213416051);
         nameLabel.Size = new System.Drawing.Size(38, 13);
         nameLabel.TabIndex = 11;
-        nameLabel.Text = StringTable.awkv(1213416035);
+        nameLabel.Text = StringTable.Get(1213416035);
         titleLabel.AutoSize = true;
-        titleLabel.Font = new System.Drawing.Font(StringTable.awkv(1213418516), 8.25F);
+        titleLabel.Font = new System.Drawing.Font(StringTable.Get(1213418516), 8.25F);
         titleLabel.Location = new System.Drawing.Point(22, 12);
-        titleLabel.Name = StringTable.awkv(1213416047);
+        titleLabel.Name = StringTable.Get(1213416047);
         titleLabel.Size = new System.Drawing.Size(202, 13);
         titleLabel.TabIndex = 10;
-        titleLabel.Text = StringTable.awkv(1213415941);
+        titleLabel.Text = StringTable.Get(1213415941);
         warningLabel.ForeColor = System.Drawing.Color.Firebrick;
         warningLabel.Location = new System.Drawing.Point(22, 69);
-        warningLabel.Name = StringTable.awkv(1213416073);
+        warningLabel.Name = StringTable.Get(1213416073);
         warningLabel.Size = new System.Drawing.Size(99, 32);
         warningLabel.TabIndex = 15;
-        warningLabel.Text = StringTable.awkv(1213416162);
+        warningLabel.Text = StringTable.Get(1213416162);
         closeLabel.BackColor = System.Drawing.Color.Transparent;
         closeLabel.Image = ImageResources.LoadBitmap37();
         closeLabel.Location = new System.Drawing.Point(303, -3);
-        closeLabel.Name = StringTable.awkv(1213433492);
+        closeLabel.Name = StringTable.Get(1213433492);
         closeLabel.Size = new System.Drawing.Size(20, 20);
         closeLabel.TabIndex = 94;
         closeLabel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnCloseMouseDown);
@@ -317,8 +317,8 @@ public sealed class RangeEditorForm : Form {
         Controls.Add(nameLabel);
         Controls.Add(titleLabel);
         FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-        Icon = ((System.Drawing.Icon) (resources.GetObject(StringTable.awkv(1213461085))));
-        Name = StringTable.awkv(1213415893);
+        Icon = ((System.Drawing.Icon) (resources.GetObject(StringTable.Get(1213461085))));
+        Name = StringTable.Get(1213415893);
         ShowInTaskbar = false;
         StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         Paint += new System.Windows.Forms.PaintEventHandler(this.OnFormPaint);

@@ -11,7 +11,7 @@ public sealed partial class RangeForm : Form
 	{
 		try
 		{
-			Tracer.aykh(StringTable.awkv(1213439644));
+			Tracer.Write(StringTable.Get(1213439644));
 			// Nothing happens with two or fewer current values; the handlers below only act for
 			// counts of 3, 4 or 5.
 			if (CurrentValues.Count > 2)
@@ -84,7 +84,7 @@ public sealed partial class RangeForm : Form
 	{
 		try
 		{
-			Tracer.aykh(StringTable.awkv(1213439656));
+			Tracer.Write(StringTable.Get(1213439656));
 			if (!ValidateSelection())
 			{
 				HeroPairState state = new HeroPairState();
@@ -136,7 +136,7 @@ public sealed partial class RangeForm : Form
 	{
 		try
 		{
-			Tracer.aykh(StringTable.awkv(1213439600));
+			Tracer.Write(StringTable.Get(1213439600));
 			if (!ValidateSelection())
 			{
 				KindMatcherB state = new KindMatcherB();
@@ -182,7 +182,7 @@ public sealed partial class RangeForm : Form
 	{
 		try
 		{
-			Tracer.aykh(StringTable.awkv(1213439517));
+			Tracer.Write(StringTable.Get(1213439517));
 			MetricsToolbar toolbar = (MetricsToolbar)sender;
 			MixedValue[,] grid = BuildComboGrid(toolbar.GetTitleText(), CurrentValues, legendSetTwo.GetAllResults());
 			axsu(grid, toolbar.GetTitleText(), toolbar.GetFifthValue() + toolbar.GetSeventhValue() / 2.0);
@@ -198,7 +198,7 @@ public sealed partial class RangeForm : Form
 	{
 		try
 		{
-			Tracer.aykh(StringTable.awkv(1213439531));
+			Tracer.Write(StringTable.Get(1213439531));
 			MetricsToolbar toolbar = (MetricsToolbar)sender;
 			MixedValue[,] grid = BuildComboGrid(toolbar.GetTitleText(), CurrentValues, heroGrid.GetAllResults());
 			axsu(grid, toolbar.GetTitleText(), toolbar.GetFifthValue() + toolbar.GetSeventhValue() / 2.0);
@@ -214,7 +214,7 @@ public sealed partial class RangeForm : Form
 	{
 		try
 		{
-			Tracer.aykh(StringTable.awkv(1213439482));
+			Tracer.Write(StringTable.Get(1213439482));
 			MetricsToolbar toolbar = (MetricsToolbar)sender;
 			MixedValue[,] grid = BuildComboGrid(toolbar.GetTitleText(), CurrentValues, legendSetTwo.GetAllResults());
 			axsu(grid, toolbar.GetTitleText(), toolbar.GetFifthValue() + toolbar.GetSeventhValue() / 2.0);
@@ -230,7 +230,7 @@ public sealed partial class RangeForm : Form
 	{
 		try
 		{
-			Tracer.aykh(StringTable.awkv(1213439371));
+			Tracer.Write(StringTable.Get(1213439371));
 			MetricsToolbar toolbar = (MetricsToolbar)sender;
 			MixedValue[,] grid = BuildComboGrid(toolbar.GetTitleText(), CurrentValues, heroGrid.GetAllResults());
 			axsu(grid, toolbar.GetTitleText(), toolbar.GetFifthValue() + toolbar.GetSeventhValue() / 2.0);
@@ -246,7 +246,7 @@ public sealed partial class RangeForm : Form
 	{
 		try
 		{
-			Tracer.aykh(StringTable.awkv(1213439325));
+			Tracer.Write(StringTable.Get(1213439325));
 			ProbabilityBar probabilityBar = (ProbabilityBar)sender;
 			// Only the previously hovered bar is cleared and redrawn when the pointer moves to a
 			// bar of a different rank; entering the same bar just redraws it.
@@ -308,7 +308,7 @@ public sealed partial class RangeForm : Form
 	{
 		try
 		{
-			Tracer.aykh(StringTable.awkv(1213439356));
+			Tracer.Write(StringTable.Get(1213439356));
 			ProbabilityBar probabilityBar = (ProbabilityBar)sender;
 			// The count picks which of the three boolean slots is true (3, 4 or 5 values); other
 			// counts apply no marks but still recalculate.
@@ -371,7 +371,7 @@ public sealed partial class RangeForm : Form
 				}
 				// The label copies the slider value after it is set, so it matches whichever
 				// branch ran.
-				heroPercentLabel.Text = filterSetThree.GetValue() + StringTable.awkv(1213463541);
+				heroPercentLabel.Text = filterSetThree.GetValue() + StringTable.Get(1213463541);
 				heroGrid.SetMarkedResults(ProcessResults(GetRankTable(probabilityBar, true, false, ValidateSelection()), probabilityBar.HeroMark, probabilityBar.HeroBlocked));
 				heroGrid.Refresh();
 			}
@@ -388,7 +388,7 @@ public sealed partial class RangeForm : Form
 	{
 		try
 		{
-			Tracer.aykh(StringTable.awkv(1213439234));
+			Tracer.Write(StringTable.Get(1213439234));
 			ProbabilityBar probabilityBar = (ProbabilityBar)sender;
 			if (CurrentValues.Count == 3)
 			{
@@ -441,7 +441,7 @@ public sealed partial class RangeForm : Form
 						filterSetFive.SetValue(100);
 					}
 				}
-				labelSeventyOne.Text = filterSetFive.GetValue() + StringTable.awkv(1213463541);
+				labelSeventyOne.Text = filterSetFive.GetValue() + StringTable.Get(1213463541);
 				legendSetTwo.SetMarkedResults(ProcessResults(GetRankTable(probabilityBar, false, true, ValidateSelection()), probabilityBar.VillainMark, probabilityBar.VillainBlocked));
 				legendSetTwo.Refresh();
 			}
@@ -458,7 +458,7 @@ public sealed partial class RangeForm : Form
 	{
 		try
 		{
-			Tracer.aykh(StringTable.awkv(1213439277));
+			Tracer.Write(StringTable.Get(1213439277));
 			ProbabilityBar probabilityBar = (ProbabilityBar)sender;
 			// Blocks are applied before marks for this handler, the reverse of OnHeroMarkChanged.
 			if (CurrentValues.Count == 3)
@@ -512,7 +512,7 @@ public sealed partial class RangeForm : Form
 						filterSetThree.SetValue(100);
 					}
 				}
-				heroPercentLabel.Text = filterSetThree.GetValue() + StringTable.awkv(1213463541);
+				heroPercentLabel.Text = filterSetThree.GetValue() + StringTable.Get(1213463541);
 				heroGrid.SetMarkedResults(ProcessResults(GetRankTable(probabilityBar, true, false, ValidateSelection()), probabilityBar.HeroMark, probabilityBar.HeroBlocked));
 				heroGrid.Refresh();
 			}
@@ -529,7 +529,7 @@ public sealed partial class RangeForm : Form
 	{
 		try
 		{
-			Tracer.aykh(StringTable.awkv(1213439220));
+			Tracer.Write(StringTable.Get(1213439220));
 			ProbabilityBar probabilityBar = (ProbabilityBar)sender;
 			if (CurrentValues.Count == 3)
 			{
@@ -582,7 +582,7 @@ public sealed partial class RangeForm : Form
 						filterSetFive.SetValue(100);
 					}
 				}
-				labelSeventyOne.Text = filterSetFive.GetValue() + StringTable.awkv(1213463541);
+				labelSeventyOne.Text = filterSetFive.GetValue() + StringTable.Get(1213463541);
 				legendSetTwo.SetMarkedResults(ProcessResults(GetRankTable(probabilityBar, false, true, ValidateSelection()), probabilityBar.VillainMark, probabilityBar.VillainBlocked));
 				legendSetTwo.Refresh();
 			}
@@ -599,7 +599,7 @@ public sealed partial class RangeForm : Form
 	{
 		try
 		{
-			Tracer.aykh(StringTable.awkv(1213439104));
+			Tracer.Write(StringTable.Get(1213439104));
 			ProbabilityBar probabilityBar = (ProbabilityBar)sender;
 			if (probabilityBar.FilterMain)
 			{
@@ -637,7 +637,7 @@ public sealed partial class RangeForm : Form
 						filterSetThree.SetValue(100);
 					}
 				}
-				heroPercentLabel.Text = filterSetThree.GetValue() + StringTable.awkv(1213463541);
+				heroPercentLabel.Text = filterSetThree.GetValue() + StringTable.Get(1213463541);
 			}
 			// The filter is applied at the current count first; turning it off then also clears
 			// later counts, e.g. at 3 both count-4 and count-5 combos and filters are reset, at 4
@@ -707,7 +707,7 @@ public sealed partial class RangeForm : Form
 	{
 		try
 		{
-			Tracer.aykh(StringTable.awkv(1213439144));
+			Tracer.Write(StringTable.Get(1213439144));
 			ProbabilityBar probabilityBar = (ProbabilityBar)sender;
 			if (probabilityBar.FilterMain)
 			{
@@ -745,7 +745,7 @@ public sealed partial class RangeForm : Form
 						filterSetFive.SetValue(100);
 					}
 				}
-				labelSeventyOne.Text = filterSetFive.GetValue() + StringTable.awkv(1213463541);
+				labelSeventyOne.Text = filterSetFive.GetValue() + StringTable.Get(1213463541);
 			}
 			if (CurrentValues.Count == 3)
 			{
@@ -809,7 +809,7 @@ public sealed partial class RangeForm : Form
 	{
 		try
 		{
-			Tracer.aykh(StringTable.awkv(1213439093));
+			Tracer.Write(StringTable.Get(1213439093));
 			ProbabilityBar probabilityBar = (ProbabilityBar)sender;
 			if (probabilityBar.FilterMain)
 			{
@@ -874,8 +874,8 @@ public sealed partial class RangeForm : Form
 						filterSetFive.SetValue(100);
 					}
 				}
-				heroPercentLabel.Text = filterSetThree.GetValue() + StringTable.awkv(1213463541);
-				labelSeventyOne.Text = filterSetFive.GetValue() + StringTable.awkv(1213463541);
+				heroPercentLabel.Text = filterSetThree.GetValue() + StringTable.Get(1213463541);
+				labelSeventyOne.Text = filterSetFive.GetValue() + StringTable.Get(1213463541);
 				if (probabilityBar.PercentHeroEnabled)
 				{
 					axnt.Enabled = true;

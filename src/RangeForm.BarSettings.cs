@@ -15,7 +15,7 @@ public sealed partial class RangeForm
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213442577));
+            Tracer.Write(StringTable.Get(1213442577));
             // This instance is only a placeholder. Every path that does not throw replaces it with
             // one of the FilterOne..FilterSix fields, so the setter below always acts on that
             // field's object.
@@ -119,7 +119,7 @@ public sealed partial class RangeForm
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213442592));
+            Tracer.Write(StringTable.Get(1213442592));
             TableFilters j = new TableFilters();
             if (b)
             {
@@ -213,7 +213,7 @@ public sealed partial class RangeForm
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213442546));
+            Tracer.Write(StringTable.Get(1213442546));
             // This is replaced by one of the weight fields on every path that does not throw.
             TableWeights j = new TableWeights();
             if (b)
@@ -314,7 +314,7 @@ public sealed partial class RangeForm
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213442462));
+            Tracer.Write(StringTable.Get(1213442462));
             TableWeights i = new TableWeights();
             if (b)
             {
@@ -416,7 +416,7 @@ public sealed partial class RangeForm
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213442479));
+            Tracer.Write(StringTable.Get(1213442479));
             // This is replaced by one of the mark fields on every path that does not throw.
             TableMarks j = new TableMarks();
             if (b)

@@ -12,7 +12,7 @@ public sealed partial class RangeForm : Form
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213436789));
+            Tracer.Write(StringTable.Get(1213436789));
 
             ComboBar01.CombosCountHeroFirst = f.axbu();
             ComboBar01.CombosCountHeroSecond = f1.axbu();

@@ -19,7 +19,7 @@ public sealed partial class RangeForm : Form
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213436082));
+            Tracer.Write(StringTable.Get(1213436082));
             MixedValue[,] resultadoFinal = new MixedValue[4, 13];
 
             // Our mix is parsed into a card mask and then split back into single card strings, so
@@ -100,7 +100,7 @@ public sealed partial class RangeForm : Form
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213435987));
+            Tracer.Write(StringTable.Get(1213435987));
             long ganaV1 = 0;
             long ganaV2 = 0;
             long cantidad = 0;
@@ -152,7 +152,7 @@ public sealed partial class RangeForm : Form
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213436020));
+            Tracer.Write(StringTable.Get(1213436020));
             ulong paloTrufo = RankProbabilityEstimator.azrf(string.Join(string.Empty, cartasArrastre));
             ulong cartasMesa = RankProbabilityEstimator.azrf(mezcla);
 
@@ -236,7 +236,7 @@ public sealed partial class RangeForm : Form
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213436014));
+            Tracer.Write(StringTable.Get(1213436014));
             ulong paloTrufo = RankProbabilityEstimator.azrf(string.Join(string.Empty, cartasArrastre));
             ulong cartasMesa = RankProbabilityEstimator.azrf(mezcla);
 
@@ -311,7 +311,7 @@ public sealed partial class RangeForm : Form
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213435914));
+            Tracer.Write(StringTable.Get(1213435914));
             chartOne.Series[0].LegendText = serie;
             chartOne.Titles[0].Text = titulo;
         }
@@ -326,7 +326,7 @@ public sealed partial class RangeForm : Form
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213435942));
+            Tracer.Write(StringTable.Get(1213435942));
             // Keeps the entries the predicate accepts, highest value first, so the first point
             // plotted is the best card.
             var ordenadosFiltrados = resultado.OfType<MixedValue>().ToList().Where(entry => IsValueEmpty(entry)).OrderByDescending(entry => GetValueAmount(entry)).ToList();
@@ -366,7 +366,7 @@ public sealed partial class RangeForm : Form
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213437890));
+            Tracer.Write(StringTable.Get(1213437890));
             double[] resultadoAux1;
             double[] resultadoAux2;
 

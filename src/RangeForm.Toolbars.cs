@@ -18,7 +18,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213439005));
+            Tracer.Write(StringTable.Get(1213439005));
 
             List<MetricsToolbar> toolbars = new List<MetricsToolbar>();
             // The shares of each combo: worked out for three and four cards, the split's row
@@ -110,7 +110,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213439037));
+            Tracer.Write(StringTable.Get(1213439037));
             ClearFirstPanel();
 
             var location = new System.Drawing.Point(8, 65);
@@ -150,7 +150,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213436867));
+            Tracer.Write(StringTable.Get(1213436867));
             ClearSecondPanel();
 
             var location = new System.Drawing.Point(8, 65);
@@ -184,7 +184,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213436906));
+            Tracer.Write(StringTable.Get(1213436906));
             // The matches are copied to a list first, because removing controls while going
             // through Controls itself would change the collection mid-loop.
             List<MetricsToolbar> toolbars = firstPanel.Controls.OfType<MetricsToolbar>().ToList();
@@ -201,7 +201,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213436815));
+            Tracer.Write(StringTable.Get(1213436815));
             List<MetricsToolbar> toolbars = panelOne.Controls.OfType<MetricsToolbar>().ToList();
             foreach (MetricsToolbar toolbar in toolbars) { panelOne.Controls.Remove(toolbar); toolbar.Dispose(); }
         }
@@ -215,7 +215,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
     {
         try
         {
-            Tracer.aykh(StringTable.awkv(1213436757));
+            Tracer.Write(StringTable.Get(1213436757));
 
             BackgroundWorker worker;
 

@@ -16,7 +16,7 @@ public class ReaderOperator : TokenBase2
     {
         get
         {
-            string name = StringTable.awkv(1213408229);
+            string name = StringTable.Get(1213408229);
             return name;
         }
     }

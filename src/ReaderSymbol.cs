@@ -16,7 +16,7 @@ public class ReaderSymbol : TokenBase2
     {
         get
         {
-            string name = StringTable.awkv(1213408248);
+            string name = StringTable.Get(1213408248);
             return name;
         }
     }

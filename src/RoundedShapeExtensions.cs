@@ -127,7 +127,7 @@ public class StringToken : TokenBase2 {
 
     public override string yyname {
         get {
-            string name = StringTable.awkv(1213451114);
+            string name = StringTable.Get(1213451114);
             return name;
         }
     }

@@ -8,7 +8,7 @@ public class ScanTokenBase : TokenBase2
     {
         get
         {
-        { return StringTable.awkv(1213457012);}
+        { return StringTable.Get(1213457012);}
         }
     }
     public override int yynum

@@ -10,11 +10,6 @@ public static class Tracer
         Trace(text);
     }
 
-    public static void aykh(string text)
-    {
-        Trace(text);
-    }
-
     public static void Trace(string text)
     {
         System.Diagnostics.Trace.WriteLine(text);

@@ -17,7 +17,7 @@ public sealed partial class RangeForm
 
 		try
 		{
-			Tracer.aykh(StringTable.awkv(1213437890));
+			Tracer.Write(StringTable.Get(1213437890));
 
 			// фильтры и веса считаем параллельно
 			if (CurrentValues.Count > 2)
@@ -371,32 +371,32 @@ public sealed partial class RangeForm
 					// contain one of the three marker strings, at least two tiles are placed, and
 					// GridHelper.azxp(arrl1) is false. In every other case each field gets the
 					// same placeholder text.
-					if(!(CurrentValues.Where(s => s.Contains(StringTable.awkv(1213460837)) || s.Contains(StringTable.awkv(1213460880)) || s.Contains(StringTable.awkv(1213460915))).Count() >= 3 && leftSummary.GetPlacedTileNames().Count >= 2 && !GridHelper.azxp(arrl1)))
+					if(!(CurrentValues.Where(s => s.Contains(StringTable.Get(1213460837)) || s.Contains(StringTable.Get(1213460880)) || s.Contains(StringTable.Get(1213460915))).Count() >= 3 && leftSummary.GetPlacedTileNames().Count >= 2 && !GridHelper.azxp(arrl1)))
 					{
 						// если условий не выбрано, то запрещаем выбор текста с нулями
-						leftSummary.SetTotalValue(StringTable.awkv(1213460782));
-						leftSummary.SetCountValue(StringTable.awkv(1213460782));
-						leftSummary.SetFirstRowValues(StringTable.awkv(1213460782));
-						leftSummary.SetSecondRowValues(StringTable.awkv(1213460782));
-						leftSummary.SetThirdRowValues(StringTable.awkv(1213460782));
+						leftSummary.SetTotalValue(StringTable.Get(1213460782));
+						leftSummary.SetCountValue(StringTable.Get(1213460782));
+						leftSummary.SetFirstRowValues(StringTable.Get(1213460782));
+						leftSummary.SetSecondRowValues(StringTable.Get(1213460782));
+						leftSummary.SetThirdRowValues(StringTable.Get(1213460782));
 
 						leftSummary.SetFirstComboGrid(GridHelper.awuh());
 						leftSummary.SetSecondComboGrid(GridHelper.awuh());
 						leftSummary.SetThirdComboGrid(GridHelper.awuh());
-						leftSummary.SetMiddleValue(StringTable.awkv(1213460782));
-						leftSummary.SetLowerValue(StringTable.awkv(1213460782));
-						leftSummary.SetBottomValue(StringTable.awkv(1213460782));
-						axph.Text = StringTable.awkv(1213437947);
-						axpi.Text = StringTable.awkv(1213437947);
+						leftSummary.SetMiddleValue(StringTable.Get(1213460782));
+						leftSummary.SetLowerValue(StringTable.Get(1213460782));
+						leftSummary.SetBottomValue(StringTable.Get(1213460782));
+						axph.Text = StringTable.Get(1213437947);
+						axpi.Text = StringTable.Get(1213437947);
 						axph.ForeColor = System.Drawing.Color.Gray;
 						axpi.ForeColor = System.Drawing.Color.Gray;
 					}
 					else
 					{
 						var arrTemp = SplitResultsByRange(strSost, CurrentValues, arrl1);
-						leftSummary.SetFirstRowValues(arrTemp.Item1[0].ToString(StringTable.awkv(1213460773)));
-						leftSummary.SetSecondRowValues(arrTemp.Item1[1].ToString(StringTable.awkv(1213460773)));
-						leftSummary.SetThirdRowValues(arrTemp.Item1[2].ToString(StringTable.awkv(1213460773)));
+						leftSummary.SetFirstRowValues(arrTemp.Item1[0].ToString(StringTable.Get(1213460773)));
+						leftSummary.SetSecondRowValues(arrTemp.Item1[1].ToString(StringTable.Get(1213460773)));
+						leftSummary.SetThirdRowValues(arrTemp.Item1[2].ToString(StringTable.Get(1213460773)));
 						leftSummary.SetFirstComboGrid(arrTemp.Item2);
 						leftSummary.SetSecondComboGrid(arrTemp.Item3);
 						leftSummary.SetThirdComboGrid(arrTemp.Item4);
@@ -410,13 +410,13 @@ public sealed partial class RangeForm
 						// The displayed share is wins plus half of ties. For example, 40 wins, 50
 						// losses and 10 ties give 40 + 10 / 2 = 45 for this side and 50 + 5 = 55
 						// for the other.
-						leftSummary.SetTotalValue((arrayResults[0] + (arrayResults[2] / 2)).ToString(StringTable.awkv(1213431951)));
-						leftSummary.SetCountValue((arrayResults[1] + (arrayResults[2] / 2)).ToString(StringTable.awkv(1213431951)));
-						leftSummary.SetMiddleValue(arrayResults[0].ToString(StringTable.awkv(1213460773)));
-						leftSummary.SetLowerValue(arrayResults[1].ToString(StringTable.awkv(1213460773)));
-						leftSummary.SetBottomValue(arrayResults[2].ToString(StringTable.awkv(1213460773)));
-						axph.Text = StringTable.awkv(1213437930) + (arrayResults[0] + (arrayResults[2] / 2)).ToString(StringTable.awkv(1213431951)) + StringTable.awkv(1213463541);
-						axpi.Text = StringTable.awkv(1213437930) + (arrayResults[1] + (arrayResults[2] / 2)).ToString(StringTable.awkv(1213431951)) + StringTable.awkv(1213463541);
+						leftSummary.SetTotalValue((arrayResults[0] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)));
+						leftSummary.SetCountValue((arrayResults[1] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)));
+						leftSummary.SetMiddleValue(arrayResults[0].ToString(StringTable.Get(1213460773)));
+						leftSummary.SetLowerValue(arrayResults[1].ToString(StringTable.Get(1213460773)));
+						leftSummary.SetBottomValue(arrayResults[2].ToString(StringTable.Get(1213460773)));
+						axph.Text = StringTable.Get(1213437930) + (arrayResults[0] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)) + StringTable.Get(1213463541);
+						axpi.Text = StringTable.Get(1213437930) + (arrayResults[1] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)) + StringTable.Get(1213463541);
 						if(arrayResults[0] > arrayResults[1])
 						{
 							axph.ForeColor = System.Drawing.Color.Green;
@@ -437,32 +437,32 @@ public sealed partial class RangeForm
 					string strSost = String.Join(String.Empty, axmp.GetPlacedTileNames());
 					double[] arrayResults = new double[3];
 
-					if(!(CurrentValues.Where(s => s.Contains(StringTable.awkv(1213460837)) || s.Contains(StringTable.awkv(1213460880)) || s.Contains(StringTable.awkv(1213460915))).Count() >= 3 && axmp.GetPlacedTileNames().Count >= 2 && !GridHelper.azxp(arrl1)))
+					if(!(CurrentValues.Where(s => s.Contains(StringTable.Get(1213460837)) || s.Contains(StringTable.Get(1213460880)) || s.Contains(StringTable.Get(1213460915))).Count() >= 3 && axmp.GetPlacedTileNames().Count >= 2 && !GridHelper.azxp(arrl1)))
 					{
 						// если условий не выбрано, то запрещаем выбор текста с нулями
-						axmp.SetTotalValue(StringTable.awkv(1213460782));
-						axmp.SetCountValue(StringTable.awkv(1213460782));
-						axmp.SetFirstRowValues(StringTable.awkv(1213460782));
-						axmp.SetSecondRowValues(StringTable.awkv(1213460782));
-						axmp.SetThirdRowValues(StringTable.awkv(1213460782));
+						axmp.SetTotalValue(StringTable.Get(1213460782));
+						axmp.SetCountValue(StringTable.Get(1213460782));
+						axmp.SetFirstRowValues(StringTable.Get(1213460782));
+						axmp.SetSecondRowValues(StringTable.Get(1213460782));
+						axmp.SetThirdRowValues(StringTable.Get(1213460782));
 
 						axmp.SetFirstComboGrid(GridHelper.awuh());
 						axmp.SetSecondComboGrid(GridHelper.awuh());
 						axmp.SetThirdComboGrid(GridHelper.awuh());
-						axmp.SetMiddleValue(StringTable.awkv(1213460782));
-						axmp.SetLowerValue(StringTable.awkv(1213460782));
-						axmp.SetBottomValue(StringTable.awkv(1213460782));
-						axph.Text = StringTable.awkv(1213437947);
-						axpi.Text = StringTable.awkv(1213437947);
+						axmp.SetMiddleValue(StringTable.Get(1213460782));
+						axmp.SetLowerValue(StringTable.Get(1213460782));
+						axmp.SetBottomValue(StringTable.Get(1213460782));
+						axph.Text = StringTable.Get(1213437947);
+						axpi.Text = StringTable.Get(1213437947);
 						axph.ForeColor = System.Drawing.Color.Gray;
 						axpi.ForeColor = System.Drawing.Color.Gray;
 					}
 					else
 					{
 						var arrTemp = SplitResultsByRange(strSost, CurrentValues, arrl1);
-						axmp.SetFirstRowValues(arrTemp.Item1[0].ToString(StringTable.awkv(1213460773)));
-						axmp.SetSecondRowValues(arrTemp.Item1[1].ToString(StringTable.awkv(1213460773)));
-						axmp.SetThirdRowValues(arrTemp.Item1[2].ToString(StringTable.awkv(1213460773)));
+						axmp.SetFirstRowValues(arrTemp.Item1[0].ToString(StringTable.Get(1213460773)));
+						axmp.SetSecondRowValues(arrTemp.Item1[1].ToString(StringTable.Get(1213460773)));
+						axmp.SetThirdRowValues(arrTemp.Item1[2].ToString(StringTable.Get(1213460773)));
 						axmp.SetFirstComboGrid(arrTemp.Item2);
 						axmp.SetSecondComboGrid(arrTemp.Item3);
 						axmp.SetThirdComboGrid(arrTemp.Item4);
@@ -470,17 +470,17 @@ public sealed partial class RangeForm
 						if(CurrentValues.Count == 4) { arrayResults = ComputeShares(strSost, CurrentValues, arrl1, 1); }
 						if(CurrentValues.Count == 5) { arrayResults = arrTemp.Item1; }
 
-						axmp.SetTotalValue((arrayResults[0] + (arrayResults[2] / 2)).ToString(StringTable.awkv(1213431951)));
-						axmp.SetCountValue((arrayResults[1] + (arrayResults[2] / 2)).ToString(StringTable.awkv(1213431951)));
-						axmp.SetMiddleValue(arrayResults[0].ToString(StringTable.awkv(1213460773)));
-						axmp.SetLowerValue(arrayResults[1].ToString(StringTable.awkv(1213460773)));
-						axmp.SetBottomValue(arrayResults[2].ToString(StringTable.awkv(1213460773)));
+						axmp.SetTotalValue((arrayResults[0] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)));
+						axmp.SetCountValue((arrayResults[1] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)));
+						axmp.SetMiddleValue(arrayResults[0].ToString(StringTable.Get(1213460773)));
+						axmp.SetLowerValue(arrayResults[1].ToString(StringTable.Get(1213460773)));
+						axmp.SetBottomValue(arrayResults[2].ToString(StringTable.Get(1213460773)));
 						// In the axic branch, axph shows arrayResults[1] and axpi shows
 						// arrayResults[0], with the colours swapped to match. This is the mirror
 						// image of the axia branch above, so the same label always belongs to the
 						// same side.
-						axph.Text = StringTable.awkv(1213437930) + (arrayResults[1] + (arrayResults[2] / 2)).ToString(StringTable.awkv(1213431951)) + StringTable.awkv(1213463541);
-						axpi.Text = StringTable.awkv(1213437930) + (arrayResults[0] + (arrayResults[2] / 2)).ToString(StringTable.awkv(1213431951)) + StringTable.awkv(1213463541);
+						axph.Text = StringTable.Get(1213437930) + (arrayResults[1] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)) + StringTable.Get(1213463541);
+						axpi.Text = StringTable.Get(1213437930) + (arrayResults[0] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)) + StringTable.Get(1213463541);
 						if(arrayResults[0] > arrayResults[1])
 						{
 						    axph.ForeColor = System.Drawing.Color.IndianRed;
@@ -555,7 +555,7 @@ public sealed partial class RangeForm
 	{
 		try
 		{
-			Tracer.aykh(StringTable.awkv(1213437851));
+			Tracer.Write(StringTable.Get(1213437851));
 
 			var tdEqDEI = new UI.DLLS.HLPLib.EquityDifferEI();
 
@@ -608,7 +608,7 @@ public sealed partial class RangeForm
 	{
 	    try
 	    {
-	        Tracer.aykh(StringTable.awkv(1213437838));
+	        Tracer.Write(StringTable.Get(1213437838));
 
 	        //1
 	        exportState.SetTableau(EqDEI.Labels2);

@@ -46,7 +46,7 @@ public sealed class VerticalSlider : UserControl {
                 this.borderPen.Color = Color.SteelBlue;
                 this.fillBrush.Color = Color.LightSkyBlue;
                 this.trackBrush.Color = Color.White;
-                this.labelFont = new Font(StringTable.awkv(1213461101), 7f, FontStyle.Regular);
+                this.labelFont = new Font(StringTable.Get(1213461101), 7f, FontStyle.Regular);
                 this.stringFormat = new StringFormat();
                 this.stringFormat.FormatFlags = StringFormatFlags.FitBlackBox;
         }
@@ -239,7 +239,7 @@ public sealed class VerticalSlider : UserControl {
                 this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
                 this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
                 this.BackColor = System.Drawing.SystemColors.Window;
-                this.Name = StringTable.awkv(1213432717);
+                this.Name = StringTable.Get(1213432717);
                 this.Size = new System.Drawing.Size(30, 300);
                 this.Load += this.OnSliderLoad;
                 this.Paint += this.OnSliderPaint;

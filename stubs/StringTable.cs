@@ -1,5 +1,5 @@
 // Stand-in for the program's hidden string table. The real values are not in the repository and
-// stay hidden: each of the four lookup names returns the id's own decimal text, nothing else.
+// stay hidden: each of the three lookup names returns the id's own decimal text, nothing else.
 using System.Globalization;
 
 public static class StringTable
@@ -7,11 +7,6 @@ public static class StringTable
     public static string Get(int id)
     {
         return id.ToString(CultureInfo.InvariantCulture);
-    }
-
-    public static string awkv(int id)
-    {
-        return Get(id);
     }
 
     public static string GetString(int id)

@@ -13,7 +13,7 @@ public class SimulatorTests
 
     private static T Find<T>(Form form, int nameId) where T : Control
     {
-        return (T)form.Controls.Find(StringTable.awkv(nameId), true)[0];
+        return (T)form.Controls.Find(StringTable.Get(nameId), true)[0];
     }
 
     private static void Run(Form form, params string[] typed)

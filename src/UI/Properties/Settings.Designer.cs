@@ -22,12 +22,12 @@ namespace UI.Properties
         {
             get
             {
-                StringCollection keys = (StringCollection)this[StringTable.awkv(1213429483)];
+                StringCollection keys = (StringCollection)this[StringTable.Get(1213429483)];
                 return keys;
             }
             set
             {
-                this[StringTable.awkv(1213429483)] = (object)value;
+                this[StringTable.Get(1213429483)] = (object)value;
             }
         }
 
