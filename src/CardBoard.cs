@@ -292,7 +292,7 @@ public sealed partial class CardBoard : System.Windows.Forms.UserControl {
         // frameSize 28 gives column 2. UpdateCard passes frameSize 1, so its x and y are used
         // directly as grid indices.
         card.LineWidth(x / frameSize);
-        card.Text(GridHelper.awuh(card.LineWidth()));
+        card.Text(GridHelper.RankLetter(card.LineWidth()));
 
         // Rows map to suits S, H, C, D from top to bottom. Any y at or beyond three cells (84 px
         // at size 28) falls into the D row.

@@ -610,7 +610,7 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
     private void OnVisibleChanged(object sender, System.EventArgs e)
     {
         if (this.Visible)
-            GridHelper.awuh(this);
+            GridHelper.BringToFront(this);
     }
 
     /// <summary>

@@ -579,7 +579,7 @@ public sealed partial class ColorSchemeDialog : Form
                 tmpPoint_1 = width - 4;
                 tmpPoint_2 = boundary_0 + 3;
                 tmpPoint_3 = boundary_1 + boundary_0 - 2;
-                graph.DrawLine(new Pen(GridHelper.awuh(c, -0.5f), 4), tmpPoint_1, tmpPoint_2, tmpPoint_1, tmpPoint_3);
+                graph.DrawLine(new Pen(GridHelper.ChangeBrightness(c, -0.5f), 4), tmpPoint_1, tmpPoint_2, tmpPoint_1, tmpPoint_3);
 
             }
             else if (boundary_1 >= 5)
@@ -587,21 +587,21 @@ public sealed partial class ColorSchemeDialog : Form
                 tmpPoint_1 = width - 4;
                 tmpPoint_2 = boundary_0 + 2;
                 tmpPoint_3 = boundary_1 + boundary_0 - 1;
-                graph.DrawLine(new Pen(GridHelper.awuh(c, -0.5f), 4), tmpPoint_1, tmpPoint_2, tmpPoint_1, tmpPoint_3);
+                graph.DrawLine(new Pen(GridHelper.ChangeBrightness(c, -0.5f), 4), tmpPoint_1, tmpPoint_2, tmpPoint_1, tmpPoint_3);
             }
             else if (boundary_1 >= 3)
             {
                 tmpPoint_1 = width - 4;
                 tmpPoint_2 = boundary_0 + 1;
                 tmpPoint_3 = boundary_1 + boundary_0;
-                graph.DrawLine(new Pen(GridHelper.awuh(c, -0.5f), 4), tmpPoint_1, tmpPoint_2, tmpPoint_1, tmpPoint_3);
+                graph.DrawLine(new Pen(GridHelper.ChangeBrightness(c, -0.5f), 4), tmpPoint_1, tmpPoint_2, tmpPoint_1, tmpPoint_3);
             }
             else
             {
                 tmpPoint_1 = width - 4;
                 tmpPoint_2 = boundary_0;
                 tmpPoint_3 = boundary_1 + boundary_0 + 1;
-                graph.DrawLine(new Pen(GridHelper.awuh(c, -0.5f), 4), tmpPoint_1, tmpPoint_2, tmpPoint_1, tmpPoint_3);
+                graph.DrawLine(new Pen(GridHelper.ChangeBrightness(c, -0.5f), 4), tmpPoint_1, tmpPoint_2, tmpPoint_1, tmpPoint_3);
             }
         }
     }

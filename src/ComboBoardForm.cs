@@ -39,8 +39,8 @@ public sealed partial class ComboBoardForm : Form
         _forSecondary = forSecondary;
         handGrid.SetHeatLowColor(heatLowColor);
         handGrid.SetHeatHighColor(heatHighColor);
-        _results = GridHelper.awuh(results, true);
-        _weights = GridHelper.azxt(weights);
+        _results = GridHelper.CopyGrid(results, true);
+        _weights = GridHelper.CopyWeights(weights);
         _lastCell = default(Point);
         _paintSelected = false;
         _comboOrder = new ComboIndexBuilder().awso();
@@ -82,12 +82,12 @@ public sealed partial class ComboBoardForm : Form
                 Cursor.Current = Cursors.Hand;
                 if (_results[row, column].Any(c => c.IsPaired2))
                 {
-                    _results[row, column] = GridHelper.awuh(row, column, false);
+                    _results[row, column] = GridHelper.Make(row, column, false);
                     _paintSelected = false;
                 }
                 else
                 {
-                    _results[row, column] = GridHelper.awuh(row, column, true);
+                    _results[row, column] = GridHelper.Make(row, column, true);
                     _paintSelected = true;
                 }
                 _weights[row, column] = null;
@@ -96,7 +96,7 @@ public sealed partial class ComboBoardForm : Form
             {
                 if (!_results[row, column].Any(c => c.IsPaired2))
                 {
-                    _results[row, column] = GridHelper.awuh(row, column, true);
+                    _results[row, column] = GridHelper.Make(row, column, true);
                     _weights[row, column] = _activeWeight;
                     _dragWeight = _activeWeight;
                     _paintSelected = true;
@@ -147,14 +147,14 @@ public sealed partial class ComboBoardForm : Form
         {
             if (_fullMode)
             {
-                _results[row, column] = GridHelper.awuh(row, column, _paintSelected);
+                _results[row, column] = GridHelper.Make(row, column, _paintSelected);
                 _weights[row, column] = null;
             }
             else
             {
                 if (_dragWeight != null && !_results[row, column].Any(c => c.IsPaired2))
                 {
-                    _results[row, column] = GridHelper.awuh(row, column, true);
+                    _results[row, column] = GridHelper.Make(row, column, true);
                     _paintSelected = true;
                 }
                 _weights[row, column] = _dragWeight;
@@ -171,14 +171,14 @@ public sealed partial class ComboBoardForm : Form
 
     private void UpdateStats()
     {
-        double[] stats = GridHelper.azxo(GridHelper.azxr(_results, _weights));
+        double[] stats = GridHelper.ComputeStats(GridHelper.Combine(_results, _weights));
         labelPercent.Text = StringTable.Get(1213415886) + stats[3].ToString(StringTable.Get(1213434723));
         labelCombos.Text = StringTable.Get(1213415906) + string.Format(StringTable.Get(1213461752), stats[2]);
     }
 
     private void ChartSeries_RangeChanged(object sender, EventArgs e)
     {
-        _results = GridHelper.azxn(chartSeries.azvw(), chartSeries.azvx(), _comboOrder);
+        _results = GridHelper.BuildRange(chartSeries.azvw(), chartSeries.azvx(), _comboOrder);
         handGrid.SetAllResults(_results);
         handGrid.Refresh();
         UpdateStats();
@@ -186,7 +186,7 @@ public sealed partial class ComboBoardForm : Form
 
     private void ChartSeries_RangeCommitted(object sender, EventArgs e)
     {
-        _results = GridHelper.azxn(chartSeries.azvw(), chartSeries.azvx(), _comboOrder);
+        _results = GridHelper.BuildRange(chartSeries.azvw(), chartSeries.azvx(), _comboOrder);
         handGrid.SetAllResults(_results);
         handGrid.Refresh();
         UpdateStats();
@@ -358,8 +358,8 @@ public sealed partial class ComboBoardForm : Form
             return;
 
         string presetName = listBoxPresets.SelectedItem.ToString();
-        _results = GridHelper.awuh(_presets.First(p => p.Title2 == presetName).Results2, true);
-        _weights = GridHelper.azxt(_presets.First(p => p.Title2 == presetName).Weights2);
+        _results = GridHelper.CopyGrid(_presets.First(p => p.Title2 == presetName).Results2, true);
+        _weights = GridHelper.CopyWeights(_presets.First(p => p.Title2 == presetName).Weights2);
         ResetWeightLevels();
         LoadWeightLevels(_weights);
         BindWeightLevels();
@@ -656,13 +656,13 @@ public sealed partial class ComboBoardForm : Form
     private void MenuItemCopy_Click(object sender, EventArgs e)
     {
         RenderSettings.UseCache(true);
-        RenderSettings.Weights(GridHelper.awuh(_results, _weights));
+        RenderSettings.Weights(GridHelper.ToClipboardWeights(_results, _weights));
     }
 
     private void MenuItemPaste_Click(object sender, EventArgs e)
     {
         double[,] pasted = RenderSettings.Weights();
-        _results = GridHelper.azxj(pasted);
+        _results = GridHelper.FromClipboardWeights(pasted);
 
         List<double> levels = new List<double>();
         for (int row = 0; row < 13; row++)
@@ -674,7 +674,7 @@ public sealed partial class ComboBoardForm : Form
                     levels.Add(value);
             }
         }
-        levels = levels.OrderByDescending(x => GridHelper.azxh(pasted, x)).ToList();
+        levels = levels.OrderByDescending(x => GridHelper.CountCellsOfWeight(pasted, x)).ToList();
         for (int index = 0; index < levels.Count && index < 20; index++)
             _weightLevels[index].Value2 = levels[index];
 
@@ -687,23 +687,23 @@ public sealed partial class ComboBoardForm : Form
                 {
                     if (value == 1d)
                     {
-                        _results[row, column] = GridHelper.awuh(row, column, true);
+                        _results[row, column] = GridHelper.Make(row, column, true);
                         _weights[row, column] = null;
                     }
                     else if (_weightLevels.Any(w => w.Value2 == value))
                     {
-                        _results[row, column] = GridHelper.awuh(row, column, true);
+                        _results[row, column] = GridHelper.Make(row, column, true);
                         _weights[row, column] = _weightLevels.First(w => w.Value2 == value);
                     }
                     else
                     {
-                        _results[row, column] = GridHelper.awuh(row, column, false);
+                        _results[row, column] = GridHelper.Make(row, column, false);
                         _weights[row, column] = null;
                     }
                 }
                 else
                 {
-                    _results[row, column] = GridHelper.awuh(row, column, false);
+                    _results[row, column] = GridHelper.Make(row, column, false);
                     _weights[row, column] = null;
                 }
             }

@@ -26,7 +26,7 @@ public sealed class ComboCache
         {
             counts[i] = 0d;
             percents[i] = -1d;
-            grids[i] = GridHelper.awuh();
+            grids[i] = GridHelper.CreateEmptyGrid();
         }
         percentMax = 0d;
     }

@@ -38,7 +38,7 @@ public sealed class ComboIndexBuilder
     {
         ulong[] deck = new ulong[52];
         for (int card = 0; card < 52; card++)
-            deck[card] = RankProbabilityEstimator.azrf(GridHelper.awuh(card % 13) + "SHCD"[card / 13]);
+            deck[card] = RankProbabilityEstimator.azrf(GridHelper.RankLetter(card % 13) + "SHCD"[card / 13]);
         List<int[]> cells = new List<int[]>();
         Dictionary<int[], double> shares = new Dictionary<int[], double>();
         for (int row = 0; row < 13; row++)
@@ -46,7 +46,7 @@ public sealed class ComboIndexBuilder
             {
                 int[] cell = new int[] { row, column };
                 cells.Add(cell);
-                shares[cell] = Share(GridHelper.awuh(row, column, true)[0].Id, deck, opponents, new Random(opponents));
+                shares[cell] = Share(GridHelper.Make(row, column, true)[0].Id, deck, opponents, new Random(opponents));
             }
         return cells.OrderByDescending(cell => shares[cell]).ThenBy(cell => cell[0] * 13 + cell[1]).ToList();
     }

@@ -19,18 +19,10 @@ public static partial class GridHelper
     }
 
     /// <summary>
-    /// The hand name of the cell at (column, row), e.g. "AKs" for (1, 0) and "AKo" for (0, 1).
-    /// </summary>
-    public static string awuh(int column, int row)
-    {
-        return Make(column, row);
-    }
-
-    /// <summary>
     /// The first hands of the order (each entry {row, column}) until they hold the given percentage
     /// of the 1326 combos.
     /// </summary>
-    public static bool[,] awuh(double percent, List<int[]> order)
+    public static bool[,] RangeByPercent(double percent, List<int[]> order)
     {
         bool[,] range = new bool[13, 13];
         double count = 0d;
@@ -49,7 +41,7 @@ public static partial class GridHelper
     /// <summary>
     /// True when the text is not empty and each of its characters occurs in the allowed set.
     /// </summary>
-    public static bool awuh(string text, string allowed)
+    public static bool HasOnlyAllowedChars(string text, string allowed)
     {
         return text.Length > 0 && text.All(c => allowed.IndexOf(c) >= 0);
     }
@@ -58,7 +50,7 @@ public static partial class GridHelper
     /// A copy of the range with one hand more (the first of the order that the range allows and
     /// the copy lacks), or with one hand less (the last of the order that the copy holds).
     /// </summary>
-    public static bool[,] awuh(bool[,] current, bool[,] range, List<int[]> order, bool add)
+    public static bool[,] StepRange(bool[,] current, bool[,] range, List<int[]> order, bool add)
     {
         bool[,] result = (bool[,])current.Clone();
         IEnumerable<int[]> cells = add ? order : Enumerable.Reverse(order);
@@ -81,7 +73,7 @@ public static partial class GridHelper
     /// <summary>
     /// The cells whose value is above the threshold.
     /// </summary>
-    public static bool[,] awuh(double[,] values, double threshold)
+    public static bool[,] CellsAbove(double[,] values, double threshold)
     {
         bool[,] result = new bool[13, 13];
         for (int row = 0; row < 13; row++)
@@ -97,7 +89,7 @@ public static partial class GridHelper
     /// <summary>
     /// The number of combos in the range.
     /// </summary>
-    public static double awuh(bool[,] range)
+    public static double ComboCount(bool[,] range)
     {
         double count = 0d;
         for (int row = 0; row < 13; row++)
@@ -116,7 +108,7 @@ public static partial class GridHelper
     /// <summary>
     /// The played share of each cell: a cell with no weight is played in full.
     /// </summary>
-    public static double[,] awuh(ComboWeight[,] weights)
+    public static double[,] Compute(ComboWeight[,] weights)
     {
         double[,] result = new double[13, 13];
         for (int row = 0; row < 13; row++)
@@ -130,17 +122,9 @@ public static partial class GridHelper
     }
 
     /// <summary>
-    /// The share in percent of the 1326 combos that the weighted range holds.
-    /// </summary>
-    public static double awuh(bool[,] range, double[,] weights)
-    {
-        return Compute(range, weights, null);
-    }
-
-    /// <summary>
     /// The cells whose weight has the given value.
     /// </summary>
-    public static bool[,] awuh(ComboWeight[,] weights, double value)
+    public static bool[,] CellsWithWeight(ComboWeight[,] weights, double value)
     {
         bool[,] result = new bool[13, 13];
         for (int row = 0; row < 13; row++)
@@ -157,7 +141,7 @@ public static partial class GridHelper
     /// The clipboard weights of a grid: the share of each cell's combos that are selected with a
     /// value above the threshold.
     /// </summary>
-    public static double[,] awuh(List<ComboResult>[,] values, double threshold)
+    public static double[,] SelectedShares(List<ComboResult>[,] values, double threshold)
     {
         double[,] result = new double[13, 13];
         for (int row = 0; row < 13; row++)
@@ -177,14 +161,14 @@ public static partial class GridHelper
     /// <summary>
     /// One combo result per hand of the grid, selected when its value is above the threshold.
     /// </summary>
-    public static List<ComboResult>[,] awuh(double[,] values, double threshold, bool[,] range)
+    public static List<ComboResult>[,] ToComboGrid(double[,] values, double threshold, bool[,] range)
     {
         List<ComboResult>[,] result = new List<ComboResult>[13, 13];
         for (int row = 0; row < 13; row++)
         {
             for (int column = 0; column < 13; column++)
             {
-                ComboResult combo = new ComboResult { Name = awuh(column, row), Payoff2 = values[row, column], Weight = ComboCount(row, column), IsSelected = range[row, column] && values[row, column] > threshold };
+                ComboResult combo = new ComboResult { Name = Make(column, row), Payoff2 = values[row, column], Weight = ComboCount(row, column), IsSelected = range[row, column] && values[row, column] > threshold };
                 result[row, column] = new List<ComboResult> { combo };
             }
         }
@@ -194,14 +178,9 @@ public static partial class GridHelper
     /// <summary>
     /// Applies the window's rule to a form that comes to the front: it repaints its boxes.
     /// </summary>
-    public static void awuh(ItemFilterForm form)
+    public static void RepaintBoxes(ItemFilterForm form)
     {
         form.Invalidate();
-    }
-
-    public static double[,] Compute(ComboWeight[,] weights)
-    {
-        return awuh(weights);
     }
 
     public static double Compute(bool[,] range, double[,] weights)
@@ -229,15 +208,10 @@ public static partial class GridHelper
         return count * 100d / 1326d;
     }
 
-    public static double awuh(bool[,] range, double[,] weights, double[,] secondWeights)
-    {
-        return Compute(range, weights, secondWeights);
-    }
-
     /// <summary>
     /// The range as text: its hand names in grid order, comma separated.
     /// </summary>
-    public static string azxk(bool[,] range)
+    public static string RangeToText(bool[,] range)
     {
         List<string> hands = new List<string>();
         for (int row = 0; row < 13; row++)
@@ -246,7 +220,7 @@ public static partial class GridHelper
             {
                 if (range[row, column])
                 {
-                    hands.Add(awuh(column, row));
+                    hands.Add(Make(column, row));
                 }
             }
         }
@@ -256,7 +230,7 @@ public static partial class GridHelper
     /// <summary>
     /// True when any cell of the grid carries a weight.
     /// </summary>
-    public static bool azxs(ComboWeight[,] weights)
+    public static bool HasWeights(ComboWeight[,] weights)
     {
         return weights.Cast<ComboWeight>().Any(w => w != null);
     }
@@ -264,17 +238,17 @@ public static partial class GridHelper
     /// <summary>
     /// The share in percent of the 1326 combos whose value is above the threshold.
     /// </summary>
-    public static double azxg(double[,] values, double threshold)
+    public static double PercentAbove(double[,] values, double threshold)
     {
-        return awuh(awuh(values, threshold)) * 100d / 1326d;
+        return ComboCount(CellsAbove(values, threshold)) * 100d / 1326d;
     }
 
     /// <summary>
     /// The hands whose value is above the threshold, as text.
     /// </summary>
-    public static string azxi(double[,] values, double threshold)
+    public static string HandsAboveText(double[,] values, double threshold)
     {
-        return azxk(awuh(values, threshold));
+        return RangeToText(CellsAbove(values, threshold));
     }
 
     /// <summary>

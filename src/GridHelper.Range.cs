@@ -16,7 +16,7 @@ public static partial class GridHelper
     private const double AllCombos = 1326d;
 
     /// <summary>The rank letter of a grid row or column.</summary>
-    public static string awuh(int index)
+    public static string RankLetter(int index)
     {
         return RankLetters[index].ToString();
     }
@@ -28,7 +28,7 @@ public static partial class GridHelper
     }
 
     /// <summary>The grid rows of a hand's two rank letters ("AK").</summary>
-    public static int[] awuh(string ranks)
+    public static int[] RankIndices(string ranks)
     {
         return new int[] { CharToIndex(ranks[0]), CharToIndex(ranks[1]) };
     }
@@ -37,10 +37,10 @@ public static partial class GridHelper
     public static string Make(int column, int row)
     {
         if (row == column)
-            return awuh(row) + awuh(column);
+            return RankLetter(row) + RankLetter(column);
         if (row < column)
-            return awuh(row) + awuh(column) + "s";
-        return awuh(column) + awuh(row) + "o";
+            return RankLetter(row) + RankLetter(column) + "s";
+        return RankLetter(column) + RankLetter(row) + "o";
     }
 
     /// <summary>A grid holding every combo, all in or all out of the range.</summary>
@@ -49,12 +49,12 @@ public static partial class GridHelper
         List<ComboResult>[,] grid = new List<ComboResult>[13, 13];
         for (int row = 0; row < 13; row++)
             for (int column = 0; column < 13; column++)
-                grid[row, column] = awuh(row, column, inRange);
+                grid[row, column] = Make(row, column, inRange);
         return grid;
     }
 
     /// <summary>The combos of one cell (6 for a pair, 4 suited, 12 offsuit), in or out of the range.</summary>
-    public static List<ComboResult> awuh(int row, int column, bool inRange)
+    public static List<ComboResult> Make(int row, int column, bool inRange)
     {
         List<ComboResult> combos = new List<ComboResult>();
         int high = Math.Min(row, column), low = Math.Max(row, column);
@@ -64,7 +64,7 @@ public static partial class GridHelper
                 bool keep = row == column ? first < second : row < column ? first == second : first != second;
                 if (!keep)
                     continue;
-                string one = awuh(high) + SuitLetters[first], two = awuh(low) + SuitLetters[second];
+                string one = RankLetter(high) + SuitLetters[first], two = RankLetter(low) + SuitLetters[second];
                 ComboResult combo = new ComboResult();
                 combo.Name = one + two;
                 combo.Id = RankProbabilityEstimator.azrf(combo.Name);
@@ -79,11 +79,10 @@ public static partial class GridHelper
         return combos;
     }
 
-    public static List<ComboResult> Make(int row, int column, bool inRange) { return awuh(row, column, inRange); }
-    public static List<ComboResult> Create(int row, int column, bool inRange) { return awuh(row, column, inRange); }
+    public static List<ComboResult> Create(int row, int column, bool inRange) { return Make(row, column, inRange); }
 
     /// <summary>A copy of a grid; with deep set its combos are copied too, else shared.</summary>
-    public static List<ComboResult>[,] awuh(List<ComboResult>[,] grid, bool deep)
+    public static List<ComboResult>[,] CopyGrid(List<ComboResult>[,] grid, bool deep)
     {
         List<ComboResult>[,] copy = new List<ComboResult>[13, 13];
         for (int row = 0; row < 13; row++)
@@ -92,27 +91,24 @@ public static partial class GridHelper
         return copy;
     }
 
-    public static List<ComboResult>[,] CopyGrid(List<ComboResult>[,] grid, bool deep) { return awuh(grid, deep); }
-    public static List<ComboResult>[,] CloneGrid(List<ComboResult>[,] grid, bool deep) { return awuh(grid, deep); }
-    public static List<ComboResult>[,] Flatten(List<ComboResult>[,] grid, bool deep) { return awuh(grid, deep); }
-    public static List<ComboResult>[,] Filter(List<ComboResult>[,] grid, bool deep) { return awuh(grid, deep); }
-    public static List<ComboResult>[,] Make(List<ComboResult>[,] grid, bool deep) { return awuh(grid, deep); }
-    public static List<ComboResult>[,] Create(List<ComboResult>[,] grid, bool deep) { return awuh(grid, deep); }
-    public static List<ComboResult>[,] Snapshot(List<ComboResult>[,] grid) { return awuh(grid, true); }
+    public static List<ComboResult>[,] CloneGrid(List<ComboResult>[,] grid, bool deep) { return CopyGrid(grid, deep); }
+    public static List<ComboResult>[,] Make(List<ComboResult>[,] grid, bool deep) { return CopyGrid(grid, deep); }
+    public static List<ComboResult>[,] Create(List<ComboResult>[,] grid, bool deep) { return CopyGrid(grid, deep); }
+    public static List<ComboResult>[,] Snapshot(List<ComboResult>[,] grid) { return CopyGrid(grid, true); }
 
     /// <summary>A copy of a grid whose combos are all counted or not (IsSuited2) and picked or not (IsPremium2).</summary>
-    public static List<ComboResult>[,] axct(List<ComboResult>[,] grid, bool counted, bool picked)
+    public static List<ComboResult>[,] CopyWithFlags(List<ComboResult>[,] grid, bool counted, bool picked)
     {
-        List<ComboResult>[,] copy = awuh(grid, true);
+        List<ComboResult>[,] copy = CopyGrid(grid, true);
         foreach (List<ComboResult> cell in copy)
             cell.ForEach(combo => { combo.IsSuited2 = counted; combo.IsPremium2 = picked; });
         return copy;
     }
 
     /// <summary>A copy of a grid where the combos holding one of the given cards are dead, the others alive.</summary>
-    public static List<ComboResult>[,] awuh(List<string> cards, List<ComboResult>[,] grid)
+    public static List<ComboResult>[,] FilterGrid(List<string> cards, List<ComboResult>[,] grid)
     {
-        List<ComboResult>[,] copy = awuh(grid, true);
+        List<ComboResult>[,] copy = CopyGrid(grid, true);
         foreach (List<ComboResult> cell in copy)
             foreach (ComboResult combo in cell)
                 combo.IsSelected = cards.Any(card => string.Equals(card, combo.Description2, StringComparison.OrdinalIgnoreCase)
@@ -120,15 +116,14 @@ public static partial class GridHelper
         return copy;
     }
 
-    public static List<ComboResult>[,] FilterGrid(List<string> cards, List<ComboResult>[,] grid) { return awuh(cards, grid); }
-    public static List<ComboResult>[,] Filter(List<string> cards, List<ComboResult>[,] grid) { return awuh(cards, grid); }
-    public static List<ComboResult>[,] Make(List<string> cards, List<ComboResult>[,] grid) { return awuh(cards, grid); }
-    public static List<ComboResult>[,] Create(List<string> cards, List<ComboResult>[,] grid) { return awuh(cards, grid); }
+    public static List<ComboResult>[,] Filter(List<string> cards, List<ComboResult>[,] grid) { return FilterGrid(cards, grid); }
+    public static List<ComboResult>[,] Make(List<string> cards, List<ComboResult>[,] grid) { return FilterGrid(cards, grid); }
+    public static List<ComboResult>[,] Create(List<string> cards, List<ComboResult>[,] grid) { return FilterGrid(cards, grid); }
 
     /// <summary>A copy of a grid whose combos carry their cell's category weight (a cell with no category keeps its own).</summary>
-    public static List<ComboResult>[,] azxr(List<ComboResult>[,] grid, ComboWeight[,] weights)
+    public static List<ComboResult>[,] Combine(List<ComboResult>[,] grid, ComboWeight[,] weights)
     {
-        List<ComboResult>[,] copy = awuh(grid, true);
+        List<ComboResult>[,] copy = CopyGrid(grid, true);
         for (int row = 0; row < 13; row++)
             for (int column = 0; column < 13; column++)
                 if (weights != null && weights[row, column] != null)
@@ -136,8 +131,6 @@ public static partial class GridHelper
                         combo.Payoff2 *= weights[row, column].Value2;
         return copy;
     }
-
-    public static List<ComboResult>[,] Combine(List<ComboResult>[,] grid, ComboWeight[,] weights) { return azxr(grid, weights); }
 
     /// <summary>
     /// The range of the hands whose share of all combos, counted along the given order of the 169 cells
@@ -158,13 +151,12 @@ public static partial class GridHelper
     }
 
     public static List<ComboResult>[,] BuildGrid(double low, double high, List<int[]> order) { return BuildRange(low, high, order); }
-    public static List<ComboResult>[,] azxn(double low, double high, List<int[]> order) { return BuildRange(low, high, order); }
 
     /// <summary>
     /// The figures of a range: [0] its combos, [1] their weighted count, [2] the weighted count of the live ones,
     /// [3] the weighted share of all combos in percent, [4] the share of the live ones.
     /// </summary>
-    public static double[] azxo(List<ComboResult>[,] grid)
+    public static double[] ComputeStats(List<ComboResult>[,] grid)
     {
         double[] stats = new double[5];
         foreach (List<ComboResult> cell in grid)
@@ -180,11 +172,10 @@ public static partial class GridHelper
         return stats;
     }
 
-    public static double[] ComputeStats(List<ComboResult>[,] grid) { return azxo(grid); }
-    public static double[] CountCombos(List<ComboResult>[,] grid) { return azxo(grid); }
+    public static double[] CountCombos(List<ComboResult>[,] grid) { return ComputeStats(grid); }
 
     /// <summary>True when no combo of the range is alive.</summary>
-    public static bool azxp(List<ComboResult>[,] grid)
+    public static bool HasNoLiveCombo(List<ComboResult>[,] grid)
     {
         foreach (List<ComboResult> cell in grid)
             if (cell.Any(combo => combo.IsPaired2 && combo.IsSuited2 && !combo.IsSelected))
@@ -193,13 +184,13 @@ public static partial class GridHelper
     }
 
     /// <summary>A copy of a weight grid (the cells keep their categories); no grid gives an empty one.</summary>
-    public static ComboWeight[,] azxt(ComboWeight[,] weights)
+    public static ComboWeight[,] CopyWeights(ComboWeight[,] weights)
     {
         return weights == null ? new ComboWeight[13, 13] : (ComboWeight[,])weights.Clone();
     }
 
     /// <summary>A range as the weight clipboard holds it: each cell's weight (1 without a category), 0 out of the range.</summary>
-    public static double[,] awuh(List<ComboResult>[,] grid, ComboWeight[,] weights)
+    public static double[,] ToClipboardWeights(List<ComboResult>[,] grid, ComboWeight[,] weights)
     {
         double[,] values = new double[13, 13];
         for (int row = 0; row < 13; row++)
@@ -210,17 +201,17 @@ public static partial class GridHelper
     }
 
     /// <summary>The range of a clipboard grid: the cells with a weight.</summary>
-    public static List<ComboResult>[,] azxj(double[,] values)
+    public static List<ComboResult>[,] FromClipboardWeights(double[,] values)
     {
         List<ComboResult>[,] grid = new List<ComboResult>[13, 13];
         for (int row = 0; row < 13; row++)
             for (int column = 0; column < 13; column++)
-                grid[row, column] = awuh(row, column, values[row, column] > 0d);
+                grid[row, column] = Make(row, column, values[row, column] > 0d);
         return grid;
     }
 
     /// <summary>How many cells of a clipboard grid hold the given weight.</summary>
-    public static int azxh(double[,] values, double value)
+    public static int CountCellsOfWeight(double[,] values, double value)
     {
         return values.Cast<double>().Count(entry => entry == value);
     }

@@ -12,7 +12,7 @@ public static partial class GridHelper
     /// <summary>
     /// A new 13x13 grid of empty combo lists.
     /// </summary>
-    public static List<ComboResult>[,] awuh()
+    public static List<ComboResult>[,] CreateEmptyGrid()
     {
         List<ComboResult>[,] grid = new List<ComboResult>[13, 13];
         for (int i = 0; i < 13; i++)
@@ -49,7 +49,7 @@ public static partial class GridHelper
     /// <summary>
     /// The colour made darker (factor below 0) or lighter (factor above 0) by that share.
     /// </summary>
-    public static Color awuh(Color color, float factor)
+    public static Color ChangeBrightness(Color color, float factor)
     {
         float red = color.R, green = color.G, blue = color.B;
         if (factor < 0)
@@ -70,7 +70,7 @@ public static partial class GridHelper
     /// <summary>
     /// Brings a window that has just been shown in front of the main window.
     /// </summary>
-    public static void awuh(Form form)
+    public static void BringToFront(Form form)
     {
         form.BringToFront();
     }

@@ -50,7 +50,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
         bool visible = Visible;
         if (visible)
         {
-            GridHelper.awuh(this);
+            GridHelper.RepaintBoxes(this);
         }
     }
 
@@ -97,7 +97,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
     private void OnScaleChanged(object sender, EventArgs e)
     {
         RenderSettings.UseCache(true);
-        RenderSettings.Weights(GridHelper.awuh(this.gridPanel.GetValues(), (double)this.scaleNumeric.Value));
+        RenderSettings.Weights(GridHelper.SelectedShares(this.gridPanel.GetValues(), (double)this.scaleNumeric.Value));
     }
 
     private void OnTipTextChanged(object sender, EventArgs e)

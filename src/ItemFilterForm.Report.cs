@@ -62,11 +62,11 @@ public sealed partial class ItemFilterForm : Form
             report.AppendLine(StringTable.Get(1213425937) + offsetX.ToString(StringTable.Get(1213460696)));
             // The range total is computed here and computed again inside the AppendWeightsSection
             // arguments below.
-            AppendRangeTotal(report, culture, GridHelper.awuh(rangeOneB, GridHelper.awuh(setupOneWeightsB)));
+            AppendRangeTotal(report, culture, GridHelper.Compute(rangeOneB, GridHelper.Compute(setupOneWeightsB)));
             report.AppendLine(StringTable.Get(1213425972) + totalLength.ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             AppendWeightsSection(report, culture, 1213425880, 1213425880, setupOneWeightsB,
-                GridHelper.awuh(rangeOneB), GridHelper.awuh(rangeOneB, GridHelper.awuh(setupOneWeightsB)), GridHelper.azxk(rangeOneB));
+                GridHelper.ComboCount(rangeOneB), GridHelper.Compute(rangeOneB, GridHelper.Compute(setupOneWeightsB)), GridHelper.RangeToText(rangeOneB));
             AppendClosingSection(report, culture, 1213425814, 1213425842, 1213426002);
         }
         else if (isSetupEight)
@@ -74,11 +74,11 @@ public sealed partial class ItemFilterForm : Form
             report.AppendLine(StringTable.Get(1213425730));
             report.AppendLine();
             report.AppendLine(StringTable.Get(1213425937) + offsetX.ToString(StringTable.Get(1213460696)));
-            AppendRangeTotal(report, culture, GridHelper.awuh(range58F, GridHelper.awuh(setupEightWeightsB)));
+            AppendRangeTotal(report, culture, GridHelper.Compute(range58F, GridHelper.Compute(setupEightWeightsB)));
             report.AppendLine(StringTable.Get(1213425972) + totalLength.ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             AppendWeightsSection(report, culture, 1213425814, 1213425814, setupEightWeightsB,
-                GridHelper.awuh(range58F), GridHelper.awuh(range58F, GridHelper.awuh(setupEightWeightsB)), GridHelper.azxk(range58F));
+                GridHelper.ComboCount(range58F), GridHelper.Compute(range58F, GridHelper.Compute(setupEightWeightsB)), GridHelper.RangeToText(range58F));
             AppendClosingSection(report, culture, 1213425880, 1213425842, 1213426002);
         }
         else if (isSetupNine)
@@ -88,17 +88,17 @@ public sealed partial class ItemFilterForm : Form
             report.AppendLine(StringTable.Get(1213425790));
             report.AppendLine();
             report.AppendLine(StringTable.Get(1213425687) + spacingA.ToString(StringTable.Get(1213460696)));
-            AppendRangeTotal(report, culture, GridHelper.awuh(rangeNineA, GridHelper.awuh(setupNineWeightsA)));
+            AppendRangeTotal(report, culture, GridHelper.Compute(rangeNineA, GridHelper.Compute(setupNineWeightsA)));
             report.AppendLine(StringTable.Get(1213425675) + offsetY.ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             // This line uses a different format string from the matching lines in the other
             // setups.
             report.AppendLine(StringTable.Get(1213425697) + (totalLength - spacingA).ToString(StringTable.Get(1213426121)));
-            AppendRangeTotal(report, culture, GridHelper.awuh(range18D, GridHelper.awuh(setupNineWeightsB)));
+            AppendRangeTotal(report, culture, GridHelper.Compute(range18D, GridHelper.Compute(setupNineWeightsB)));
             AppendWeightsSection(report, culture, 1213427665, 1213427665, setupNineWeightsA,
-                GridHelper.awuh(rangeNineA), GridHelper.awuh(rangeNineA, GridHelper.awuh(setupNineWeightsA)), GridHelper.azxk(rangeNineA));
+                GridHelper.ComboCount(rangeNineA), GridHelper.Compute(rangeNineA, GridHelper.Compute(setupNineWeightsA)), GridHelper.RangeToText(rangeNineA));
             AppendWeightsSection(report, culture, 1213427654, 1213427654, setupNineWeightsB,
-                GridHelper.awuh(range18D), GridHelper.awuh(range18D, GridHelper.awuh(setupNineWeightsB)), GridHelper.azxk(range18D));
+                GridHelper.ComboCount(range18D), GridHelper.Compute(range18D, GridHelper.Compute(setupNineWeightsB)), GridHelper.RangeToText(range18D));
             AppendClosingSection(report, culture, 1213427708, 1213425842, 1213426002);
         }
         else if (isSetupTwo)
@@ -107,11 +107,11 @@ public sealed partial class ItemFilterForm : Form
             report.AppendLine();
             report.AppendLine(StringTable.Get(1213425687) + spacingA.ToString(StringTable.Get(1213460696)));
             report.AppendLine(StringTable.Get(1213425675) + offsetY.ToString(StringTable.Get(1213460696)));
-            AppendRangeTotal(report, culture, GridHelper.awuh(rangeTwoB, GridHelper.awuh(setupTwoWeightsB)));
+            AppendRangeTotal(report, culture, GridHelper.Compute(rangeTwoB, GridHelper.Compute(setupTwoWeightsB)));
             report.AppendLine(StringTable.Get(1213425697) + (totalLength - spacingA).ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             AppendWeightsSection(report, culture, 1213427708, 1213427708, setupTwoWeightsB,
-                GridHelper.awuh(rangeTwoB), GridHelper.awuh(rangeTwoB, GridHelper.awuh(setupTwoWeightsB)), GridHelper.azxk(rangeTwoB));
+                GridHelper.ComboCount(rangeTwoB), GridHelper.Compute(rangeTwoB, GridHelper.Compute(setupTwoWeightsB)), GridHelper.RangeToText(rangeTwoB));
             AppendClosingSection(report, culture, 1213427654, 1213425842, 1213426002);
         }
         else if (isSetupThree)
@@ -120,17 +120,17 @@ public sealed partial class ItemFilterForm : Form
             report.AppendLine();
             report.AppendLine(StringTable.Get(1213425687) + spacingA.ToString(StringTable.Get(1213460696)));
             report.AppendLine(StringTable.Get(1213427622) + spacingB.ToString(StringTable.Get(1213460696)));
-            AppendRangeTotal(report, culture, GridHelper.awuh(rangeThreeA, GridHelper.awuh(setupThreeWeightsA)));
+            AppendRangeTotal(report, culture, GridHelper.Compute(rangeThreeA, GridHelper.Compute(setupThreeWeightsA)));
             report.AppendLine(StringTable.Get(1213425937) + offsetX.ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             report.AppendLine(StringTable.Get(1213425972) + (totalLength - spacingB).ToString(StringTable.Get(1213460696)));
-            AppendRangeTotal(report, culture, GridHelper.awuh(range18A, GridHelper.awuh(setupThreeWeightsB)));
+            AppendRangeTotal(report, culture, GridHelper.Compute(range18A, GridHelper.Compute(setupThreeWeightsB)));
             AppendWeightsSection(report, culture, 1213427546, 1213427546, setupThreeWeightsA,
-                GridHelper.awuh(rangeThreeA), GridHelper.awuh(rangeThreeA, GridHelper.awuh(setupThreeWeightsA)), GridHelper.azxk(rangeThreeA));
+                GridHelper.ComboCount(rangeThreeA), GridHelper.Compute(rangeThreeA, GridHelper.Compute(setupThreeWeightsA)), GridHelper.RangeToText(rangeThreeA));
             // Only this call passes different combo and plain label ids. The heading text
             // therefore depends on which branch AppendWeightsSection takes.
             AppendWeightsSection(report, culture, 1213425880, 1213427654, setupThreeWeightsB,
-                GridHelper.awuh(range18A), GridHelper.awuh(range18A, GridHelper.awuh(setupThreeWeightsB)), GridHelper.azxk(range18A));
+                GridHelper.ComboCount(range18A), GridHelper.Compute(range18A, GridHelper.Compute(setupThreeWeightsB)), GridHelper.RangeToText(range18A));
             AppendClosingSection(report, culture, 1213427571, 1213425842, 1213426002);
         }
         else if (isSetupTen)
@@ -140,11 +140,11 @@ public sealed partial class ItemFilterForm : Form
             report.AppendLine(StringTable.Get(1213425687) + spacingA.ToString(StringTable.Get(1213460696)));
             report.AppendLine(StringTable.Get(1213427622) + spacingB.ToString(StringTable.Get(1213460696)));
             report.AppendLine(StringTable.Get(1213425937) + offsetX.ToString(StringTable.Get(1213460696)));
-            AppendRangeTotal(report, culture, GridHelper.awuh(rangeTenB, GridHelper.awuh(setupTenWeightsB)));
+            AppendRangeTotal(report, culture, GridHelper.Compute(rangeTenB, GridHelper.Compute(setupTenWeightsB)));
             report.AppendLine(StringTable.Get(1213425972) + (totalLength - spacingB).ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             AppendWeightsSection(report, culture, 1213427571, 1213427571, setupTenWeightsB,
-                GridHelper.awuh(rangeTenB), GridHelper.awuh(rangeTenB, GridHelper.awuh(setupTenWeightsB)), GridHelper.azxk(rangeTenB));
+                GridHelper.ComboCount(rangeTenB), GridHelper.Compute(rangeTenB, GridHelper.Compute(setupTenWeightsB)), GridHelper.RangeToText(rangeTenB));
             AppendClosingSection(report, culture, 1213425880, 1213427460, 1213426002);
         }
         else if (isSetupSix)
@@ -152,15 +152,15 @@ public sealed partial class ItemFilterForm : Form
             report.AppendLine(StringTable.Get(1213427516));
             report.AppendLine();
             report.AppendLine(StringTable.Get(1213425697) + partCount.ToString(StringTable.Get(1213460696)));
-            AppendRangeTotal(report, culture, GridHelper.awuh(rangeSixA, GridHelper.awuh(setupSixWeightsA)));
+            AppendRangeTotal(report, culture, GridHelper.Compute(rangeSixA, GridHelper.Compute(setupSixWeightsA)));
             report.AppendLine(StringTable.Get(1213425675) + offsetY.ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             report.AppendLine(StringTable.Get(1213425697) + (totalLength - spacingA).ToString(StringTable.Get(1213460696)));
-            AppendRangeTotal(report, culture, GridHelper.awuh(range18C, GridHelper.awuh(setupSixWeightsB)));
+            AppendRangeTotal(report, culture, GridHelper.Compute(range18C, GridHelper.Compute(setupSixWeightsB)));
             AppendWeightsSection(report, culture, 1213427410, 1213427410, setupSixWeightsA,
-                GridHelper.awuh(rangeSixA), GridHelper.awuh(rangeSixA, GridHelper.awuh(setupSixWeightsA)), GridHelper.azxk(rangeSixA));
+                GridHelper.ComboCount(rangeSixA), GridHelper.Compute(rangeSixA, GridHelper.Compute(setupSixWeightsA)), GridHelper.RangeToText(rangeSixA));
             AppendWeightsSection(report, culture, 1213427654, 1213427654, setupSixWeightsB,
-                GridHelper.awuh(range18C), GridHelper.awuh(range18C, GridHelper.awuh(setupSixWeightsB)), GridHelper.azxk(range18C));
+                GridHelper.ComboCount(range18C), GridHelper.Compute(range18C, GridHelper.Compute(setupSixWeightsB)), GridHelper.RangeToText(range18C));
             AppendClosingSection(report, culture, 1213427708, 1213425842, 1213426002);
         }
         else if (isSetupFive)
@@ -169,11 +169,11 @@ public sealed partial class ItemFilterForm : Form
             report.AppendLine();
             report.AppendLine(StringTable.Get(1213425697) + partCount.ToString(StringTable.Get(1213460696)));
             report.AppendLine(StringTable.Get(1213425675) + offsetY.ToString(StringTable.Get(1213460696)));
-            AppendRangeTotal(report, culture, GridHelper.awuh(rangeFiveB, GridHelper.awuh(setupFiveWeightsB)));
+            AppendRangeTotal(report, culture, GridHelper.Compute(rangeFiveB, GridHelper.Compute(setupFiveWeightsB)));
             report.AppendLine(StringTable.Get(1213425697) + (totalLength - spacingA).ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             AppendWeightsSection(report, culture, 1213427708, 1213427708, setupFiveWeightsB,
-                GridHelper.awuh(rangeFiveB), GridHelper.awuh(rangeFiveB, GridHelper.awuh(setupFiveWeightsB)), GridHelper.azxk(rangeFiveB));
+                GridHelper.ComboCount(rangeFiveB), GridHelper.Compute(rangeFiveB, GridHelper.Compute(setupFiveWeightsB)), GridHelper.RangeToText(rangeFiveB));
             AppendClosingSection(report, culture, 1213427654, 1213425842, 1213426002);
         }
         else if (isSetupFour)
@@ -182,15 +182,15 @@ public sealed partial class ItemFilterForm : Form
             report.AppendLine();
             report.AppendLine(StringTable.Get(1213425697) + partCount.ToString(StringTable.Get(1213460696)));
             report.AppendLine(StringTable.Get(1213427622) + spacingB.ToString(StringTable.Get(1213460696)));
-            AppendRangeTotal(report, culture, GridHelper.awuh(range58D, GridHelper.awuh(setupFourWeightsA)));
+            AppendRangeTotal(report, culture, GridHelper.Compute(range58D, GridHelper.Compute(setupFourWeightsA)));
             report.AppendLine(StringTable.Get(1213425937) + offsetX.ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             report.AppendLine(StringTable.Get(1213425972) + (totalLength - spacingB).ToString(StringTable.Get(1213460696)));
-            AppendRangeTotal(report, culture, GridHelper.awuh(rangeFourB, GridHelper.awuh(setupFourWeightsB)));
+            AppendRangeTotal(report, culture, GridHelper.Compute(rangeFourB, GridHelper.Compute(setupFourWeightsB)));
             AppendWeightsSection(report, culture, 1213427546, 1213427546, setupFourWeightsA,
-                GridHelper.awuh(range58D), GridHelper.awuh(range58D, GridHelper.awuh(setupFourWeightsA)), GridHelper.azxk(range58D));
+                GridHelper.ComboCount(range58D), GridHelper.Compute(range58D, GridHelper.Compute(setupFourWeightsA)), GridHelper.RangeToText(range58D));
             AppendWeightsSection(report, culture, 1213425880, 1213425880, setupFourWeightsB,
-                GridHelper.awuh(rangeFourB), GridHelper.awuh(rangeFourB, GridHelper.awuh(setupFourWeightsB)), GridHelper.azxk(rangeFourB));
+                GridHelper.ComboCount(rangeFourB), GridHelper.Compute(rangeFourB, GridHelper.Compute(setupFourWeightsB)), GridHelper.RangeToText(rangeFourB));
             AppendClosingSection(report, culture, 1213427571, 1213425842, 1213426002);
         }
         else if (isSetupSeven)
@@ -200,11 +200,11 @@ public sealed partial class ItemFilterForm : Form
             report.AppendLine(StringTable.Get(1213425697) + partCount.ToString(StringTable.Get(1213460696)));
             report.AppendLine(StringTable.Get(1213427622) + spacingB.ToString(StringTable.Get(1213460696)));
             report.AppendLine(StringTable.Get(1213425937) + offsetX.ToString(StringTable.Get(1213460696)));
-            AppendRangeTotal(report, culture, GridHelper.awuh(range8A, GridHelper.awuh(setupSevenWeightsB)));
+            AppendRangeTotal(report, culture, GridHelper.Compute(range8A, GridHelper.Compute(setupSevenWeightsB)));
             report.AppendLine(StringTable.Get(1213425972) + (totalLength - spacingB).ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             AppendWeightsSection(report, culture, 1213427571, 1213427571, setupSevenWeightsB,
-                GridHelper.awuh(range8A), GridHelper.awuh(range8A, GridHelper.awuh(setupSevenWeightsB)), GridHelper.azxk(range8A));
+                GridHelper.ComboCount(range8A), GridHelper.Compute(range8A, GridHelper.Compute(setupSevenWeightsB)), GridHelper.RangeToText(range8A));
             // Setup seven is the only one that passes a different separator and last-value-B
             // format to the closing section.
             AppendClosingSection(report, culture, 1213425880, 1213427387, 1213425927);
@@ -269,22 +269,22 @@ public sealed partial class ItemFilterForm : Form
     {
         if (useLastValueA)
         {
-            report.AppendLine(string.Format(culture, StringTable.Get(1213425927), GridHelper.azxg(valueGrid, lastValueA)) + StringTable.Get(1213463541));
+            report.AppendLine(string.Format(culture, StringTable.Get(1213425927), GridHelper.PercentAbove(valueGrid, lastValueA)) + StringTable.Get(1213463541));
         }
         else if (useLastValueB)
         {
-            report.AppendLine(string.Format(culture, StringTable.Get(1213425927), GridHelper.azxg(valueGrid, lastValueB)) + StringTable.Get(1213463541));
+            report.AppendLine(string.Format(culture, StringTable.Get(1213425927), GridHelper.PercentAbove(valueGrid, lastValueB)) + StringTable.Get(1213463541));
         }
     }
 
     /// <summary>
-    /// comboLabelId is used only when azxs holds for the weights, and plainLabelId only otherwise.
+    /// comboLabelId is used only when HasWeights holds for the weights, and plainLabelId only otherwise.
     /// The caller computes rangeValue, rangeTotal and rangeDetails before the call, whichever
     /// branch runs.
     /// </summary>
     private void AppendWeightsSection(StringBuilder report, CultureInfo culture, int comboLabelId, int plainLabelId, ComboWeight[,] weights, object rangeValue, object rangeTotal, string rangeDetails)
     {
-        if (GridHelper.azxs(weights))
+        if (GridHelper.HasWeights(weights))
         {
             bool hasFirst, hasSecond, hasThird;
             double first, second, third;
@@ -370,17 +370,17 @@ public sealed partial class ItemFilterForm : Form
     }
 
     /// <summary>
-    /// Writes one line per marked value. The same awuh(weights, value) result is computed twice,
-    /// once for the count text and once for azxk.
+    /// Writes one line per marked value. The same CellsWithWeight(weights, value) result is computed twice,
+    /// once for the count text and once for RangeToText.
     /// </summary>
     private static void AppendMarkedWeight(StringBuilder report, CultureInfo culture, ComboWeight[,] weights, double value)
     {
         report.AppendLine(StringTable.Get(1213463335)
-            + string.Format(culture, StringTable.Get(1213425927), GridHelper.awuh(GridHelper.awuh(weights, value)))
+            + string.Format(culture, StringTable.Get(1213425927), GridHelper.ComboCount(GridHelper.CellsWithWeight(weights, value)))
             + StringTable.Get(1213425870)
             + value.ToString(StringTable.Get(1213460696))
             + StringTable.Get(1213425913)
-            + GridHelper.azxk(GridHelper.awuh(weights, value)));
+            + GridHelper.RangeToText(GridHelper.CellsWithWeight(weights, value)));
     }
 
     /// <summary>
@@ -396,24 +396,24 @@ public sealed partial class ItemFilterForm : Form
             // Value A is written with ToString and a fixed format, so it does not get the report
             // culture's separator.
             report.AppendLine(StringTable.Get(labelId)
-                + string.Format(culture, StringTable.Get(1213425927), GridHelper.azxg(valueGrid, lastValueA))
+                + string.Format(culture, StringTable.Get(1213425927), GridHelper.PercentAbove(valueGrid, lastValueA))
                 + StringTable.Get(separatorId)
                 + lastValueA.ToString(StringTable.Get(1213460696))
                 + StringTable.Get(1213425834));
             report.AppendLine();
-            report.AppendLine(GridHelper.azxi(valueGrid, lastValueA));
+            report.AppendLine(GridHelper.HandsAboveText(valueGrid, lastValueA));
         }
         else if (useLastValueB)
         {
             // Value B goes through string.Format with the report culture and the caller-chosen
             // format id.
             report.AppendLine(StringTable.Get(labelId)
-                + string.Format(culture, StringTable.Get(1213425927), GridHelper.azxg(valueGrid, lastValueB))
+                + string.Format(culture, StringTable.Get(1213425927), GridHelper.PercentAbove(valueGrid, lastValueB))
                 + StringTable.Get(separatorId)
                 + string.Format(culture, StringTable.Get(lastValueBFormatId), lastValueB)
                 + StringTable.Get(1213425752));
             report.AppendLine();
-            report.AppendLine(GridHelper.azxi(valueGrid, lastValueB));
+            report.AppendLine(GridHelper.HandsAboveText(valueGrid, lastValueB));
         }
     }
 }

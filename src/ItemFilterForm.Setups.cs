@@ -14,7 +14,7 @@ public sealed partial class ItemFilterForm : Form
         // The input needs at most one dot so the invariant-culture parse below reads it as the
         // decimal separator. If the text fails this check, offsetY is left unchanged and only the
         // colour turns red.
-        if (GridHelper.awuh(input, StringTable.Get(1213426226)) && (input.Where(IsDotCharacterCopy).Count() <= 1))
+        if (GridHelper.HasOnlyAllowedChars(input, StringTable.Get(1213426226)) && (input.Where(IsDotCharacterCopy).Count() <= 1))
         {
             double value = double.Parse(input, System.Globalization.CultureInfo.InvariantCulture);
             if (IsUseSecondValue())
@@ -399,16 +399,16 @@ public sealed partial class ItemFilterForm : Form
         // The starting gap of 100 means a candidate is accepted only when its gap is under 100. If
         // none is, the all-false grid is returned.
         double bestDiff = 100;
-        range = GridHelper.awuh(100, comboIndexList);
+        range = GridHelper.RangeByPercent(100, comboIndexList);
         for (var step = 0; step < 169; step++)
         {
-            candidate = GridHelper.awuh(candidate, range, new ComboIndexBuilder().awsp(), true);
+            candidate = GridHelper.StepRange(candidate, range, new ComboIndexBuilder().awsp(), true);
             registers = GridBlockStore.BuildStateTable(atfg, atff, atfe, offsetX, offsetY, atfe, (atfe * 2), range, candidate, 0d);
             primary = ReadTertiaryMatrix(registers);
-            parameters = GridBlockStore.BuildSummaryTable(atfg, atff, atfe, offsetY, offsetX, (atfe * 2), offsetX, GridHelper.awuh(primary, 0d));
+            parameters = GridBlockStore.BuildSummaryTable(atfg, atff, atfe, offsetY, offsetX, (atfe * 2), offsetX, GridHelper.CellsAbove(primary, 0d));
             secondary = ReadQuaternaryMatrix(parameters);
-            candidateCount = GridHelper.awuh(candidate);
-            secondaryCount = GridHelper.awuh(GridHelper.awuh(secondary, 0d));
+            candidateCount = GridHelper.ComboCount(candidate);
+            secondaryCount = GridHelper.ComboCount(GridHelper.CellsAbove(secondary, 0d));
             // Strict comparison keeps the earliest candidate when gaps tie.
             if (bestDiff > Math.Abs(candidateCount - secondaryCount))
             {
@@ -416,7 +416,7 @@ public sealed partial class ItemFilterForm : Form
                 if (useComputed)
                 {
                     // With useComputed set, the derived grid is returned instead of the candidate.
-                    best = GridHelper.awuh(primary, 0d);
+                    best = GridHelper.CellsAbove(primary, 0d);
                 }
                 else
                 {

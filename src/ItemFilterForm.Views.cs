@@ -71,7 +71,7 @@ public sealed partial class ItemFilterForm : Form
         statGrid = GridBlockStore.BuildSummaryTable(atfg, atff, atfe, offsetY, offsetX, atfe * 2, offsetX, first);
         cellValues = ratioRadio.Checked ? ReadTertiaryMatrix(cellGrid) : ReadQuaternaryMatrix(statGrid);
         bool[,] range = ratioRadio.Checked ? first : second;
-        gridPanel.SetValues(GridHelper.awuh(cellValues, useSecondValue ? lastValueB : lastValueA, range));
+        gridPanel.SetValues(GridHelper.ToComboGrid(cellValues, useSecondValue ? lastValueB : lastValueA, range));
         Invalidate();
     }
 
@@ -88,7 +88,7 @@ public sealed partial class ItemFilterForm : Form
             {
                 bool selected = values[row, column] != null && values[row, column].Any(c => c.IsSelected);
                 e.Graphics.FillRectangle(selected ? System.Drawing.Brushes.YellowGreen : System.Drawing.Brushes.WhiteSmoke, column * size, row * size, size - 1, size - 1);
-                e.Graphics.DrawString(GridHelper.awuh(column, row), gridPanel.Font, System.Drawing.Brushes.Black, column * size + 1, row * size + 2);
+                e.Graphics.DrawString(GridHelper.Make(column, row), gridPanel.Font, System.Drawing.Brushes.Black, column * size + 1, row * size + 2);
             }
         }
     }
@@ -98,7 +98,7 @@ public sealed partial class ItemFilterForm : Form
     /// </summary>
     private void UpdateWeightView()
     {
-        comboLabel.Text = GridHelper.awuh(hoverCell.X, hoverCell.Y) + "  " + cellValues[hoverCell.Y, hoverCell.X].ToString("0.##");
+        comboLabel.Text = GridHelper.Make(hoverCell.X, hoverCell.Y) + "  " + cellValues[hoverCell.Y, hoverCell.X].ToString("0.##");
         Invalidate(comboLabel.Bounds);
     }
 
@@ -136,7 +136,7 @@ public sealed partial class ItemFilterForm : Form
     /// </summary>
     private void ParseOffsetInput(string input)
     {
-        if (GridHelper.awuh(input, StringTable.Get(1213426226)) && (input.Where(IsDotCharacterCopy).Count() <= 1))
+        if (GridHelper.HasOnlyAllowedChars(input, StringTable.Get(1213426226)) && (input.Where(IsDotCharacterCopy).Count() <= 1))
         {
             double value = double.Parse(input, System.Globalization.CultureInfo.InvariantCulture);
             if (IsUseSecondValue())

@@ -351,26 +351,26 @@ public sealed partial class ItemFilterForm : Form
         range18E = new bool[13, 13];
         // Each preset is built from the percentage passed here. Presets that share a percentage
         // start out with the same cells.
-        range100A = GridHelper.awuh(100d, comboIndexList);
-        range58A = GridHelper.awuh(58d, comboIndexList);
-        range100B = GridHelper.awuh(100d, comboIndexList);
-        range58B = GridHelper.awuh(58d, comboIndexList);
-        range58C = GridHelper.awuh(58d, comboIndexList);
-        range18A = GridHelper.awuh(18d, comboIndexList);
-        range58D = GridHelper.awuh(58d, comboIndexList);
-        range18B = GridHelper.awuh(18d, comboIndexList);
-        range100C = GridHelper.awuh(100d, comboIndexList);
-        range28A = GridHelper.awuh(28d, comboIndexList);
-        range58E = GridHelper.awuh(58d, comboIndexList);
-        range18C = GridHelper.awuh(18d, comboIndexList);
-        range100D = GridHelper.awuh(100d, comboIndexList);
-        range8A = GridHelper.awuh(8d, comboIndexList);
-        range100E = GridHelper.awuh(100d, comboIndexList);
-        range58F = GridHelper.awuh(58d, comboIndexList);
-        range58G = GridHelper.awuh(58d, comboIndexList);
-        range18D = GridHelper.awuh(18d, comboIndexList);
-        range100F = GridHelper.awuh(100d, comboIndexList);
-        range18E = GridHelper.awuh(18d, comboIndexList);
+        range100A = GridHelper.RangeByPercent(100d, comboIndexList);
+        range58A = GridHelper.RangeByPercent(58d, comboIndexList);
+        range100B = GridHelper.RangeByPercent(100d, comboIndexList);
+        range58B = GridHelper.RangeByPercent(58d, comboIndexList);
+        range58C = GridHelper.RangeByPercent(58d, comboIndexList);
+        range18A = GridHelper.RangeByPercent(18d, comboIndexList);
+        range58D = GridHelper.RangeByPercent(58d, comboIndexList);
+        range18B = GridHelper.RangeByPercent(18d, comboIndexList);
+        range100C = GridHelper.RangeByPercent(100d, comboIndexList);
+        range28A = GridHelper.RangeByPercent(28d, comboIndexList);
+        range58E = GridHelper.RangeByPercent(58d, comboIndexList);
+        range18C = GridHelper.RangeByPercent(18d, comboIndexList);
+        range100D = GridHelper.RangeByPercent(100d, comboIndexList);
+        range8A = GridHelper.RangeByPercent(8d, comboIndexList);
+        range100E = GridHelper.RangeByPercent(100d, comboIndexList);
+        range58F = GridHelper.RangeByPercent(58d, comboIndexList);
+        range58G = GridHelper.RangeByPercent(58d, comboIndexList);
+        range18D = GridHelper.RangeByPercent(18d, comboIndexList);
+        range100F = GridHelper.RangeByPercent(100d, comboIndexList);
+        range18E = GridHelper.RangeByPercent(18d, comboIndexList);
         setupOneWeightsA = new ComboWeight[13, 13];
         setupOneWeightsB = new ComboWeight[13, 13];
         setupTwoWeightsA = new ComboWeight[13, 13];
@@ -1033,7 +1033,7 @@ public sealed partial class ItemFilterForm : Form
             menuCell.X = d;
             menuCell.Y = e;
             // The menu's title item shows the name of the clicked cell.
-            string f = GridHelper.awuh(d, e);
+            string f = GridHelper.Make(d, e);
             cellLabelItem.Text = f;
             cellMenu.Show(Cursor.Position);
         }

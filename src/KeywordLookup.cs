@@ -14,7 +14,7 @@ public static class KeywordLookup
             string suits = "SHCD";
             for (int row = 0; row < 4; row++)
                 for (int col = 0; col < 13; col++)
-                    names[row, col] = GridHelper.awuh(col) + suits[row];
+                    names[row, col] = GridHelper.RankLetter(col) + suits[row];
             table = names;
         }
         return table;

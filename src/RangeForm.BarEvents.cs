@@ -31,21 +31,21 @@ public sealed partial class RangeForm : Form
 					heroGrid.SetShowHovered(false);
 					// The current hero results are saved before SetAllResults replaces them below;
 					// moving this after would save the new grid instead.
-					axta(GridHelper.awuh(heroGrid.GetAllResults(), true));
+					axta(GridHelper.CopyGrid(heroGrid.GetAllResults(), true));
 					if (ValidateSelection())
 					{
-						heroGrid.SetAllResults(GridHelper.awuh(list, axsw()));
+						heroGrid.SetAllResults(GridHelper.FilterGrid(list, axsw()));
 					}
 					else
 					{
-						heroGrid.SetAllResults(GridHelper.awuh(list, GetResultGridTwo()));
+						heroGrid.SetAllResults(GridHelper.FilterGrid(list, GetResultGridTwo()));
 					}
 				}
 				else
 				{
 					heroGrid.SetShowSelected(false);
 					heroGrid.SetShowHovered(false);
-					heroGrid.SetAllResults(GridHelper.awuh(axta(), true));
+					heroGrid.SetAllResults(GridHelper.CopyGrid(axta(), true));
 					// Without a focused bar the grid only shows all results; selection and hover
 					// are turned back on only when a bar is focused, since its marks and blocks
 					// are needed.
@@ -67,7 +67,7 @@ public sealed partial class RangeForm : Form
 					}
 				}
 				heroGrid.Refresh();
-				axsu(GridHelper.awuh(list, GetResultGridOne()));
+				axsu(GridHelper.FilterGrid(list, GetResultGridOne()));
 				// Set before RecalculateResults so the recalculation sees it.
 				flagFifteen = true;
 				RecalculateResults();
@@ -92,7 +92,7 @@ public sealed partial class RangeForm : Form
 				// The title text is read by position: characters 0 and 2 form the grid coordinate,
 				// and characters 1 and 3 are compared below. A title shorter than four characters
 				// throws here before any grid is touched.
-				int[] selectedCard = GridHelper.awuh(state.kind.GetTitleText().Substring(0, 1) + state.kind.GetTitleText().Substring(2, 1));
+				int[] selectedCard = GridHelper.RankIndices(state.kind.GetTitleText().Substring(0, 1) + state.kind.GetTitleText().Substring(2, 1));
 				// Equal characters at positions 1 and 3 select the [first, second] cell; otherwise
 				// the indices are swapped, so the two cases land in opposite halves of the grid.
 				if (state.kind.GetTitleText()[1] == state.kind.GetTitleText()[3])
@@ -110,7 +110,7 @@ public sealed partial class RangeForm : Form
 				defaultHeroFlag = state.kind.IsExpanded();
 				// The marked grid is copied back for the hero side at the current value count, so
 				// the state stored per count (3, 4 or 5) follows the clicked pair.
-				axsu(true, false, CurrentValues.Count, GridHelper.awuh(heroGrid.GetMarkedResults(), true));
+				axsu(true, false, CurrentValues.Count, GridHelper.CopyGrid(heroGrid.GetMarkedResults(), true));
 				// Turning the filter on without raising its event keeps OnHeroFilterChanged from
 				// running again and rebuilding the marked grid just written.
 				if (focusedBar != null && !focusedBar.HeroFilter)
@@ -141,7 +141,7 @@ public sealed partial class RangeForm : Form
 			{
 				KindMatcherB state = new KindMatcherB();
 				state.kind = (MetricsToolbar)sender;
-				int[] selectedCard = GridHelper.awuh(state.kind.GetTitleText().Substring(0, 1) + state.kind.GetTitleText().Substring(2, 1));
+				int[] selectedCard = GridHelper.RankIndices(state.kind.GetTitleText().Substring(0, 1) + state.kind.GetTitleText().Substring(2, 1));
 				if (state.kind.GetTitleText()[1] == state.kind.GetTitleText()[3])
 				{
 					legendSetTwo.GetMarkedResults()[selectedCard[0], selectedCard[1]].Where(state.MatchesKindE).First().IsSuited2 = state.kind.IsExpanded();
@@ -155,7 +155,7 @@ public sealed partial class RangeForm : Form
 				// The shared flag is set from the villain toolbar too, so it always holds the last
 				// clicked side's expanded state.
 				defaultHeroFlag = state.kind.IsExpanded();
-				axsu(false, true, CurrentValues.Count, GridHelper.awuh(legendSetTwo.GetMarkedResults(), true));
+				axsu(false, true, CurrentValues.Count, GridHelper.CopyGrid(legendSetTwo.GetMarkedResults(), true));
 				// Set through the NoEvent property so OnVillainFilterChanged does not fire in
 				// response to this handler.
 				if (focusedBar != null && !focusedBar.VillainFilter)
@@ -920,13 +920,13 @@ public sealed partial class RangeForm : Form
 				// same branch so they stay consistent.
 				if (ValidateSelection())
 				{
-					heroGrid.SetAllResults(GridHelper.awuh(axsw(), true));
-					legendSetTwo.SetAllResults(GridHelper.awuh(axsz(), true));
+					heroGrid.SetAllResults(GridHelper.CopyGrid(axsw(), true));
+					legendSetTwo.SetAllResults(GridHelper.CopyGrid(axsz(), true));
 				}
 				else
 				{
-					heroGrid.SetAllResults(GridHelper.awuh(GetResultGridTwo(), true));
-					legendSetTwo.SetAllResults(GridHelper.awuh(axsy(), true));
+					heroGrid.SetAllResults(GridHelper.CopyGrid(GetResultGridTwo(), true));
+					legendSetTwo.SetAllResults(GridHelper.CopyGrid(axsy(), true));
 				}
 				heroGrid.SetSelectedResults(GetMainResults(true, false, ValidateSelection()));
 				legendSetTwo.SetSelectedResults(GetMainResults(false, true, ValidateSelection()));

@@ -45,7 +45,7 @@ public sealed partial class RangeForm
     /// </summary>
     private List<ComboResult>[,] FilterCombos(List<ComboResult>[,] grid, ComboCache cache, TableMarks marks, TableFilters filters, TableWeights weights)
     {
-        List<ComboResult>[,] result = GridHelper.awuh(grid, true);
+        List<ComboResult>[,] result = GridHelper.CopyGrid(grid, true);
         Dictionary<ulong, ComboResult>[] cells = new Dictionary<ulong, ComboResult>[169];
         for (int cell = 0; cell < 169; cell++)
             cells[cell] = result[cell / 13, cell % 13].ToDictionary(combo => combo.Id);

@@ -4,7 +4,7 @@ using UI.DLLS.HLPLib;
 
 /// <summary>
 /// The figures engine RecalculateResults calls (qb: the window itself), handing on to the window's own range work
-/// the way RefreshResults does it. Each call gives one side's figures on one street, GridHelper.azxo of the side's
+/// the way RefreshResults does it. Each call gives one side's figures on one street, GridHelper.ComputeStats of the side's
 /// grid: [2] the weighted live combos (the street toggle's value) and [4] their share of all combos (its level).
 /// The side and street are those of the marks handed in (hero marksOne-Three, villain marksFour-Six, flop to
 /// river); the cache is the side's combo cache (axge: the hero's, axgf: the villain's) as the stage's rebuild left
@@ -27,13 +27,13 @@ public sealed partial class RangeForm
     /// <summary>The board's last street: the grid its filter wrote (three or six).</summary>
     private void axaj(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
     {
-        figures = GridHelper.azxo(IsHeroMarks(marks) ? GetResultGridThree() : GetResultGridSix());
+        figures = GridHelper.ComputeStats(IsHeroMarks(marks) ? GetResultGridThree() : GetResultGridSix());
     }
 
     /// <summary>An earlier street whose filter was written back: the open grid (two or five).</summary>
     private void axak(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
     {
-        figures = GridHelper.azxo(IsHeroMarks(marks) ? GetResultGridTwo() : GetResultGridFive());
+        figures = GridHelper.ComputeStats(IsHeroMarks(marks) ? GetResultGridTwo() : GetResultGridFive());
     }
 
     private void axam(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
@@ -44,13 +44,13 @@ public sealed partial class RangeForm
     /// <summary>The street before the marks' one, not written back: the open grid narrowed by that street's bars.</summary>
     private void axal(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
     {
-        figures = GridHelper.azxo(NarrowOpenGrid(marks, 1, cache));
+        figures = GridHelper.ComputeStats(NarrowOpenGrid(marks, 1, cache));
     }
 
     /// <summary>Two streets before the marks' one, likewise.</summary>
     private void axan(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
     {
-        figures = GridHelper.azxo(NarrowOpenGrid(marks, 2, cache));
+        figures = GridHelper.ComputeStats(NarrowOpenGrid(marks, 2, cache));
     }
 
     private bool IsHeroMarks(TableMarks marks)

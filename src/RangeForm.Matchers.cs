@@ -487,12 +487,12 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 	/// </summary>
 	private void RefreshCombosA()
 	{
-		this.ArrangeSecondPanel(GridHelper.Combine(GridHelper.Flatten(GetResultGridOne(), true), this.GetWeightGridA()));
+		this.ArrangeSecondPanel(GridHelper.Combine(GridHelper.CopyGrid(GetResultGridOne(), true), this.GetWeightGridA()));
 	}
 
 	private void RefreshCombosB()
 	{
-		this.ArrangeSecondPanelB(GridHelper.Combine(GridHelper.Flatten(this.GetResultGridOneB(), true), this.GetWeightGridB()));
+		this.ArrangeSecondPanelB(GridHelper.Combine(GridHelper.CopyGrid(this.GetResultGridOneB(), true), this.GetWeightGridB()));
 	}
 
 	/// <summary>

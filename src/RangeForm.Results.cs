@@ -60,7 +60,7 @@ public sealed partial class RangeForm : Form
                         // is used to narrow the combo grid to pairs that do not clash with them.
                         mezclaTrufoFijado.Add(KeywordLookup.GetKeywordTable()[i, j]);
 
-                        aux = ComputeShares(mezcla, baldosasTrunfoFijado, GridHelper.awuh(mezclaTrufoFijado, resultados), cartasIguales);
+                        aux = ComputeShares(mezcla, baldosasTrunfoFijado, GridHelper.FilterGrid(mezclaTrufoFijado, resultados), cartasIguales);
 
                         resultadoFinal[i, j] = new MixedValue();
                         // The cell value is the first share plus half of the third share, the same
@@ -156,9 +156,9 @@ public sealed partial class RangeForm : Form
             ulong paloTrufo = RankProbabilityEstimator.azrf(string.Join(string.Empty, cartasArrastre));
             ulong cartasMesa = RankProbabilityEstimator.azrf(mezcla);
 
-            List<ComboResult>[,] result_ganada = GridHelper.awuh();
-            List<ComboResult>[,] result_empate = GridHelper.awuh();
-            List<ComboResult>[,] result_perdida = GridHelper.awuh();
+            List<ComboResult>[,] result_ganada = GridHelper.CreateEmptyGrid();
+            List<ComboResult>[,] result_empate = GridHelper.CreateEmptyGrid();
+            List<ComboResult>[,] result_perdida = GridHelper.CreateEmptyGrid();
 
             double resultFinalGanda = 0;
             double resultFinalEmpate = 0;
@@ -383,8 +383,8 @@ public sealed partial class RangeForm : Form
             if (CurrentValues.Count > 2)
             {
                 //Obtenemos la matriz inicial
-                axsv(GridHelper.azxr(GridHelper.awuh(GetResultGridOne(), true), axsu()));
-                axsy(GridHelper.azxr(GridHelper.awuh(axsx(), true), axsv()));
+                axsv(GridHelper.Combine(GridHelper.CopyGrid(GetResultGridOne(), true), axsu()));
+                axsy(GridHelper.Combine(GridHelper.CopyGrid(axsx(), true), axsv()));
 
                 resultadoAux1 = new double[3];
                 resultadoAux2 = new double[3];
@@ -402,8 +402,8 @@ public sealed partial class RangeForm : Form
                     axsw(axsu(GetResultGridTwo(), firstCombosCache, axhe, FilterOne, heroWeightsA));
                     axsz(axsu(axsy(), primaryBoardB, marksFour, FilterFour, villainWeights3));
 
-                    resultadoAux1 = GridHelper.azxo(axsw());
-                    resultadoAux2 = GridHelper.azxo(axsz());
+                    resultadoAux1 = GridHelper.ComputeStats(axsw());
+                    resultadoAux2 = GridHelper.ComputeStats(axsz());
 
                     axle.avue(resultadoAux1[2]);
                     axle.avuf(resultadoAux2[2]);
@@ -427,15 +427,15 @@ public sealed partial class RangeForm : Form
                     {
                         axsv(axsu(GetResultGridTwo(), firstCombosCache, axhe, FilterOne, heroWeightsA));
                         axsy(axsu(axsy(), primaryBoardB, marksFour, FilterFour, villainWeights3));
-                        resultadoAux1 = GridHelper.azxo(GetResultGridTwo());
-                        resultadoAux2 = GridHelper.azxo(axsy());
+                        resultadoAux1 = GridHelper.ComputeStats(GetResultGridTwo());
+                        resultadoAux2 = GridHelper.ComputeStats(axsy());
                     }
                     else
                     {
                         gan1 = axsu(GetResultGridTwo(), firstCombosCache, axhe, FilterOne, heroWeightsA);
                         gan2 = axsu(axsy(), primaryBoardB, marksFour, FilterFour, villainWeights3);
-                        resultadoAux1 = GridHelper.azxo(gan1);
-                        resultadoAux2 = GridHelper.azxo(gan2);
+                        resultadoAux1 = GridHelper.ComputeStats(gan1);
+                        resultadoAux2 = GridHelper.ComputeStats(gan2);
                     }
 
                     axle.avue(resultadoAux1[2]);
@@ -447,8 +447,8 @@ public sealed partial class RangeForm : Form
                     primaryBoardB = axsu(CurrentValues, axsy());
                     axsw(axsu(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB));
                     axsz(axsu(axsy(), primaryBoardB, marksFive, FilterFive, villainWeights4));
-                    resultadoAux1 = GridHelper.azxo(axsw());
-                    resultadoAux2 = GridHelper.azxo(axsz());
+                    resultadoAux1 = GridHelper.ComputeStats(axsw());
+                    resultadoAux2 = GridHelper.ComputeStats(axsz());
 
                     chartModelTwo.avue(resultadoAux1[2]);
                     chartModelTwo.avuf(resultadoAux2[2]);
@@ -476,8 +476,8 @@ public sealed partial class RangeForm : Form
                     {
                         axsv(axsu(GetResultGridTwo(), firstCombosCache, axhe, FilterOne, heroWeightsA));
                         axsy(axsu(axsy(), primaryBoardB, marksFour, FilterFour, villainWeights3));
-                        resultadoAux1 = GridHelper.azxo(GetResultGridTwo());
-                        resultadoAux2 = GridHelper.azxo(axsy());
+                        resultadoAux1 = GridHelper.ComputeStats(GetResultGridTwo());
+                        resultadoAux2 = GridHelper.ComputeStats(axsy());
                         axle.avue(resultadoAux1[2]);
                         axle.avuf(resultadoAux2[2]);
 
@@ -489,8 +489,8 @@ public sealed partial class RangeForm : Form
                         gan1 = axsu(GetResultGridTwo(), firstCombosCache, axhe, FilterOne, heroWeightsA);
                         gan2 = axsu(axsy(), primaryBoardB, marksFour, FilterFour, villainWeights3);
 
-                        resultadoAux1 = GridHelper.azxo(gan1);
-                        resultadoAux2 = GridHelper.azxo(gan2);
+                        resultadoAux1 = GridHelper.ComputeStats(gan1);
+                        resultadoAux2 = GridHelper.ComputeStats(gan2);
                         axle.avue(resultadoAux1[2]);
                         axle.avuf(resultadoAux2[2]);
 
@@ -504,8 +504,8 @@ public sealed partial class RangeForm : Form
                     {
                         axsv(axsu(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB));
                         axsy(axsu(axsy(), primaryBoardB, marksFive, FilterFive, villainWeights4));
-                        resultadoAux1 = GridHelper.azxo(GetResultGridTwo());
-                        resultadoAux2 = GridHelper.azxo(axsy());
+                        resultadoAux1 = GridHelper.ComputeStats(GetResultGridTwo());
+                        resultadoAux2 = GridHelper.ComputeStats(axsy());
                         chartModelTwo.avue(resultadoAux1[2]);
                         chartModelTwo.avuf(resultadoAux2[2]);
                         if (axle.azvp())
@@ -524,8 +524,8 @@ public sealed partial class RangeForm : Form
                         gan1 = axsu(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB);
                         gan2 = axsu(axsy(), primaryBoardB, marksFive, FilterFive, villainWeights4);
 
-                        resultadoAux1 = GridHelper.azxo(gan1);
-                        resultadoAux2 = GridHelper.azxo(gan2);
+                        resultadoAux1 = GridHelper.ComputeStats(gan1);
+                        resultadoAux2 = GridHelper.ComputeStats(gan2);
                         chartModelTwo.avue(resultadoAux1[2]);
                         chartModelTwo.avuf(resultadoAux2[2]);
                         if (axle.azvp())
@@ -545,8 +545,8 @@ public sealed partial class RangeForm : Form
                     primaryBoardB = axsu(CurrentValues, axsy());
                     axsw(axsu(GetResultGridTwo(), firstCombosCache, marksThree, FilterThree, heroWeightsC));
                     axsz(axsu(axsy(), primaryBoardB, marksSix, FilterSix, villainWeights5));
-                    resultadoAux1 = GridHelper.azxo(axsw());
-                    resultadoAux2 = GridHelper.azxo(axsz());
+                    resultadoAux1 = GridHelper.ComputeStats(axsw());
+                    resultadoAux2 = GridHelper.ComputeStats(axsz());
                     chartModelThree.avue(resultadoAux1[2]);
                     chartModelThree.avuf(resultadoAux2[2]);
 
@@ -578,13 +578,13 @@ public sealed partial class RangeForm : Form
                 {
                     firstFilteredCache = axsu(CurrentValues, axsw());
                     primaryTablesD = axsu(CurrentValues, axsz());
-                    heroGrid.avog(GridHelper.awuh(axsw(), true));
-                    legendSetTwo.avog(GridHelper.awuh(axsz(), true));
+                    heroGrid.avog(GridHelper.CopyGrid(axsw(), true));
+                    legendSetTwo.avog(GridHelper.CopyGrid(axsz(), true));
                 }
                 else
                 {
-                    heroGrid.avog(GridHelper.awuh(GetResultGridTwo(), true));
-                    legendSetTwo.avog(GridHelper.awuh(axsy(), true));
+                    heroGrid.avog(GridHelper.CopyGrid(GetResultGridTwo(), true));
+                    legendSetTwo.avog(GridHelper.CopyGrid(axsy(), true));
                 }
 
                 // The mark set and filter caches passed must match the street just computed.
@@ -615,16 +615,16 @@ public sealed partial class RangeForm : Form
                     // Shares need at least 3 board cards, at least 2 cards in the mix, and a
                     // non-empty grid. Otherwise every field is blanked and both labels show a
                     // waiting state.
-                    if (CurrentValues.Count(entry => HasTextE(entry)) < 3 || leftSummary.azvf().Count < 2 || GridHelper.azxp(aux))
+                    if (CurrentValues.Count(entry => HasTextE(entry)) < 3 || leftSummary.azvf().Count < 2 || GridHelper.HasNoLiveCombo(aux))
                     {
                         leftSummary.avst("");
                         leftSummary.avss("");
                         leftSummary.avsu("");
                         leftSummary.avsv("");
                         leftSummary.avsw("");
-                        leftSummary.avss(GridHelper.awuh());
-                        leftSummary.avst(GridHelper.awuh());
-                        leftSummary.avsu(GridHelper.awuh());
+                        leftSummary.avss(GridHelper.CreateEmptyGrid());
+                        leftSummary.avst(GridHelper.CreateEmptyGrid());
+                        leftSummary.avsu(GridHelper.CreateEmptyGrid());
 
                         leftSummary.avsx("");
                         leftSummary.avsy("");
@@ -695,16 +695,16 @@ public sealed partial class RangeForm : Form
                     nMezcla = string.Join(string.Empty, axmp.azvf());
                     AUXX = new double[3];
 
-                    if (CurrentValues.Count(entry => HasTextF(entry)) < 3 || axmp.azvf().Count < 2 || GridHelper.azxp(aux))
+                    if (CurrentValues.Count(entry => HasTextF(entry)) < 3 || axmp.azvf().Count < 2 || GridHelper.HasNoLiveCombo(aux))
                     {
                         axmp.avst("");
                         axmp.avss("");
                         axmp.avsu("");
                         axmp.avsv("");
                         axmp.avsw("");
-                        axmp.avss(GridHelper.awuh());
-                        axmp.avst(GridHelper.awuh());
-                        axmp.avsu(GridHelper.awuh());
+                        axmp.avss(GridHelper.CreateEmptyGrid());
+                        axmp.avst(GridHelper.CreateEmptyGrid());
+                        axmp.avsu(GridHelper.CreateEmptyGrid());
 
                         axmp.avsx("");
                         axmp.avsy("");
@@ -779,8 +779,8 @@ public sealed partial class RangeForm : Form
                     axmp.avsv(false);
                 }
                 HideSummaries();
-                heroGrid.avog(GridHelper.awuh(GetResultGridOne(), true));
-                legendSetTwo.avog(GridHelper.awuh(axsx(), true));
+                heroGrid.avog(GridHelper.CopyGrid(GetResultGridOne(), true));
+                legendSetTwo.avog(GridHelper.CopyGrid(axsx(), true));
             }
 
             // This runs on every path after the panels were set above, so these avug/avuh values

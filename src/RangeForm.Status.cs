@@ -251,7 +251,7 @@ public sealed partial class RangeForm : Form
 			{
 			Tracer.Trace(StringTable.Get(1213436313));
 
-				{ double[] z=GridHelper.ComputeStats(GridHelper.Combine(GridHelper.Filter(GetResultGridOne(),true),GetPrimaryFilter()));
+				{ double[] z=GridHelper.ComputeStats(GridHelper.Combine(GridHelper.CopyGrid(GetResultGridOne(),true),GetPrimaryFilter()));
 
 			// The fourth statistic chooses which of two number formats is used, depending on
 			// whether it is below 1.
@@ -296,7 +296,7 @@ public sealed partial class RangeForm : Form
 			{
 			Tracer.Trace(StringTable.Get(1213436250));
 
-				{ double[] z=GridHelper.ComputeStats(GridHelper.Combine(GridHelper.Filter(GetResultGridFour(),true),GetSecondaryFilter()));
+				{ double[] z=GridHelper.ComputeStats(GridHelper.Combine(GridHelper.CopyGrid(GetResultGridFour(),true),GetSecondaryFilter()));
 
 			if(z[3]<1.0)
 						labelNineteen.Text=StringTable.Get(1213436343)+z[3].ToString(StringTable.Get(1213434723));

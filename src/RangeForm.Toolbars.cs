@@ -27,7 +27,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
             int textCount = cards.Where(HasText).Count();
 
-            bool allComplete = GridHelper.azxp(grid);
+            bool allComplete = GridHelper.HasNoLiveCombo(grid);
 
             // OrderBy is stable, so this sort keeps the input order within the blocked and
             // unblocked groups.
@@ -59,7 +59,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                 // Selected combos get no values at all and are shown as text only, as set above.
                 if (!combo.IsSelected)
                 {
-                    // With fewer than three cards passing HasTextB, or a grid that GridHelper.azxp
+                    // With fewer than three cards passing HasTextB, or a grid that GridHelper.HasNoLiveCombo
                     // reports complete, every value is set to zero and no split is worked out.
                     if (cards.Where(HasTextB).Count() < 3 || allComplete)
                     {
@@ -68,16 +68,16 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                     }
                     else
                     {
-                        var split = SplitResultsByRange(combo.Name, cards, GridHelper.awuh(items, grid));
+                        var split = SplitResultsByRange(combo.Name, cards, GridHelper.FilterGrid(items, grid));
                         toolbar.SetSecondValue(split.Item1[0]); toolbar.SetThirdValue(split.Item1[1]); toolbar.SetFourthValue(split.Item1[2]); toolbar.SetComboResultsPrimary(split.Item2);
                         toolbar.SetComboResultsSecondary(split.Item3); toolbar.SetComboResultsTertiary(split.Item4);
 
                         // The last argument depends on how many cards have text: 2 for three and 1
                         // for four. For five, the row totals of the split are the shares.
                         if (textCount == 3)
-                            shares = this.ComputeShares(combo.Name, cards, GridHelper.awuh(items, grid), 2);
+                            shares = this.ComputeShares(combo.Name, cards, GridHelper.FilterGrid(items, grid), 2);
                         else if (textCount == 4)
-                            shares = this.ComputeShares(combo.Name, cards, GridHelper.awuh(items, grid), 1);
+                            shares = this.ComputeShares(combo.Name, cards, GridHelper.FilterGrid(items, grid), 1);
                         else if (textCount == 5)
                             shares = split.Item1;
 

@@ -23,7 +23,7 @@ public sealed class ResultWindow : Form
     {
         HandGridControl grid = new HandGridControl();
         grid.SetWeights(weights ?? new ComboWeight[13, 13]);
-        grid.SetAllResults(GridHelper.awuh(results, true));
+        grid.SetAllResults(GridHelper.CopyGrid(results, true));
         grid.Location = location;
         grid.Size = new Size(400, 400);
         return grid;

@@ -72,8 +72,8 @@ public sealed partial class RangeForm
 						// only after the join, at index 2 for the value and index 4 for the level.
 						Parallel.Invoke
 						(
-							() => { qb.axaj(axhe, axle.GetChecked(), axge.avrf(), axle.azvf(), GridHelper.axct(axsy(), true, false), ref arrSost1); },
-						    () => { qb.axaj(marksFour, axle.GetChecked(), axgf.avtf(), axle.azvg(), GridHelper.axct(axsx(), true, false), ref arrSost2); }
+							() => { qb.axaj(axhe, axle.GetChecked(), axge.avrf(), axle.azvf(), GridHelper.CopyWithFlags(axsy(), true, false), ref arrSost1); },
+						    () => { qb.axaj(marksFour, axle.GetChecked(), axgf.avtf(), axle.azvg(), GridHelper.CopyWithFlags(axsx(), true, false), ref arrSost2); }
 						);
 						#endregion
 
@@ -122,8 +122,8 @@ public sealed partial class RangeForm
 							// by the lambdas. They are used only after this join completes.
 							Parallel.Invoke
 							(
-								() => { arrValuesCBushka1 = GridHelper.axct(axsy(), true, false); },
-								() => { arrValuesEQBushka1 = GridHelper.axct(axsx(), true, false); }
+								() => { arrValuesCBushka1 = GridHelper.CopyWithFlags(axsy(), true, false); },
+								() => { arrValuesEQBushka1 = GridHelper.CopyWithFlags(axsx(), true, false); }
 							);
 
 							Parallel.Invoke
@@ -153,8 +153,8 @@ public sealed partial class RangeForm
 
 						Parallel.Invoke
 						(
-							() => { qb.axaj(marksTwo, chartModelTwo.GetChecked(), axge.avrg(), axle.azvi(), GridHelper.axct(axsy(), true, false), ref arrSost1); },
-							() => { qb.axaj(marksFive, chartModelTwo.GetChecked(), axgf.avth(), axle.axab(), GridHelper.axct(axsx(), true, false), ref arrSost2); }
+							() => { qb.axaj(marksTwo, chartModelTwo.GetChecked(), axge.avrg(), axle.azvi(), GridHelper.CopyWithFlags(axsy(), true, false), ref arrSost1); },
+							() => { qb.axaj(marksFive, chartModelTwo.GetChecked(), axgf.avth(), axle.axab(), GridHelper.CopyWithFlags(axsx(), true, false), ref arrSost2); }
 						);
 						#endregion
 
@@ -212,8 +212,8 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { arrValuesCBushka1 = GridHelper.axct(axsy(), true, false); },
-								() => { arrValuesEQBushka1 = GridHelper.axct(axsx(), true, false); }
+								() => { arrValuesCBushka1 = GridHelper.CopyWithFlags(axsy(), true, false); },
+								() => { arrValuesEQBushka1 = GridHelper.CopyWithFlags(axsx(), true, false); }
 							);
 
 							Parallel.Invoke
@@ -258,8 +258,8 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { arrValuesCBushka1 = GridHelper.axct(axsy(), true, false); },
-								() => { arrValuesEQBushka1 = GridHelper.axct(axsx(), true, false); }
+								() => { arrValuesCBushka1 = GridHelper.CopyWithFlags(axsy(), true, false); },
+								() => { arrValuesEQBushka1 = GridHelper.CopyWithFlags(axsx(), true, false); }
 							);
 
 							Parallel.Invoke
@@ -297,8 +297,8 @@ public sealed partial class RangeForm
 
 						Parallel.Invoke
 						(
-							() => { qb.axaj(marksThree, chartModelThree.GetChecked(), axge.avrh(), axle.azvi(), GridHelper.axct(axsy(), true, false), ref arrSost1); },
-							() => { qb.axaj(marksSix, chartModelThree.GetChecked(), axgf.avti(), axle.axab(), GridHelper.axct(axsx(), true, false), ref arrSost2); }
+							() => { qb.axaj(marksThree, chartModelThree.GetChecked(), axge.avrh(), axle.azvi(), GridHelper.CopyWithFlags(axsy(), true, false), ref arrSost1); },
+							() => { qb.axaj(marksSix, chartModelThree.GetChecked(), axgf.avti(), axle.axab(), GridHelper.CopyWithFlags(axsx(), true, false), ref arrSost2); }
 						);
 
 						chartModelThree.SetFirstValue(arrSost1[2]);
@@ -329,8 +329,8 @@ public sealed partial class RangeForm
 				// checked. For 3, 4 and 5 values that is axle, chartModelTwo and chartModelThree.
 				// When it is checked, the filtered caches are rebuilt and axsw/axsz feed the
 				// grids. Otherwise the unfiltered GetResultGridTwo/axsy grids are used.
-				if((CurrentValues.Count == 3 && axle.GetChecked()) || (CurrentValues.Count == 4 && chartModelTwo.GetChecked()) || (CurrentValues.Count == 5 && chartModelThree.GetChecked())) { Parallel.Invoke(() => { RebuildFirstFilteredCache(); }, () => { RebuildSecondFilteredCache(); }); heroGrid.SetAllResults(GridHelper.awuh(axsw(), true)); legendSetTwo.SetAllResults(GridHelper.awuh(axsz(), true)); }
-				else { heroGrid.SetAllResults(GridHelper.awuh(GetResultGridTwo(), true)); legendSetTwo.SetAllResults(GridHelper.awuh(axsy(), true)); }
+				if((CurrentValues.Count == 3 && axle.GetChecked()) || (CurrentValues.Count == 4 && chartModelTwo.GetChecked()) || (CurrentValues.Count == 5 && chartModelThree.GetChecked())) { Parallel.Invoke(() => { RebuildFirstFilteredCache(); }, () => { RebuildSecondFilteredCache(); }); heroGrid.SetAllResults(GridHelper.CopyGrid(axsw(), true)); legendSetTwo.SetAllResults(GridHelper.CopyGrid(axsz(), true)); }
+				else { heroGrid.SetAllResults(GridHelper.CopyGrid(GetResultGridTwo(), true)); legendSetTwo.SetAllResults(GridHelper.CopyGrid(axsy(), true)); }
 
 				// подсчет общего кэша -------------
 				#region 1
@@ -369,9 +369,9 @@ public sealed partial class RangeForm
 
 					// Results are shown only when all of these hold: at least three CurrentValues
 					// contain one of the three marker strings, at least two tiles are placed, and
-					// GridHelper.azxp(arrl1) is false. In every other case each field gets the
+					// GridHelper.HasNoLiveCombo(arrl1) is false. In every other case each field gets the
 					// same placeholder text.
-					if(!(CurrentValues.Where(s => s.Contains(StringTable.Get(1213460837)) || s.Contains(StringTable.Get(1213460880)) || s.Contains(StringTable.Get(1213460915))).Count() >= 3 && leftSummary.GetPlacedTileNames().Count >= 2 && !GridHelper.azxp(arrl1)))
+					if(!(CurrentValues.Where(s => s.Contains(StringTable.Get(1213460837)) || s.Contains(StringTable.Get(1213460880)) || s.Contains(StringTable.Get(1213460915))).Count() >= 3 && leftSummary.GetPlacedTileNames().Count >= 2 && !GridHelper.HasNoLiveCombo(arrl1)))
 					{
 						// если условий не выбрано, то запрещаем выбор текста с нулями
 						leftSummary.SetTotalValue(StringTable.Get(1213460782));
@@ -380,9 +380,9 @@ public sealed partial class RangeForm
 						leftSummary.SetSecondRowValues(StringTable.Get(1213460782));
 						leftSummary.SetThirdRowValues(StringTable.Get(1213460782));
 
-						leftSummary.SetFirstComboGrid(GridHelper.awuh());
-						leftSummary.SetSecondComboGrid(GridHelper.awuh());
-						leftSummary.SetThirdComboGrid(GridHelper.awuh());
+						leftSummary.SetFirstComboGrid(GridHelper.CreateEmptyGrid());
+						leftSummary.SetSecondComboGrid(GridHelper.CreateEmptyGrid());
+						leftSummary.SetThirdComboGrid(GridHelper.CreateEmptyGrid());
 						leftSummary.SetMiddleValue(StringTable.Get(1213460782));
 						leftSummary.SetLowerValue(StringTable.Get(1213460782));
 						leftSummary.SetBottomValue(StringTable.Get(1213460782));
@@ -437,7 +437,7 @@ public sealed partial class RangeForm
 					string strSost = String.Join(String.Empty, axmp.GetPlacedTileNames());
 					double[] arrayResults = new double[3];
 
-					if(!(CurrentValues.Where(s => s.Contains(StringTable.Get(1213460837)) || s.Contains(StringTable.Get(1213460880)) || s.Contains(StringTable.Get(1213460915))).Count() >= 3 && axmp.GetPlacedTileNames().Count >= 2 && !GridHelper.azxp(arrl1)))
+					if(!(CurrentValues.Where(s => s.Contains(StringTable.Get(1213460837)) || s.Contains(StringTable.Get(1213460880)) || s.Contains(StringTable.Get(1213460915))).Count() >= 3 && axmp.GetPlacedTileNames().Count >= 2 && !GridHelper.HasNoLiveCombo(arrl1)))
 					{
 						// если условий не выбрано, то запрещаем выбор текста с нулями
 						axmp.SetTotalValue(StringTable.Get(1213460782));
@@ -446,9 +446,9 @@ public sealed partial class RangeForm
 						axmp.SetSecondRowValues(StringTable.Get(1213460782));
 						axmp.SetThirdRowValues(StringTable.Get(1213460782));
 
-						axmp.SetFirstComboGrid(GridHelper.awuh());
-						axmp.SetSecondComboGrid(GridHelper.awuh());
-						axmp.SetThirdComboGrid(GridHelper.awuh());
+						axmp.SetFirstComboGrid(GridHelper.CreateEmptyGrid());
+						axmp.SetSecondComboGrid(GridHelper.CreateEmptyGrid());
+						axmp.SetThirdComboGrid(GridHelper.CreateEmptyGrid());
 						axmp.SetMiddleValue(StringTable.Get(1213460782));
 						axmp.SetLowerValue(StringTable.Get(1213460782));
 						axmp.SetBottomValue(StringTable.Get(1213460782));
@@ -506,8 +506,8 @@ public sealed partial class RangeForm
 				if(axic) { axmp.ResetDisplay(false); }
 
 				HideSummaries();
-				heroGrid.SetAllResults(GridHelper.awuh(GetResultGridOne(), true));
-				legendSetTwo.SetAllResults(GridHelper.awuh(axsx(), true));
+				heroGrid.SetAllResults(GridHelper.CopyGrid(GetResultGridOne(), true));
+				legendSetTwo.SetAllResults(GridHelper.CopyGrid(axsx(), true));
 			}
 
 			if(axia)

@@ -53,7 +53,7 @@ public class ComboBoardTests : PrivateMembers
 
     private static double Weighted(List<ComboResult>[,] grid, ComboWeight[,] weights)
     {
-        return GridHelper.azxo(GridHelper.azxr(grid, weights))[1];
+        return GridHelper.ComputeStats(GridHelper.Combine(grid, weights))[1];
     }
 
     [Fact]
@@ -286,7 +286,7 @@ public class ComboBoardTests : PrivateMembers
                 ComboWeight[,] weights = hero ? form.GetWeightGridOne() : form.GetWeightGridTwo();
                 Assert.Equal(painted.Cast<List<ComboResult>>().Select(cell => cell[0].IsPaired2), side.Cast<List<ComboResult>>().Select(cell => cell[0].IsPaired2));
                 Assert.Equal(0.5, weights[0, 0].Value2, 6);
-                Assert.Equal(GridHelper.azxo(GridHelper.BuildRange(0d, 20d, new ComboIndexBuilder().awso()))[0] - 3d, Weighted(side, weights), 6);
+                Assert.Equal(GridHelper.ComputeStats(GridHelper.BuildRange(0d, 20d, new ComboIndexBuilder().awso()))[0] - 3d, Weighted(side, weights), 6);
                 form.Close();
             }
         }

@@ -281,7 +281,7 @@ public class PushFoldTests : PrivateMembers
         form.SetStepSizeA(20);
         form.SetStepSizeB(20);
         Call(form, "OnCellClick", Get<Label>(form, "titleLabel"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-        Assert.Equal(1326d, GridHelper.awuh(form.GetRange58A()));
+        Assert.Equal(1326d, GridHelper.ComboCount(form.GetRange58A()));
         Close(form);
     }
 

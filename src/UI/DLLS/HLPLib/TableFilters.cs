@@ -130,41 +130,41 @@ namespace UI.DLLS.HLPLib
         /// </summary>
         public TableFilters()
         {
-            // Only grids 33 to 64 are filled here, each from its own GridHelper.awuh() call. Grids
+            // Only grids 33 to 64 are filled here, each from its own GridHelper.CreateEmptyGrid() call. Grids
             // 01 to 32 are left null until their setter runs, so code that reads one of them must
             // handle null.
-            SetFilterGrid33(GridHelper.awuh());
-            SetFilterGrid34(GridHelper.awuh());
-            SetFilterGrid35(GridHelper.awuh());
-            SetFilterGrid36(GridHelper.awuh());
-            SetFilterGrid37(GridHelper.awuh());
-            SetFilterGrid38(GridHelper.awuh());
-            SetFilterGrid39(GridHelper.awuh());
-            SetFilterGrid40(GridHelper.awuh());
-            SetFilterGrid41(GridHelper.awuh());
-            SetFilterGrid42(GridHelper.awuh());
-            SetFilterGrid43(GridHelper.awuh());
-            SetFilterGrid44(GridHelper.awuh());
-            SetFilterGrid45(GridHelper.awuh());
-            SetFilterGrid46(GridHelper.awuh());
-            SetFilterGrid47(GridHelper.awuh());
-            SetFilterGrid48(GridHelper.awuh());
-            SetFilterGrid49(GridHelper.awuh());
-            SetFilterGrid50(GridHelper.awuh());
-            SetFilterGrid51(GridHelper.awuh());
-            SetFilterGrid52(GridHelper.awuh());
-            SetFilterGrid53(GridHelper.awuh());
-            SetFilterGrid54(GridHelper.awuh());
-            SetFilterGrid55(GridHelper.awuh());
-            SetFilterGrid56(GridHelper.awuh());
-            SetFilterGrid57(GridHelper.awuh());
-            SetFilterGrid58(GridHelper.awuh());
-            SetFilterGrid59(GridHelper.awuh());
-            SetFilterGrid60(GridHelper.awuh());
-            SetFilterGrid61(GridHelper.awuh());
-            SetFilterGrid62(GridHelper.awuh());
-            SetFilterGrid63(GridHelper.awuh());
-            SetFilterGrid64(GridHelper.awuh());
+            SetFilterGrid33(GridHelper.CreateEmptyGrid());
+            SetFilterGrid34(GridHelper.CreateEmptyGrid());
+            SetFilterGrid35(GridHelper.CreateEmptyGrid());
+            SetFilterGrid36(GridHelper.CreateEmptyGrid());
+            SetFilterGrid37(GridHelper.CreateEmptyGrid());
+            SetFilterGrid38(GridHelper.CreateEmptyGrid());
+            SetFilterGrid39(GridHelper.CreateEmptyGrid());
+            SetFilterGrid40(GridHelper.CreateEmptyGrid());
+            SetFilterGrid41(GridHelper.CreateEmptyGrid());
+            SetFilterGrid42(GridHelper.CreateEmptyGrid());
+            SetFilterGrid43(GridHelper.CreateEmptyGrid());
+            SetFilterGrid44(GridHelper.CreateEmptyGrid());
+            SetFilterGrid45(GridHelper.CreateEmptyGrid());
+            SetFilterGrid46(GridHelper.CreateEmptyGrid());
+            SetFilterGrid47(GridHelper.CreateEmptyGrid());
+            SetFilterGrid48(GridHelper.CreateEmptyGrid());
+            SetFilterGrid49(GridHelper.CreateEmptyGrid());
+            SetFilterGrid50(GridHelper.CreateEmptyGrid());
+            SetFilterGrid51(GridHelper.CreateEmptyGrid());
+            SetFilterGrid52(GridHelper.CreateEmptyGrid());
+            SetFilterGrid53(GridHelper.CreateEmptyGrid());
+            SetFilterGrid54(GridHelper.CreateEmptyGrid());
+            SetFilterGrid55(GridHelper.CreateEmptyGrid());
+            SetFilterGrid56(GridHelper.CreateEmptyGrid());
+            SetFilterGrid57(GridHelper.CreateEmptyGrid());
+            SetFilterGrid58(GridHelper.CreateEmptyGrid());
+            SetFilterGrid59(GridHelper.CreateEmptyGrid());
+            SetFilterGrid60(GridHelper.CreateEmptyGrid());
+            SetFilterGrid61(GridHelper.CreateEmptyGrid());
+            SetFilterGrid62(GridHelper.CreateEmptyGrid());
+            SetFilterGrid63(GridHelper.CreateEmptyGrid());
+            SetFilterGrid64(GridHelper.CreateEmptyGrid());
         }
         #endregion
 
