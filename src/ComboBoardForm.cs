@@ -43,7 +43,7 @@ public sealed partial class ComboBoardForm : Form
         _weights = GridHelper.CopyWeights(weights);
         _lastCell = default(Point);
         _paintSelected = false;
-        _comboOrder = new ComboIndexBuilder().awso();
+        _comboOrder = new ComboIndexBuilder().OrderAgainstOne();
         _fullMode = true;
         _weight1Mode = false;
         _weight2Mode = false;
@@ -624,13 +624,13 @@ public sealed partial class ComboBoardForm : Form
     {
         ComboIndexBuilder builder = new ComboIndexBuilder();
         if (comboBoxOrder.SelectedItem.ToString() == StringTable.Get(1213440111))
-            _comboOrder = builder.awsr();
+            _comboOrder = builder.OrderAgainstFive();
         else if (comboBoxOrder.SelectedItem.ToString() == StringTable.Get(1213440007))
-            _comboOrder = builder.awsq();
+            _comboOrder = builder.OrderAgainstThree();
         else if (comboBoxOrder.SelectedItem.ToString() == StringTable.Get(1213440062))
-            _comboOrder = builder.awso();
+            _comboOrder = builder.OrderAgainstOne();
         else if (comboBoxOrder.SelectedItem.ToString() == StringTable.Get(1213440046))
-            _comboOrder = builder.awsp();
+            _comboOrder = builder.OrderAgainstTwo();
     }
 
     private void ComboBoxOrder_SelectedIndexChanged(object sender, EventArgs e)

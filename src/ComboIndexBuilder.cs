@@ -4,8 +4,8 @@ using System.Linq;
 
 /// <summary>
 /// The 169 starting hands as grid cells {row, column}, strongest first, in the four orders of the range strips:
-/// by the share of the pot a hand wins all in before the flop against one (awso), two (awsp), three (awsq) and
-/// five (awsr) random hands. The shares are worked out once, with the program's own evaluator, over deals that
+/// by the share of the pot a hand wins all in before the flop against one, two, three and five random hands
+/// (OrderAgainstOne ... OrderAgainstFive). The shares are worked out once, with the program's own evaluator, over deals that
 /// every hand draws from one seeded random series (redrawing a card that clashes with its own), so every run
 /// gives the same orders.
 /// </summary>
@@ -14,11 +14,11 @@ public sealed class ComboIndexBuilder
     private const int Deals = 10000;
     private static readonly Dictionary<int, List<int[]>> orders = new Dictionary<int, List<int[]>>();
 
-    public List<int[]> Build() { return awso(); }
-    public List<int[]> awso() { return Order(1); }
-    public List<int[]> awsp() { return Order(2); }
-    public List<int[]> awsq() { return Order(3); }
-    public List<int[]> awsr() { return Order(5); }
+    public List<int[]> Build() { return OrderAgainstOne(); }
+    public List<int[]> OrderAgainstOne() { return Order(1); }
+    public List<int[]> OrderAgainstTwo() { return Order(2); }
+    public List<int[]> OrderAgainstThree() { return Order(3); }
+    public List<int[]> OrderAgainstFive() { return Order(5); }
 
     private static List<int[]> Order(int opponents)
     {

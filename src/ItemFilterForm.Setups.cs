@@ -402,7 +402,7 @@ public sealed partial class ItemFilterForm : Form
         range = GridHelper.RangeByPercent(100, comboIndexList);
         for (var step = 0; step < 169; step++)
         {
-            candidate = GridHelper.StepRange(candidate, range, new ComboIndexBuilder().awsp(), true);
+            candidate = GridHelper.StepRange(candidate, range, new ComboIndexBuilder().OrderAgainstTwo(), true);
             registers = GridBlockStore.BuildStateTable(atfg, atff, atfe, offsetX, offsetY, atfe, (atfe * 2), range, candidate, 0d);
             primary = ReadTertiaryMatrix(registers);
             parameters = GridBlockStore.BuildSummaryTable(atfg, atff, atfe, offsetY, offsetX, (atfe * 2), offsetX, GridHelper.CellsAbove(primary, 0d));

@@ -327,7 +327,7 @@ public sealed partial class ItemFilterForm : Form
         selectedIndex = -1d;
         // The combo index list must exist before the preset ranges below, because each of them is
         // built from it.
-        comboIndexList = new ComboIndexBuilder().awso();
+        comboIndexList = new ComboIndexBuilder().OrderAgainstOne();
         currentRange = new bool[13, 13];
         range100A = new bool[13, 13];
         range58A = new bool[13, 13];

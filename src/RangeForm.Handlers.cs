@@ -165,10 +165,10 @@ public sealed partial class RangeForm
         ComboIndexBuilder builder = new ComboIndexBuilder();
         switch (comboBox.SelectedIndex)
         {
-            case 1: return builder.awsp();
-            case 2: return builder.awsr();
-            case 3: return builder.awsq();
-            default: return builder.awso();
+            case 1: return builder.OrderAgainstTwo();
+            case 2: return builder.OrderAgainstFive();
+            case 3: return builder.OrderAgainstThree();
+            default: return builder.OrderAgainstOne();
         }
     }
 

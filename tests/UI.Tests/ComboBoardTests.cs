@@ -108,7 +108,7 @@ public class ComboBoardTests : PrivateMembers
             ComboBox box = Get<ComboBox>(board, "comboBoxOrder");
             ChartSeries strip = Get<ChartSeries>(board, "chartSeries");
             ComboIndexBuilder builder = new ComboIndexBuilder();
-            List<List<int[]>> orders = new List<List<int[]>> { builder.awso(), builder.awsp(), builder.awsr(), builder.awsq() };
+            List<List<int[]>> orders = new List<List<int[]>> { builder.OrderAgainstOne(), builder.OrderAgainstTwo(), builder.OrderAgainstFive(), builder.OrderAgainstThree() };
             List<string> ranges = new List<string>();
             for (int item = 0; item < 4; item++)
             {
@@ -130,7 +130,7 @@ public class ComboBoardTests : PrivateMembers
     public void HandOrdersOfTheStripPutEveryHandOnceStrongestFirst()
     {
         ComboIndexBuilder builder = new ComboIndexBuilder();
-        foreach (List<int[]> order in new[] { builder.awso(), builder.awsp(), builder.awsq(), builder.awsr() })
+        foreach (List<int[]> order in new[] { builder.OrderAgainstOne(), builder.OrderAgainstTwo(), builder.OrderAgainstThree(), builder.OrderAgainstFive() })
         {
             Assert.Equal(169, order.Select(cell => cell[0] * 13 + cell[1]).Distinct().Count());
             Assert.Equal(new[] { 0, 0 }, order[0]);
@@ -140,7 +140,7 @@ public class ComboBoardTests : PrivateMembers
                     Assert.True(order.FindIndex(cell => cell[0] == row && cell[1] == column) < order.FindIndex(cell => cell[0] == column && cell[1] == row));
         }
         // Against one hand a pair of deuces (12, 12) beats seven-deuce offsuit (12, 7); the more hands, the more suited hands rise.
-        List<int[]> one = builder.awso(), five = builder.awsr();
+        List<int[]> one = builder.OrderAgainstOne(), five = builder.OrderAgainstFive();
         Assert.True(one.FindIndex(cell => cell[0] == 12 && cell[1] == 12) < one.FindIndex(cell => cell[0] == 12 && cell[1] == 7));
         Assert.True(five.FindIndex(cell => cell[0] == 4 && cell[1] == 5) < one.FindIndex(cell => cell[0] == 4 && cell[1] == 5));
     }
@@ -286,7 +286,7 @@ public class ComboBoardTests : PrivateMembers
                 ComboWeight[,] weights = hero ? form.GetWeightGridOne() : form.GetWeightGridTwo();
                 Assert.Equal(painted.Cast<List<ComboResult>>().Select(cell => cell[0].IsPaired2), side.Cast<List<ComboResult>>().Select(cell => cell[0].IsPaired2));
                 Assert.Equal(0.5, weights[0, 0].Value2, 6);
-                Assert.Equal(GridHelper.ComputeStats(GridHelper.BuildRange(0d, 20d, new ComboIndexBuilder().awso()))[0] - 3d, Weighted(side, weights), 6);
+                Assert.Equal(GridHelper.ComputeStats(GridHelper.BuildRange(0d, 20d, new ComboIndexBuilder().OrderAgainstOne()))[0] - 3d, Weighted(side, weights), 6);
                 form.Close();
             }
         }
