@@ -105,7 +105,7 @@ public sealed partial class CharacterProperties : IEnumerable<ulong>
     {
         if (CharacterProperties.HasAlias(b))
         {
-            return a < CharacterProperties.azsg(b);
+            return a < CharacterProperties.WeakestClass(b);
         }
         // Reached only for a string HasAlias rejects. Debug builds stop here, and release builds
         // return null, which callers must handle.
@@ -118,7 +118,7 @@ public sealed partial class CharacterProperties : IEnumerable<ulong>
     {
         if (CharacterProperties.HasAlias(b))
         {
-            return a <= CharacterProperties.azsi(b);
+            return a <= CharacterProperties.StrongestClass(b);
         }
         Debug.Assert(false);
 
@@ -129,7 +129,7 @@ public sealed partial class CharacterProperties : IEnumerable<ulong>
     {
         if (CharacterProperties.HasAlias(b))
         {
-            return a > CharacterProperties.azsi(b);
+            return a > CharacterProperties.StrongestClass(b);
         }
         Debug.Assert(false);
 
@@ -140,7 +140,7 @@ public sealed partial class CharacterProperties : IEnumerable<ulong>
     {
         if (CharacterProperties.HasAlias(b))
         {
-            return a >= CharacterProperties.azsg(b);
+            return a >= CharacterProperties.WeakestClass(b);
         }
         Debug.Assert(false);
 

@@ -74,8 +74,8 @@ public sealed partial class CharacterProperties
         return a.pairs.ToArray();
     }
 
-    public static CharacterProperties ausu() { return Preset01; }
-    public static CharacterProperties ausv() { return Preset03; }
+    public static CharacterProperties AllHands() { return Preset01; }
+    public static CharacterProperties SuitedHands() { return Preset03; }
     public static CharacterProperties CreateDefaultA() { return Preset05; }
     public static CharacterProperties CreateDefaultB() { return Preset04; }
     public static CharacterProperties CreateDefaultC() { return Preset02; }
@@ -98,7 +98,7 @@ public sealed partial class CharacterProperties
     /// <summary>
     /// The weakest class of the name, by win probability.
     /// </summary>
-    public static RankProbabilityEstimator.LookupEntry azsg(string name)
+    public static RankProbabilityEstimator.LookupEntry WeakestClass(string name)
     {
         List<int> classes = ClassesOf(name);
         classes.Sort((x, y) => ClassWeight(x).CompareTo(ClassWeight(y)));
@@ -108,7 +108,7 @@ public sealed partial class CharacterProperties
     /// <summary>
     /// The strongest class of the name, by win probability.
     /// </summary>
-    public static RankProbabilityEstimator.LookupEntry azsi(string name)
+    public static RankProbabilityEstimator.LookupEntry StrongestClass(string name)
     {
         List<int> classes = ClassesOf(name);
         classes.Sort((x, y) => ClassWeight(y).CompareTo(ClassWeight(x)));
