@@ -7,7 +7,7 @@ public abstract class EntityBase {
 	public Repository Repository;
 	public EntityBase(Repository repository) {
 		Repository = repository;
-		Id = repository.auiq();
+		Id = repository.NextId();
 	}
 	protected EntityBase()
 		: base()
