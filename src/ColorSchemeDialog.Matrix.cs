@@ -424,7 +424,7 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
         // changed by the dialog.
         rangeListBox.Items.Clear();
 
-        TreeRefresher.awxy<RangeColorType>(ref colorsFifth, RenderSettings.Label20());
+        TreeRefresher.LoadList<RangeColorType>(ref colorsFifth, RenderSettings.Label20());
 
         this.RefreshRangeList();
     }
@@ -472,13 +472,13 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
 
             // Strategies are reloaded after each dialog because the dialogs may have changed the
             // stored list.
-            TreeRefresher.awxy<Strategy>(ref strategies, RenderSettings.Label13());
+            TreeRefresher.LoadList<Strategy>(ref strategies, RenderSettings.Label13());
         }
 
         RenameStrategyForm renameForm = new RenameStrategyForm(strategyTree, currentStrategy, strategies);
         renameForm.ShowDialog();
 
-        TreeRefresher.awxy<Strategy>(ref strategies, RenderSettings.Label13());
+        TreeRefresher.LoadList<Strategy>(ref strategies, RenderSettings.Label13());
 
         strategyTree.Focus();
     }
@@ -544,7 +544,7 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
         Location = new Point(parentForm.Location.X + 10, parentForm.Location.Y + 40);
 
         // Load the strategies
-        TreeRefresher.awxy<Strategy>(ref strategies, RenderSettings.Label13());
+        TreeRefresher.LoadList<Strategy>(ref strategies, RenderSettings.Label13());
 
         // Strategies that still use a single-colour grid are converted to weighted cells, with
         // each coloured cell given weight 1.0. Cells with no colour get an empty list rather than
@@ -579,11 +579,11 @@ public sealed partial class ColorSchemeDialog : System.Windows.Forms.Form
         TreeRefresher.SaveList<Strategy>(strategies, RenderSettings.Label13());
 
         // Load the color list
-        TreeRefresher.awxy<RangeColorType>(ref colorsFirst, RenderSettings.Label16());
-        TreeRefresher.awxy<RangeColorType>(ref SecondaryRanges, RenderSettings.Label17());
-        TreeRefresher.awxy<RangeColorType>(ref colorsThird, RenderSettings.Label18());
-        TreeRefresher.awxy<RangeColorType>(ref colorsFourth, RenderSettings.Label19());
-        TreeRefresher.awxy<RangeColorType>(ref colorsFifth, RenderSettings.Label20());
+        TreeRefresher.LoadList<RangeColorType>(ref colorsFirst, RenderSettings.Label16());
+        TreeRefresher.LoadList<RangeColorType>(ref SecondaryRanges, RenderSettings.Label17());
+        TreeRefresher.LoadList<RangeColorType>(ref colorsThird, RenderSettings.Label18());
+        TreeRefresher.LoadList<RangeColorType>(ref colorsFourth, RenderSettings.Label19());
+        TreeRefresher.LoadList<RangeColorType>(ref colorsFifth, RenderSettings.Label20());
 
         // Refresh and binds the treeviews of the list
         TreeRefresher.LoadTreeView(strategyTree, RenderSettings.Label12());

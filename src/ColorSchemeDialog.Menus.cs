@@ -379,7 +379,7 @@ public sealed partial class ColorSchemeDialog : Form
         // refreshed.
         TreeNode tmpSN = strategyTree.SelectedNode;
         tmpSN.ToolTipText = tmpTB.Text;
-        TreeRefresher.awxy(strategyTree, RenderSettings.Label12());
+        TreeRefresher.SaveTreeView(strategyTree, RenderSettings.Label12());
     }
 
     /// <summary>

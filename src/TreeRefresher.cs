@@ -176,10 +176,8 @@ public sealed class TreeRefresher
     }
 
     public static void Sync<T>(ref List<T> list, string filePath) { LoadList(ref list, filePath); }
-    public static void awxy<T>(ref List<T> list, string filePath) { LoadList(ref list, filePath); }
     public static void SerializateAdd<T>(List<T> list, string filePath) { SaveList(list, filePath); }
     public static void Sync(TreeView tv, string filePath) { SaveTreeView(tv, filePath); }
-    public static void awxy(TreeView tv, string filePath) { SaveTreeView(tv, filePath); }
     public static void SerializateTreeView(TreeView tv, string filePath) { SaveTreeView(tv, filePath); }
     public static void SaveTree(TreeView tv, string filePath) { SaveTreeView(tv, filePath); }
 
