@@ -5,7 +5,7 @@ using System.Diagnostics;
 public sealed partial class CharacterProperties : IEnumerable<ulong>
 {
     /// <summary>
-    /// Yields each value from RankProbabilityEstimator.auoz(0, upper, width) that contains every
+    /// Yields each value from RankProbabilityEstimator.GetPermutation(0, upper, width) that contains every
     /// bit of at least one mask. A null or empty mask array yields nothing.
     /// </summary>
     private IEnumerable<ulong> EnumerateSupersets(ulong[] masks, ulong upper, int width)
@@ -22,7 +22,7 @@ public sealed partial class CharacterProperties : IEnumerable<ulong>
         // A candidate sharing no bit with the union of all masks cannot contain any nonzero mask,
         // so that cheap test skips the per-mask loop. A zero mask is contained in every value, but
         // it never reaches that loop in such a case.
-        foreach (ulong candidate in RankProbabilityEstimator.auoz(0uL, upper, width))
+        foreach (ulong candidate in RankProbabilityEstimator.GetPermutation(0uL, upper, width))
         {
             if ((candidate & combined) == 0uL)
             {
@@ -64,8 +64,8 @@ public sealed partial class CharacterProperties : IEnumerable<ulong>
         foreach (ulong current in g.pairs)
         {
             // The check runs in debug builds only. In release builds, duplicates and values
-            // failing the aupb test are still added.
-            Debug.Assert(RankProbabilityEstimator.aupb(current) == 2uL && !this.pairs.Contains(current));
+            // failing the BitCount test are still added.
+            Debug.Assert(RankProbabilityEstimator.BitCount(current) == 2 && !this.pairs.Contains(current));
             this.pairs.Add(current);
         }
     }
@@ -76,14 +76,14 @@ public sealed partial class CharacterProperties : IEnumerable<ulong>
         for (int i = 0; i < array.Length; i++)
         {
             ulong num = array[i];
-            Debug.Assert(RankProbabilityEstimator.aupb(num) == 2uL && !this.pairs.Contains(num));
+            Debug.Assert(RankProbabilityEstimator.BitCount(num) == 2 && !this.pairs.Contains(num));
             this.pairs.Add(num);
         }
     }
 
     public CharacterProperties(ulong g)
     {
-        Debug.Assert(RankProbabilityEstimator.aupb(g) == 2uL && !this.pairs.Contains(g));
+        Debug.Assert(RankProbabilityEstimator.BitCount(g) == 2 && !this.pairs.Contains(g));
         this.pairs.Add(g);
     }
 
@@ -91,7 +91,7 @@ public sealed partial class CharacterProperties : IEnumerable<ulong>
     {
         foreach (ulong current in g)
         {
-            Debug.Assert(RankProbabilityEstimator.aupb(current) == 2uL && !this.pairs.Contains(current));
+            Debug.Assert(RankProbabilityEstimator.BitCount(current) == 2 && !this.pairs.Contains(current));
             this.pairs.Add(current);
         }
     }

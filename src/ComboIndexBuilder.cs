@@ -38,7 +38,7 @@ public sealed class ComboIndexBuilder
     {
         ulong[] deck = new ulong[52];
         for (int card = 0; card < 52; card++)
-            deck[card] = RankProbabilityEstimator.azrf(GridHelper.RankLetter(card % 13) + "SHCD"[card / 13]);
+            deck[card] = RankProbabilityEstimator.ParseHand(GridHelper.RankLetter(card % 13) + "SHCD"[card / 13]);
         List<int[]> cells = new List<int[]>();
         Dictionary<int[], double> shares = new Dictionary<int[], double>();
         for (int row = 0; row < 13; row++)
@@ -64,12 +64,12 @@ public sealed class ComboIndexBuilder
                 board |= Draw(deck, random, ref used);
             for (int other = 0; other < opponents; other++)
                 others[other] = Draw(deck, random, ref used) | Draw(deck, random, ref used);
-            uint mine = RankProbabilityEstimator.aupa(hand | board, 7);
+            uint mine = RankProbabilityEstimator.CalculatePoints(hand | board, 7);
             int ties = 1;
             bool lost = false;
             foreach (ulong other in others)
             {
-                uint theirs = RankProbabilityEstimator.aupa(other | board, 7);
+                uint theirs = RankProbabilityEstimator.CalculatePoints(other | board, 7);
                 if (theirs > mine)
                     lost = true;
                 else if (theirs == mine)

@@ -67,7 +67,7 @@ public static partial class GridHelper
                 string one = RankLetter(high) + SuitLetters[first], two = RankLetter(low) + SuitLetters[second];
                 ComboResult combo = new ComboResult();
                 combo.Name = one + two;
-                combo.Id = RankProbabilityEstimator.azrf(combo.Name);
+                combo.Id = RankProbabilityEstimator.ParseHand(combo.Name);
                 combo.Description2 = one;
                 combo.Tag2 = two;
                 combo.IsPaired2 = inRange;

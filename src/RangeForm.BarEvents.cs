@@ -25,7 +25,7 @@ public sealed partial class RangeForm : Form
 					// The active toolbar's combos are appended after CurrentValues, so the list
 					// starts with the current values followed by the combos derived from the
 					// title.
-					list.AddRange(RankProbabilityEstimator.azqv(RankProbabilityEstimator.azrf(toolbar.GetTitleText())).ToList());
+					list.AddRange(RankProbabilityEstimator.ToCardNames(RankProbabilityEstimator.ParseHand(toolbar.GetTitleText())).ToList());
 					heroGrid.SetSelectedResults(toolbar.GetComboResultsTertiary());
 					heroGrid.SetShowSelected(true);
 					heroGrid.SetShowHovered(false);

@@ -109,13 +109,13 @@ public sealed partial class RangeForm
         if (board.Count < 3 || hole.Concat(board).Any(card => card.Length != 2 || GridHelper.CharToIndex(card[0]) < 0 || "SHCDshcd".IndexOf(card[1]) < 0))
             return categories;
         int[] holeRanks = hole.Select(Rank).ToArray(), boardRanks = board.Select(Rank).OrderByDescending(rank => rank).ToArray();
-        ulong cards = RankProbabilityEstimator.azrf(string.Join(string.Empty, hole.Concat(board)));
-        ulong boardCards = RankProbabilityEstimator.azrf(string.Join(string.Empty, board));
+        ulong cards = RankProbabilityEstimator.ParseHand(string.Join(string.Empty, hole.Concat(board)));
+        ulong boardCards = RankProbabilityEstimator.ParseHand(string.Join(string.Empty, board));
         int type = RankProbabilityEstimator.GetHandRank(cards);
         int[] distinct = boardRanks.Distinct().ToArray();
         bool pocketPair = holeRanks[0] == holeRanks[1];
         bool[] pairsBoard = holeRanks.Select(rank => boardRanks.Contains(rank)).ToArray();
-        bool playsBoard = board.Count == 5 && RankProbabilityEstimator.aupa(cards, 7) == RankProbabilityEstimator.aupa(boardCards, 5);
+        bool playsBoard = board.Count == 5 && RankProbabilityEstimator.CalculatePoints(cards, 7) == RankProbabilityEstimator.CalculatePoints(boardCards, 5);
 
         int made;
         if (playsBoard) made = 0;

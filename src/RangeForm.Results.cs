@@ -24,7 +24,7 @@ public sealed partial class RangeForm : Form
 
             // Our mix is parsed into a card mask and then split back into single card strings, so
             // it can be compared with the grid cards by text.
-            List<string> cartasConocidasNuestras = RankProbabilityEstimator.azqv(RankProbabilityEstimator.azrf(mezcla)).ToList();
+            List<string> cartasConocidasNuestras = RankProbabilityEstimator.ToCardNames(RankProbabilityEstimator.ParseHand(mezcla)).ToList();
             List<string> preBaldosasTrunfoFijado = new List<string>();
             List<string> baldosasTrunfoFijado = new List<string>();
             // Cards still to be dealt once one more card is fixed. With 3 cards in the run, 3 + 1
@@ -110,11 +110,11 @@ public sealed partial class RangeForm : Form
 
             // Every 5-card set from mezclaV3 that uses no card from either hand. Cards are bit
             // masks, so OR joins a hand with the set.
-            foreach (ulong carta in RankProbabilityEstimator.auoz(mezclaV3, mezclaV1 | mezclaV2, 5))
+            foreach (ulong carta in RankProbabilityEstimator.GetPermutation(mezclaV3, mezclaV1 | mezclaV2, 5))
             {
                 //Vemos la mano de la carta
-                mano1 = RankProbabilityEstimator.aupa(mezclaV1 | carta, 7);
-                mano2 = RankProbabilityEstimator.aupa(mezclaV2 | carta, 7);
+                mano1 = RankProbabilityEstimator.CalculatePoints(mezclaV1 | carta, 7);
+                mano2 = RankProbabilityEstimator.CalculatePoints(mezclaV2 | carta, 7);
 
                 // A higher rank value wins. Equal values are counted apart and weigh half in the
                 // result.
@@ -153,8 +153,8 @@ public sealed partial class RangeForm : Form
         try
         {
             Tracer.Write(StringTable.Get(1213436020));
-            ulong paloTrufo = RankProbabilityEstimator.azrf(string.Join(string.Empty, cartasArrastre));
-            ulong cartasMesa = RankProbabilityEstimator.azrf(mezcla);
+            ulong paloTrufo = RankProbabilityEstimator.ParseHand(string.Join(string.Empty, cartasArrastre));
+            ulong cartasMesa = RankProbabilityEstimator.ParseHand(mezcla);
 
             List<ComboResult>[,] result_ganada = GridHelper.CreateEmptyGrid();
             List<ComboResult>[,] result_empate = GridHelper.CreateEmptyGrid();
@@ -171,7 +171,7 @@ public sealed partial class RangeForm : Form
 
             // The board-side hand does not depend on the combo, so it is ranked once outside the
             // loops.
-            uint Mano_T = RankProbabilityEstimator.aupa(cartasMesa | paloTrufo, nCartasTrufo);
+            uint Mano_T = RankProbabilityEstimator.CalculatePoints(cartasMesa | paloTrufo, nCartasTrufo);
 
             uint Mano_C;
 
@@ -183,7 +183,7 @@ public sealed partial class RangeForm : Form
                     // by 1.
                     foreach (ComboResult resultado in resultados[fila, columna].Where(entry => IsFullyMatchedK(entry)))
                     {
-                        Mano_C = RankProbabilityEstimator.aupa(resultado.Id | paloTrufo, nCartasTrufo);
+                        Mano_C = RankProbabilityEstimator.CalculatePoints(resultado.Id | paloTrufo, nCartasTrufo);
 
                         if (Mano_T > Mano_C)
                         {
@@ -237,8 +237,8 @@ public sealed partial class RangeForm : Form
         try
         {
             Tracer.Write(StringTable.Get(1213436014));
-            ulong paloTrufo = RankProbabilityEstimator.azrf(string.Join(string.Empty, cartasArrastre));
-            ulong cartasMesa = RankProbabilityEstimator.azrf(mezcla);
+            ulong paloTrufo = RankProbabilityEstimator.ParseHand(string.Join(string.Empty, cartasArrastre));
+            ulong cartasMesa = RankProbabilityEstimator.ParseHand(mezcla);
 
             double cantGanadas = 0;
             double cantEmpate = 0;
@@ -260,10 +260,10 @@ public sealed partial class RangeForm : Form
                     {
                         // Enumerates every completion of nCartasTrufo cards from the run mask,
                         // skipping cards held by the board mix or by the combo.
-                        foreach (ulong cartaQueM in RankProbabilityEstimator.auoz(paloTrufo, cartasMesa | resultado.Id, nCartasTrufo))
+                        foreach (ulong cartaQueM in RankProbabilityEstimator.GetPermutation(paloTrufo, cartasMesa | resultado.Id, nCartasTrufo))
                         {
-                            paloSnuevo = RankProbabilityEstimator.aupa(cartasMesa | cartaQueM, nCartasTrufo + 2);
-                            paloSviejo = RankProbabilityEstimator.aupa(resultado.Id | cartaQueM, nCartasTrufo + 2);
+                            paloSnuevo = RankProbabilityEstimator.CalculatePoints(cartasMesa | cartaQueM, nCartasTrufo + 2);
+                            paloSviejo = RankProbabilityEstimator.CalculatePoints(resultado.Id | cartaQueM, nCartasTrufo + 2);
 
                             if (paloSnuevo > paloSviejo)
                             {

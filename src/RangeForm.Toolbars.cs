@@ -52,7 +52,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                 // caller's cards list.
                 var items = new List<string>();
                 items.AddRange(cards);
-                items.AddRange(RankProbabilityEstimator.azqv(combo.Id));
+                items.AddRange(RankProbabilityEstimator.ToCardNames(combo.Id));
 
                 if (useAlternateIcon) toolbar.SetUseAlternateIcon(true);
 

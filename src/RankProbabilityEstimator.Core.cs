@@ -147,9 +147,7 @@ public sealed partial class RankProbabilityEstimator : IComparable
         return ((uint)type << 20) | (value << (4 * (5 - slots)));
     }
 
-    public static uint aupa(ulong cards, int numberOfCards) { return CalculatePoints(cards, numberOfCards); }
-    public static uint sham(ulong cards, int numberOfCards) { return CalculatePoints(cards, numberOfCards); }
-    public static uint fuck(ulong cards) { return CalculatePoints(cards, BitCount(cards)); }
+    public static uint CalculatePoints(ulong cards) { return CalculatePoints(cards, BitCount(cards)); }
 
     /// <summary>
     /// The category of a hand value: 0 high card, 1 pair, 2 two pair, 3 trips, 4 straight, 5
@@ -159,8 +157,6 @@ public sealed partial class RankProbabilityEstimator : IComparable
     {
         return (int)(handValue >> 20);
     }
-
-    public static int azrn(uint handValue) { return HandType(handValue); }
 
     /// <summary>
     /// The category of the cards in the mask.
@@ -176,9 +172,6 @@ public sealed partial class RankProbabilityEstimator : IComparable
         for (; mask != 0; mask &= mask - 1) count++;
         return count;
     }
-
-    public static int diffbits(ulong mask) { return BitCount(mask); }
-    public static ulong aupb(ulong mask) { return (ulong)BitCount(mask); }
 
     /// <summary>
     /// Every mask of numberOfCards cards that holds all of shared and none of dead.
@@ -207,8 +200,6 @@ public sealed partial class RankProbabilityEstimator : IComparable
         }
     }
 
-    public static IEnumerable<ulong> auoz(ulong shared, ulong dead, int numberOfCards) { return GetPermutation(shared, dead, numberOfCards); }
-
     /// <summary>
     /// shared completed at random to numberOfCards cards, none of them in dead.
     /// </summary>
@@ -236,14 +227,13 @@ public sealed partial class RankProbabilityEstimator : IComparable
         }
     }
 
-    public static ulong auoz(Random random, ulong shared, ulong dead, int numberOfCards) { return FindCards(random, shared, dead, numberOfCards); }
     public static ulong swap(Random random, ulong shared, ulong dead, int numberOfCards) { return FindCards(random, shared, dead, numberOfCards); }
 
     /// <summary>
     /// Random completions of shared to numberOfCards cards avoiding dead, yielded until duration
     /// seconds have passed.
     /// </summary>
-    public static IEnumerable<ulong> azqf(ulong shared, ulong dead, int numberOfCards, double duration)
+    public static IEnumerable<ulong> RandomCompletions(ulong shared, ulong dead, int numberOfCards, double duration)
     {
         Random random = new Random();
         double start = StopWatchGetSeconds();
@@ -281,7 +271,6 @@ public sealed partial class RankProbabilityEstimator : IComparable
         return mask;
     }
 
-    public static ulong azrf(string cards) { return ParseHand(cards); }
     public static ulong ParseCombo(string cards) { return ParseHand(cards); }
     public static ulong ConvertCard(string cards) { return ParseHand(cards); }
 
@@ -295,6 +284,4 @@ public sealed partial class RankProbabilityEstimator : IComparable
             if ((cards & (1uL << card)) != 0) yield return RankLetters[card % 13].ToString() + SuitLetters[card / 13];
         }
     }
-
-    public static IEnumerable<string> azqv(ulong cards) { return ToCardNames(cards); }
 }

@@ -14,9 +14,9 @@ public sealed partial class RankProbabilityEstimator : IComparable
     {
         Random rnd = new Random();
 
-        // a must give diffbits 2, and b must give 3 or 4. Any other input throws before any
+        // a must give BitCount 2, and b must give 3 or 4. Any other input throws before any
         // sampling starts.
-        if (diffbits(a) != 2 || (diffbits(b) != 3 && diffbits(b) != 4))
+        if (BitCount(a) != 2 || (BitCount(b) != 3 && BitCount(b) != 4))
             throw new ArgumentException();
 
         // These are the results when no draw completes in time, for example when T is not
@@ -30,10 +30,10 @@ public sealed partial class RankProbabilityEstimator : IComparable
         // Counts the completed draws and is the divisor for both results.
         int i = 0;
 
-        int nbits = diffbits(a | b);
+        int nbits = BitCount(a | b);
         // The player's current-stage value is fixed across draws, so it is computed once outside
         // the loop.
-        uint fna = fuck(a | b);
+        uint fna = CalculatePoints(a | b);
 
         // The time limit is checked only at the start of each draw, so the last draw can run past
         // T.
@@ -49,7 +49,7 @@ public sealed partial class RankProbabilityEstimator : IComparable
                     // a and b.
                     ulong c = swap(rnd, 0, a | b, 2);
 
-                    uint fnb = sham(c | b, nbits);
+                    uint fnb = CalculatePoints(c | b, nbits);
                     int golf;
                     // With one rival, level means equal values. The cases with more rivals use >=
                     // against all of them, which also counts a tie with the best rival as level.
@@ -58,7 +58,7 @@ public sealed partial class RankProbabilityEstimator : IComparable
                     // The completion is drawn after the rivals' pairs, because its mask must
                     // include c. It starts from b and builds up to the five shared values.
                     ulong d = swap(rnd, b, a | c, 5);
-                    uint fs = sham(a | d, 7), ibs = sham(c | d, 7);
+                    uint fs = CalculatePoints(a | d, 7), ibs = CalculatePoints(c | d, 7);
                     // The final comparison follows the same rule: strictly greater wins, equal
                     // ties, lower loses.
                     if (fs > ibs) app[golf, 2]++; else if (fs == ibs) app[golf, 1]++; else app[golf, 0]++;
@@ -74,8 +74,8 @@ public sealed partial class RankProbabilityEstimator : IComparable
                     // the same iteration are made against one another.
                     ulong d = swap(rnd, 0, a | b | c, 2);
 
-                    uint fnb = fuck(c | b);
-                    uint nfnb = fuck(d | b);
+                    uint fnb = CalculatePoints(c | b);
+                    uint nfnb = CalculatePoints(d | b);
                     // The first test needs a strict win over every rival. The second accepts >=
                     // against all, so being level with the top rival, even while beating others,
                     // counts as 1.
@@ -84,7 +84,7 @@ public sealed partial class RankProbabilityEstimator : IComparable
                     // The completion mask includes all rival draws from this iteration, so it
                     // comes after them.
                     ulong e = swap(rnd, b, a | c | d, 5);
-                    uint fs = sham(a | e, 7), ibs = sham(c | e, 7), nibs = sham(d | e, 7);
+                    uint fs = CalculatePoints(a | e, 7), ibs = CalculatePoints(c | e, 7), nibs = CalculatePoints(d | e, 7);
                     // Ties are judged against the best rival only: ending equal to the highest
                     // rival scores 1 even if other rivals are lower.
                     if (fs > ibs && fs > nibs) app[golf, 2]++; else if (fs >= ibs && fs >= nibs) app[golf, 1]++; else app[golf, 0]++;
@@ -99,13 +99,13 @@ public sealed partial class RankProbabilityEstimator : IComparable
                     ulong d = swap(rnd, 0, a | b | c, 2);
                     ulong e = swap(rnd, 0, a | b | c | d, 2);
 
-                    uint fnb = fuck(c | b);
-                    uint nfnb = fuck(d | b);
-                    uint nsfnb = fuck(e | b);
+                    uint fnb = CalculatePoints(c | b);
+                    uint nfnb = CalculatePoints(d | b);
+                    uint nsfnb = CalculatePoints(e | b);
                     int golf; if (fna > fnb && fna > nfnb && fna > nsfnb) golf = 2; else if (fna >= fnb && fna >= nfnb && fna >= nsfnb) golf = 1; else golf = 0;
 
                     ulong f = swap(rnd, b, a | c | d | e, 5);
-                    uint fs = sham(a | f, 7), ibs = sham(c | f, 7), nibs = sham(d | f, 7), ssibs = sham(e | f, 7);
+                    uint fs = CalculatePoints(a | f, 7), ibs = CalculatePoints(c | f, 7), nibs = CalculatePoints(d | f, 7), ssibs = CalculatePoints(e | f, 7);
                     if (fs > ibs && fs > nibs && fs > ssibs) app[golf, 2]++; else if (fs >= ibs && fs >= nibs && fs >= ssibs) app[golf, 1]++; else app[golf, 0]++;
 
                     i++;
@@ -119,14 +119,14 @@ public sealed partial class RankProbabilityEstimator : IComparable
                     ulong e = swap(rnd, 0, a | b | c | d, 2);
                     ulong f = swap(rnd, 0, a | b | c | d | e, 2);
 
-                    uint fnb = fuck(c | b);
-                    uint nfnb = fuck(d | b);
-                    uint nsfnb = fuck(e | b);
-                    uint nssfnb = fuck(f | b);
+                    uint fnb = CalculatePoints(c | b);
+                    uint nfnb = CalculatePoints(d | b);
+                    uint nsfnb = CalculatePoints(e | b);
+                    uint nssfnb = CalculatePoints(f | b);
                     int golf; if (fna > fnb && fna > nfnb && fna > nsfnb && fna > nssfnb) golf = 2; else if (fna >= fnb && fna >= nfnb && fna >= nsfnb && fna >= nssfnb) golf = 1; else golf = 0;
 
                     ulong g = swap(rnd, b, a | c | d | e | f, 5);
-                    uint fs = sham(a | g, 7), ibs = sham(c | g, 7), nibs = sham(d | g, 7), ssibs = sham(e | g, 7), sssibs = sham(f | g, 7);
+                    uint fs = CalculatePoints(a | g, 7), ibs = CalculatePoints(c | g, 7), nibs = CalculatePoints(d | g, 7), ssibs = CalculatePoints(e | g, 7), sssibs = CalculatePoints(f | g, 7);
                     if (fs > ibs && fs > nibs && fs > ssibs && fs > sssibs) app[golf, 2]++; else if (fs >= ibs && fs >= nibs && fs >= ssibs && fs >= sssibs) app[golf, 1]++; else app[golf, 0]++;
 
                     i++;
@@ -142,15 +142,15 @@ public sealed partial class RankProbabilityEstimator : IComparable
                     ulong f = swap(rnd, 0, a | b | c | d | e, 2);
                     ulong g = swap(rnd, 0, a | b | c | d | e | f, 2);
 
-                    uint fnb = fuck(c | b);
-                    uint nfnb = fuck(d | b);
-                    uint nsfnb = fuck(e | b);
-                    uint nssfnb = fuck(f | b);
-                    uint nfffnb = fuck(g | b);
+                    uint fnb = CalculatePoints(c | b);
+                    uint nfnb = CalculatePoints(d | b);
+                    uint nsfnb = CalculatePoints(e | b);
+                    uint nssfnb = CalculatePoints(f | b);
+                    uint nfffnb = CalculatePoints(g | b);
                     int golf; if (fna > fnb && fna > nfnb && fna > nsfnb && fna > nssfnb && fna > nfffnb) golf = 2; else if (fna >= fnb && fna >= nfnb && fna >= nsfnb && fna >= nssfnb && fna >= nfffnb) golf = 1; else golf = 0;
 
                     ulong h = swap(rnd, b, a | c | d | e | f | g, 5);
-                    uint fs = sham(a | h, 7), ibs = sham(c | h, 7), nibs = sham(d | h, 7), ssibs = sham(e | h, 7), sssibs = sham(f | h, 7), ffssibs = sham(g | h, 7);
+                    uint fs = CalculatePoints(a | h, 7), ibs = CalculatePoints(c | h, 7), nibs = CalculatePoints(d | h, 7), ssibs = CalculatePoints(e | h, 7), sssibs = CalculatePoints(f | h, 7), ffssibs = CalculatePoints(g | h, 7);
                     if (fs > ibs && fs > nibs && fs > ssibs && fs > sssibs && fs > ffssibs) app[golf, 2]++; else if (fs >= ibs && fs >= nibs && fs >= ssibs && fs >= sssibs && fs >= ffssibs) app[golf, 1]++; else app[golf, 0]++;
 
                     i++;
@@ -166,16 +166,16 @@ public sealed partial class RankProbabilityEstimator : IComparable
                     ulong g = swap(rnd, 0, a | b | c | d | e | f, 2);
                     ulong h = swap(rnd, 0, a | b | c | d | e | f | g, 2);
 
-                    uint fnb = fuck(c | b);
-                    uint nfnb = fuck(d | b);
-                    uint nsfnb = fuck(e | b);
-                    uint nssfnb = fuck(f | b);
-                    uint nfffnb = fuck(g | b);
-                    uint nffffnb = fuck(h | b);
+                    uint fnb = CalculatePoints(c | b);
+                    uint nfnb = CalculatePoints(d | b);
+                    uint nsfnb = CalculatePoints(e | b);
+                    uint nssfnb = CalculatePoints(f | b);
+                    uint nfffnb = CalculatePoints(g | b);
+                    uint nffffnb = CalculatePoints(h | b);
                     int golf; if (fna > fnb && fna > nfnb && fna > nsfnb && fna > nssfnb && fna > nfffnb && fna > nffffnb) golf = 2; else if (fna >= fnb && fna >= nfnb && fna >= nsfnb && fna >= nssfnb && fna >= nfffnb && fna >= nffffnb) golf = 1; else golf = 0;
 
                     ulong k = swap(rnd, b, a | c | d | e | f | g | h, 5);
-                    uint fs = sham(a | k, 7), ibs = sham(c | k, 7), nibs = sham(d | k, 7), ssibs = sham(e | k, 7), sssibs = sham(f | k, 7), ffssibs = sham(g | k, 7), fffssibs = sham(h | k, 7);
+                    uint fs = CalculatePoints(a | k, 7), ibs = CalculatePoints(c | k, 7), nibs = CalculatePoints(d | k, 7), ssibs = CalculatePoints(e | k, 7), sssibs = CalculatePoints(f | k, 7), ffssibs = CalculatePoints(g | k, 7), fffssibs = CalculatePoints(h | k, 7);
                     if (fs > ibs && fs > nibs && fs > ssibs && fs > sssibs && fs > ffssibs && fs > fffssibs) app[golf, 2]++; else if (fs >= ibs && fs >= nibs && fs >= ssibs && fs >= sssibs && fs >= ffssibs && fs >= fffssibs) app[golf, 1]++; else app[golf, 0]++;
 
                     i++;
@@ -192,17 +192,17 @@ public sealed partial class RankProbabilityEstimator : IComparable
                     ulong h = swap(rnd, 0, a | b | c | d | e | f | g, 2);
                     ulong r = swap(rnd, 0, a | b | c | d | e | f | g | h, 2);
 
-                    uint fnb = fuck(c | b);
-                    uint nfnb = fuck(d | b);
-                    uint nsfnb = fuck(e | b);
-                    uint nssfnb = fuck(f | b);
-                    uint nfffnb = fuck(g | b);
-                    uint nffffnb = fuck(h | b);
-                    uint nfnfffnb = fuck(r | b);
+                    uint fnb = CalculatePoints(c | b);
+                    uint nfnb = CalculatePoints(d | b);
+                    uint nsfnb = CalculatePoints(e | b);
+                    uint nssfnb = CalculatePoints(f | b);
+                    uint nfffnb = CalculatePoints(g | b);
+                    uint nffffnb = CalculatePoints(h | b);
+                    uint nfnfffnb = CalculatePoints(r | b);
                     int golf; if (fna > fnb && fna > nfnb && fna > nsfnb && fna > nssfnb && fna > nfffnb && fna > nffffnb && fna > nfnfffnb) golf = 2; else if (fna >= fnb && fna >= nfnb && fna >= nsfnb && fna >= nssfnb && fna >= nfffnb && fna >= nffffnb && fna >= nfnfffnb) golf = 1; else golf = 0;
 
                     ulong k = swap(rnd, b, a | c | d | e | f | g | h | r, 5);
-                    uint fs = sham(a | k, 7), ibs = sham(c | k, 7), nibs = sham(d | k, 7), ssibs = sham(e | k, 7), sssibs = sham(f | k, 7), ffssibs = sham(g | k, 7), fffssibs = sham(h | k, 7), ffffssibs = sham(r | k, 7);
+                    uint fs = CalculatePoints(a | k, 7), ibs = CalculatePoints(c | k, 7), nibs = CalculatePoints(d | k, 7), ssibs = CalculatePoints(e | k, 7), sssibs = CalculatePoints(f | k, 7), ffssibs = CalculatePoints(g | k, 7), fffssibs = CalculatePoints(h | k, 7), ffffssibs = CalculatePoints(r | k, 7);
                     if (fs > ibs && fs > nibs && fs > ssibs && fs > sssibs && fs > ffssibs && fs > fffssibs && fs > ffffssibs) app[golf, 2]++; else if (fs >= ibs && fs >= nibs && fs >= ssibs && fs >= sssibs && fs >= ffssibs && fs >= fffssibs && fs >= ffffssibs) app[golf, 1]++; else app[golf, 0]++;
 
                     i++;
@@ -220,18 +220,18 @@ public sealed partial class RankProbabilityEstimator : IComparable
                     ulong r = swap(rnd, 0, a | b | c | d | e | f | g | h, 2);
                     ulong s = swap(rnd, 0, a | b | c | d | e | f | g | h | r, 2);
 
-                    uint fnb = fuck(c | b);
-                    uint nfnb = fuck(d | b);
-                    uint nsfnb = fuck(e | b);
-                    uint nssfnb = fuck(f | b);
-                    uint nfffnb = fuck(g | b);
-                    uint nffffnb = fuck(h | b);
-                    uint nfnfffnb = fuck(r | b);
-                    uint nffnfffnb = fuck(s | b);
+                    uint fnb = CalculatePoints(c | b);
+                    uint nfnb = CalculatePoints(d | b);
+                    uint nsfnb = CalculatePoints(e | b);
+                    uint nssfnb = CalculatePoints(f | b);
+                    uint nfffnb = CalculatePoints(g | b);
+                    uint nffffnb = CalculatePoints(h | b);
+                    uint nfnfffnb = CalculatePoints(r | b);
+                    uint nffnfffnb = CalculatePoints(s | b);
                     int golf; if (fna > fnb && fna > nfnb && fna > nsfnb && fna > nssfnb && fna > nfffnb && fna > nffffnb && fna > nfnfffnb && fna > nffnfffnb) golf = 2; else if (fna >= fnb && fna >= nfnb && fna >= nsfnb && fna >= nssfnb && fna >= nfffnb && fna >= nffffnb && fna >= nfnfffnb && fna >= nffnfffnb) golf = 1; else golf = 0;
 
                     ulong k = swap(rnd, b, a | c | d | e | f | g | h | r | s, 5);
-                    uint fs = sham(a | k, 7), ibs = sham(c | k, 7), nibs = sham(d | k, 7), ssibs = sham(e | k, 7), sssibs = sham(f | k, 7), ffssibs = sham(g | k, 7), fffssibs = sham(h | k, 7), ffffssibs = sham(r | k, 7), ffnffffssibs = sham(s | k, 7);
+                    uint fs = CalculatePoints(a | k, 7), ibs = CalculatePoints(c | k, 7), nibs = CalculatePoints(d | k, 7), ssibs = CalculatePoints(e | k, 7), sssibs = CalculatePoints(f | k, 7), ffssibs = CalculatePoints(g | k, 7), fffssibs = CalculatePoints(h | k, 7), ffffssibs = CalculatePoints(r | k, 7), ffnffffssibs = CalculatePoints(s | k, 7);
                     if (fs > ibs && fs > nibs && fs > ssibs && fs > sssibs && fs > ffssibs && fs > fffssibs && fs > ffffssibs && fs > ffnffffssibs) app[golf, 2]++; else if (fs >= ibs && fs >= nibs && fs >= ssibs && fs >= sssibs && fs >= ffssibs && fs >= fffssibs && fs >= ffffssibs && fs >= ffnffffssibs) app[golf, 1]++; else app[golf, 0]++;
 
                     i++;
@@ -250,19 +250,19 @@ public sealed partial class RankProbabilityEstimator : IComparable
                     ulong s = swap(rnd, 0, a | b | c | d | e | f | g | h | r, 2);
                     ulong w = swap(rnd, 0, a | b | c | d | e | f | g | h | r | s, 2);
 
-                    uint fnb = fuck(c | b);
-                    uint nfnb = fuck(d | b);
-                    uint nsfnb = fuck(e | b);
-                    uint nssfnb = fuck(f | b);
-                    uint nfffnb = fuck(g | b);
-                    uint nffffnb = fuck(h | b);
-                    uint nfnfffnb = fuck(r | b);
-                    uint nffnfffnb = fuck(s | b);
-                    uint nffffnfffnb = fuck(w | b);
+                    uint fnb = CalculatePoints(c | b);
+                    uint nfnb = CalculatePoints(d | b);
+                    uint nsfnb = CalculatePoints(e | b);
+                    uint nssfnb = CalculatePoints(f | b);
+                    uint nfffnb = CalculatePoints(g | b);
+                    uint nffffnb = CalculatePoints(h | b);
+                    uint nfnfffnb = CalculatePoints(r | b);
+                    uint nffnfffnb = CalculatePoints(s | b);
+                    uint nffffnfffnb = CalculatePoints(w | b);
                     int golf; if (fna > fnb && fna > nfnb && fna > nsfnb && fna > nssfnb && fna > nfffnb && fna > nffffnb && fna > nfnfffnb && fna > nffnfffnb && fna > nffffnfffnb) golf = 2; else if (fna >= fnb && fna >= nfnb && fna >= nsfnb && fna >= nssfnb && fna >= nfffnb && fna >= nffffnb && fna >= nfnfffnb && fna >= nffnfffnb && fna >= nffffnfffnb) golf = 1; else golf = 0;
 
                     ulong k = swap(rnd, b, a | c | d | e | f | g | h | r | s | w, 5);
-                    uint fs = sham(a | k, 7), ibs = sham(c | k, 7), nibs = sham(d | k, 7), ssibs = sham(e | k, 7), sssibs = sham(f | k, 7), ffssibs = sham(g | k, 7), fffssibs = sham(h | k, 7), ffffssibs = sham(r | k, 7), ffnffffssibs = sham(s | k, 7), fnffnffffssibs = sham(w | k, 7);
+                    uint fs = CalculatePoints(a | k, 7), ibs = CalculatePoints(c | k, 7), nibs = CalculatePoints(d | k, 7), ssibs = CalculatePoints(e | k, 7), sssibs = CalculatePoints(f | k, 7), ffssibs = CalculatePoints(g | k, 7), fffssibs = CalculatePoints(h | k, 7), ffffssibs = CalculatePoints(r | k, 7), ffnffffssibs = CalculatePoints(s | k, 7), fnffnffffssibs = CalculatePoints(w | k, 7);
                     if (fs > ibs && fs > nibs && fs > ssibs && fs > sssibs && fs > ffssibs && fs > fffssibs && fs > ffffssibs && fs > ffnffffssibs && fs > fnffnffffssibs) app[golf, 2]++; else if (fs >= ibs && fs >= nibs && fs >= ssibs && fs >= sssibs && fs >= ffssibs && fs >= fffssibs && fs >= ffffssibs && fs >= ffnffffssibs && fs >= fnffnffffssibs) app[golf, 1]++; else app[golf, 0]++;
 
                     i++;
