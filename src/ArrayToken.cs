@@ -6,6 +6,6 @@ public sealed class ArrayToken : LexerSymbol {
         : base(lexer) {
         // Replaces the token's value with a clone so later changes do not reach the lexer's shared
         // object.
-        asqs(asqz().Clone());
+        SetValue(GetText().Clone());
     }
 }

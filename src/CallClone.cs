@@ -5,6 +5,6 @@ public sealed class CallClone : CallToken {
     public CallClone(Tools.Lexer lexer)
         : base(lexer) {
         // Clones the value so this token does not share it with the lexer.
-        asqs(asqz().Clone());
+        SetValue(GetText().Clone());
     }
 }

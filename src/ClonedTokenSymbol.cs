@@ -3,6 +3,6 @@ public sealed class ClonedTokenSymbol : ScanTokenBase
 {
     public ClonedTokenSymbol(Lexer l) : base( l)
     {
-        asqs(asqz().Clone());
+        SetValue(GetText().Clone());
     }
 }

@@ -1,10 +1,10 @@
 /// <summary>
-/// Command token whose only setup is one fixed string passed to asqz.
+/// Command token whose only setup is one fixed string passed to SetText.
 /// </summary>
 public sealed class CommandView : CommandBase {
 	public CommandView(ParseContext context)
 		: base(context)
 	{
-		asqz(StringTable.Get(1213432650));
+		SetText(StringTable.Get(1213432650));
 	}
 }

@@ -13,6 +13,6 @@ public sealed class GreaterThanNode : ComparisonNode2 {
         : base(context) {
         // Sets this node's value to whether the operand at context slot 2 is greater than the
         // literal at slot 0; both casts throw if the slots hold other node kinds.
-        asqs((object)((CharacterProperties)((ControlBase)(object)context.awxw(2).asrq).aznc() > (CharacterProperties.CharInfo)((LiteralToken)(object)context.awxw(0).asrq).aznc()));
+        SetValue((object)((CharacterProperties)((ControlBase)(object)context.awxw(2).asrq).GetValue() > (CharacterProperties.CharInfo)((LiteralToken)(object)context.awxw(0).asrq).GetValue()));
     }
 }

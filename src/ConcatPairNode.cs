@@ -6,6 +6,6 @@ public sealed class ConcatPairNode : TokenBase
     public ConcatPairNode(ParseContext parser)
         : base(parser)
     {
-        this.asqz(((StringLiteralToken)parser.awxw(1).asrq).asqz() + ((TokenOperator)parser.awxw(0).asrq).asqz());
+        this.SetText(((StringLiteralToken)parser.awxw(1).asrq).GetText() + ((TokenOperator)parser.awxw(0).asrq).GetText());
     }
 }

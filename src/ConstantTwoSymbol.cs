@@ -2,6 +2,6 @@ public sealed class ConstantTwoSymbol : ParseBaseSymbol
 {
     public ConstantTwoSymbol(ParseContext yyps) : base( yyps)
     {
-        asqs(2);
+        SetValue(2);
     }
 }

@@ -2,6 +2,6 @@ public sealed class EmptySymbol : ParseListSymbol
 {
     public EmptySymbol(ParseContext yyps) : base( yyps)
     {
-        asqz(string.Empty);
+        SetText(string.Empty);
     }
 }

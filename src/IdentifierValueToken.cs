@@ -5,6 +5,6 @@ public sealed class IdentifierValueToken : IdentifierToken2 {
     public IdentifierValueToken(Tools.Lexer lexer)
         : base(lexer) {
         // Clones the value so the identifier token keeps its own copy.
-        asqs(asqz().Clone());
+        SetValue(GetText().Clone());
     }
 }

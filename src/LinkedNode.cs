@@ -18,7 +18,7 @@ public class LinkedNode : Node {
 	}
 	/// <summary>
 	/// The output has three forms: the index alone when there is no target, the index plus the
-	/// token's asqz text for a TokenBase2 target, and the index plus TypeName for any other target.
+	/// token's GetText text for a TokenBase2 target, and the index plus TypeName for any other target.
 	/// </summary>
 	public override string ToString() {
 		string text = ((StringTable.Get(1213456576)) + (LinkIndex));
@@ -31,7 +31,7 @@ public class LinkedNode : Node {
 			hasTarget = !(LinkTarget is TokenBase2);
 			if (!hasTarget) {
 				token = (TokenBase2)LinkTarget;
-				result = (((text) + (StringTable.Get(1213456614))) + (token.asqz()));
+				result = (((text) + (StringTable.Get(1213456614))) + (token.GetText()));
 			} else {
 				result = (((text) + (StringTable.Get(1213456543))) + (LinkTarget.TypeName));
 			}

@@ -26,7 +26,7 @@ public class ParseContext
         {
             System.Console.WriteLine( StringTable.Get( 1213457865) + msg);
         }
-        err.asqo = yyn.asrq.asqo;
+        err.Position = yyn.asrq.Position;
         if( Parser.symbolInfo[ 0] != null &&
             Parser.erh.counter < 1000)
         {
@@ -36,11 +36,11 @@ public class ParseContext
                 {
                     System.Console.WriteLine( StringTable.Get( 1213457891), yyn.asrp);
                 }
-                if( err.asqw( Parser, yyn.asrp, out act))
+                if( err.TryGetAction( Parser, yyn.asrp, out act))
                 {
                     yyn.asrq = err;
                     act.Pass( ref yyn);
-                    while( yyn.asrq != Parser.EOFSymbol && ! yyn.asrq.asqw( Parser, yyn.asrp, out act))
+                    while( yyn.asrq != Parser.EOFSymbol && ! yyn.asrq.TryGetAction( Parser, yyn.asrp, out act))
                     {
                         if( act != null && act.IsReduce())
                         {
@@ -51,7 +51,7 @@ public class ParseContext
                             }
                             PendingSymbol = yyn.asrq;
                             ReduceStack( ref yyn, ( ( ParserReduce)( act)).m_depth, err);
-                            left.asqo = yyn.asrq.asqo;
+                            left.Position = yyn.asrq.Position;
                             yyn.asrq = left;
                         }
                         else
@@ -61,7 +61,7 @@ public class ParseContext
                             {
                                 if( s == StringTable.Get( 1213457885))
                                 {
-                                System.Console.WriteLine( StringTable.Get(1213457803), ( ( TokenBase2)( yyn.asrq)).asqz());
+                                System.Console.WriteLine( StringTable.Get(1213457803), ( ( TokenBase2)( yyn.asrq)).GetText());
                                 }
                                 else
                                 {
@@ -81,7 +81,7 @@ public class ParseContext
                 ReduceStack( ref yyn, 1, err);
             }
         }
-        Parser.erh.Error( new ParseError( 13, Scanner, err.asqo, StringTable.Get( 1213457685),
+        Parser.erh.Error( new ParseError( 13, Scanner, err.Position, StringTable.Get( 1213457685),
             msg));
         yyn.asrq = err;
         return false;
@@ -116,14 +116,14 @@ public class ParseContext
                     if( s.Equals( StringTable.Get( 1213457885)))
                     {
                         System.Console.WriteLine( string.Format( StringTable.Get(1213457670), yyn.asrp, s,
-                            ( ( TokenBase2)( yyn.asrq)).asqz()));
+                            ( ( TokenBase2)( yyn.asrq)).GetText()));
                     }
                     else
                     {
                         System.Console.WriteLine( string.Format( StringTable.Get( 1213457703), yyn.asrp, s));
                     }
                 }
-                if( yyn.asrq != null && yyn.asrq.asqw( Parser, yyn.asrp, out yya))
+                if( yyn.asrq != null && yyn.asrq.TryGetAction( Parser, yyn.asrp, out yya))
                 {
                     yya.Pass( ref yyn);
                 }
@@ -157,7 +157,7 @@ public class ParseContext
                     object o = null;
                     if( yyn.asrq != null)
                     {
-                        o = yyn.asrq.asqn;
+                        o = yyn.asrq.SemanticValue;
                         System.Console.WriteLine( StringTable.Get( 1213457653), yyn.asrp,
                             yyn.asrq.yyname, o == null? StringTable.Get(1213457560): o.GetType().Name);
                         if( o != null && o.GetType().Name.Equals( StringTable.Get( 1213457541)))
@@ -198,7 +198,7 @@ public class ParseContext
         yyn = ( LinkInfo)Stack.Pop();
         if( Parser.m_concrete)
         {
-            ret.asqr.Push( yyn.asrq);
+            ret.Children.Push( yyn.asrq);
         }
         size--;
         }
@@ -255,7 +255,7 @@ public class ParseContext
     {
         if( source != null)
         {
-            Parser.erh.Error( new ParseError( idx, source.asqp, source.asqo, string.Empty, s));
+            Parser.erh.Error( new ParseError( idx, source.Scanner, source.Position, string.Empty, s));
         }
         else
         {

@@ -8,7 +8,7 @@ public sealed class ReaderSymbolList : KeywordToken
     public ReaderSymbolList(Tools.Lexer lexer)
         : base(lexer)
     {
-        // Stores a clone of the current value through asqs.
-        this.asqs(this.asqz().Clone());
+        // Stores a clone of the current value through SetValue.
+        this.SetValue(this.GetText().Clone());
     }
 }

@@ -5,6 +5,6 @@ public sealed class ReferenceToken : ExpressionToken2 {
     public ReferenceToken(Tools.Lexer lexer)
         : base(lexer) {
         // Clones the current value so this token owns its own copy.
-        asqs(asqz().Clone());
+        SetValue(GetText().Clone());
     }
 }

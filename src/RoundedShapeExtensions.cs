@@ -8,7 +8,7 @@ public sealed class ListToken : StringToken {
     public ListToken(Tools.Lexer lexer)
         : base(lexer) {
         // Clones the current value so this token does not share it with the lexer.
-        asqs(asqz().Clone());
+        SetValue(GetText().Clone());
     }
 }
 

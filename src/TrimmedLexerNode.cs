@@ -9,6 +9,6 @@ public sealed class TrimmedLexerNode : LexerTrimmer
         : base(lexer)
     {
         // Throws if the text is empty, because Length - 1 would be negative.
-        this.asqs(this.asqz().Substring(0, this.asqz().Length - 1));
+        this.SetValue(this.GetText().Substring(0, this.GetText().Length - 1));
     }
 }

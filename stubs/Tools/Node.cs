@@ -12,10 +12,10 @@ using Tools;
 /// </summary>
 public class Node
 {
-    public int asqo;
-    public Lexer asqp;
-    public ObjectList asqr = new ObjectList();
-    public object asqn;
+    public int Position;
+    public Lexer Scanner;
+    public ObjectList Children = new ObjectList();
+    public object SemanticValue;
     private string text;
 
     public Node()
@@ -24,13 +24,13 @@ public class Node
 
     public Node(ParseContext context)
     {
-        asqp = context.Scanner;
+        Scanner = context.Scanner;
     }
 
     public Node(Lexer lexer)
     {
-        asqp = lexer;
-        asqo = lexer.m_pch;
+        Scanner = lexer;
+        Position = lexer.m_pch;
         text = lexer.yytext;
     }
 
@@ -46,7 +46,7 @@ public class Node
     /// <summary>
     /// Looks up the action of this symbol in the given state in the parser's table.
     /// </summary>
-    public bool asqw(YyParser parser, int state, out ParseAction action)
+    public bool TryGetAction(YyParser parser, int state, out ParseAction action)
     {
         ParsingInfo info = (ParsingInfo)parser.symbolInfo[yynum];
         action = info == null ? null : (ParseAction)info.m_parsetable[state];
@@ -63,17 +63,15 @@ public class Node
         Print();
     }
 
-    public object yyval { get { return asqn; } set { asqn = value; } }
-    public object GetValue() { return asqn; }
-    public object aznc() { return asqn; }
-    public void asqs(object value) { asqn = value; }
-    public void SetValue(object value) { asqn = value; }
-    public void SetResult(object value) { asqn = value; }
-    public void SetOverrides(object value) { asqn = value; }
+    public object yyval { get { return SemanticValue; } set { SemanticValue = value; } }
+    public object GetValue() { return SemanticValue; }
+    public object aznc() { return SemanticValue; }
+    public void asqs(object value) { SemanticValue = value; }
+    public void SetValue(object value) { SemanticValue = value; }
+    public void SetResult(object value) { SemanticValue = value; }
+    public void SetOverrides(object value) { SemanticValue = value; }
 
     public string yytext { get { return text; } set { text = value; } }
-    public string asqz() { return text; }
-    public void asqz(string value) { text = value; }
     public string GetText() { return text; }
     public void SetText(string value) { text = value; }
     public string Value() { return text; }
@@ -157,7 +155,7 @@ public class ParseError : Exception
     public ParseError(int code, Node symbol, string context) : base(context + symbol.yyname)
     {
         this.code = code;
-        position = symbol.asqo;
+        position = symbol.Position;
     }
 
     public ParseError(int code, SourceSpan location, string context, string detail) : base(context + detail)
