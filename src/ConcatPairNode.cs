@@ -6,6 +6,6 @@ public sealed class ConcatPairNode : TokenBase
     public ConcatPairNode(ParseContext parser)
         : base(parser)
     {
-        this.SetText(((StringLiteralToken)parser.awxw(1).asrq).GetText() + ((TokenOperator)parser.awxw(0).asrq).GetText());
+        this.SetText(((StringLiteralToken)parser.awxw(1).Symbol).GetText() + ((TokenOperator)parser.awxw(0).Symbol).GetText());
     }
 }

@@ -7,8 +7,8 @@ public class LinkedNode : Node {
 	public LinkedNode(ParseContext context, LinkInfo link)
 		: base(context)
 	{
-		LinkIndex = link.asrp;
-		LinkTarget = link.asrq;
+		LinkIndex = link.State;
+		LinkTarget = link.Symbol;
 	}
 	public override string TypeName {
 		get {

@@ -26,7 +26,7 @@ public class ParseContext
         {
             System.Console.WriteLine( StringTable.Get( 1213457865) + msg);
         }
-        err.Position = yyn.asrq.Position;
+        err.Position = yyn.Symbol.Position;
         if( Parser.symbolInfo[ 0] != null &&
             Parser.erh.counter < 1000)
         {
@@ -34,13 +34,13 @@ public class ParseContext
             {
                 if( Trace)
                 {
-                    System.Console.WriteLine( StringTable.Get( 1213457891), yyn.asrp);
+                    System.Console.WriteLine( StringTable.Get( 1213457891), yyn.State);
                 }
-                if( err.TryGetAction( Parser, yyn.asrp, out act))
+                if( err.TryGetAction( Parser, yyn.State, out act))
                 {
-                    yyn.asrq = err;
+                    yyn.Symbol = err;
                     act.Pass( ref yyn);
-                    while( yyn.asrq != Parser.EOFSymbol && ! yyn.asrq.TryGetAction( Parser, yyn.asrp, out act))
+                    while( yyn.Symbol != Parser.EOFSymbol && ! yyn.Symbol.TryGetAction( Parser, yyn.State, out act))
                     {
                         if( act != null && act.IsReduce())
                         {
@@ -49,26 +49,26 @@ public class ParseContext
                             {
                                 left = ( ( ParserReduce)( act)).asrf.Action( this);
                             }
-                            PendingSymbol = yyn.asrq;
+                            PendingSymbol = yyn.Symbol;
                             ReduceStack( ref yyn, ( ( ParserReduce)( act)).m_depth, err);
-                            left.Position = yyn.asrq.Position;
-                            yyn.asrq = left;
+                            left.Position = yyn.Symbol.Position;
+                            yyn.Symbol = left;
                         }
                         else
                         {
-                            string s = yyn.asrq.yyname;
+                            string s = yyn.Symbol.yyname;
                             if( Trace)
                             {
                                 if( s == StringTable.Get( 1213457885))
                                 {
-                                System.Console.WriteLine( StringTable.Get(1213457803), ( ( TokenBase2)( yyn.asrq)).GetText());
+                                System.Console.WriteLine( StringTable.Get(1213457803), ( ( TokenBase2)( yyn.Symbol)).GetText());
                                 }
                                 else
                                 {
                                 System.Console.WriteLine( StringTable.Get(1213457749), s);
                                 }
                             }
-                            yyn.asrq = NextSymbol();
+                            yyn.Symbol = NextSymbol();
                         }
                     }
                     if( Trace)
@@ -83,7 +83,7 @@ public class ParseContext
         }
         Parser.erh.Error( new ParseError( 13, Scanner, err.Position, StringTable.Get( 1213457685),
             msg));
-        yyn.asrq = err;
+        yyn.Symbol = err;
         return false;
     }
     public Node ParseReader( System.IO.StreamReader stream)
@@ -110,26 +110,26 @@ public class ParseContext
         {
             while( true)
             {
-                string s = yyn.asrq.yyname;
+                string s = yyn.Symbol.yyname;
                 if( Trace)
                 {
                     if( s.Equals( StringTable.Get( 1213457885)))
                     {
-                        System.Console.WriteLine( string.Format( StringTable.Get(1213457670), yyn.asrp, s,
-                            ( ( TokenBase2)( yyn.asrq)).GetText()));
+                        System.Console.WriteLine( string.Format( StringTable.Get(1213457670), yyn.State, s,
+                            ( ( TokenBase2)( yyn.Symbol)).GetText()));
                     }
                     else
                     {
-                        System.Console.WriteLine( string.Format( StringTable.Get( 1213457703), yyn.asrp, s));
+                        System.Console.WriteLine( string.Format( StringTable.Get( 1213457703), yyn.State, s));
                     }
                 }
-                if( yyn.asrq != null && yyn.asrq.TryGetAction( Parser, yyn.asrp, out yya))
+                if( yyn.Symbol != null && yyn.Symbol.TryGetAction( Parser, yyn.State, out yya))
                 {
                     yya.Pass( ref yyn);
                 }
-                else if( yyn.asrq == Parser.EOFSymbol)
+                else if( yyn.Symbol == Parser.EOFSymbol)
                 {
-                    if( yyn.asrp == Parser.m_accept.m_state)
+                    if( yyn.State == Parser.m_accept.m_state)
                     {
                         ReduceStack( ref yyn, 1, ( Node) Parser.m_startSymbol);
                         if( Parser.erh.counter > 0)
@@ -138,40 +138,40 @@ public class ParseContext
                         }
                         else
                         {
-                            Node save = yyn.asrq;
-                            yyn.asrq = null;
+                            Node save = yyn.Symbol;
+                            yyn.Symbol = null;
                             return save;
                         }
                     }
                     else if( !ParseStep( ref yyn, StringTable.Get( 1213457630)))
                     {
-                        return yyn.asrq;
+                        return yyn.Symbol;
                     }
                 }
                 else if( !ParseStep( ref yyn, StringTable.Get( 1213457685)))
                 {
-                    return yyn.asrq;
+                    return yyn.Symbol;
                 }
                 if( Trace)
                 {
                     object o = null;
-                    if( yyn.asrq != null)
+                    if( yyn.Symbol != null)
                     {
-                        o = yyn.asrq.SemanticValue;
-                        System.Console.WriteLine( StringTable.Get( 1213457653), yyn.asrp,
-                            yyn.asrq.yyname, o == null? StringTable.Get(1213457560): o.GetType().Name);
+                        o = yyn.Symbol.SemanticValue;
+                        System.Console.WriteLine( StringTable.Get( 1213457653), yyn.State,
+                            yyn.Symbol.yyname, o == null? StringTable.Get(1213457560): o.GetType().Name);
                         if( o != null && o.GetType().Name.Equals( StringTable.Get( 1213457541)))
                         {
                             System.Console.WriteLine( ( int)o);
                         }
                         else
                         {
-                            yyn.asrq.Print();
+                            yyn.Symbol.Print();
                         }
                     }
                     else
                     {
-                        System.Console.WriteLine( StringTable.Get(1213457585), yyn.asrp);
+                        System.Console.WriteLine( StringTable.Get(1213457585), yyn.State);
                     }
                 }
             }
@@ -198,7 +198,7 @@ public class ParseContext
         yyn = ( LinkInfo)Stack.Pop();
         if( Parser.m_concrete)
         {
-            ret.Children.Push( yyn.asrq);
+            ret.Children.Push( yyn.Symbol);
         }
         size--;
         }
@@ -222,15 +222,15 @@ public class ParseContext
         }
         else
         {
-            if( curr.asrq is LinkedNode)
+            if( curr.Symbol is LinkedNode)
             {
-                yyn = new LinkInfo( this, curr.asrp, ( Node)null);
+                yyn = new LinkInfo( this, curr.State, ( Node)null);
             }
             else
             {
                 if( Verbose)
                 {
-                    Console.WriteLine( curr.asrq.yyname);
+                    Console.WriteLine( curr.Symbol.yyname);
                 }
                 yyn = curr;
             }

@@ -2,6 +2,6 @@ public sealed class PassThroughSymbol : ParseNodeBase
 {
     public PassThroughSymbol(ParseContext yyps) : base( yyps)
     {
-        SetValue((ControlBase)yyps.PeekFrame(0).asrq);
+        SetValue((ControlBase)yyps.PeekFrame(0).Symbol);
     }
 }

@@ -101,20 +101,20 @@ public class LiteralToken : Node
 public class LinkInfo
 {
     public ParseContext context;
-    public int asrp;
-    public Node asrq;
+    public int State;
+    public Node Symbol;
 
     public LinkInfo(ParseContext context, int state, Node symbol)
     {
         this.context = context;
-        asrp = state;
-        asrq = symbol;
+        State = state;
+        Symbol = symbol;
     }
 
-    public Node m_value { get { return asrq; } }
-    public Node Value { get { return asrq; } }
-    public Node Symbol { get { return asrq; } }
-    public Node yyval { get { return asrq; } }
+    public Node m_value { get { return Symbol; } }
+    public Node Value { get { return Symbol; } }
+    public Node asrq { get { return Symbol; } }
+    public Node yyval { get { return Symbol; } }
 }
 
 public abstract class ParseAction

@@ -323,9 +323,9 @@ namespace Tools
         {
             ParseContext context = entry.context;
             Node left = asrf == null ? new Node(context) : asrf.Action(context);
-            context.PendingSymbol = entry.asrq;
+            context.PendingSymbol = entry.Symbol;
             context.ReduceStack(ref entry, m_depth, left);
-            entry.asrq = left;
+            entry.Symbol = left;
         }
 
         /// <summary>
