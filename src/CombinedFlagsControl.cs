@@ -6,6 +6,6 @@ public sealed class CombinedFlagsControl : PickerBase {
                 // Takes argument slots 2 and 0 from the context, casts each to ControlBase, and
                 // ORs their flag values into one CharacterProperties. The slots are assumed to
                 // already be ControlBase, and the cast throws if they are not.
-                this.SetValue((CharacterProperties)((ControlBase)context.awxw(2).Symbol).GetValue() | (CharacterProperties)((ControlBase)context.awxw(0).Symbol).GetValue());
+                this.SetValue((CharacterProperties)((ControlBase)context.PeekFrame(2).Symbol).GetValue() | (CharacterProperties)((ControlBase)context.PeekFrame(0).Symbol).GetValue());
         }
 }

@@ -13,6 +13,6 @@ public sealed class GreaterThanNode : ComparisonNode2 {
         : base(context) {
         // Sets this node's value to whether the operand at context slot 2 is greater than the
         // literal at slot 0; both casts throw if the slots hold other node kinds.
-        SetValue((object)((CharacterProperties)((ControlBase)(object)context.awxw(2).Symbol).GetValue() > (CharacterProperties.CharInfo)((LiteralToken)(object)context.awxw(0).Symbol).GetValue()));
+        SetValue((object)((CharacterProperties)((ControlBase)(object)context.PeekFrame(2).Symbol).GetValue() > (CharacterProperties.CharInfo)((LiteralToken)(object)context.PeekFrame(0).Symbol).GetValue()));
     }
 }

@@ -6,6 +6,6 @@ public sealed class ConcatPairNode : TokenBase
     public ConcatPairNode(ParseContext parser)
         : base(parser)
     {
-        this.SetText(((StringLiteralToken)parser.awxw(1).Symbol).GetText() + ((TokenOperator)parser.awxw(0).Symbol).GetText());
+        this.SetText(((StringLiteralToken)parser.PeekFrame(1).Symbol).GetText() + ((TokenOperator)parser.PeekFrame(0).Symbol).GetText());
     }
 }

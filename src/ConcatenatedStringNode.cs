@@ -11,17 +11,17 @@ public sealed class ConcatenatedStringNode : ReaderSymbolBase
     {
         // If the identifier differs from ExpectedTypeName, the literal is used as is. Otherwise
         // ModuleName is inserted, and the literal is appended only when it is non-empty.
-        if (((IdentifierNode)parser.awxw(3).Symbol).GetText().Trim() != ((ParserState)parser).ExpectedTypeName)
+        if (((IdentifierNode)parser.PeekFrame(3).Symbol).GetText().Trim() != ((ParserState)parser).ExpectedTypeName)
         {
-            this.SetText(((IdentifierNode)parser.awxw(3).Symbol).GetText() + StringTable.Get(1213463335) + ((StringLiteralToken)parser.awxw(1).Symbol).GetText() + StringTable.Get(1213463255));
+            this.SetText(((IdentifierNode)parser.PeekFrame(3).Symbol).GetText() + StringTable.Get(1213463335) + ((StringLiteralToken)parser.PeekFrame(1).Symbol).GetText() + StringTable.Get(1213463255));
         }
-        else if (((StringLiteralToken)parser.awxw(1).Symbol).GetText().Length == 0)
+        else if (((StringLiteralToken)parser.PeekFrame(1).Symbol).GetText().Length == 0)
         {
-            this.SetText(((IdentifierNode)parser.awxw(3).Symbol).GetText() + StringTable.Get(1213463335) + ((ParserState)parser).ModuleName + StringTable.Get(1213463255));
+            this.SetText(((IdentifierNode)parser.PeekFrame(3).Symbol).GetText() + StringTable.Get(1213463335) + ((ParserState)parser).ModuleName + StringTable.Get(1213463255));
         }
         else
         {
-            this.SetText(((IdentifierNode)parser.awxw(3).Symbol).GetText() + StringTable.Get(1213463335) + ((ParserState)parser).ModuleName + StringTable.Get(1213462772) + ((StringLiteralToken)parser.awxw(1).Symbol).GetText() + StringTable.Get(1213463255));
+            this.SetText(((IdentifierNode)parser.PeekFrame(3).Symbol).GetText() + StringTable.Get(1213463335) + ((ParserState)parser).ModuleName + StringTable.Get(1213462772) + ((StringLiteralToken)parser.PeekFrame(1).Symbol).GetText() + StringTable.Get(1213463255));
         }
     }
 }

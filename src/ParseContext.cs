@@ -239,7 +239,6 @@ public class ParseContext
     }
     public LinkInfo StackAt( int pos) { return PeekFrame( pos); }
     public LinkInfo GetStackEntry( int pos) { return PeekFrame( pos); }
-    public LinkInfo awxw( int pos) { return PeekFrame( pos); }
     public Node NextSymbol()
     {
         Node yysv = PendingSymbol;

@@ -6,6 +6,6 @@ public sealed class ReferenceNode2 : ReaderOperatorVariantB {
         : base(context) {
         // Takes its value from the number node at context slot 1; the cast throws if that slot
         // holds another kind.
-        SetText(((NumberNodeBase)(object)context.awxw(1).Symbol).GetText());
+        SetText(((NumberNodeBase)(object)context.PeekFrame(1).Symbol).GetText());
     }
 }
