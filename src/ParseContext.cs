@@ -45,9 +45,9 @@ public class ParseContext
                         if( act != null && act.IsReduce())
                         {
                             Node left = null;
-                            if( ( ( ParserReduce)( act)).asrf != null)
+                            if( ( ( ParserReduce)( act)).SemanticAction != null)
                             {
-                                left = ( ( ParserReduce)( act)).asrf.Action( this);
+                                left = ( ( ParserReduce)( act)).SemanticAction.Action( this);
                             }
                             PendingSymbol = yyn.Symbol;
                             ReduceStack( ref yyn, ( ( ParserReduce)( act)).m_depth, err);

@@ -3,7 +3,7 @@ public sealed class ResultSymbol : LinkedNode {
     public override string ToString() {
                     // Counter is read on each call, so the text shows its value at print time, not
                     // construction.
-                    string text = string.Concat(StringTable.Get(1213463246), Stats.awxq.erh.counter, StringTable.Get(1213463271));
+                    string text = string.Concat(StringTable.Get(1213463246), Stats.CurrentParser.erh.counter, StringTable.Get(1213463271));
                     return text;
     }
     public override void PrintChain() {

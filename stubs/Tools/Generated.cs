@@ -11,7 +11,7 @@ using Tools;
 /// </summary>
 public static class Stats
 {
-    public static YyParser awxq;
+    public static YyParser CurrentParser;
 }
 
 public class ParserState : ParseContext

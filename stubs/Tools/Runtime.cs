@@ -128,7 +128,7 @@ namespace Tools
 
         public YyParser()
         {
-            Stats.awxq = this;
+            Stats.CurrentParser = this;
         }
 
         /// <summary>
@@ -310,7 +310,7 @@ namespace Tools
     public class ParserReduce : ParseAction
     {
         public int m_depth;
-        public ParserAction asrf;
+        public ParserAction SemanticAction;
         public Production m_prod;
         public SymbolSet m_lookAhead;
 
@@ -322,7 +322,7 @@ namespace Tools
         public override void Pass(ref LinkInfo entry)
         {
             ParseContext context = entry.context;
-            Node left = asrf == null ? new Node(context) : asrf.Action(context);
+            Node left = SemanticAction == null ? new Node(context) : SemanticAction.Action(context);
             context.PendingSymbol = entry.Symbol;
             context.ReduceStack(ref entry, m_depth, left);
             entry.Symbol = left;
