@@ -2,6 +2,6 @@ public sealed class FlagMaskSymbol : ValueBase
 {
     public FlagMaskSymbol(ParseContext yyps) : base( yyps)
     {
-        asqs((CharacterProperties)((ControlBase)yyps.PeekFrame(1).asrq).aznc() & CharacterProperties.SuitedHands());
+        SetValue((CharacterProperties)((ControlBase)yyps.PeekFrame(1).Symbol).GetValue() & CharacterProperties.SuitedHands());
     }
 }

@@ -2,6 +2,6 @@ public sealed class FlagUnionSymbol : ValueHolderBase
 {
     public FlagUnionSymbol(ParseContext yyps) : base( yyps)
     {
-        asqs(CharacterProperties.AllHands());
+        SetValue(CharacterProperties.AllHands());
     }
 }

@@ -65,8 +65,6 @@ public class Node
 
     public object yyval { get { return SemanticValue; } set { SemanticValue = value; } }
     public object GetValue() { return SemanticValue; }
-    public object aznc() { return SemanticValue; }
-    public void asqs(object value) { SemanticValue = value; }
     public void SetValue(object value) { SemanticValue = value; }
     public void SetResult(object value) { SemanticValue = value; }
     public void SetOverrides(object value) { SemanticValue = value; }
@@ -113,7 +111,6 @@ public class LinkInfo
 
     public Node m_value { get { return Symbol; } }
     public Node Value { get { return Symbol; } }
-    public Node asrq { get { return Symbol; } }
     public Node yyval { get { return Symbol; } }
 }
 
