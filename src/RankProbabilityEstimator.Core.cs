@@ -227,7 +227,6 @@ public sealed partial class RankProbabilityEstimator : IComparable
         }
     }
 
-    public static ulong swap(Random random, ulong shared, ulong dead, int numberOfCards) { return FindCards(random, shared, dead, numberOfCards); }
 
     /// <summary>
     /// Random completions of shared to numberOfCards cards avoiding dead, yielded until duration

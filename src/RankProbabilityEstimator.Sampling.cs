@@ -47,7 +47,7 @@ public sealed partial class RankProbabilityEstimator : IComparable
                 {
                     // The mask holds everything already held, so the rival's pair is drawn against
                     // a and b.
-                    ulong c = swap(rnd, 0, a | b, 2);
+                    ulong c = FindCards(rnd, 0, a | b, 2);
 
                     uint fnb = CalculatePoints(c | b, nbits);
                     int golf;
@@ -57,7 +57,7 @@ public sealed partial class RankProbabilityEstimator : IComparable
 
                     // The completion is drawn after the rivals' pairs, because its mask must
                     // include c. It starts from b and builds up to the five shared values.
-                    ulong d = swap(rnd, b, a | c, 5);
+                    ulong d = FindCards(rnd, b, a | c, 5);
                     uint fs = CalculatePoints(a | d, 7), ibs = CalculatePoints(c | d, 7);
                     // The final comparison follows the same rule: strictly greater wins, equal
                     // ties, lower loses.
@@ -69,10 +69,10 @@ public sealed partial class RankProbabilityEstimator : IComparable
             case 2:
                 while (getCurrentTime() - t < T)
                 {
-                    ulong c = swap(rnd, 0, a | b, 2);
+                    ulong c = FindCards(rnd, 0, a | b, 2);
                     // Each extra rival's mask adds every earlier rival's draw, so pairs drawn in
                     // the same iteration are made against one another.
-                    ulong d = swap(rnd, 0, a | b | c, 2);
+                    ulong d = FindCards(rnd, 0, a | b | c, 2);
 
                     uint fnb = CalculatePoints(c | b);
                     uint nfnb = CalculatePoints(d | b);
@@ -83,7 +83,7 @@ public sealed partial class RankProbabilityEstimator : IComparable
 
                     // The completion mask includes all rival draws from this iteration, so it
                     // comes after them.
-                    ulong e = swap(rnd, b, a | c | d, 5);
+                    ulong e = FindCards(rnd, b, a | c | d, 5);
                     uint fs = CalculatePoints(a | e, 7), ibs = CalculatePoints(c | e, 7), nibs = CalculatePoints(d | e, 7);
                     // Ties are judged against the best rival only: ending equal to the highest
                     // rival scores 1 even if other rivals are lower.
@@ -95,16 +95,16 @@ public sealed partial class RankProbabilityEstimator : IComparable
             case 3:
                 while (getCurrentTime() - t < T)
                 {
-                    ulong c = swap(rnd, 0, a | b, 2);
-                    ulong d = swap(rnd, 0, a | b | c, 2);
-                    ulong e = swap(rnd, 0, a | b | c | d, 2);
+                    ulong c = FindCards(rnd, 0, a | b, 2);
+                    ulong d = FindCards(rnd, 0, a | b | c, 2);
+                    ulong e = FindCards(rnd, 0, a | b | c | d, 2);
 
                     uint fnb = CalculatePoints(c | b);
                     uint nfnb = CalculatePoints(d | b);
                     uint nsfnb = CalculatePoints(e | b);
                     int golf; if (fna > fnb && fna > nfnb && fna > nsfnb) golf = 2; else if (fna >= fnb && fna >= nfnb && fna >= nsfnb) golf = 1; else golf = 0;
 
-                    ulong f = swap(rnd, b, a | c | d | e, 5);
+                    ulong f = FindCards(rnd, b, a | c | d | e, 5);
                     uint fs = CalculatePoints(a | f, 7), ibs = CalculatePoints(c | f, 7), nibs = CalculatePoints(d | f, 7), ssibs = CalculatePoints(e | f, 7);
                     if (fs > ibs && fs > nibs && fs > ssibs) app[golf, 2]++; else if (fs >= ibs && fs >= nibs && fs >= ssibs) app[golf, 1]++; else app[golf, 0]++;
 
@@ -114,10 +114,10 @@ public sealed partial class RankProbabilityEstimator : IComparable
             case 4:
                 while (getCurrentTime() - t < T)
                 {
-                    ulong c = swap(rnd, 0, a | b, 2);
-                    ulong d = swap(rnd, 0, a | b | c, 2);
-                    ulong e = swap(rnd, 0, a | b | c | d, 2);
-                    ulong f = swap(rnd, 0, a | b | c | d | e, 2);
+                    ulong c = FindCards(rnd, 0, a | b, 2);
+                    ulong d = FindCards(rnd, 0, a | b | c, 2);
+                    ulong e = FindCards(rnd, 0, a | b | c | d, 2);
+                    ulong f = FindCards(rnd, 0, a | b | c | d | e, 2);
 
                     uint fnb = CalculatePoints(c | b);
                     uint nfnb = CalculatePoints(d | b);
@@ -125,7 +125,7 @@ public sealed partial class RankProbabilityEstimator : IComparable
                     uint nssfnb = CalculatePoints(f | b);
                     int golf; if (fna > fnb && fna > nfnb && fna > nsfnb && fna > nssfnb) golf = 2; else if (fna >= fnb && fna >= nfnb && fna >= nsfnb && fna >= nssfnb) golf = 1; else golf = 0;
 
-                    ulong g = swap(rnd, b, a | c | d | e | f, 5);
+                    ulong g = FindCards(rnd, b, a | c | d | e | f, 5);
                     uint fs = CalculatePoints(a | g, 7), ibs = CalculatePoints(c | g, 7), nibs = CalculatePoints(d | g, 7), ssibs = CalculatePoints(e | g, 7), sssibs = CalculatePoints(f | g, 7);
                     if (fs > ibs && fs > nibs && fs > ssibs && fs > sssibs) app[golf, 2]++; else if (fs >= ibs && fs >= nibs && fs >= ssibs && fs >= sssibs) app[golf, 1]++; else app[golf, 0]++;
 
@@ -136,11 +136,11 @@ public sealed partial class RankProbabilityEstimator : IComparable
             case 5:
                 while (getCurrentTime() - t < T)
                 {
-                    ulong c = swap(rnd, 0, a | b, 2);
-                    ulong d = swap(rnd, 0, a | b | c, 2);
-                    ulong e = swap(rnd, 0, a | b | c | d, 2);
-                    ulong f = swap(rnd, 0, a | b | c | d | e, 2);
-                    ulong g = swap(rnd, 0, a | b | c | d | e | f, 2);
+                    ulong c = FindCards(rnd, 0, a | b, 2);
+                    ulong d = FindCards(rnd, 0, a | b | c, 2);
+                    ulong e = FindCards(rnd, 0, a | b | c | d, 2);
+                    ulong f = FindCards(rnd, 0, a | b | c | d | e, 2);
+                    ulong g = FindCards(rnd, 0, a | b | c | d | e | f, 2);
 
                     uint fnb = CalculatePoints(c | b);
                     uint nfnb = CalculatePoints(d | b);
@@ -149,7 +149,7 @@ public sealed partial class RankProbabilityEstimator : IComparable
                     uint nfffnb = CalculatePoints(g | b);
                     int golf; if (fna > fnb && fna > nfnb && fna > nsfnb && fna > nssfnb && fna > nfffnb) golf = 2; else if (fna >= fnb && fna >= nfnb && fna >= nsfnb && fna >= nssfnb && fna >= nfffnb) golf = 1; else golf = 0;
 
-                    ulong h = swap(rnd, b, a | c | d | e | f | g, 5);
+                    ulong h = FindCards(rnd, b, a | c | d | e | f | g, 5);
                     uint fs = CalculatePoints(a | h, 7), ibs = CalculatePoints(c | h, 7), nibs = CalculatePoints(d | h, 7), ssibs = CalculatePoints(e | h, 7), sssibs = CalculatePoints(f | h, 7), ffssibs = CalculatePoints(g | h, 7);
                     if (fs > ibs && fs > nibs && fs > ssibs && fs > sssibs && fs > ffssibs) app[golf, 2]++; else if (fs >= ibs && fs >= nibs && fs >= ssibs && fs >= sssibs && fs >= ffssibs) app[golf, 1]++; else app[golf, 0]++;
 
@@ -159,12 +159,12 @@ public sealed partial class RankProbabilityEstimator : IComparable
             case 6:
                 while (getCurrentTime() - t < T)
                 {
-                    ulong c = swap(rnd, 0, a | b, 2);
-                    ulong d = swap(rnd, 0, a | b | c, 2);
-                    ulong e = swap(rnd, 0, a | b | c | d, 2);
-                    ulong f = swap(rnd, 0, a | b | c | d | e, 2);
-                    ulong g = swap(rnd, 0, a | b | c | d | e | f, 2);
-                    ulong h = swap(rnd, 0, a | b | c | d | e | f | g, 2);
+                    ulong c = FindCards(rnd, 0, a | b, 2);
+                    ulong d = FindCards(rnd, 0, a | b | c, 2);
+                    ulong e = FindCards(rnd, 0, a | b | c | d, 2);
+                    ulong f = FindCards(rnd, 0, a | b | c | d | e, 2);
+                    ulong g = FindCards(rnd, 0, a | b | c | d | e | f, 2);
+                    ulong h = FindCards(rnd, 0, a | b | c | d | e | f | g, 2);
 
                     uint fnb = CalculatePoints(c | b);
                     uint nfnb = CalculatePoints(d | b);
@@ -174,7 +174,7 @@ public sealed partial class RankProbabilityEstimator : IComparable
                     uint nffffnb = CalculatePoints(h | b);
                     int golf; if (fna > fnb && fna > nfnb && fna > nsfnb && fna > nssfnb && fna > nfffnb && fna > nffffnb) golf = 2; else if (fna >= fnb && fna >= nfnb && fna >= nsfnb && fna >= nssfnb && fna >= nfffnb && fna >= nffffnb) golf = 1; else golf = 0;
 
-                    ulong k = swap(rnd, b, a | c | d | e | f | g | h, 5);
+                    ulong k = FindCards(rnd, b, a | c | d | e | f | g | h, 5);
                     uint fs = CalculatePoints(a | k, 7), ibs = CalculatePoints(c | k, 7), nibs = CalculatePoints(d | k, 7), ssibs = CalculatePoints(e | k, 7), sssibs = CalculatePoints(f | k, 7), ffssibs = CalculatePoints(g | k, 7), fffssibs = CalculatePoints(h | k, 7);
                     if (fs > ibs && fs > nibs && fs > ssibs && fs > sssibs && fs > ffssibs && fs > fffssibs) app[golf, 2]++; else if (fs >= ibs && fs >= nibs && fs >= ssibs && fs >= sssibs && fs >= ffssibs && fs >= fffssibs) app[golf, 1]++; else app[golf, 0]++;
 
@@ -184,13 +184,13 @@ public sealed partial class RankProbabilityEstimator : IComparable
             case 7:
                 while (getCurrentTime() - t < T)
                 {
-                    ulong c = swap(rnd, 0, a | b, 2);
-                    ulong d = swap(rnd, 0, a | b | c, 2);
-                    ulong e = swap(rnd, 0, a | b | c | d, 2);
-                    ulong f = swap(rnd, 0, a | b | c | d | e, 2);
-                    ulong g = swap(rnd, 0, a | b | c | d | e | f, 2);
-                    ulong h = swap(rnd, 0, a | b | c | d | e | f | g, 2);
-                    ulong r = swap(rnd, 0, a | b | c | d | e | f | g | h, 2);
+                    ulong c = FindCards(rnd, 0, a | b, 2);
+                    ulong d = FindCards(rnd, 0, a | b | c, 2);
+                    ulong e = FindCards(rnd, 0, a | b | c | d, 2);
+                    ulong f = FindCards(rnd, 0, a | b | c | d | e, 2);
+                    ulong g = FindCards(rnd, 0, a | b | c | d | e | f, 2);
+                    ulong h = FindCards(rnd, 0, a | b | c | d | e | f | g, 2);
+                    ulong r = FindCards(rnd, 0, a | b | c | d | e | f | g | h, 2);
 
                     uint fnb = CalculatePoints(c | b);
                     uint nfnb = CalculatePoints(d | b);
@@ -201,7 +201,7 @@ public sealed partial class RankProbabilityEstimator : IComparable
                     uint nfnfffnb = CalculatePoints(r | b);
                     int golf; if (fna > fnb && fna > nfnb && fna > nsfnb && fna > nssfnb && fna > nfffnb && fna > nffffnb && fna > nfnfffnb) golf = 2; else if (fna >= fnb && fna >= nfnb && fna >= nsfnb && fna >= nssfnb && fna >= nfffnb && fna >= nffffnb && fna >= nfnfffnb) golf = 1; else golf = 0;
 
-                    ulong k = swap(rnd, b, a | c | d | e | f | g | h | r, 5);
+                    ulong k = FindCards(rnd, b, a | c | d | e | f | g | h | r, 5);
                     uint fs = CalculatePoints(a | k, 7), ibs = CalculatePoints(c | k, 7), nibs = CalculatePoints(d | k, 7), ssibs = CalculatePoints(e | k, 7), sssibs = CalculatePoints(f | k, 7), ffssibs = CalculatePoints(g | k, 7), fffssibs = CalculatePoints(h | k, 7), ffffssibs = CalculatePoints(r | k, 7);
                     if (fs > ibs && fs > nibs && fs > ssibs && fs > sssibs && fs > ffssibs && fs > fffssibs && fs > ffffssibs) app[golf, 2]++; else if (fs >= ibs && fs >= nibs && fs >= ssibs && fs >= sssibs && fs >= ffssibs && fs >= fffssibs && fs >= ffffssibs) app[golf, 1]++; else app[golf, 0]++;
 
@@ -211,14 +211,14 @@ public sealed partial class RankProbabilityEstimator : IComparable
             case 8:
                 while (getCurrentTime() - t < T)
                 {
-                    ulong c = swap(rnd, 0, a | b, 2);
-                    ulong d = swap(rnd, 0, a | b | c, 2);
-                    ulong e = swap(rnd, 0, a | b | c | d, 2);
-                    ulong f = swap(rnd, 0, a | b | c | d | e, 2);
-                    ulong g = swap(rnd, 0, a | b | c | d | e | f, 2);
-                    ulong h = swap(rnd, 0, a | b | c | d | e | f | g, 2);
-                    ulong r = swap(rnd, 0, a | b | c | d | e | f | g | h, 2);
-                    ulong s = swap(rnd, 0, a | b | c | d | e | f | g | h | r, 2);
+                    ulong c = FindCards(rnd, 0, a | b, 2);
+                    ulong d = FindCards(rnd, 0, a | b | c, 2);
+                    ulong e = FindCards(rnd, 0, a | b | c | d, 2);
+                    ulong f = FindCards(rnd, 0, a | b | c | d | e, 2);
+                    ulong g = FindCards(rnd, 0, a | b | c | d | e | f, 2);
+                    ulong h = FindCards(rnd, 0, a | b | c | d | e | f | g, 2);
+                    ulong r = FindCards(rnd, 0, a | b | c | d | e | f | g | h, 2);
+                    ulong s = FindCards(rnd, 0, a | b | c | d | e | f | g | h | r, 2);
 
                     uint fnb = CalculatePoints(c | b);
                     uint nfnb = CalculatePoints(d | b);
@@ -230,7 +230,7 @@ public sealed partial class RankProbabilityEstimator : IComparable
                     uint nffnfffnb = CalculatePoints(s | b);
                     int golf; if (fna > fnb && fna > nfnb && fna > nsfnb && fna > nssfnb && fna > nfffnb && fna > nffffnb && fna > nfnfffnb && fna > nffnfffnb) golf = 2; else if (fna >= fnb && fna >= nfnb && fna >= nsfnb && fna >= nssfnb && fna >= nfffnb && fna >= nffffnb && fna >= nfnfffnb && fna >= nffnfffnb) golf = 1; else golf = 0;
 
-                    ulong k = swap(rnd, b, a | c | d | e | f | g | h | r | s, 5);
+                    ulong k = FindCards(rnd, b, a | c | d | e | f | g | h | r | s, 5);
                     uint fs = CalculatePoints(a | k, 7), ibs = CalculatePoints(c | k, 7), nibs = CalculatePoints(d | k, 7), ssibs = CalculatePoints(e | k, 7), sssibs = CalculatePoints(f | k, 7), ffssibs = CalculatePoints(g | k, 7), fffssibs = CalculatePoints(h | k, 7), ffffssibs = CalculatePoints(r | k, 7), ffnffffssibs = CalculatePoints(s | k, 7);
                     if (fs > ibs && fs > nibs && fs > ssibs && fs > sssibs && fs > ffssibs && fs > fffssibs && fs > ffffssibs && fs > ffnffffssibs) app[golf, 2]++; else if (fs >= ibs && fs >= nibs && fs >= ssibs && fs >= sssibs && fs >= ffssibs && fs >= fffssibs && fs >= ffffssibs && fs >= ffnffffssibs) app[golf, 1]++; else app[golf, 0]++;
 
@@ -240,15 +240,15 @@ public sealed partial class RankProbabilityEstimator : IComparable
             case 9:
                 while (getCurrentTime() - t < T)
                 {
-                    ulong c = swap(rnd, 0, a | b, 2);
-                    ulong d = swap(rnd, 0, a | b | c, 2);
-                    ulong e = swap(rnd, 0, a | b | c | d, 2);
-                    ulong f = swap(rnd, 0, a | b | c | d | e, 2);
-                    ulong g = swap(rnd, 0, a | b | c | d | e | f, 2);
-                    ulong h = swap(rnd, 0, a | b | c | d | e | f | g, 2);
-                    ulong r = swap(rnd, 0, a | b | c | d | e | f | g | h, 2);
-                    ulong s = swap(rnd, 0, a | b | c | d | e | f | g | h | r, 2);
-                    ulong w = swap(rnd, 0, a | b | c | d | e | f | g | h | r | s, 2);
+                    ulong c = FindCards(rnd, 0, a | b, 2);
+                    ulong d = FindCards(rnd, 0, a | b | c, 2);
+                    ulong e = FindCards(rnd, 0, a | b | c | d, 2);
+                    ulong f = FindCards(rnd, 0, a | b | c | d | e, 2);
+                    ulong g = FindCards(rnd, 0, a | b | c | d | e | f, 2);
+                    ulong h = FindCards(rnd, 0, a | b | c | d | e | f | g, 2);
+                    ulong r = FindCards(rnd, 0, a | b | c | d | e | f | g | h, 2);
+                    ulong s = FindCards(rnd, 0, a | b | c | d | e | f | g | h | r, 2);
+                    ulong w = FindCards(rnd, 0, a | b | c | d | e | f | g | h | r | s, 2);
 
                     uint fnb = CalculatePoints(c | b);
                     uint nfnb = CalculatePoints(d | b);
@@ -261,7 +261,7 @@ public sealed partial class RankProbabilityEstimator : IComparable
                     uint nffffnfffnb = CalculatePoints(w | b);
                     int golf; if (fna > fnb && fna > nfnb && fna > nsfnb && fna > nssfnb && fna > nfffnb && fna > nffffnb && fna > nfnfffnb && fna > nffnfffnb && fna > nffffnfffnb) golf = 2; else if (fna >= fnb && fna >= nfnb && fna >= nsfnb && fna >= nssfnb && fna >= nfffnb && fna >= nffffnb && fna >= nfnfffnb && fna >= nffnfffnb && fna >= nffffnfffnb) golf = 1; else golf = 0;
 
-                    ulong k = swap(rnd, b, a | c | d | e | f | g | h | r | s | w, 5);
+                    ulong k = FindCards(rnd, b, a | c | d | e | f | g | h | r | s | w, 5);
                     uint fs = CalculatePoints(a | k, 7), ibs = CalculatePoints(c | k, 7), nibs = CalculatePoints(d | k, 7), ssibs = CalculatePoints(e | k, 7), sssibs = CalculatePoints(f | k, 7), ffssibs = CalculatePoints(g | k, 7), fffssibs = CalculatePoints(h | k, 7), ffffssibs = CalculatePoints(r | k, 7), ffnffffssibs = CalculatePoints(s | k, 7), fnffnffffssibs = CalculatePoints(w | k, 7);
                     if (fs > ibs && fs > nibs && fs > ssibs && fs > sssibs && fs > ffssibs && fs > fffssibs && fs > ffffssibs && fs > ffnffffssibs && fs > fnffnffffssibs) app[golf, 2]++; else if (fs >= ibs && fs >= nibs && fs >= ssibs && fs >= sssibs && fs >= ffssibs && fs >= fffssibs && fs >= ffffssibs && fs >= ffnffffssibs && fs >= fnffnffffssibs) app[golf, 1]++; else app[golf, 0]++;
 
