@@ -63,8 +63,7 @@ public sealed class VerticalSlider : UserControl {
         }
 
         public int GetValue() {
-                int current = this.value;
-                return current;
+                return this.value;
         }
 
         /// <summary>
@@ -93,8 +92,7 @@ public sealed class VerticalSlider : UserControl {
         }
 
         public int GetStepCount() {
-                int count = this.stepCount;
-                return count;
+                return this.stepCount;
         }
 
         /// <summary>
@@ -110,8 +108,7 @@ public sealed class VerticalSlider : UserControl {
         }
 
         public Color GetBorderColor() {
-                Color color = this.borderPen.Color;
-                return color;
+                return this.borderPen.Color;
         }
 
         /// <summary>
@@ -123,8 +120,7 @@ public sealed class VerticalSlider : UserControl {
         }
 
         public Color GetFillColor() {
-                Color color = this.fillBrush.Color;
-                return color;
+                return this.fillBrush.Color;
         }
 
         public void SetTrackColor(Color color) {
@@ -132,8 +128,7 @@ public sealed class VerticalSlider : UserControl {
         }
 
         public Color GetTrackColor() {
-                Color color = this.trackBrush.Color;
-                return color;
+                return this.trackBrush.Color;
         }
 
         private void OnSliderPaint(object sender, PaintEventArgs e) {
