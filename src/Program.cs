@@ -57,7 +57,6 @@ public static class Program
             TreeView tree = new TreeView();
             TreeNode root = new TreeNode("Setups") { Name = "Setups", ImageKey = StringTable.Get(1213426234), SelectedImageKey = StringTable.Get(1213426234) };
             tree.Nodes.Add(root);
-            tree.SelectedNode = root;
             TreeRefresher.SaveTreeView(tree, RenderSettings.Label10());
         }
         if (!File.Exists(RenderSettings.Label11()))
@@ -84,8 +83,7 @@ public static class Program
         if (!File.Exists(RenderSettings.Label12()))
         {
             TreeView tree = new TreeView();
-            TreeNode root = tree.Nodes.Add("Strategies", "Strategies", StringTable.Get(1213426234), StringTable.Get(1213426234));
-            tree.SelectedNode = root;
+            tree.Nodes.Add("Strategies", "Strategies", StringTable.Get(1213426234), StringTable.Get(1213426234));
             TreeRefresher.SaveTreeView(tree, RenderSettings.Label12());
         }
         if (!File.Exists(RenderSettings.Label13()))
