@@ -7,24 +7,8 @@ public sealed partial class ItemFilterForm : Form
 {
     // The partial files name several fields differently; each name below hands on to the field of
     // ItemFilterForm.cs that it stands for.
-    private MainForm atar { get { return mainForm; } set { mainForm = value; } }
-    private FloatingPanel atas { get { return setupStore; } set { setupStore = value; } }
-    private ComboPainter atat { get { return comboPainter; } set { comboPainter = value; } }
-    private ValuePickerForm atau { get { return valuePicker; } set { valuePicker = value; } }
     private ValuePickerForm activePopup { get { return valuePicker; } set { valuePicker = value; } }
-    private HistoryPanel atav { get { return historyPanel; } set { historyPanel = value; } }
-    private TreeNode ataw { get { return rootNode; } set { rootNode = value; } }
     // The ten scenario kinds.
-    private bool atay { get { return isLoaded; } set { isLoaded = value; } }
-    private bool ataz { get { return isDirty; } set { isDirty = value; } }
-    private bool atba { get { return isShowingLabels; } set { isShowingLabels = value; } }
-    private bool atbb { get { return isShowingPercentages; } set { isShowingPercentages = value; } }
-    private bool atbc { get { return isShowingTooltips; } set { isShowingTooltips = value; } }
-    private bool atbd { get { return isShowingGrid; } set { isShowingGrid = value; } }
-    private bool atbe { get { return isRemoving; } set { isRemoving = value; } }
-    private bool atbf { get { return isAdding; } set { isAdding = value; } }
-    private bool atbg { get { return isLocked; } set { isLocked = value; } }
-    private bool atbh { get { return isExporting; } set { isExporting = value; } }
     private bool isModeOne => isLoaded;
     private bool isModeTwo => isDirty;
     private bool isModeThree => isShowingLabels;
@@ -46,25 +30,11 @@ public sealed partial class ItemFilterForm : Form
     private bool isSetupNine => isLocked;
     private bool isSetupTen => isExporting;
     // The two bet thresholds.
-    private double atbi { get { return weightLow; } set { weightLow = value; } }
-    private double atbj { get { return weightHigh; } set { weightHigh = value; } }
     private double firstThreshold { get { return weightLow; } set { weightLow = value; } }
     private double secondThreshold { get { return weightHigh; } set { weightHigh = value; } }
     private double spacingA => weightLow;
     private double spacingB => weightHigh;
     // Ranges and weight grids under their other names.
-    private bool[,] atbl { get { return range58A; } set { range58A = value; } }
-    private bool[,] atbm { get { return range100B; } set { range100B = value; } }
-    private bool[,] atbn { get { return range58B; } set { range58B = value; } }
-    private bool[,] atbo { get { return range58C; } set { range58C = value; } }
-    private bool[,] atbr { get { return range18B; } set { range18B = value; } }
-    private bool[,] atbs { get { return range100C; } set { range100C = value; } }
-    private bool[,] atbt { get { return range28A; } set { range28A = value; } }
-    private bool[,] atbu { get { return range58E; } set { range58E = value; } }
-    private bool[,] atby { get { return range100E; } set { range100E = value; } }
-    private bool[,] atca { get { return range58G; } set { range58G = value; } }
-    private bool[,] atcc { get { return range100F; } set { range100F = value; } }
-    private bool[,] atcd { get { return range18E; } set { range18E = value; } }
     private bool[,] rangeOne => range58A;
     private bool[,] rangeOneB => range58A;
     private bool[,] rangeTwo => range58B;
@@ -77,53 +47,21 @@ public sealed partial class ItemFilterForm : Form
     private bool[,] rangeNineA => range58G;
     private bool[,] rangeTen => range18E;
     private bool[,] rangeTenB => range18E;
-    private ComboWeight[,] atce { get { return setupOneWeightsA; } set { setupOneWeightsA = value; } }
-    private ComboWeight[,] atcf { get { return setupOneWeightsB; } set { setupOneWeightsB = value; } }
-    private ComboWeight[,] atch { get { return setupTwoWeightsB; } set { setupTwoWeightsB = value; } }
-    private ComboWeight[,] atci { get { return setupThreeWeightsA; } set { setupThreeWeightsA = value; } }
-    private ComboWeight[,] atck { get { return setupFourWeightsA; } set { setupFourWeightsA = value; } }
-    private ComboWeight[,] atcl { get { return setupFourWeightsB; } set { setupFourWeightsB = value; } }
-    private ComboWeight[,] atcm { get { return setupFiveWeightsA; } set { setupFiveWeightsA = value; } }
-    private ComboWeight[,] atco { get { return setupSixWeightsA; } set { setupSixWeightsA = value; } }
-    private ComboWeight[,] atcr { get { return setupSevenWeightsB; } set { setupSevenWeightsB = value; } }
-    private ComboWeight[,] atcs { get { return setupEightWeightsA; } set { setupEightWeightsA = value; } }
-    private ComboWeight[,] atct { get { return setupEightWeightsB; } set { setupEightWeightsB = value; } }
-    private ComboWeight[,] atcu { get { return setupNineWeightsA; } set { setupNineWeightsA = value; } }
     // Flags, values and state.
-    private bool atcy { get { return needsRedraw; } set { needsRedraw = value; } }
     private bool isEditingText { get { return needsRedraw; } set { needsRedraw = value; } }
-    private bool atda { get { return canRedraw; } set { canRedraw = value; } }
-    private double atfa { get { return maxValue; } set { maxValue = value; } }
-    private double atfe { get { return scaleFactor; } set { scaleFactor = value; } }
     private double unitSize { get { return scaleFactor; } set { scaleFactor = value; } }
     private double partCount => scaleFactor;
     private double totalLength => offsetY;
-    private bool atff { get { return useSecondValue; } set { useSecondValue = value; } }
-    private bool atfg { get { return useFirstValue; } set { useFirstValue = value; } }
     private bool useRatioScale { get { return useSecondValue; } set { useSecondValue = value; } }
     private bool useAbsoluteScale { get { return useFirstValue; } set { useFirstValue = value; } }
     private bool useLastValueB => useSecondValue;
     private bool useLastValueA => useFirstValue;
-    private TreeNode atfr { get { return dropTargetNode; } set { dropTargetNode = value; } }
-    private bool atfs { get { return isDragging; } set { isDragging = value; } }
-    private System.Collections.Generic.List<CustomSetup> atft { get { return customSetups; } set { customSetups = value; } }
     private System.Collections.Generic.List<TaggedItem> unitItems => sizeOptions;
     private double[,] cellWeights => cellValues;
     private double[,] valueGrid => cellValues;
     // Controls and drawing tools under their other names.
-    private Button atgg => removeButton;
-    private Button atgh => saveButton;
-    private Timer atgl => scrollTimer;
-    private Button atgn => importButton;
-    private ComboBox atgo => presetCombo;
-    private RadioButton atgy => absoluteRadio;
-    private TextBox athh => highWeightBox;
     private TextBox offsetXBox => lowWeightBox;
     private TextBox offsetYBox => highWeightBox;
-    private ContextMenuStrip athn => treeMenu;
-    private ToolStripMenuItem atho => treeOptionsItem;
-    private Button athq => manageButton;
-    private TextBox atic => searchBox;
     private TextBox remarkTextBox => nameBox;
     private RadioButton firstModeButton => ratioRadio;
     private RadioButton secondModeButton => weightRadio;

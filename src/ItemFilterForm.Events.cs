@@ -64,25 +64,25 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
     {
         // Each helper window is closed only when it exists and is visible; null or hidden ones are
         // skipped.
-        bool flag = this.atas == null || !this.atas.Visible;
+        bool flag = this.setupStore == null || !this.setupStore.Visible;
         if (!flag)
         {
-            this.atas.Close();
+            this.setupStore.Close();
         }
-        flag = this.atat == null || !this.atat.Visible;
+        flag = this.comboPainter == null || !this.comboPainter.Visible;
         if (!flag)
         {
-            this.atat.Close();
+            this.comboPainter.Close();
         }
-        flag = this.atau == null || !this.atau.Visible;
+        flag = this.valuePicker == null || !this.valuePicker.Visible;
         if (!flag)
         {
-            this.atau.Close();
+            this.valuePicker.Close();
         }
-        flag = this.atav == null || !this.atav.Visible;
+        flag = this.historyPanel == null || !this.historyPanel.Visible;
         if (!flag)
         {
-            this.atav.Close();
+            this.historyPanel.Close();
         }
     }
 
@@ -105,7 +105,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
         // The first change after the search box gets or loses its placeholder only rearms the
         // flag, so clearing or filling in the placeholder is not written into the selected node's
         // tooltip.
-        bool flag = this.atda;
+        bool flag = this.canRedraw;
         if (flag)
         {
             TextBox textBox = sender as TextBox;
@@ -116,7 +116,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
         }
         else
         {
-            this.atda = true;
+            this.canRedraw = true;
         }
     }
 
@@ -130,7 +130,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
         {
             // Clearing the flag first keeps the placeholder assignment below from reaching the
             // tooltip.
-            this.atda = false;
+            this.canRedraw = false;
             txt.Text = StringTable.Get(1213426585);
             txt.ForeColor = Color.LightGray;
         }
@@ -142,7 +142,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
         bool flag = txt.Text.Contains(StringTable.Get(1213426585));
         if (flag)
         {
-            this.atda = false;
+            this.canRedraw = false;
             txt.Clear();
             txt.ForeColor = Color.FromArgb(32, 32, 32);
         }

@@ -3,21 +3,21 @@ using System.Windows.Forms;
 
 public sealed partial class ItemFilterForm : Form {
     /// <summary>
-    /// Compares the item's index with the current selection of atgo, so items filter by position.
+    /// Compares the item's index with the current selection of presetCombo, so items filter by position.
     /// </summary>
     bool MatchesSelectedIndex(TaggedItem item) {
-        return item.Index() == atgo.SelectedIndex;
+        return item.Index() == presetCombo.SelectedIndex;
     }
 
     bool MatchesSelectedIndexCopy(TaggedItem item) {
-        return item.Index() == atgo.SelectedIndex;
+        return item.Index() == presetCombo.SelectedIndex;
     }
 
     /// <summary>
-    /// Keeps only items whose count equals atfe exactly.
+    /// Keeps only items whose count equals scaleFactor exactly.
     /// </summary>
     bool MatchesTargetWeight(TaggedItem item) {
-        return item.Count() == atfe;
+        return item.Count() == scaleFactor;
     }
 
     static bool IsDotCharacter(char c) {

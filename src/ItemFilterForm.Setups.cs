@@ -19,84 +19,84 @@ public sealed partial class ItemFilterForm : Form
             double value = double.Parse(input, System.Globalization.CultureInfo.InvariantCulture);
             if (IsUseSecondValue())
             {
-                // Scales the typed number when the second-value option is on. For example, atfe =
+                // Scales the typed number when the second-value option is on. For example, scaleFactor =
                 // 0.5 and input 10 gives 10 × 1.0 = 10 before the range check.
-                value *= atfe * 2;
+                value *= scaleFactor * 2;
             }
             // Only the first matching mode pair is checked. If no mode flag is set, a parsed value
             // is ignored and the colour is not reset.
-            if (atay || atbf)
+            if (isLoaded || isAdding)
             {
                 // The lower bound is exclusive and the upper bound inclusive. Writing the test as
                 // a negated comparison also rejects NaN, because every comparison with NaN is
                 // false.
-                if (!(value > (atfe * 4)) || !(value <= atfa))
+                if (!(value > (scaleFactor * 4)) || !(value <= maxValue))
                 {
-                    athh.ForeColor = Color.Crimson;
+                    highWeightBox.ForeColor = Color.Crimson;
                 }
                 else
                 {
                     // offsetY is stored before azox and aznq run, so both see the accepted value.
                     offsetY = value;
-                    athh.ForeColor = Color.FromArgb(64, 64, 64);
+                    highWeightBox.ForeColor = Color.FromArgb(64, 64, 64);
                     azox();
                     aznq();
                 }
             }
-            else if (ataz || atbg)
+            else if (isDirty || isLocked)
             {
-                // These modes use atbi as the exclusive lower bound instead of a multiple of atfe.
-                if (!(value > atbi) || !(value <= atfa))
+                // These modes use weightLow as the exclusive lower bound instead of a multiple of scaleFactor.
+                if (!(value > weightLow) || !(value <= maxValue))
                 {
-                    athh.ForeColor = Color.Crimson;
+                    highWeightBox.ForeColor = Color.Crimson;
                 }
                 else
                 {
                     offsetY = value;
-                    athh.ForeColor = Color.FromArgb(64, 64, 64);
+                    highWeightBox.ForeColor = Color.FromArgb(64, 64, 64);
                     azox();
                     aznq();
                 }
             }
-            else if (atba || atbh)
+            else if (isShowingLabels || isExporting)
             {
-                // These modes use atbj as the exclusive lower bound.
-                if (!(value > atbj) || !(value <= atfa))
+                // These modes use weightHigh as the exclusive lower bound.
+                if (!(value > weightHigh) || !(value <= maxValue))
                 {
-                    athh.ForeColor = Color.Crimson;
+                    highWeightBox.ForeColor = Color.Crimson;
                 }
                 else
                 {
                     offsetY = value;
-                    athh.ForeColor = Color.FromArgb(64, 64, 64);
+                    highWeightBox.ForeColor = Color.FromArgb(64, 64, 64);
                     azox();
                     aznq();
                 }
             }
-            else if (atbb || atbe)
+            else if (isShowingPercentages || isRemoving)
             {
-                if (!(value > atbj) || !(value <= atfa))
+                if (!(value > weightHigh) || !(value <= maxValue))
                 {
-                    athh.ForeColor = Color.Crimson;
+                    highWeightBox.ForeColor = Color.Crimson;
                 }
                 else
                 {
                     offsetY = value;
-                    athh.ForeColor = Color.FromArgb(64, 64, 64);
+                    highWeightBox.ForeColor = Color.FromArgb(64, 64, 64);
                     azox();
                     aznq();
                 }
             }
-            else if (atbc || atbd)
+            else if (isShowingTooltips || isShowingGrid)
             {
-                if (!(value > (atfe * 4)) || !(value <= atfa))
+                if (!(value > (scaleFactor * 4)) || !(value <= maxValue))
                 {
-                    athh.ForeColor = Color.Crimson;
+                    highWeightBox.ForeColor = Color.Crimson;
                 }
                 else
                 {
                     offsetY = value;
-                    athh.ForeColor = Color.FromArgb(64, 64, 64);
+                    highWeightBox.ForeColor = Color.FromArgb(64, 64, 64);
                     azox();
                     aznq();
                 }
@@ -104,7 +104,7 @@ public sealed partial class ItemFilterForm : Form
         }
         else
         {
-            athh.ForeColor = Color.Crimson;
+            highWeightBox.ForeColor = Color.Crimson;
         }
     }
 
@@ -142,43 +142,43 @@ public sealed partial class ItemFilterForm : Form
             if (selected.IsEnabled2)
             {
                 range100A = mask;
-                atbl = excludeMask;
-                atce = weights;
-                atcf = extraWeights;
+                range58A = excludeMask;
+                setupOneWeightsA = weights;
+                setupOneWeightsB = extraWeights;
             }
             else if (selected.IsVisible2)
             {
-                atbm = mask;
-                atbn = excludeMask;
+                range100B = mask;
+                range58B = excludeMask;
                 setupTwoWeightsA = weights;
-                atch = extraWeights;
+                setupTwoWeightsB = extraWeights;
             }
             else if (selected.IsLocked2)
             {
-                atbo = mask;
+                range58C = mask;
                 range18A = excludeMask;
-                atci = weights;
+                setupThreeWeightsA = weights;
                 setupThreeWeightsB = extraWeights;
             }
             else if (selected.IsDefault)
             {
                 range58D = mask;
-                atbr = excludeMask;
-                atck = weights;
-                atcl = extraWeights;
+                range18B = excludeMask;
+                setupFourWeightsA = weights;
+                setupFourWeightsB = extraWeights;
             }
             else if (selected.IsHidden)
             {
-                atbs = mask;
-                atbt = excludeMask;
-                atcm = weights;
+                range100C = mask;
+                range28A = excludeMask;
+                setupFiveWeightsA = weights;
                 setupFiveWeightsB = extraWeights;
             }
             else if (selected.IsActive2)
             {
-                atbu = mask;
+                range58E = mask;
                 range18C = excludeMask;
-                atco = weights;
+                setupSixWeightsA = weights;
                 setupSixWeightsB = extraWeights;
             }
             else if (selected.IsReadOnly2)
@@ -186,52 +186,52 @@ public sealed partial class ItemFilterForm : Form
                 range100D = mask;
                 range8A = excludeMask;
                 setupSevenWeightsA = weights;
-                atcr = extraWeights;
+                setupSevenWeightsB = extraWeights;
             }
             else if (selected.IsCustom)
             {
-                atby = mask;
+                range100E = mask;
                 range58F = excludeMask;
-                atcs = weights;
-                atct = extraWeights;
+                setupEightWeightsA = weights;
+                setupEightWeightsB = extraWeights;
             }
             else if (selected.IsSaved)
             {
-                atca = mask;
+                range58G = mask;
                 range18D = excludeMask;
-                atcu = weights;
+                setupNineWeightsA = weights;
                 setupNineWeightsB = extraWeights;
             }
             else if (selected.IsDirty2)
             {
-                atcc = mask;
-                atcd = excludeMask;
+                range100F = mask;
+                range18E = excludeMask;
                 setupTenWeightsA = weights;
                 setupTenWeightsB = extraWeights;
             }
-            atay = selected.IsEnabled2;
-            ataz = selected.IsVisible2;
-            atba = selected.IsLocked2;
-            atbb = selected.IsDefault;
-            atbc = selected.IsHidden;
-            atbd = selected.IsActive2;
-            atbe = selected.IsReadOnly2;
-            atbf = selected.IsCustom;
-            atbg = selected.IsSaved;
-            atbh = selected.IsDirty2;
-            atfe = selected.Gamma2;
+            isLoaded = selected.IsEnabled2;
+            isDirty = selected.IsVisible2;
+            isShowingLabels = selected.IsLocked2;
+            isShowingPercentages = selected.IsDefault;
+            isShowingTooltips = selected.IsHidden;
+            isShowingGrid = selected.IsActive2;
+            isRemoving = selected.IsReadOnly2;
+            isAdding = selected.IsCustom;
+            isLocked = selected.IsSaved;
+            isExporting = selected.IsDirty2;
+            scaleFactor = selected.Gamma2;
             offsetX = selected.Alpha;
             offsetY = selected.Beta2;
-            atbi = selected.Delta;
-            atbj = selected.Epsilon;
+            weightLow = selected.Delta;
+            weightHigh = selected.Epsilon;
             // This runs after offsetX and offsetY are loaded, so the toggles apply to the new
             // setup's values.
             if (IsUseSecondValue())
             {
-                atff = false;
-                atfg = true;
-                atcy = false;
-                atgy.Checked = true;
+                useSecondValue = false;
+                useFirstValue = true;
+                needsRedraw = false;
+                absoluteRadio.Checked = true;
             }
         }
     }
@@ -403,9 +403,9 @@ public sealed partial class ItemFilterForm : Form
         for (var step = 0; step < 169; step++)
         {
             candidate = GridHelper.StepRange(candidate, range, new ComboIndexBuilder().OrderAgainstTwo(), true);
-            registers = GridBlockStore.BuildStateTable(atfg, atff, atfe, offsetX, offsetY, atfe, (atfe * 2), range, candidate, 0d);
+            registers = GridBlockStore.BuildStateTable(useFirstValue, useSecondValue, scaleFactor, offsetX, offsetY, scaleFactor, (scaleFactor * 2), range, candidate, 0d);
             primary = ReadTertiaryMatrix(registers);
-            parameters = GridBlockStore.BuildSummaryTable(atfg, atff, atfe, offsetY, offsetX, (atfe * 2), offsetX, GridHelper.CellsAbove(primary, 0d));
+            parameters = GridBlockStore.BuildSummaryTable(useFirstValue, useSecondValue, scaleFactor, offsetY, offsetX, (scaleFactor * 2), offsetX, GridHelper.CellsAbove(primary, 0d));
             secondary = ReadQuaternaryMatrix(parameters);
             candidateCount = GridHelper.ComboCount(candidate);
             secondaryCount = GridHelper.ComboCount(GridHelper.CellsAbove(secondary, 0d));

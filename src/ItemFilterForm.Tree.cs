@@ -10,73 +10,73 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 	/// <param name="a">The source of the event.</param>
 	/// <param name="b">The event arguments.</param>
 	private void OnTreeNodeSelected(object a, System.Windows.Forms.TreeViewEventArgs b) {
-		if(atau is {  } && atau.Visible) atau.Close();
-		ataw.BackColor = System.Drawing.SystemColors.Window;
-		ataw.ForeColor = System.Drawing.SystemColors.WindowText;
+		if(valuePicker is {  } && valuePicker.Visible) valuePicker.Close();
+		rootNode.BackColor = System.Drawing.SystemColors.Window;
+		rootNode.ForeColor = System.Drawing.SystemColors.WindowText;
 		b.Node.BackColor = System.Drawing.SystemColors.MenuHighlight;
 		b.Node.ForeColor = System.Drawing.SystemColors.Window;
-		ataw = b.Node;
+		rootNode = b.Node;
 		if(RenderSettings.ShowGrid()) {
 			// Level 0 is a root, level 1 a group, and deeper nodes are setups. Only setups enable
 			// editing, moving and the tooltip text box.
 			if(GetNodeLevel(b.Node, null) == 0) {
-				athq.Enabled = 
-				atgg.Enabled = 
-				atgh.Enabled = 
+				manageButton.Enabled = 
+				removeButton.Enabled = 
+				saveButton.Enabled = 
 				addButton.Enabled = 
 				renameButton.Enabled = 
 				exportButton.Enabled = 
-				atgn.Enabled = false;
-				atic.Clear();
-				atic.Enabled = false;
+				importButton.Enabled = false;
+				searchBox.Clear();
+				searchBox.Enabled = false;
 			}
 			else if(GetNodeLevel(b.Node, null) == 1) {
-				athq.Enabled = 
+				manageButton.Enabled = 
 				addButton.Enabled = true;
-				atgg.Enabled = 
-				atgh.Enabled = 
+				removeButton.Enabled = 
+				saveButton.Enabled = 
 				renameButton.Enabled = 
 				exportButton.Enabled = 
-				atgn.Enabled = false;
-				atic.Clear();
-				atic.Enabled = false;
+				importButton.Enabled = false;
+				searchBox.Clear();
+				searchBox.Enabled = false;
 			}
 			else {
-				if(b.Node.ImageKey == StringTable.Decode(1213426669)) atgg.Enabled = true;
-				else atgg.Enabled = false;
-				athq.Enabled = 
-				atgh.Enabled = 
+				if(b.Node.ImageKey == StringTable.Decode(1213426669)) removeButton.Enabled = true;
+				else removeButton.Enabled = false;
+				manageButton.Enabled = 
+				saveButton.Enabled = 
 				addButton.Enabled = 
 				renameButton.Enabled = true;
 				// Moving up is blocked on the first sibling and moving down on the last; with
 				// fewer than two siblings neither move applies.
-				if(b.Node.Parent.Nodes.Count < 2) exportButton.Enabled = atgn.Enabled = false;
+				if(b.Node.Parent.Nodes.Count < 2) exportButton.Enabled = importButton.Enabled = false;
 				else if(b.Node.Index == 0) {
 					exportButton.Enabled = false;
-					atgn.Enabled = true;
+					importButton.Enabled = true;
 				}
 				else if(b.Node.Index == b.Node.Parent.Nodes.Count - 1) {
 					exportButton.Enabled = true;
-					atgn.Enabled = false;
+					importButton.Enabled = false;
 				}
-				else exportButton.Enabled = atgn.Enabled = true;
-				atic.Enabled = true;
+				else exportButton.Enabled = importButton.Enabled = true;
+				searchBox.Enabled = true;
 				// An empty tooltip, or one that already holds the placeholder text, shows the
 				// placeholder in gray so it is not mistaken for a real description.
 				if(b.Node.ToolTipText.Length == 0 || b.Node.ToolTipText.Contains(StringTable.Decode(1213426585))) {
-					atic.Text = StringTable.Decode(1213426585);
-					atic.ForeColor = System.Drawing.Color.LightGray;
+					searchBox.Text = StringTable.Decode(1213426585);
+					searchBox.ForeColor = System.Drawing.Color.LightGray;
 				}
 				else {
-					atic.Text = b.Node.ToolTipText;
-					atic.ForeColor = System.Drawing.Color.FromArgb(32, 32, 32);
+					searchBox.Text = b.Node.ToolTipText;
+					searchBox.ForeColor = System.Drawing.Color.FromArgb(32, 32, 32);
 				}
 			}
 		}
-		// Applying a setup is skipped while atfs is set, because removing and reinserting nodes
+		// Applying a setup is skipped while isDragging is set, because removing and reinserting nodes
 		// can raise selection events.
-		if(!atfs && b.Node.ImageKey == StringTable.Decode(1213426669)) {
-			ApplySetup(atft, b.Node.Name);
+		if(!isDragging && b.Node.ImageKey == StringTable.Decode(1213426669)) {
+			ApplySetup(customSetups, b.Node.Name);
 			UpdateFormatSelection();
 			UpdateRangeView();
 			UpdateWeightView();
@@ -95,7 +95,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 	private void OnItemDrag(object a, System.Windows.Forms.ItemDragEventArgs b) {
 		draggedNode = (System.Windows.Forms.TreeNode)b.Item;
 		if(GetNodeLevel(draggedNode, null) >= 0) {
-			atfr = draggedNode;
+			dropTargetNode = draggedNode;
 			setupTree.DoDragDrop(b.Item, System.Windows.Forms.DragDropEffects.Move);
 		}
 	}
@@ -110,12 +110,12 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 		if(c != null) {
 			if(GetNodeLevel(c, null) >= 0) {
 				b.Effect = System.Windows.Forms.DragDropEffects.Move;
-				if(atfr != c) {
-					atfr.BackColor = System.Drawing.SystemColors.Window;
-					atfr.ForeColor = System.Drawing.SystemColors.WindowText;
+				if(dropTargetNode != c) {
+					dropTargetNode.BackColor = System.Drawing.SystemColors.Window;
+					dropTargetNode.ForeColor = System.Drawing.SystemColors.WindowText;
 					c.BackColor = System.Drawing.Color.YellowGreen;
 					c.ForeColor = System.Drawing.Color.White;
-					atfr = c;
+					dropTargetNode = c;
 				}
 			}
 		}
@@ -127,49 +127,49 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 	/// <param name="a">The source of the event.</param>
 	/// <param name="b">The event arguments.</param>
 	private void OnDragDrop(object a, System.Windows.Forms.DragEventArgs b) {
-		atfr.BackColor = System.Drawing.SystemColors.Window;
-		atfr.ForeColor = System.Drawing.SystemColors.WindowText;
+		dropTargetNode.BackColor = System.Drawing.SystemColors.Window;
+		dropTargetNode.ForeColor = System.Drawing.SystemColors.WindowText;
 		// A drop is ignored when the node lands on itself, on one of its own descendants, or on
 		// its current parent, since moving a node under itself would break the tree.
-		if(draggedNode != atfr && !IsDescendantNode(atfr, draggedNode) && draggedNode.Parent != atfr) {
+		if(draggedNode != dropTargetNode && !IsDescendantNode(dropTargetNode, draggedNode) && draggedNode.Parent != dropTargetNode) {
 			// Reordering among siblings applies only when the target is not a folder-style node;
 			// dropping onto a folder moves the node into it instead.
-			if(draggedNode.Parent == atfr.Parent && atfr.ImageKey != StringTable.Decode(1213426572)) {
-				atfs = true;
+			if(draggedNode.Parent == dropTargetNode.Parent && dropTargetNode.ImageKey != StringTable.Decode(1213426572)) {
+				isDragging = true;
 				// Removal fires tree events; the flag set around it makes handlers such as
 				// OnTreeNodeSelected skip applying a setup while the node is detached. A detached
 				// node's Index no longer tells where it was, so its index is read first.
 				int c = draggedNode.Index;
-				atfr.Parent.Nodes.RemoveAt(c);
-				atfs = false;
+				dropTargetNode.Parent.Nodes.RemoveAt(c);
+				isDragging = false;
 				// The index comparison runs after removal, so the target's index has already
 				// shifted when the dragged node sat above it. Example: dragging index 1 onto index
 				// 3 leaves the target at 2, and inserting at 3 places the dragged node after it.
-				if(atfr.Index < c) atfr.Parent.Nodes.Insert(atfr.Index, draggedNode);
-				else if(atfr.Index >= c) atfr.Parent.Nodes.Insert(atfr.Index + 1, draggedNode);
+				if(dropTargetNode.Index < c) dropTargetNode.Parent.Nodes.Insert(dropTargetNode.Index, draggedNode);
+				else if(dropTargetNode.Index >= c) dropTargetNode.Parent.Nodes.Insert(dropTargetNode.Index + 1, draggedNode);
 			}
 			else {
-				atfs = true;
+				isDragging = true;
 				// A top-level node has no parent, so it must be removed from the tree's own
 				// collection.
 				if(draggedNode.Parent is null) setupTree.Nodes.Remove(draggedNode);
 				else if(draggedNode.Parent is { }) draggedNode.Parent.Nodes.Remove(draggedNode);
-				atfs = false;
+				isDragging = false;
 				// Dropping onto a setup leaf adds the node to that leaf's parent, so setups never
 				// hold children.
-				if(atfr.ImageKey == StringTable.Decode(1213426669)) {
-					atfr.Parent.Nodes.Add(draggedNode);
-					atfr.Parent.Expand();
+				if(dropTargetNode.ImageKey == StringTable.Decode(1213426669)) {
+					dropTargetNode.Parent.Nodes.Add(draggedNode);
+					dropTargetNode.Parent.Expand();
 				}
 				else {
-					atfr.Nodes.Add(draggedNode);
-					atfr.Expand();
+					dropTargetNode.Nodes.Add(draggedNode);
+					dropTargetNode.Expand();
 				}
 			}
 			setupTree.SelectedNode = draggedNode;
 			draggedNode = null;
 			// The drag has ended, so edge scrolling stops; the tree order is saved right after.
-			atgl.Enabled = false;
+			scrollTimer.Enabled = false;
 			TreeRefresher.SaveTreeView(setupTree, RenderSettings.Label10());
 		}
 	}
@@ -187,7 +187,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 			// applied here directly to let a repeat click reapply it.
 			if(setupTree.SelectedNode != d) setupTree.SelectedNode = d;
 			else if(d.ImageKey == StringTable.Decode(1213426669)) {
-				ApplySetup(atft, d.Name);
+				ApplySetup(customSetups, d.Name);
 				UpdateFormatSelection();
 				UpdateRangeView();
 				UpdateWeightView();
@@ -199,11 +199,11 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 			// The context menu is offered only on level-2 nodes and is placed just below the
 			// selected node's bounds.
 			if(b.Button == System.Windows.Forms.MouseButtons.Right && GetNodeLevel(d, null) == 2) {
-				atho.Text = StringTable.Decode(1213426619) + d.Text + StringTable.Decode(1213426600);
+				treeOptionsItem.Text = StringTable.Decode(1213426619) + d.Text + StringTable.Decode(1213426600);
 				int e = setupTree.SelectedNode.Bounds.X;
 				int f = setupTree.SelectedNode.Bounds.Y + setupTree.SelectedNode.Bounds.Height;
 				System.Drawing.Point g = new System.Drawing.Point(e, f);
-				athn.Show(setupTree, g);
+				treeMenu.Show(setupTree, g);
 			}
 		}
 	}
@@ -214,7 +214,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 	/// <param name="a">The source of the event.</param>
 	/// <param name="b">The event arguments.</param>
 	private void OnDragEnter(object a, System.Windows.Forms.DragEventArgs b) {
-		atgl.Enabled = true;
+		scrollTimer.Enabled = true;
 	}
 
 	/// <summary>
@@ -223,7 +223,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 	/// <param name="a">The source of the event.</param>
 	/// <param name="b">The event arguments.</param>
 	private void OnDragLeave(object a, System.EventArgs b) {
-		atgl.Enabled = false;
+		scrollTimer.Enabled = false;
 	}
 
 	/// <summary>
@@ -240,7 +240,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 	}
 
 	/// <summary>
-	/// Handles the Tick event of the atgl control.
+	/// Handles the Tick event of the scrollTimer control.
 	/// </summary>
 	/// <param name="a">The source of the event.</param>
 	/// <param name="b">The event arguments.</param>
@@ -267,7 +267,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 	}
 
 	/// <summary>
-	/// Handles the Click event of the atgg control.
+	/// Handles the Click event of the removeButton control.
 	/// </summary>
 	/// <param name="a">The source of the event.</param>
 	/// <param name="b">The event arguments.</param>
@@ -278,7 +278,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 	}
 
 	/// <summary>
-	/// Handles the Click event of the atgh control.
+	/// Handles the Click event of the saveButton control.
 	/// </summary>
 	/// <param name="a">The source of the event.</param>
 	/// <param name="b">The event arguments.</param>
@@ -291,87 +291,87 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 								f = new UI.DLLS.HLPLib.ComboWeight[13, 13];
 		// Only the first set flag, checked in this order, chooses which range and weight getters
 		// supply the current grids.
-		if(atay) {
+		if(isLoaded) {
 			c = GetRange100A();
 			d = GetRange58A();
 			e = GetWeightGridA();
 			f = GetWeightGridB();
 		}
-		else if(ataz) {
+		else if(isDirty) {
 			c = GetRange100B();
 			d = GetRange58B();
 			e = GetWeightGridC();
 			f = GetWeightGridD();
 		}
-		else if(atba) {
+		else if(isShowingLabels) {
 			c = GetRange58C();
 			d = GetRange18A();
 			e = GetWeightGridE();
 			f = GetWeightGridF();
 		}
-		else if(atbb) {
+		else if(isShowingPercentages) {
 			c = GetRange58D();
 			d = GetRange18B();
 			e = GetWeightGridG();
 			f = GetWeightGridH();
 		}
-		else if(atbc) {
+		else if(isShowingTooltips) {
 			c = GetRange100C();
 			d = GetRange28A();
 			e = GetWeightGridI();
 			f = GetWeightGridJ();
 		}
-		else if(atbd) {
+		else if(isShowingGrid) {
 			c = GetRange58E();
 			d = GetRange18C();
 			e = GetWeightGridK();
 			f = GetWeightGridL();
 		}
-		else if(atbe) {
+		else if(isRemoving) {
 			c = GetRange100D();
 			d = GetRange8A();
 			e = GetWeightGridM();
 			f = GetWeightGridN();
 		}
-		else if(atbf) {
+		else if(isAdding) {
 			c = GetRange100E();
 			d = GetRange58F();
 			e = GetWeightGridO();
 			f = GetWeightGridP();
 		}
-		else if(atbg) {
+		else if(isLocked) {
 			c = GetRange58G();
 			d = GetRange18D();
 			e = GetWeightGridQ();
 			f = GetWeightGridR();
 		}
-		else if(atbh) {
+		else if(isExporting) {
 			c = GetRange100F();
 			d = GetRange18E();
 			e = GetWeightGridS();
 			f = GetWeightGridT();
 		}
-		SetupEditDialog g = new SetupEditDialog(atft, new UI.DLLS.HLPLib.CustomSetup {
+		SetupEditDialog g = new SetupEditDialog(customSetups, new UI.DLLS.HLPLib.CustomSetup {
 			Label2 = setupTree.SelectedNode.Name,
 			Alpha = offsetX,
 			Beta2 = offsetY,
-			Gamma2 = atfe,
-			Delta = atbi,
-			Epsilon = atbj,
+			Gamma2 = scaleFactor,
+			Delta = weightLow,
+			Epsilon = weightHigh,
 			Mask2 = c,
 			ExcludeMask2 = d,
 			Weights = e,
 			ExtraWeights = f,
-			IsEnabled2 = atay,
-			IsVisible2 = ataz,
-			IsLocked2 = atba,
-			IsDefault = atbb,
-			IsHidden = atbc,
-			IsActive2 = atbd,
-			IsReadOnly2 = atbe,
-			IsCustom = atbf,
-			IsSaved = atbg,
-			IsDirty2 = atbh
+			IsEnabled2 = isLoaded,
+			IsVisible2 = isDirty,
+			IsLocked2 = isShowingLabels,
+			IsDefault = isShowingPercentages,
+			IsHidden = isShowingTooltips,
+			IsActive2 = isShowingGrid,
+			IsReadOnly2 = isRemoving,
+			IsCustom = isAdding,
+			IsSaved = isLocked,
+			IsDirty2 = isExporting
 		}, setupTree.SelectedNode.Text);
 		g.ShowDialog();
 		// The dialog may have changed the saved setups, so the in-memory list is reloaded from
@@ -391,87 +391,87 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 			d = new bool[13, 13];
 		UI.DLLS.HLPLib.ComboWeight[,] e = new UI.DLLS.HLPLib.ComboWeight[13, 13],
 								f = new UI.DLLS.HLPLib.ComboWeight[13, 13];
-		if(atay) {
+		if(isLoaded) {
 			c = GetRange100A();
 			d = GetRange58A();
 			e = GetWeightGridA();
 			f = GetWeightGridB();
 		}
-		else if(ataz) {
+		else if(isDirty) {
 			c = GetRange100B();
 			d = GetRange58B();
 			e = GetWeightGridC();
 			f = GetWeightGridD();
 		}
-		else if(atba) {
+		else if(isShowingLabels) {
 			c = GetRange58C();
 			d = GetRange18A();
 			e = GetWeightGridE();
 			f = GetWeightGridF();
 		}
-		else if(atbb) {
+		else if(isShowingPercentages) {
 			c = GetRange58D();
 			d = GetRange18B();
 			e = GetWeightGridG();
 			f = GetWeightGridH();
 		}
-		else if(atbc) {
+		else if(isShowingTooltips) {
 			c = GetRange100C();
 			d = GetRange28A();
 			e = GetWeightGridI();
 			f = GetWeightGridJ();
 		}
-		else if(atbd) {
+		else if(isShowingGrid) {
 			c = GetRange58E();
 			d = GetRange18C();
 			e = GetWeightGridK();
 			f = GetWeightGridL();
 		}
-		else if(atbe) {
+		else if(isRemoving) {
 			c = GetRange100D();
 			d = GetRange8A();
 			e = GetWeightGridM();
 			f = GetWeightGridN();
 		}
-		else if(atbf) {
+		else if(isAdding) {
 			c = GetRange100E();
 			d = GetRange58F();
 			e = GetWeightGridO();
 			f = GetWeightGridP();
 		}
-		else if(atbg) {
+		else if(isLocked) {
 			c = GetRange58G();
 			d = GetRange18D();
 			e = GetWeightGridQ();
 			f = GetWeightGridR();
 		}
-		else if(atbh) {
+		else if(isExporting) {
 			c = GetRange100F();
 			d = GetRange18E();
 			e = GetWeightGridS();
 			f = GetWeightGridT();
 		}
-		NewCustomSetupForm g = new NewCustomSetupForm(setupTree, atft, new UI.DLLS.HLPLib.CustomSetup {
+		NewCustomSetupForm g = new NewCustomSetupForm(setupTree, customSetups, new UI.DLLS.HLPLib.CustomSetup {
 			Label2 = string.Empty,
 			Alpha = offsetX,
 			Beta2 = offsetY,
-			Gamma2 = atfe,
-			Delta = atbi,
-			Epsilon = atbj,
+			Gamma2 = scaleFactor,
+			Delta = weightLow,
+			Epsilon = weightHigh,
 			Mask2 = c,
 			ExcludeMask2 = d,
 			Weights = e,
 			ExtraWeights = f,
-			IsEnabled2 = atay,
-			IsVisible2 = ataz,
-			IsLocked2 = atba,
-			IsDefault = atbb,
-			IsHidden = atbc,
-			IsActive2 = atbd,
-			IsReadOnly2 = atbe,
-			IsCustom = atbf,
-			IsSaved = atbg,
-			IsDirty2 = atbh
+			IsEnabled2 = isLoaded,
+			IsVisible2 = isDirty,
+			IsLocked2 = isShowingLabels,
+			IsDefault = isShowingPercentages,
+			IsHidden = isShowingTooltips,
+			IsActive2 = isShowingGrid,
+			IsReadOnly2 = isRemoving,
+			IsCustom = isAdding,
+			IsSaved = isLocked,
+			IsDirty2 = isExporting
 		});
 		g.ShowDialog();
 		TreeRefresher.LoadList(ref customSetups, RenderSettings.Label11());
@@ -487,16 +487,16 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 		System.Windows.Forms.TreeNode c = setupTree.SelectedNode;
 		// The count before the dialog shows whether a setup was deleted; the node is removed only
 		// when the reloaded list is shorter.
-		int d = atft.Count;
-		CustomSetupDeleteForm e = new CustomSetupDeleteForm(setupTree, atft);
+		int d = customSetups.Count;
+		CustomSetupDeleteForm e = new CustomSetupDeleteForm(setupTree, customSetups);
 		e.ShowDialog();
 		TreeRefresher.LoadList(ref customSetups, RenderSettings.Label11());
-		if(atft.Count < d) setupTree.Nodes.Remove(c);
+		if(customSetups.Count < d) setupTree.Nodes.Remove(c);
 		setupTree.Focus();
 	}
 
 	/// <summary>
-	/// Handles the Click event of the atho control.
+	/// Handles the Click event of the treeOptionsItem control.
 	/// </summary>
 	/// <param name="a">The source of the event.</param>
 	/// <param name="b">The event arguments.</param>
@@ -518,9 +518,9 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 		// removal. This handler runs only when exportButton is enabled, which the selection
 		// handler allows only for a level-2 node that is not first among its siblings.
 		int e = c.Index;
-		atfs = true;
+		isDragging = true;
 		d.Nodes.RemoveAt(e);
-		atfs = false;
+		isDragging = false;
 		d.Nodes.Insert(e - 1, c);
 		setupTree.SelectedNode = c;
 		setupTree.Focus();
@@ -528,7 +528,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 	}
 
 	/// <summary>
-	/// Handles the MouseClick event of the atgn control.
+	/// Handles the MouseClick event of the importButton control.
 	/// </summary>
 	/// <param name="a">The source of the event.</param>
 	/// <param name="b">The event arguments.</param>
@@ -537,12 +537,12 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 		System.Windows.Forms.TreeNode c = setupTree.SelectedNode;
 		System.Windows.Forms.TreeNode d = setupTree.SelectedNode.Parent;
 		// As in MoveNodeUp, the index is read before the removal. This handler runs only when
-		// atgn is enabled, which the selection handler allows only for a level-2 node that is not
+		// importButton is enabled, which the selection handler allows only for a level-2 node that is not
 		// last among its siblings.
 		int e = c.Index;
-		atfs = true;
+		isDragging = true;
 		d.Nodes.RemoveAt(e);
-		atfs = false;
+		isDragging = false;
 		d.Nodes.Insert(e + 1, c);
 		setupTree.SelectedNode = c;
 		setupTree.Focus();
@@ -584,7 +584,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 						// This finds the first setup with the old label, which is h itself unless
 						// the file holds duplicate labels.
 						System.Linq.Enumerable.First(System.Linq.Enumerable.Where(f.Setups, k => k.Label2 == h.Label2)).Label2 = g;
-						atft.Add(h);
+						customSetups.Add(h);
 					}
 					f.RootNode2.BackColor = d.BackColor;
 					f.RootNode2.ForeColor = d.ForeColor;
@@ -592,7 +592,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 					// Tree and list are saved after each file, so files imported before a later
 					// failure stay saved.
 					TreeRefresher.SaveTreeView(setupTree, RenderSettings.Label10());
-					TreeRefresher.SaveList(atft, RenderSettings.Label11());
+					TreeRefresher.SaveList(customSetups, RenderSettings.Label11());
 				}
 				catch {
 					System.Windows.Forms.MessageBox.Show(StringTable.Decode(1213426458) + e + StringTable.Decode(1213426481), StringTable.Decode(1213426472), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
@@ -608,8 +608,8 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 	/// <param name="b">The event arguments.</param>
 	private void RepositionPopups(object a, System.EventArgs b) {
 		// The side windows keep fixed offsets from this form's location whenever it moves.
-		if(atau is { } && atau.Visible) atau.Location = new System.Drawing.Point(Location.X + 220, Location.Y + 60);
-		if(atav is { } && atav.Visible) atav.Location = new System.Drawing.Point(Location.X + 100, Location.Y + 643);
+		if(valuePicker is { } && valuePicker.Visible) valuePicker.Location = new System.Drawing.Point(Location.X + 220, Location.Y + 60);
+		if(historyPanel is { } && historyPanel.Visible) historyPanel.Location = new System.Drawing.Point(Location.X + 100, Location.Y + 643);
 	}
 
 	/// <summary>
@@ -618,8 +618,8 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 	/// <param name="a">The source of the event.</param>
 	/// <param name="b">The event arguments.</param>
 	private void OnFormLoad(object a, System.EventArgs b) {
-		// The form opens offset from atar's location.
-		Location = new System.Drawing.Point(atar.Location.X + 10, atar.Location.Y + 40);
+		// The form opens offset from mainForm's location.
+		Location = new System.Drawing.Point(mainForm.Location.X + 10, mainForm.Location.Y + 40);
 		TreeRefresher.LoadTreeView(setupTree, RenderSettings.Label10());
 		TreeRefresher.LoadList(ref customSetups, RenderSettings.Label11());
 		foreach(System.Windows.Forms.TreeNode c in setupTree.Nodes) c.Expand();

@@ -67,8 +67,8 @@ public sealed partial class ItemFilterForm : Form
     private void UpdateRangeView()
     {
         GetActiveRanges(out bool[,] first, out bool[,] second, out ComboWeight[,] weightsA, out ComboWeight[,] weightsB);
-        cellGrid = GridBlockStore.BuildStateTable(atfg, atff, atfe, offsetX, offsetY, atfe, atfe * 2, first, second, 0d);
-        statGrid = GridBlockStore.BuildSummaryTable(atfg, atff, atfe, offsetY, offsetX, atfe * 2, offsetX, first);
+        cellGrid = GridBlockStore.BuildStateTable(useFirstValue, useSecondValue, scaleFactor, offsetX, offsetY, scaleFactor, scaleFactor * 2, first, second, 0d);
+        statGrid = GridBlockStore.BuildSummaryTable(useFirstValue, useSecondValue, scaleFactor, offsetY, offsetX, scaleFactor * 2, offsetX, first);
         cellValues = ratioRadio.Checked ? ReadTertiaryMatrix(cellGrid) : ReadQuaternaryMatrix(statGrid);
         bool[,] range = ratioRadio.Checked ? first : second;
         gridPanel.SetValues(GridHelper.ToComboGrid(cellValues, useSecondValue ? lastValueB : lastValueA, range));
@@ -108,9 +108,9 @@ public sealed partial class ItemFilterForm : Form
     private void UpdateValueFields()
     {
         isEditingText = false;
-        offsetXBox.Text = useSecondValue ? (offsetX / (atfe * 2d)).ToString(StringTable.Get(1213460782)) : offsetX.ToString(StringTable.Get(1213460696));
+        offsetXBox.Text = useSecondValue ? (offsetX / (scaleFactor * 2d)).ToString(StringTable.Get(1213460782)) : offsetX.ToString(StringTable.Get(1213460696));
         isEditingText = false;
-        offsetYBox.Text = useSecondValue ? (offsetY / (atfe * 2d)).ToString(StringTable.Get(1213460782)) : offsetY.ToString(StringTable.Get(1213460696));
+        offsetYBox.Text = useSecondValue ? (offsetY / (scaleFactor * 2d)).ToString(StringTable.Get(1213460782)) : offsetY.ToString(StringTable.Get(1213460696));
     }
 
     /// <summary>
@@ -128,7 +128,7 @@ public sealed partial class ItemFilterForm : Form
     private void UpdateStatusView()
     {
         GetActiveRanges(out bool[,] first, out bool[,] second, out ComboWeight[,] weightsA, out ComboWeight[,] weightsB);
-        statusLabel.Text = atfe + "/" + atfe * 2 + "   " + GridHelper.Compute(second, GridHelper.Compute(weightsB)).ToString("0.0") + "%";
+        statusLabel.Text = scaleFactor + "/" + scaleFactor * 2 + "   " + GridHelper.Compute(second, GridHelper.Compute(weightsB)).ToString("0.0") + "%";
     }
 
     /// <summary>
@@ -141,9 +141,9 @@ public sealed partial class ItemFilterForm : Form
             double value = double.Parse(input, System.Globalization.CultureInfo.InvariantCulture);
             if (IsUseSecondValue())
             {
-                value *= atfe * 2;
+                value *= scaleFactor * 2;
             }
-            if (!(value > (atfe * 2)) || !(value <= atfa))
+            if (!(value > (scaleFactor * 2)) || !(value <= maxValue))
             {
                 offsetXBox.ForeColor = System.Drawing.Color.Crimson;
             }
@@ -189,7 +189,7 @@ public sealed partial class ItemFilterForm : Form
         {
             valuePicker.Close();
         }
-        int min = (int)(first ? atfe * 4d : weightLow + atfe * 2d);
+        int min = (int)(first ? scaleFactor * 4d : weightLow + scaleFactor * 2d);
         valuePicker = new ValuePickerForm(this, first, !first, min, (int)Math.Min(offsetX, offsetY), true, min);
         valuePicker.Show(this);
     }
