@@ -23,7 +23,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
 
     private void OnRefreshClick(object sender, EventArgs e)
     {
-        azog();
+        RefreshRangeView();
     }
 
     private void OnBlankClick(object sender, EventArgs e)
@@ -56,7 +56,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
 
     private void OnHelpClick(object sender, MouseEventArgs e)
     {
-        MessageDialog gt2 = new MessageDialog(azpn(StringTable.Get(1213426226)), azpn(StringTable.Get(1213462772)));
+        MessageDialog gt2 = new MessageDialog(ExpandLineBreaks(StringTable.Get(1213426226)), ExpandLineBreaks(StringTable.Get(1213462772)));
         gt2.ShowDialog();
     }
 

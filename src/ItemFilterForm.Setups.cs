@@ -36,11 +36,11 @@ public sealed partial class ItemFilterForm : Form
                 }
                 else
                 {
-                    // offsetY is stored before azox and aznq run, so both see the accepted value.
+                    // offsetY is stored before UpdateOptionFields and UpdateRangeView run, so both see the accepted value.
                     offsetY = value;
                     highWeightBox.ForeColor = Color.FromArgb(64, 64, 64);
-                    azox();
-                    aznq();
+                    UpdateOptionFields();
+                    UpdateRangeView();
                 }
             }
             else if (isDirty || isLocked)
@@ -54,8 +54,8 @@ public sealed partial class ItemFilterForm : Form
                 {
                     offsetY = value;
                     highWeightBox.ForeColor = Color.FromArgb(64, 64, 64);
-                    azox();
-                    aznq();
+                    UpdateOptionFields();
+                    UpdateRangeView();
                 }
             }
             else if (isShowingLabels || isExporting)
@@ -69,8 +69,8 @@ public sealed partial class ItemFilterForm : Form
                 {
                     offsetY = value;
                     highWeightBox.ForeColor = Color.FromArgb(64, 64, 64);
-                    azox();
-                    aznq();
+                    UpdateOptionFields();
+                    UpdateRangeView();
                 }
             }
             else if (isShowingPercentages || isRemoving)
@@ -83,8 +83,8 @@ public sealed partial class ItemFilterForm : Form
                 {
                     offsetY = value;
                     highWeightBox.ForeColor = Color.FromArgb(64, 64, 64);
-                    azox();
-                    aznq();
+                    UpdateOptionFields();
+                    UpdateRangeView();
                 }
             }
             else if (isShowingTooltips || isShowingGrid)
@@ -97,8 +97,8 @@ public sealed partial class ItemFilterForm : Form
                 {
                     offsetY = value;
                     highWeightBox.ForeColor = Color.FromArgb(64, 64, 64);
-                    azox();
-                    aznq();
+                    UpdateOptionFields();
+                    UpdateRangeView();
                 }
             }
         }

@@ -10,14 +10,7 @@ using UI.DLLS.HLPLib;
 /// </summary>
 public sealed partial class ItemFilterForm : Form
 {
-    private void aznm() { UpdateFormatSelection(); }
-    private void aznq() { UpdateRangeView(); }
-    private void azny() { UpdateWeightView(); }
-    private void azou() { UpdateValueFields(); }
-    private void azox() { UpdateOptionFields(); }
-    private void azor() { UpdateStatusView(); }
-    private void azoo() { UpdateStatusView(); }
-    private void azog() { UpdateRangeView(); Refresh(); }
+    private void RefreshRangeView() { UpdateRangeView(); Refresh(); }
     private void UpdateRanges() { UpdateRangeView(); }
     private void UpdateUnitLabels() { UpdateValueFields(); UpdateStatusView(); }
     private void NotifySettingsChanged() { UpdateStatusView(); }
@@ -151,8 +144,8 @@ public sealed partial class ItemFilterForm : Form
             {
                 offsetX = value;
                 offsetXBox.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
-                azox();
-                aznq();
+                UpdateOptionFields();
+                UpdateRangeView();
             }
         }
         else
@@ -169,7 +162,7 @@ public sealed partial class ItemFilterForm : Form
     /// <summary>
     /// Turns a help text of the table into lines.
     /// </summary>
-    private string azpn(string text)
+    private string ExpandLineBreaks(string text)
     {
         return text.Replace("\\n", Environment.NewLine);
     }

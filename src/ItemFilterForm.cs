@@ -409,12 +409,12 @@ public sealed partial class ItemFilterForm : Form
         titleLabel.Text = string.Empty;
         infoLabel.Text = string.Empty;
         // These setup calls run only after every grid, brush and font above exists.
-        aznm();
-        aznq();
-        azny();
-        azou();
-        azox();
-        azor();
+        UpdateFormatSelection();
+        UpdateRangeView();
+        UpdateWeightView();
+        UpdateValueFields();
+        UpdateOptionFields();
+        UpdateStatusView();
 
         // The editing controls are locked only here, once, when the form is built. Nothing shown
         // here turns them back on if the setting changes later.
@@ -1003,7 +1003,7 @@ public sealed partial class ItemFilterForm : Form
             lastValueA = (double)scaleNumeric.Value;
         }
 
-        aznq();
+        UpdateRangeView();
     }
 
     private void OnValueKeyDown(object a, KeyEventArgs b)
@@ -1054,7 +1054,7 @@ public sealed partial class ItemFilterForm : Form
             {
                 hoverCell.X = d;
                 hoverCell.Y = e;
-                azny();
+                UpdateWeightView();
             }
         }
     }
@@ -1100,8 +1100,8 @@ public sealed partial class ItemFilterForm : Form
             // The range is rebuilt first, then the display derived from it is updated, and then
             // Refresh repaints at once, so the grid never shows a stale range.
             range58A = SearchBestMatrix(false);
-            azoo();
-            aznq();
+            UpdateStatusView();
+            UpdateRangeView();
             this.Refresh();
         }
         else if (isAdding)
@@ -1109,8 +1109,8 @@ public sealed partial class ItemFilterForm : Form
             // This branch passes true to the search and stores its result in a different preset
             // than the branch above.
             range58F = SearchBestMatrix(true);
-            azoo();
-            aznq();
+            UpdateStatusView();
+            UpdateRangeView();
             this.Refresh();
         }
     }
