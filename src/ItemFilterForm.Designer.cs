@@ -32,8 +32,6 @@ public sealed partial class ItemFilterForm : Form
     // The two bet thresholds.
     private double firstThreshold { get { return weightLow; } set { weightLow = value; } }
     private double secondThreshold { get { return weightHigh; } set { weightHigh = value; } }
-    private double spacingA => weightLow;
-    private double spacingB => weightHigh;
     // Ranges and weight grids under their other names.
     private bool[,] rangeOne => range58A;
     private bool[,] rangeOneB => range58A;
@@ -44,20 +42,14 @@ public sealed partial class ItemFilterForm : Form
     private bool[,] rangeFive => range28A;
     private bool[,] rangeFiveB => range28A;
     private bool[,] rangeSixA => range58E;
-    private bool[,] rangeNineA => range58G;
     private bool[,] rangeTen => range18E;
     private bool[,] rangeTenB => range18E;
     // Flags, values and state.
     private bool isEditingText { get { return needsRedraw; } set { needsRedraw = value; } }
     private double unitSize { get { return scaleFactor; } set { scaleFactor = value; } }
-    private double partCount => scaleFactor;
-    private double totalLength => offsetY;
     private bool useRatioScale { get { return useSecondValue; } set { useSecondValue = value; } }
     private bool useAbsoluteScale { get { return useFirstValue; } set { useFirstValue = value; } }
-    private bool useLastValueB => useSecondValue;
-    private bool useLastValueA => useFirstValue;
     private System.Collections.Generic.List<TaggedItem> unitItems => sizeOptions;
-    private double[,] cellWeights => cellValues;
     private double[,] valueGrid => cellValues;
     // Controls and drawing tools under their other names.
     private TextBox offsetXBox => lowWeightBox;
@@ -65,8 +57,6 @@ public sealed partial class ItemFilterForm : Form
     private TextBox remarkTextBox => nameBox;
     private RadioButton firstModeButton => ratioRadio;
     private RadioButton secondModeButton => weightRadio;
-    private RadioButton offsetOptionA => ratioRadio;
-    private RadioButton offsetOptionB => weightRadio;
     private Label firstModeLabel => ratioLabel;
     private Label secondModeLabel => absoluteLabel;
     private Label headerPanel => headerLabel;

@@ -215,7 +215,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
             RoundedShapeExtensions.FillRoundedRect(graphics, activeBrush, topLabelSplitX, topLabelY, topLabelSplitWidth, topLabelHeight, 3);
             RoundedShapeExtensions.DrawRoundedRect(graphics, borderPen, topLabelSplitX, topLabelY, topLabelSplitWidth, topLabelHeight, 3);
             graphics.DrawString(StringTable.Get(1213426406) + firstThreshold.ToString(), labelFont, System.Drawing.Brushes.DarkGreen, (float)(topLabelX + 3), (float)(topLabelY + 3), labelFormat);
-            graphics.DrawString(GridHelper.Compute(rangeNineA, GridHelper.Compute(setupNineWeightsA)).ToString(StringTable.Get(1213426428)) + StringTable.Get(1213463541), labelFont, System.Drawing.Brushes.DarkGreen, (float)(topLabelSplitX + 4), (float)(topLabelY + 3), labelFormat);
+            graphics.DrawString(GridHelper.Compute(range58G, GridHelper.Compute(setupNineWeightsA)).ToString(StringTable.Get(1213426428)) + StringTable.Get(1213463541), labelFont, System.Drawing.Brushes.DarkGreen, (float)(topLabelSplitX + 4), (float)(topLabelY + 3), labelFormat);
             RoundedShapeExtensions.FillRoundedRect(graphics, blueBrush, lowerLabelX, lowerLabelY, lowerLabelWidth, lowerLabelHeight, 3);
             RoundedShapeExtensions.DrawRoundedRect(graphics, borderPen, lowerLabelX, lowerLabelY, lowerLabelWidth, lowerLabelHeight, 3);
             RoundedShapeExtensions.FillRoundedRect(graphics, inactiveBrush, lowerLabelSplitX, lowerLabelY, lowerLabelSplitWidth, lowerLabelHeight, 3);
@@ -267,7 +267,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
         // The weights grid is indexed [row, column], so Y comes first. A NaN weight fails the >= 0
         // test and is shown with the inactive brush, the same as a negative weight. hoverCell must
         // stay inside the grid bounds, or this throws during paint.
-        skip = !(cellWeights[hoverCell.Y, hoverCell.X] >= 0d);
+        skip = !(cellValues[hoverCell.Y, hoverCell.X] >= 0d);
         if (!skip)
         {
             // The box is inset by 1 pixel at the top and is 2 pixels shorter, so the rounded fill

@@ -35,21 +35,21 @@ public sealed partial class ItemFilterForm : Form
         report.AppendLine();
         // If neither option is checked, no offset lines are written, but the blank line after them
         // still is.
-        if (offsetOptionA.Checked)
+        if (ratioRadio.Checked)
         {
             report.AppendLine(StringTable.Get(1213426160) + offsetX.ToString(StringTable.Get(1213460696)));
             report.AppendLine(StringTable.Get(1213426147) + offsetY.ToString(StringTable.Get(1213460696)));
         }
-        else if (offsetOptionB.Checked)
+        else if (weightRadio.Checked)
         {
             report.AppendLine(StringTable.Get(1213426071) + offsetX.ToString(StringTable.Get(1213460696)));
             report.AppendLine(StringTable.Get(1213426059) + offsetY.ToString(StringTable.Get(1213460696)));
         }
         report.AppendLine();
-        // The 2d makes this a floating-point division, so an integer partCount cannot truncate it.
-        // For example, 120 / (4 * 2) gives 15. A partCount of zero gives Infinity, or NaN when
-        // totalLength is also zero, instead of throwing.
-        report.AppendLine(StringTable.Get(1213426106) + string.Format(culture, StringTable.Get(1213426002), totalLength / (partCount * 2d)) + StringTable.Get(1213425984));
+        // The 2d makes this a floating-point division, so an integer scaleFactor cannot truncate it.
+        // For example, 120 / (4 * 2) gives 15. A scaleFactor of zero gives Infinity, or NaN when
+        // offsetY is also zero, instead of throwing.
+        report.AppendLine(StringTable.Get(1213426106) + string.Format(culture, StringTable.Get(1213426002), offsetY / (scaleFactor * 2d)) + StringTable.Get(1213425984));
         report.AppendLine(StringTable.Get(1213425995) + remarkTextBox.Text);
         report.AppendLine();
 
@@ -63,7 +63,7 @@ public sealed partial class ItemFilterForm : Form
             // The range total is computed here and computed again inside the AppendWeightsSection
             // arguments below.
             AppendRangeTotal(report, culture, GridHelper.Compute(rangeOneB, GridHelper.Compute(setupOneWeightsB)));
-            report.AppendLine(StringTable.Get(1213425972) + totalLength.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425972) + offsetY.ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             AppendWeightsSection(report, culture, 1213425880, 1213425880, setupOneWeightsB,
                 GridHelper.ComboCount(rangeOneB), GridHelper.Compute(rangeOneB, GridHelper.Compute(setupOneWeightsB)), GridHelper.RangeToText(rangeOneB));
@@ -75,7 +75,7 @@ public sealed partial class ItemFilterForm : Form
             report.AppendLine();
             report.AppendLine(StringTable.Get(1213425937) + offsetX.ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.Compute(range58F, GridHelper.Compute(setupEightWeightsB)));
-            report.AppendLine(StringTable.Get(1213425972) + totalLength.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425972) + offsetY.ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             AppendWeightsSection(report, culture, 1213425814, 1213425814, setupEightWeightsB,
                 GridHelper.ComboCount(range58F), GridHelper.Compute(range58F, GridHelper.Compute(setupEightWeightsB)), GridHelper.RangeToText(range58F));
@@ -87,16 +87,16 @@ public sealed partial class ItemFilterForm : Form
             // total line and its own weights section, in the same order.
             report.AppendLine(StringTable.Get(1213425790));
             report.AppendLine();
-            report.AppendLine(StringTable.Get(1213425687) + spacingA.ToString(StringTable.Get(1213460696)));
-            AppendRangeTotal(report, culture, GridHelper.Compute(rangeNineA, GridHelper.Compute(setupNineWeightsA)));
+            report.AppendLine(StringTable.Get(1213425687) + weightLow.ToString(StringTable.Get(1213460696)));
+            AppendRangeTotal(report, culture, GridHelper.Compute(range58G, GridHelper.Compute(setupNineWeightsA)));
             report.AppendLine(StringTable.Get(1213425675) + offsetY.ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             // This line uses a different format string from the matching lines in the other
             // setups.
-            report.AppendLine(StringTable.Get(1213425697) + (totalLength - spacingA).ToString(StringTable.Get(1213426121)));
+            report.AppendLine(StringTable.Get(1213425697) + (offsetY - weightLow).ToString(StringTable.Get(1213426121)));
             AppendRangeTotal(report, culture, GridHelper.Compute(range18D, GridHelper.Compute(setupNineWeightsB)));
             AppendWeightsSection(report, culture, 1213427665, 1213427665, setupNineWeightsA,
-                GridHelper.ComboCount(rangeNineA), GridHelper.Compute(rangeNineA, GridHelper.Compute(setupNineWeightsA)), GridHelper.RangeToText(rangeNineA));
+                GridHelper.ComboCount(range58G), GridHelper.Compute(range58G, GridHelper.Compute(setupNineWeightsA)), GridHelper.RangeToText(range58G));
             AppendWeightsSection(report, culture, 1213427654, 1213427654, setupNineWeightsB,
                 GridHelper.ComboCount(range18D), GridHelper.Compute(range18D, GridHelper.Compute(setupNineWeightsB)), GridHelper.RangeToText(range18D));
             AppendClosingSection(report, culture, 1213427708, 1213425842, 1213426002);
@@ -105,10 +105,10 @@ public sealed partial class ItemFilterForm : Form
         {
             report.AppendLine(StringTable.Get(1213427605));
             report.AppendLine();
-            report.AppendLine(StringTable.Get(1213425687) + spacingA.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425687) + weightLow.ToString(StringTable.Get(1213460696)));
             report.AppendLine(StringTable.Get(1213425675) + offsetY.ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.Compute(rangeTwoB, GridHelper.Compute(setupTwoWeightsB)));
-            report.AppendLine(StringTable.Get(1213425697) + (totalLength - spacingA).ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425697) + (offsetY - weightLow).ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             AppendWeightsSection(report, culture, 1213427708, 1213427708, setupTwoWeightsB,
                 GridHelper.ComboCount(rangeTwoB), GridHelper.Compute(rangeTwoB, GridHelper.Compute(setupTwoWeightsB)), GridHelper.RangeToText(rangeTwoB));
@@ -118,12 +118,12 @@ public sealed partial class ItemFilterForm : Form
         {
             report.AppendLine(StringTable.Get(1213427633));
             report.AppendLine();
-            report.AppendLine(StringTable.Get(1213425687) + spacingA.ToString(StringTable.Get(1213460696)));
-            report.AppendLine(StringTable.Get(1213427622) + spacingB.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425687) + weightLow.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213427622) + weightHigh.ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.Compute(rangeThreeA, GridHelper.Compute(setupThreeWeightsA)));
             report.AppendLine(StringTable.Get(1213425937) + offsetX.ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
-            report.AppendLine(StringTable.Get(1213425972) + (totalLength - spacingB).ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425972) + (offsetY - weightHigh).ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.Compute(range18A, GridHelper.Compute(setupThreeWeightsB)));
             AppendWeightsSection(report, culture, 1213427546, 1213427546, setupThreeWeightsA,
                 GridHelper.ComboCount(rangeThreeA), GridHelper.Compute(rangeThreeA, GridHelper.Compute(setupThreeWeightsA)), GridHelper.RangeToText(rangeThreeA));
@@ -137,11 +137,11 @@ public sealed partial class ItemFilterForm : Form
         {
             report.AppendLine(StringTable.Get(1213427560));
             report.AppendLine();
-            report.AppendLine(StringTable.Get(1213425687) + spacingA.ToString(StringTable.Get(1213460696)));
-            report.AppendLine(StringTable.Get(1213427622) + spacingB.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425687) + weightLow.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213427622) + weightHigh.ToString(StringTable.Get(1213460696)));
             report.AppendLine(StringTable.Get(1213425937) + offsetX.ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.Compute(rangeTenB, GridHelper.Compute(setupTenWeightsB)));
-            report.AppendLine(StringTable.Get(1213425972) + (totalLength - spacingB).ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425972) + (offsetY - weightHigh).ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             AppendWeightsSection(report, culture, 1213427571, 1213427571, setupTenWeightsB,
                 GridHelper.ComboCount(rangeTenB), GridHelper.Compute(rangeTenB, GridHelper.Compute(setupTenWeightsB)), GridHelper.RangeToText(rangeTenB));
@@ -151,11 +151,11 @@ public sealed partial class ItemFilterForm : Form
         {
             report.AppendLine(StringTable.Get(1213427516));
             report.AppendLine();
-            report.AppendLine(StringTable.Get(1213425697) + partCount.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425697) + scaleFactor.ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.Compute(rangeSixA, GridHelper.Compute(setupSixWeightsA)));
             report.AppendLine(StringTable.Get(1213425675) + offsetY.ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
-            report.AppendLine(StringTable.Get(1213425697) + (totalLength - spacingA).ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425697) + (offsetY - weightLow).ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.Compute(range18C, GridHelper.Compute(setupSixWeightsB)));
             AppendWeightsSection(report, culture, 1213427410, 1213427410, setupSixWeightsA,
                 GridHelper.ComboCount(rangeSixA), GridHelper.Compute(rangeSixA, GridHelper.Compute(setupSixWeightsA)), GridHelper.RangeToText(rangeSixA));
@@ -167,10 +167,10 @@ public sealed partial class ItemFilterForm : Form
         {
             report.AppendLine(StringTable.Get(1213427400));
             report.AppendLine();
-            report.AppendLine(StringTable.Get(1213425697) + partCount.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425697) + scaleFactor.ToString(StringTable.Get(1213460696)));
             report.AppendLine(StringTable.Get(1213425675) + offsetY.ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.Compute(rangeFiveB, GridHelper.Compute(setupFiveWeightsB)));
-            report.AppendLine(StringTable.Get(1213425697) + (totalLength - spacingA).ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425697) + (offsetY - weightLow).ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             AppendWeightsSection(report, culture, 1213427708, 1213427708, setupFiveWeightsB,
                 GridHelper.ComboCount(rangeFiveB), GridHelper.Compute(rangeFiveB, GridHelper.Compute(setupFiveWeightsB)), GridHelper.RangeToText(rangeFiveB));
@@ -180,12 +180,12 @@ public sealed partial class ItemFilterForm : Form
         {
             report.AppendLine(StringTable.Get(1213427429));
             report.AppendLine();
-            report.AppendLine(StringTable.Get(1213425697) + partCount.ToString(StringTable.Get(1213460696)));
-            report.AppendLine(StringTable.Get(1213427622) + spacingB.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425697) + scaleFactor.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213427622) + weightHigh.ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.Compute(range58D, GridHelper.Compute(setupFourWeightsA)));
             report.AppendLine(StringTable.Get(1213425937) + offsetX.ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
-            report.AppendLine(StringTable.Get(1213425972) + (totalLength - spacingB).ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425972) + (offsetY - weightHigh).ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.Compute(rangeFourB, GridHelper.Compute(setupFourWeightsB)));
             AppendWeightsSection(report, culture, 1213427546, 1213427546, setupFourWeightsA,
                 GridHelper.ComboCount(range58D), GridHelper.Compute(range58D, GridHelper.Compute(setupFourWeightsA)), GridHelper.RangeToText(range58D));
@@ -197,11 +197,11 @@ public sealed partial class ItemFilterForm : Form
         {
             report.AppendLine(StringTable.Get(1213427356));
             report.AppendLine();
-            report.AppendLine(StringTable.Get(1213425697) + partCount.ToString(StringTable.Get(1213460696)));
-            report.AppendLine(StringTable.Get(1213427622) + spacingB.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425697) + scaleFactor.ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213427622) + weightHigh.ToString(StringTable.Get(1213460696)));
             report.AppendLine(StringTable.Get(1213425937) + offsetX.ToString(StringTable.Get(1213460696)));
             AppendRangeTotal(report, culture, GridHelper.Compute(range8A, GridHelper.Compute(setupSevenWeightsB)));
-            report.AppendLine(StringTable.Get(1213425972) + (totalLength - spacingB).ToString(StringTable.Get(1213460696)));
+            report.AppendLine(StringTable.Get(1213425972) + (offsetY - weightHigh).ToString(StringTable.Get(1213460696)));
             AppendLastValueSummary(report, culture);
             AppendWeightsSection(report, culture, 1213427571, 1213427571, setupSevenWeightsB,
                 GridHelper.ComboCount(range8A), GridHelper.Compute(range8A, GridHelper.Compute(setupSevenWeightsB)), GridHelper.RangeToText(range8A));
@@ -267,11 +267,11 @@ public sealed partial class ItemFilterForm : Form
     /// </summary>
     private void AppendLastValueSummary(StringBuilder report, CultureInfo culture)
     {
-        if (useLastValueA)
+        if (useFirstValue)
         {
             report.AppendLine(string.Format(culture, StringTable.Get(1213425927), GridHelper.PercentAbove(valueGrid, lastValueA)) + StringTable.Get(1213463541));
         }
-        else if (useLastValueB)
+        else if (useSecondValue)
         {
             report.AppendLine(string.Format(culture, StringTable.Get(1213425927), GridHelper.PercentAbove(valueGrid, lastValueB)) + StringTable.Get(1213463541));
         }
@@ -384,14 +384,14 @@ public sealed partial class ItemFilterForm : Form
     }
 
     /// <summary>
-    /// The header and blank line are always written. The body appears only when useLastValueA or
-    /// useLastValueB is set, and A wins if both are.
+    /// The header and blank line are always written. The body appears only when useFirstValue or
+    /// useSecondValue is set, and the first wins if both are.
     /// </summary>
     private void AppendClosingSection(StringBuilder report, CultureInfo culture, int labelId, int separatorId, int lastValueBFormatId)
     {
         report.AppendLine(StringTable.Get(1213425890));
         report.AppendLine();
-        if (useLastValueA)
+        if (useFirstValue)
         {
             // Value A is written with ToString and a fixed format, so it does not get the report
             // culture's separator.
@@ -403,7 +403,7 @@ public sealed partial class ItemFilterForm : Form
             report.AppendLine();
             report.AppendLine(GridHelper.HandsAboveText(valueGrid, lastValueA));
         }
-        else if (useLastValueB)
+        else if (useSecondValue)
         {
             // Value B goes through string.Format with the report culture and the caller-chosen
             // format id.
