@@ -251,8 +251,8 @@ public sealed partial class ComboBoardForm : Form
         {
             _owner.ShowSecondBar();
             _owner.CreateFilters(true, false);
-            _owner.axsu(_results);
-            _owner.axsu(_weights);
+            _owner.SetResultGridOne(_results);
+            _owner.SetWeightGridOne(_weights);
             _owner.RunSimulation();
             _owner.ApplyPrimaryFilter();
         }
@@ -260,8 +260,8 @@ public sealed partial class ComboBoardForm : Form
         {
             _owner.ShowSecondBar();
             _owner.CreateFilters(false, true);
-            _owner.axsx(_results);
-            _owner.axsv(_weights);
+            _owner.SetResultGridFour(_results);
+            _owner.SetWeightGridTwo(_weights);
             _owner.RunAlternateSimulation();
             _owner.ApplySecondaryFilter();
         }

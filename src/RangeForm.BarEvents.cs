@@ -31,10 +31,10 @@ public sealed partial class RangeForm : Form
 					heroGrid.SetShowHovered(false);
 					// The current hero results are saved before SetAllResults replaces them below;
 					// moving this after would save the new grid instead.
-					axta(GridHelper.CopyGrid(heroGrid.GetAllResults(), true));
+					SetResultGridSeven(GridHelper.CopyGrid(heroGrid.GetAllResults(), true));
 					if (ValidateSelection())
 					{
-						heroGrid.SetAllResults(GridHelper.FilterGrid(list, axsw()));
+						heroGrid.SetAllResults(GridHelper.FilterGrid(list, GetResultGridThree()));
 					}
 					else
 					{
@@ -45,7 +45,7 @@ public sealed partial class RangeForm : Form
 				{
 					heroGrid.SetShowSelected(false);
 					heroGrid.SetShowHovered(false);
-					heroGrid.SetAllResults(GridHelper.CopyGrid(axta(), true));
+					heroGrid.SetAllResults(GridHelper.CopyGrid(GetResultGridSeven(), true));
 					// Without a focused bar the grid only shows all results; selection and hover
 					// are turned back on only when a bar is focused, since its marks and blocks
 					// are needed.
@@ -56,18 +56,18 @@ public sealed partial class RangeForm : Form
 						heroGrid.SetSelectedResults(GetMainResults(true, false, ValidateSelection()));
 						// A stored marked grid for this side and count takes precedence; only when
 						// none exists is one computed from the bar's mark and block flags.
-						if (axsu(true, false, CurrentValues.Count) == null)
+						if (GetFilterResults(true, false, CurrentValues.Count) == null)
 						{
 							heroGrid.SetMarkedResults(ProcessResults(heroGrid.GetSelectedResults(), focusedBar.HeroMark, focusedBar.HeroBlocked));
 						}
 						else
 						{
-							heroGrid.SetMarkedResults(axsu(true, false, CurrentValues.Count));
+							heroGrid.SetMarkedResults(GetFilterResults(true, false, CurrentValues.Count));
 						}
 					}
 				}
 				heroGrid.Refresh();
-				axsu(GridHelper.FilterGrid(list, GetResultGridOne()));
+				SetResultGridOne(GridHelper.FilterGrid(list, GetResultGridOne()));
 				// Set before RecalculateResults so the recalculation sees it.
 				flagFifteen = true;
 				RecalculateResults();
@@ -75,7 +75,7 @@ public sealed partial class RangeForm : Form
 		}
 		catch (Exception ex)
 		{
-			axsu(ex);
+			HandleException(ex);
 			throw;
 		}
 	}
@@ -110,12 +110,12 @@ public sealed partial class RangeForm : Form
 				defaultHeroFlag = state.kind.IsExpanded();
 				// The marked grid is copied back for the hero side at the current value count, so
 				// the state stored per count (3, 4 or 5) follows the clicked pair.
-				axsu(true, false, CurrentValues.Count, GridHelper.CopyGrid(heroGrid.GetMarkedResults(), true));
+				SetFilterResults(true, false, CurrentValues.Count, GridHelper.CopyGrid(heroGrid.GetMarkedResults(), true));
 				// Turning the filter on without raising its event keeps OnHeroFilterChanged from
 				// running again and rebuilding the marked grid just written.
 				if (focusedBar != null && !focusedBar.HeroFilter)
 				{
-					axsu(true, false, CurrentValues.Count, true);
+					SetFilterFlag(true, false, CurrentValues.Count, true);
 					focusedBar.HeroFilterNoEvent = true;
 					focusedBar.Refresh();
 				}
@@ -123,7 +123,7 @@ public sealed partial class RangeForm : Form
 		}
 		catch (Exception ex)
 		{
-			axsu(ex);
+			HandleException(ex);
 			throw;
 		}
 	}
@@ -155,12 +155,12 @@ public sealed partial class RangeForm : Form
 				// The shared flag is set from the villain toolbar too, so it always holds the last
 				// clicked side's expanded state.
 				defaultHeroFlag = state.kind.IsExpanded();
-				axsu(false, true, CurrentValues.Count, GridHelper.CopyGrid(legendSetTwo.GetMarkedResults(), true));
+				SetFilterResults(false, true, CurrentValues.Count, GridHelper.CopyGrid(legendSetTwo.GetMarkedResults(), true));
 				// Set through the NoEvent property so OnVillainFilterChanged does not fire in
 				// response to this handler.
 				if (focusedBar != null && !focusedBar.VillainFilter)
 				{
-					axsu(false, true, CurrentValues.Count, true);
+					SetFilterFlag(false, true, CurrentValues.Count, true);
 					focusedBar.VillainFilterNoEvent = true;
 					focusedBar.Refresh();
 				}
@@ -168,7 +168,7 @@ public sealed partial class RangeForm : Form
 		}
 		catch (Exception ex)
 		{
-			axsu(ex);
+			HandleException(ex);
 			throw;
 		}
 	}
@@ -185,11 +185,11 @@ public sealed partial class RangeForm : Form
 			Tracer.Write(StringTable.Get(1213439517));
 			MetricsToolbar toolbar = (MetricsToolbar)sender;
 			MixedValue[,] grid = BuildComboGrid(toolbar.GetTitleText(), CurrentValues, legendSetTwo.GetAllResults());
-			axsu(grid, toolbar.GetTitleText(), toolbar.GetFifthValue() + toolbar.GetSeventhValue() / 2.0);
+			PlotFlopCombos(grid, toolbar.GetTitleText(), toolbar.GetFifthValue() + toolbar.GetSeventhValue() / 2.0);
 		}
 		catch (Exception ex)
 		{
-			axsu(ex);
+			HandleException(ex);
 			throw;
 		}
 	}
@@ -201,11 +201,11 @@ public sealed partial class RangeForm : Form
 			Tracer.Write(StringTable.Get(1213439531));
 			MetricsToolbar toolbar = (MetricsToolbar)sender;
 			MixedValue[,] grid = BuildComboGrid(toolbar.GetTitleText(), CurrentValues, heroGrid.GetAllResults());
-			axsu(grid, toolbar.GetTitleText(), toolbar.GetFifthValue() + toolbar.GetSeventhValue() / 2.0);
+			PlotFlopCombos(grid, toolbar.GetTitleText(), toolbar.GetFifthValue() + toolbar.GetSeventhValue() / 2.0);
 		}
 		catch (Exception ex)
 		{
-			axsu(ex);
+			HandleException(ex);
 			throw;
 		}
 	}
@@ -217,11 +217,11 @@ public sealed partial class RangeForm : Form
 			Tracer.Write(StringTable.Get(1213439482));
 			MetricsToolbar toolbar = (MetricsToolbar)sender;
 			MixedValue[,] grid = BuildComboGrid(toolbar.GetTitleText(), CurrentValues, legendSetTwo.GetAllResults());
-			axsu(grid, toolbar.GetTitleText(), toolbar.GetFifthValue() + toolbar.GetSeventhValue() / 2.0);
+			PlotFlopCombos(grid, toolbar.GetTitleText(), toolbar.GetFifthValue() + toolbar.GetSeventhValue() / 2.0);
 		}
 		catch (Exception ex)
 		{
-			axsu(ex);
+			HandleException(ex);
 			throw;
 		}
 	}
@@ -233,11 +233,11 @@ public sealed partial class RangeForm : Form
 			Tracer.Write(StringTable.Get(1213439371));
 			MetricsToolbar toolbar = (MetricsToolbar)sender;
 			MixedValue[,] grid = BuildComboGrid(toolbar.GetTitleText(), CurrentValues, heroGrid.GetAllResults());
-			axsu(grid, toolbar.GetTitleText(), toolbar.GetFifthValue() + toolbar.GetSeventhValue() / 2.0);
+			PlotFlopCombos(grid, toolbar.GetTitleText(), toolbar.GetFifthValue() + toolbar.GetSeventhValue() / 2.0);
 		}
 		catch (Exception ex)
 		{
-			axsu(ex);
+			HandleException(ex);
 			throw;
 		}
 	}
@@ -250,13 +250,13 @@ public sealed partial class RangeForm : Form
 			ProbabilityBar probabilityBar = (ProbabilityBar)sender;
 			// Only the previously hovered bar is cleared and redrawn when the pointer moves to a
 			// bar of a different rank; entering the same bar just redraws it.
-			if (probabilityBar.Rank != axix.Rank)
+			if (probabilityBar.Rank != placeholderBar.Rank)
 			{
-				axix.MouseOverBar = false;
-				axix.Refresh();
-				axix = probabilityBar;
+				placeholderBar.MouseOverBar = false;
+				placeholderBar.Refresh();
+				placeholderBar = probabilityBar;
 			}
-			axix.Refresh();
+			placeholderBar.Refresh();
 			heroGrid.SetShowSelected(true);
 			legendSetTwo.SetShowSelected(true);
 			// With a focused bar, hovering another rank only sets the hovered layer and leaves the
@@ -275,21 +275,21 @@ public sealed partial class RangeForm : Form
 				legendSetTwo.SetSelectedResults(GetRankTable(probabilityBar, false, true, ValidateSelection()));
 				if (((ProbabilityBar)sender).HeroFilter)
 				{
-					heroGrid.SetMarkedResults(axsu(true, false, CurrentValues.Count));
+					heroGrid.SetMarkedResults(GetFilterResults(true, false, CurrentValues.Count));
 					heroGrid.SetShowHovered(true);
 				}
 				if (((ProbabilityBar)sender).VillainFilter)
 				{
-					legendSetTwo.SetMarkedResults(axsu(false, true, CurrentValues.Count));
+					legendSetTwo.SetMarkedResults(GetFilterResults(false, true, CurrentValues.Count));
 					legendSetTwo.SetShowHovered(true);
 				}
 				// The summaries are skipped while the flags are set, leaving the summary panels as
 				// they are.
-				if (!axia)
+				if (!flagOne)
 				{
 					ShowPrimarySummary(GetBarLabel(probabilityBar), heroGrid.GetAllResults(), GetRankTable(probabilityBar, true, false, ValidateSelection()));
 				}
-				if (!axic)
+				if (!flagThree)
 				{
 					ShowSecondarySummary(GetBarLabel(probabilityBar), legendSetTwo.GetAllResults(), GetRankTable(probabilityBar, false, true, ValidateSelection()));
 				}
@@ -299,7 +299,7 @@ public sealed partial class RangeForm : Form
 		}
 		catch (Exception ex)
 		{
-			axsu(ex);
+			HandleException(ex);
 			throw;
 		}
 	}
@@ -379,7 +379,7 @@ public sealed partial class RangeForm : Form
 		}
 		catch (Exception ex)
 		{
-			axsu(ex);
+			HandleException(ex);
 			throw;
 		}
 	}
@@ -449,7 +449,7 @@ public sealed partial class RangeForm : Form
 		}
 		catch (Exception ex)
 		{
-			axsu(ex);
+			HandleException(ex);
 			throw;
 		}
 	}
@@ -520,7 +520,7 @@ public sealed partial class RangeForm : Form
 		}
 		catch (Exception ex)
 		{
-			axsu(ex);
+			HandleException(ex);
 			throw;
 		}
 	}
@@ -590,7 +590,7 @@ public sealed partial class RangeForm : Form
 		}
 		catch (Exception ex)
 		{
-			axsu(ex);
+			HandleException(ex);
 			throw;
 		}
 	}
@@ -686,19 +686,19 @@ public sealed partial class RangeForm : Form
 				// Turning the filter on reuses a stored marked grid if one exists, otherwise
 				// stores one built from the bar's mark and block flags, so later toggles keep
 				// earlier edits.
-				if (axsu(true, false, CurrentValues.Count) == null)
+				if (GetFilterResults(true, false, CurrentValues.Count) == null)
 				{
-					axsu(true, false, CurrentValues.Count, ProcessResults(GetRankTable(probabilityBar, true, false, ValidateSelection()), probabilityBar.HeroMark, probabilityBar.HeroBlocked));
+					SetFilterResults(true, false, CurrentValues.Count, ProcessResults(GetRankTable(probabilityBar, true, false, ValidateSelection()), probabilityBar.HeroMark, probabilityBar.HeroBlocked));
 				}
 				heroGrid.SetShowHovered(true);
-				heroGrid.SetMarkedResults(axsu(true, false, CurrentValues.Count));
+				heroGrid.SetMarkedResults(GetFilterResults(true, false, CurrentValues.Count));
 				heroGrid.Refresh();
 			}
 			RecalculateResults();
 		}
 		catch (Exception ex)
 		{
-			axsu(ex);
+			HandleException(ex);
 			throw;
 		}
 	}
@@ -788,19 +788,19 @@ public sealed partial class RangeForm : Form
 			}
 			else
 			{
-				if (axsu(false, true, CurrentValues.Count) == null)
+				if (GetFilterResults(false, true, CurrentValues.Count) == null)
 				{
-					axsu(false, true, CurrentValues.Count, ProcessResults(GetRankTable(probabilityBar, false, true, ValidateSelection()), probabilityBar.VillainMark, probabilityBar.VillainBlocked));
+					SetFilterResults(false, true, CurrentValues.Count, ProcessResults(GetRankTable(probabilityBar, false, true, ValidateSelection()), probabilityBar.VillainMark, probabilityBar.VillainBlocked));
 				}
 				legendSetTwo.SetShowHovered(true);
-				legendSetTwo.SetMarkedResults(axsu(false, true, CurrentValues.Count));
+				legendSetTwo.SetMarkedResults(GetFilterResults(false, true, CurrentValues.Count));
 				legendSetTwo.Refresh();
 			}
 			RecalculateResults();
 		}
 		catch (Exception ex)
 		{
-			axsu(ex);
+			HandleException(ex);
 			throw;
 		}
 	}
@@ -878,23 +878,23 @@ public sealed partial class RangeForm : Form
 				labelSeventyOne.Text = filterSetFive.GetValue() + StringTable.Get(1213463541);
 				if (probabilityBar.PercentHeroEnabled)
 				{
-					axnt.Enabled = true;
+					heroPercentPanel.Enabled = true;
 				}
 				else
 				{
-					axnt.Enabled = false;
+					heroPercentPanel.Enabled = false;
 				}
 				if (probabilityBar.PercentVillainEnabled)
 				{
-					axod.Enabled = true;
+					villainPercentPanel.Enabled = true;
 				}
 				else
 				{
-					axod.Enabled = false;
+					villainPercentPanel.Enabled = false;
 				}
-				axnt.Visible = true;
-				axod.Visible = true;
-				axsu(GetRankTable(probabilityBar, true, false, ValidateSelection()), GetRankTable(probabilityBar, false, true, ValidateSelection()));
+				heroPercentPanel.Visible = true;
+				villainPercentPanel.Visible = true;
+				DGVCnvCH(GetRankTable(probabilityBar, true, false, ValidateSelection()), GetRankTable(probabilityBar, false, true, ValidateSelection()));
 				// Only one bar can be the main filter: all bars are cleared without events, then
 				// the sender is set, so no handler recurses.
 				foreach (ProbabilityBar item in barContainer.Controls.OfType<ProbabilityBar>())
@@ -908,11 +908,11 @@ public sealed partial class RangeForm : Form
 				// The default flags are the inverse of the bar's marks.
 				defaultSecondFlag = !probabilityBar.HeroMark;
 				defaultThirdFlag = !probabilityBar.VillainMark;
-				if (axia)
+				if (flagOne)
 				{
 					UpdateViewState(true, false, false);
 				}
-				if (axic)
+				if (flagThree)
 				{
 					UpdateViewState(false, true, false);
 				}
@@ -920,20 +920,20 @@ public sealed partial class RangeForm : Form
 				// same branch so they stay consistent.
 				if (ValidateSelection())
 				{
-					heroGrid.SetAllResults(GridHelper.CopyGrid(axsw(), true));
-					legendSetTwo.SetAllResults(GridHelper.CopyGrid(axsz(), true));
+					heroGrid.SetAllResults(GridHelper.CopyGrid(GetResultGridThree(), true));
+					legendSetTwo.SetAllResults(GridHelper.CopyGrid(GetResultGridSix(), true));
 				}
 				else
 				{
 					heroGrid.SetAllResults(GridHelper.CopyGrid(GetResultGridTwo(), true));
-					legendSetTwo.SetAllResults(GridHelper.CopyGrid(axsy(), true));
+					legendSetTwo.SetAllResults(GridHelper.CopyGrid(GetResultGridFive(), true));
 				}
 				heroGrid.SetSelectedResults(GetMainResults(true, false, ValidateSelection()));
 				legendSetTwo.SetSelectedResults(GetMainResults(false, true, ValidateSelection()));
 				// Results are reset after the new selection is set and before marks are applied.
 				heroGrid.ResetResults();
 				legendSetTwo.ResetResults();
-				if (axsu(true, false, CurrentValues.Count) == null)
+				if (GetFilterResults(true, false, CurrentValues.Count) == null)
 				{
 					heroGrid.SetMarkedResults(ProcessResults(GetMainResults(true, false, ValidateSelection()), probabilityBar.HeroMark, probabilityBar.HeroBlocked));
 				}
@@ -942,20 +942,20 @@ public sealed partial class RangeForm : Form
 					// A stored marked grid implies an active filter, so the filter flag is set
 					// silently to match it.
 					probabilityBar.HeroFilterNoEvent = true;
-					heroGrid.SetMarkedResults(axsu(true, false, CurrentValues.Count));
+					heroGrid.SetMarkedResults(GetFilterResults(true, false, CurrentValues.Count));
 				}
-				if (axsu(false, true, CurrentValues.Count) == null)
+				if (GetFilterResults(false, true, CurrentValues.Count) == null)
 				{
 					legendSetTwo.SetMarkedResults(ProcessResults(GetMainResults(false, true, ValidateSelection()), probabilityBar.VillainMark, probabilityBar.VillainBlocked));
 				}
 				else
 				{
 					probabilityBar.VillainFilterNoEvent = true;
-					legendSetTwo.SetMarkedResults(axsu(false, true, CurrentValues.Count));
+					legendSetTwo.SetMarkedResults(GetFilterResults(false, true, CurrentValues.Count));
 				}
 				legendSetTwo.SetShowHovered(true);
 				heroGrid.SetShowHovered(true);
-				axng.Visible = true;
+				villainFilterPanel.Visible = true;
 				heroFilterPanel.Visible = true;
 				legendSetTwo.Refresh();
 				heroGrid.Refresh();
@@ -965,9 +965,9 @@ public sealed partial class RangeForm : Form
 				// Clearing the main filter hides its panels and drops focus; hover layers stay
 				// visible on a side whose filter is still on.
 				heroFilterPanel.Visible = false;
-				axng.Visible = false;
-				axnt.Visible = false;
-				axod.Visible = false;
+				villainFilterPanel.Visible = false;
+				heroPercentPanel.Visible = false;
+				villainPercentPanel.Visible = false;
 				if (!probabilityBar.HeroFilter)
 				{
 					heroGrid.SetShowHovered(false);
@@ -984,7 +984,7 @@ public sealed partial class RangeForm : Form
 		}
 		catch (Exception ex)
 		{
-			axsu(ex);
+			HandleException(ex);
 			throw;
 		}
 	}

@@ -37,7 +37,7 @@ public sealed partial class RangeForm
                 else
                 {
                     // Every flag combination that selects no set throws here. The catch below
-                    // passes the exception to axsu and rethrows it, so callers must supply exactly
+                    // passes the exception to HandleException and rethrows it, so callers must supply exactly
                     // one side and one option.
                     throw new DivideByZeroException();
                 }
@@ -67,8 +67,8 @@ public sealed partial class RangeForm
             }
             // The first bar whose Rank matches wins, so if two bars share a rank the later one is
             // never reached. If no bar matches, nothing is changed and no error is raised. The
-            // flag index follows the bar name here, except that axme, axke, axor, axos, axol, axom
-            // and axon map to 11, 24, 25, 26, 29, 30 and 31, and ComboBar28 and ComboBar27 map
+            // flag index follows the bar name here, except that ComboBar11, ComboBar24, ComboBar25, ComboBar26, ComboBar29, ComboBar30
+            // and ComboBar31 map to 11, 24, 25, 26, 29, 30 and 31, and ComboBar28 and ComboBar27 map
             // crosswise to 27 and 28.
             if (ComboBar15.Rank == a.Rank) j.SetFilterFlag15(i);
             else if (ComboBar01.Rank == a.Rank) j.SetFilterFlag01(i);           
@@ -81,7 +81,7 @@ public sealed partial class RangeForm
             else if (ComboBar08.Rank == a.Rank) j.SetFilterFlag08(i);              
             else if (ComboBar09.Rank == a.Rank) j.SetFilterFlag09(i);                
             else if (ComboBar10.Rank == a.Rank) j.SetFilterFlag10(i);     
-            else if (axme.Rank == a.Rank) j.SetFilterFlag11(i);             
+            else if (ComboBar11.Rank == a.Rank) j.SetFilterFlag11(i);             
             else if (ComboBar12.Rank == a.Rank) j.SetFilterFlag12(i);               
             else if (ComboBar13.Rank == a.Rank) j.SetFilterFlag13(i);        
             else if (ComboBar14.Rank == a.Rank) j.SetFilterFlag14(i);
@@ -93,20 +93,20 @@ public sealed partial class RangeForm
             else if (ComboBar19.Rank == a.Rank) j.SetFilterFlag19(i);           
             else if (ComboBar22.Rank == a.Rank) j.SetFilterFlag22(i);              
             else if (ComboBar23.Rank == a.Rank) j.SetFilterFlag23(i);               
-            else if (axke.Rank == a.Rank) j.SetFilterFlag24(i);
-            else if (axor.Rank == a.Rank) j.SetFilterFlag25(i);           
-            else if (axos.Rank == a.Rank) j.SetFilterFlag26(i);             
+            else if (ComboBar24.Rank == a.Rank) j.SetFilterFlag24(i);
+            else if (ComboBar25.Rank == a.Rank) j.SetFilterFlag25(i);           
+            else if (ComboBar26.Rank == a.Rank) j.SetFilterFlag26(i);             
             else if (ComboBar28.Rank == a.Rank) j.SetFilterFlag27(i);              
             else if (ComboBar27.Rank == a.Rank) j.SetFilterFlag28(i);                 
-            else if (axol.Rank == a.Rank) j.SetFilterFlag29(i);
-            else if (axom.Rank == a.Rank) j.SetFilterFlag30(i);            
-            else if (axon.Rank == a.Rank) j.SetFilterFlag31(i);             
+            else if (ComboBar29.Rank == a.Rank) j.SetFilterFlag29(i);
+            else if (ComboBar30.Rank == a.Rank) j.SetFilterFlag30(i);            
+            else if (ComboBar31.Rank == a.Rank) j.SetFilterFlag31(i);             
             else if (ComboBar32.Rank == a.Rank) j.SetFilterFlag32(i); 
         }
         catch (Exception n)
         {
-            // The bare throw keeps the original stack trace after axsu has seen the exception.
-            axsu(n);
+            // The bare throw keeps the original stack trace after HandleException has seen the exception.
+            HandleException(n);
             throw;
         }
     }
@@ -176,7 +176,7 @@ public sealed partial class RangeForm
             else if (ComboBar08.Rank == a.Rank) j.SetFilterGrid08(i);
             else if (ComboBar09.Rank == a.Rank) j.SetFilterGrid09(i);
             else if (ComboBar10.Rank == a.Rank) j.SetFilterGrid10(i);
-            else if (axme.Rank == a.Rank) j.SetFilterGrid11(i);
+            else if (ComboBar11.Rank == a.Rank) j.SetFilterGrid11(i);
             else if (ComboBar12.Rank == a.Rank) j.SetFilterGrid12(i);
             else if (ComboBar13.Rank == a.Rank) j.SetFilterGrid13(i);
             else if (ComboBar14.Rank == a.Rank) j.SetFilterGrid14(i);
@@ -188,19 +188,19 @@ public sealed partial class RangeForm
             else if (ComboBar19.Rank == a.Rank) j.SetFilterGrid19(i);
             else if (ComboBar22.Rank == a.Rank) j.SetFilterGrid22(i);
             else if (ComboBar23.Rank == a.Rank) j.SetFilterGrid23(i);
-            else if (axke.Rank == a.Rank) j.SetFilterGrid24(i);
-            else if (axor.Rank == a.Rank) j.SetFilterGrid25(i);
-            else if (axos.Rank == a.Rank) j.SetFilterGrid26(i);
+            else if (ComboBar24.Rank == a.Rank) j.SetFilterGrid24(i);
+            else if (ComboBar25.Rank == a.Rank) j.SetFilterGrid25(i);
+            else if (ComboBar26.Rank == a.Rank) j.SetFilterGrid26(i);
             else if (ComboBar28.Rank == a.Rank) j.SetFilterGrid27(i);
             else if (ComboBar27.Rank == a.Rank) j.SetFilterGrid28(i);
-            else if (axol.Rank == a.Rank) j.SetFilterGrid29(i);
-            else if (axom.Rank == a.Rank) j.SetFilterGrid30(i);
-            else if (axon.Rank == a.Rank) j.SetFilterGrid31(i);
+            else if (ComboBar29.Rank == a.Rank) j.SetFilterGrid29(i);
+            else if (ComboBar30.Rank == a.Rank) j.SetFilterGrid30(i);
+            else if (ComboBar31.Rank == a.Rank) j.SetFilterGrid31(i);
             else if (ComboBar32.Rank == a.Rank) j.SetFilterGrid32(i);
         }
         catch (Exception n)
         {
-            axsu(n);
+            HandleException(n);
             throw;
         }
     }
@@ -277,7 +277,7 @@ public sealed partial class RangeForm
             else if (ComboBar08.Rank == a.Rank) j.Weight09(i);
             else if (ComboBar09.Rank == a.Rank) j.Weight10(i);
             else if (ComboBar10.Rank == a.Rank) j.Weight11(i);
-            else if (axme.Rank == a.Rank) j.Weight12(i);
+            else if (ComboBar11.Rank == a.Rank) j.Weight12(i);
             else if (ComboBar12.Rank == a.Rank) j.Weight13(i);
             else if (ComboBar13.Rank == a.Rank) j.Weight14(i);
             else if (ComboBar14.Rank == a.Rank) j.Weight15(i);
@@ -289,19 +289,19 @@ public sealed partial class RangeForm
             else if (ComboBar19.Rank == a.Rank) j.Weight21(i);
             else if (ComboBar22.Rank == a.Rank) j.Weight22(i);
             else if (ComboBar23.Rank == a.Rank) j.Weight23(i);
-            else if (axke.Rank == a.Rank) j.Weight24(i);
-            else if (axor.Rank == a.Rank) j.Weight25(i);
-            else if (axos.Rank == a.Rank) j.Weight26(i);
+            else if (ComboBar24.Rank == a.Rank) j.Weight24(i);
+            else if (ComboBar25.Rank == a.Rank) j.Weight25(i);
+            else if (ComboBar26.Rank == a.Rank) j.Weight26(i);
             else if (ComboBar28.Rank == a.Rank) j.Weight27(i);
             else if (ComboBar27.Rank == a.Rank) j.Weight28(i);
-            else if (axol.Rank == a.Rank) j.Weight29(i);
-            else if (axom.Rank == a.Rank) j.Weight30(i);
-            else if (axon.Rank == a.Rank) j.Weight31(i);
+            else if (ComboBar29.Rank == a.Rank) j.Weight29(i);
+            else if (ComboBar30.Rank == a.Rank) j.Weight30(i);
+            else if (ComboBar31.Rank == a.Rank) j.Weight31(i);
             else if (ComboBar32.Rank == a.Rank) j.Weight32(i);
         }
         catch (Exception n)
         {
-            axsu(n);
+            HandleException(n);
             throw;
         }
     }
@@ -375,7 +375,7 @@ public sealed partial class RangeForm
             if (ComboBar08.Rank == a.Rank) return i.Weight09();
             if (ComboBar09.Rank == a.Rank) return i.Weight10();
             if (ComboBar10.Rank == a.Rank) return i.Weight11();
-            if (axme.Rank == a.Rank) return i.Weight12();
+            if (ComboBar11.Rank == a.Rank) return i.Weight12();
             if (ComboBar12.Rank == a.Rank) return i.Weight13();
             if (ComboBar13.Rank == a.Rank) return i.Weight14();
             if (ComboBar14.Rank == a.Rank) return i.Weight15();
@@ -387,14 +387,14 @@ public sealed partial class RangeForm
             if (ComboBar19.Rank == a.Rank) return i.Weight21();
             if (ComboBar22.Rank == a.Rank) return i.Weight22();
             if (ComboBar23.Rank == a.Rank) return i.Weight23();
-            if (axke.Rank == a.Rank) return i.Weight24();
-            if (axor.Rank == a.Rank) return i.Weight25();
-            if (axos.Rank == a.Rank) return i.Weight26();
+            if (ComboBar24.Rank == a.Rank) return i.Weight24();
+            if (ComboBar25.Rank == a.Rank) return i.Weight25();
+            if (ComboBar26.Rank == a.Rank) return i.Weight26();
             if (ComboBar28.Rank == a.Rank) return i.Weight27();
             if (ComboBar27.Rank == a.Rank) return i.Weight28();
-            if (axol.Rank == a.Rank) return i.Weight29();
-            if (axom.Rank == a.Rank) return i.Weight30();
-            if (axon.Rank == a.Rank) return i.Weight31();
+            if (ComboBar29.Rank == a.Rank) return i.Weight29();
+            if (ComboBar30.Rank == a.Rank) return i.Weight30();
+            if (ComboBar31.Rank == a.Rank) return i.Weight31();
             if (ComboBar32.Rank == a.Rank) return i.Weight32();
             // When no bar matches the rank, the result is 1.00 rather than an error. Callers
             // therefore see full weight for an unknown bar, while ApplyWeights ignores the same
@@ -404,12 +404,12 @@ public sealed partial class RangeForm
         }
         catch (Exception n1)
         {
-            axsu(n1);
+            HandleException(n1);
             throw;
         }
     }
     /// <summary>
-    /// Sets mark i for the matched bar in one of six mark sets. The hero sets are axhe, marksTwo
+    /// Sets mark i for the matched bar in one of six mark sets. The hero sets are marksOne, marksTwo
     /// and marksThree, and the villain sets are marksFour..marksSix.
     /// </summary>
     private void ApplyMarks(ProbabilityBar a, bool b, bool d, bool e, bool f, bool h, bool i)
@@ -423,7 +423,7 @@ public sealed partial class RangeForm
             {
                 if (e)
                 {
-                    j = axhe;
+                    j = marksOne;
                 }
                 else if (f)
                 {
@@ -477,7 +477,7 @@ public sealed partial class RangeForm
             else if (ComboBar08.Rank == a.Rank) j.Flag09(i);
             else if (ComboBar09.Rank == a.Rank) j.Flag10(i);
             else if (ComboBar10.Rank == a.Rank) j.Flag11(i);
-            else if (axme.Rank == a.Rank) j.Flag12(i);
+            else if (ComboBar11.Rank == a.Rank) j.Flag12(i);
             else if (ComboBar12.Rank == a.Rank) j.Flag13(i);
             else if (ComboBar13.Rank == a.Rank) j.Flag14(i);
             else if (ComboBar14.Rank == a.Rank) j.Flag15(i);
@@ -489,21 +489,21 @@ public sealed partial class RangeForm
             else if (ComboBar19.Rank == a.Rank) j.Flag21(i);
             else if (ComboBar22.Rank == a.Rank) j.Flag22(i);
             else if (ComboBar23.Rank == a.Rank) j.Flag23(i);
-            else if (axke.Rank == a.Rank) j.Flag24(i);
-            else if (axor.Rank == a.Rank) j.Flag25(i);
-            else if (axos.Rank == a.Rank) j.Flag26(i);
+            else if (ComboBar24.Rank == a.Rank) j.Flag24(i);
+            else if (ComboBar25.Rank == a.Rank) j.Flag25(i);
+            else if (ComboBar26.Rank == a.Rank) j.Flag26(i);
             else if (ComboBar28.Rank == a.Rank) j.Flag27(i);
             else if (ComboBar27.Rank == a.Rank) j.Flag28(i);
-            else if (axol.Rank == a.Rank) j.Flag29(i);
-            else if (axom.Rank == a.Rank) j.Flag30(i);
-            else if (axon.Rank == a.Rank) j.Flag31(i);
+            else if (ComboBar29.Rank == a.Rank) j.Flag29(i);
+            else if (ComboBar30.Rank == a.Rank) j.Flag30(i);
+            else if (ComboBar31.Rank == a.Rank) j.Flag31(i);
             else if (ComboBar32.Rank == a.Rank) j.Flag32(i);
         }
         catch (Exception n)
         {
-            // The exception is logged through axsu and then rethrown unchanged, as in the other
+            // The exception is logged through HandleException and then rethrown unchanged, as in the other
             // methods.
-            axsu(n);
+            HandleException(n);
             throw;
         }
     }

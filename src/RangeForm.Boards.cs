@@ -20,8 +20,8 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
         try
         {
             Tracer.Write(StringTable.Get(1213432913));
-            this.executeProce(GridHelper.BuildGrid(chartSeriesOne.GetFirstValue(), chartSeriesOne.GetSecondValue(), rangeListOne));
-            this.executeProce(GridHelper.Make(CurrentValues, GetResultGridOne()));
+            this.SetResultGridOne(GridHelper.BuildGrid(chartSeriesOne.GetFirstValue(), chartSeriesOne.GetSecondValue(), rangeListOne));
+            this.SetResultGridOne(GridHelper.Make(CurrentValues, GetResultGridOne()));
             heroGrid.ApplyGrid(GridHelper.Make(GetResultGridOne(), true));
             heroGrid.SetActive(false);
             heroGrid.Refresh();
@@ -41,8 +41,8 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
         try
         {
             Tracer.Write(StringTable.Get(1213432959));
-            this.executeError(GridHelper.BuildGrid(chartSeriesTwo.GetFirstValue(), chartSeriesTwo.GetSecondValue(), rangeListTwo));
-            this.executeError(GridHelper.Make(CurrentValues, this.GetResultGridFour()));
+            this.SetResultGridFour(GridHelper.BuildGrid(chartSeriesTwo.GetFirstValue(), chartSeriesTwo.GetSecondValue(), rangeListTwo));
+            this.SetResultGridFour(GridHelper.Make(CurrentValues, this.GetResultGridFour()));
             legendSetTwo.ApplyGrid(GridHelper.Make(this.GetResultGridFour(), true));
             legendSetTwo.SetActive(false);
             legendSetTwo.Refresh();
@@ -60,8 +60,8 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
         try
         {
             Tracer.Write(StringTable.Get(1213432842));
-            this.executeError(GridHelper.BuildGrid(chartSeriesTwo.GetFirstValue(), chartSeriesTwo.GetSecondValue(), rangeListTwo));
-            this.executeError(GridHelper.Make(CurrentValues, this.GetResultGridFour()));
+            this.SetResultGridFour(GridHelper.BuildGrid(chartSeriesTwo.GetFirstValue(), chartSeriesTwo.GetSecondValue(), rangeListTwo));
+            this.SetResultGridFour(GridHelper.Make(CurrentValues, this.GetResultGridFour()));
             legendSetTwo.ApplyGrid(GridHelper.Make(this.GetResultGridFour(), true));
             legendSetTwo.SetActive(false);
             legendSetTwo.Refresh();
@@ -202,14 +202,14 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
                                 // The changed marks are pushed first, and only then is the filter
                                 // checked. MatchesFilter has to see the new state.
-                                this.executeProce(true, false, CurrentValues.Count, GridHelper.Make(heroGrid.Marks(), true));
+                                this.SetFilterResults(true, false, CurrentValues.Count, GridHelper.Make(heroGrid.Marks(), true));
                                 heroGrid.Refresh();
                                 if (!this.MatchesFilter(focusedBar, true, false, CurrentValues.Count))
                                 {
                                     // If the bar no longer matches, its hero filter is switched
                                     // on. The NoEvent setter is used so that setting it does not
                                     // run the bar's own change handling a second time.
-                                    this.executeProce(true, false, CurrentValues.Count, true);
+                                    this.SetFilterFlag(true, false, CurrentValues.Count, true);
                                     focusedBar.HeroFilterNoEvent = true;
                                     focusedBar.Refresh();
                                     // The number of current values, 3, 4 or 5, selects which one
@@ -424,12 +424,12 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                                     isHoveringOne = true;
                                 }
 
-                                this.executeProce(false, true, CurrentValues.Count, GridHelper.Make(legendSetTwo.Marks(), true));
+                                this.SetFilterResults(false, true, CurrentValues.Count, GridHelper.Make(legendSetTwo.Marks(), true));
                                 legendSetTwo.Refresh();
 
                                 if (!this.MatchesFilter(focusedBar, false, true, CurrentValues.Count))
                                 {
-                                    this.executeProce(false, true, CurrentValues.Count, true);
+                                    this.SetFilterFlag(false, true, CurrentValues.Count, true);
                                     focusedBar.VillainFilterNoEvent = true;
                                     focusedBar.Refresh();
                                     if (CurrentValues.Count == 3)
@@ -671,14 +671,14 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                                         heroGrid.Marks()[X, Y].ForEach(RestoreDefaultFirstFlagA);
                                     }
 
-                                    this.executeProce(true, false, CurrentValues.Count, GridHelper.Make(heroGrid.Marks(), true));
+                                    this.SetFilterResults(true, false, CurrentValues.Count, GridHelper.Make(heroGrid.Marks(), true));
                                     heroGrid.Refresh();
 
                                     // The hero filter is forced on only when it is off. No
                                     // percentage is recalculated here.
                                     if (focusedBar.HeroFilter == false)
                                     {
-                                        this.executeProce(true, false, CurrentValues.Count, true);
+                                        this.SetFilterFlag(true, false, CurrentValues.Count, true);
                                         focusedBar.HeroFilterNoEvent = true;
                                         focusedBar.Refresh();
                                     }

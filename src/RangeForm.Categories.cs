@@ -36,8 +36,6 @@ public sealed partial class RangeForm
         return cache;
     }
 
-    private ComboCache axsu(List<string> board, List<ComboResult>[,] grid) { return BuildComboCache(board, grid); }
-
     /// <summary>
     /// A copy of the range narrowed by the bars: with any category marked only its combos stay in; a blocked
     /// category's combos go out; a filtered category keeps only the combos marked on its own grid (and drops the
@@ -81,11 +79,6 @@ public sealed partial class RangeForm
                 if (dropped.Contains(combo.Id) || (anyMarked && !kept.Contains(combo.Id)))
                     combo.IsSuited2 = false;
         return result;
-    }
-
-    private List<ComboResult>[,] axsu(List<ComboResult>[,] grid, ComboCache cache, TableMarks marks, TableFilters filters, TableWeights weights)
-    {
-        return FilterCombos(grid, cache, marks, filters, weights);
     }
 
     private static bool Flag(TableMarks marks, int number)

@@ -19,7 +19,7 @@ public sealed partial class RangeForm: Form
 
 			if (isFirst) {
 				if (useOne) {
-					marks = this.axhe;
+					marks = this.marksOne;
 				} else if (useTwo) {
 					marks = this.marksTwo;
 				} else if (useThree) {
@@ -72,7 +72,7 @@ public sealed partial class RangeForm: Form
 				marks.Flag42(value);
 			} else if (this.ComboBar10.Rank == bar.Rank) {
 				marks.Flag43(value);
-			} else if (this.axme.Rank == bar.Rank) {
+			} else if (this.ComboBar11.Rank == bar.Rank) {
 				marks.Flag44(value);
 			} else if (this.ComboBar12.Rank == bar.Rank) {
 				marks.Flag45(value);
@@ -96,21 +96,21 @@ public sealed partial class RangeForm: Form
 				marks.Flag54(value);
 			} else if (this.ComboBar23.Rank == bar.Rank) {
 				marks.Flag55(value);
-			} else if (this.axke.Rank == bar.Rank) {
+			} else if (this.ComboBar24.Rank == bar.Rank) {
 				marks.Flag56(value);
-			} else if (this.axor.Rank == bar.Rank) {
+			} else if (this.ComboBar25.Rank == bar.Rank) {
 				marks.Flag57(value);
-			} else if (this.axos.Rank == bar.Rank) {
+			} else if (this.ComboBar26.Rank == bar.Rank) {
 				marks.Flag58(value);
 			} else if (this.ComboBar28.Rank == bar.Rank) {
 				marks.Flag59(value);
 			} else if (this.ComboBar27.Rank == bar.Rank) {
 				marks.Flag60(value);
-			} else if (this.axol.Rank == bar.Rank) {
+			} else if (this.ComboBar29.Rank == bar.Rank) {
 				marks.Flag61(value);
-			} else if (this.axom.Rank == bar.Rank) {
+			} else if (this.ComboBar30.Rank == bar.Rank) {
 				marks.Flag62(value);
-			} else if (this.axon.Rank == bar.Rank) {
+			} else if (this.ComboBar31.Rank == bar.Rank) {
 				marks.Flag63(value);
 			} else if (this.ComboBar32.Rank == bar.Rank) {
 				marks.Flag64(value);
@@ -176,7 +176,7 @@ public sealed partial class RangeForm: Form
 				return eCombo.GetComboGrid09 ();
 			} else if (this.ComboBar10.FilterMain || this.ComboBar10.MouseOverBar) {
 				return eCombo.GetComboGrid10 ();
-			} else if (this.axme.FilterMain || this.axme.MouseOverBar) {
+			} else if (this.ComboBar11.FilterMain || this.ComboBar11.MouseOverBar) {
 				return eCombo.GetComboGrid11 ();
 			} else if (this.ComboBar12.FilterMain || this.ComboBar12.MouseOverBar) {
 				return eCombo.GetComboGrid12 ();
@@ -200,21 +200,21 @@ public sealed partial class RangeForm: Form
 				return eCombo.GetComboGrid22 ();
 			} else if (this.ComboBar23.FilterMain || this.ComboBar23.MouseOverBar) {
 				return eCombo.GetComboGrid23 ();
-			} else if (this.axke.FilterMain || this.axke.MouseOverBar) {
+			} else if (this.ComboBar24.FilterMain || this.ComboBar24.MouseOverBar) {
 				return eCombo.GetComboGrid24 ();
-			} else if (this.axor.FilterMain || this.axor.MouseOverBar) {
+			} else if (this.ComboBar25.FilterMain || this.ComboBar25.MouseOverBar) {
 				return eCombo.GetComboGrid26 ();
-			} else if (this.axos.FilterMain || this.axos.MouseOverBar) {
+			} else if (this.ComboBar26.FilterMain || this.ComboBar26.MouseOverBar) {
 				return eCombo.GetComboGrid25 ();
 			} else if (this.ComboBar28.FilterMain || this.ComboBar28.MouseOverBar) {
 				return eCombo.GetComboGrid28 ();
 			} else if (this.ComboBar27.FilterMain || this.ComboBar27.MouseOverBar) {
 				return eCombo.GetComboGrid27 ();
-			} else if (this.axol.FilterMain || this.axol.MouseOverBar) {
+			} else if (this.ComboBar29.FilterMain || this.ComboBar29.MouseOverBar) {
 				return eCombo.GetComboGrid32 ();
-			} else if (this.axom.FilterMain || this.axom.MouseOverBar) {
+			} else if (this.ComboBar30.FilterMain || this.ComboBar30.MouseOverBar) {
 				return eCombo.GetComboGrid31 ();
-			} else if (this.axon.FilterMain || this.axon.MouseOverBar) {
+			} else if (this.ComboBar31.FilterMain || this.ComboBar31.MouseOverBar) {
 				return eCombo.GetComboGrid30 ();
 			} else if (this.ComboBar32.FilterMain || this.ComboBar32.MouseOverBar) {
 				return eCombo.GetComboGrid29 ();
@@ -288,7 +288,7 @@ public sealed partial class RangeForm: Form
 				return eCombo.GetFilterGrid09 ();
 			} else if (this.ComboBar10.FilterMain || this.ComboBar10.MouseOverBar) {
 				return eCombo.GetFilterGrid10 ();
-			} else if (this.axme.FilterMain || this.axme.MouseOverBar) {
+			} else if (this.ComboBar11.FilterMain || this.ComboBar11.MouseOverBar) {
 				return eCombo.GetFilterGrid11 ();
 			} else if (this.ComboBar12.FilterMain || this.ComboBar12.MouseOverBar) {
 				return eCombo.GetFilterGrid12 ();
@@ -312,21 +312,21 @@ public sealed partial class RangeForm: Form
 				return eCombo.GetFilterGrid22 ();
 			} else if (this.ComboBar23.FilterMain || this.ComboBar23.MouseOverBar) {
 				return eCombo.GetFilterGrid23 ();
-			} else if (this.axke.FilterMain || this.axke.MouseOverBar) {
+			} else if (this.ComboBar24.FilterMain || this.ComboBar24.MouseOverBar) {
 				return eCombo.GetFilterGrid24 ();
-			} else if (this.axor.FilterMain || this.axor.MouseOverBar) {
+			} else if (this.ComboBar25.FilterMain || this.ComboBar25.MouseOverBar) {
 				return eCombo.GetFilterGrid25 ();
-			} else if (this.axos.FilterMain || this.axos.MouseOverBar) {
+			} else if (this.ComboBar26.FilterMain || this.ComboBar26.MouseOverBar) {
 				return eCombo.GetFilterGrid26 ();
 			} else if (this.ComboBar28.FilterMain || this.ComboBar28.MouseOverBar) {
 				return eCombo.GetFilterGrid27 ();
 			} else if (this.ComboBar27.FilterMain || this.ComboBar27.MouseOverBar) {
 				return eCombo.GetFilterGrid28 ();
-			} else if (this.axol.FilterMain || this.axol.MouseOverBar) {
+			} else if (this.ComboBar29.FilterMain || this.ComboBar29.MouseOverBar) {
 				return eCombo.GetFilterGrid29 ();
-			} else if (this.axom.FilterMain || this.axom.MouseOverBar) {
+			} else if (this.ComboBar30.FilterMain || this.ComboBar30.MouseOverBar) {
 				return eCombo.GetFilterGrid30 ();
-			} else if (this.axon.FilterMain || this.axon.MouseOverBar) {
+			} else if (this.ComboBar31.FilterMain || this.ComboBar31.MouseOverBar) {
 				return eCombo.GetFilterGrid31 ();
 			} else if (this.ComboBar32.FilterMain || this.ComboBar32.MouseOverBar) {
 				return eCombo.GetFilterGrid32 ();
@@ -399,7 +399,7 @@ public sealed partial class RangeForm: Form
 				eCombo.SetFilterGrid09 (results);
 			} else if (this.ComboBar10.FilterMain || this.ComboBar10.MouseOverBar) {
 				eCombo.SetFilterGrid10(results);
-			} else if (this.axme.FilterMain || this.axme.MouseOverBar) {
+			} else if (this.ComboBar11.FilterMain || this.ComboBar11.MouseOverBar) {
 				eCombo.SetFilterGrid11 (results);
 			} else if (this.ComboBar12.FilterMain || this.ComboBar12.MouseOverBar) {
 				eCombo.SetFilterGrid12 (results);
@@ -423,21 +423,21 @@ public sealed partial class RangeForm: Form
 				eCombo.SetFilterGrid22 (results);
 			} else if (this.ComboBar23.FilterMain || this.ComboBar23.MouseOverBar) {
 				eCombo.SetFilterGrid23 (results);
-			} else if (this.axke.FilterMain || this.axke.MouseOverBar) {
+			} else if (this.ComboBar24.FilterMain || this.ComboBar24.MouseOverBar) {
 				eCombo.SetFilterGrid24 (results);
-			} else if (this.axor.FilterMain || this.axor.MouseOverBar) {
+			} else if (this.ComboBar25.FilterMain || this.ComboBar25.MouseOverBar) {
 				eCombo.SetFilterGrid25 (results);
-			} else if (this.axos.FilterMain || this.axos.MouseOverBar) {
+			} else if (this.ComboBar26.FilterMain || this.ComboBar26.MouseOverBar) {
 				eCombo.SetFilterGrid26 (results);
 			} else if (this.ComboBar28.FilterMain || this.ComboBar28.MouseOverBar) {
 				eCombo.SetFilterGrid27 (results);
 			} else if (this.ComboBar27.FilterMain || this.ComboBar27.MouseOverBar) {
 				eCombo.SetFilterGrid28 (results);
-			} else if (this.axol.FilterMain || this.axol.MouseOverBar) {
+			} else if (this.ComboBar29.FilterMain || this.ComboBar29.MouseOverBar) {
 				eCombo.SetFilterGrid29 (results);
-			} else if (this.axom.FilterMain || this.axom.MouseOverBar) {
+			} else if (this.ComboBar30.FilterMain || this.ComboBar30.MouseOverBar) {
 				eCombo.SetFilterGrid30 (results);
-			} else if (this.axon.FilterMain || this.axon.MouseOverBar) {
+			} else if (this.ComboBar31.FilterMain || this.ComboBar31.MouseOverBar) {
 				eCombo.SetFilterGrid31 (results);
 			} else if (this.ComboBar32.FilterMain || this.ComboBar32.MouseOverBar) {
 				eCombo.SetFilterGrid32 (results);
@@ -507,7 +507,7 @@ public sealed partial class RangeForm: Form
 				filters.SetFilterFlag09 (value);
 			} else if (this.ComboBar10.FilterMain || this.ComboBar10.MouseOverBar) {
 				filters.SetFilterFlag10 (value);
-			} else if (this.axme.FilterMain || this.axme.MouseOverBar) {
+			} else if (this.ComboBar11.FilterMain || this.ComboBar11.MouseOverBar) {
 				filters.SetFilterFlag11 (value);
 			} else if (this.ComboBar12.FilterMain || this.ComboBar12.MouseOverBar) {
 				filters.SetFilterFlag12 (value);
@@ -531,21 +531,21 @@ public sealed partial class RangeForm: Form
 				filters.SetFilterFlag22 (value);
 			} else if (this.ComboBar23.FilterMain || this.ComboBar23.MouseOverBar) {
 				filters.SetFilterFlag23 (value);
-			} else if (this.axke.FilterMain || this.axke.MouseOverBar) {
+			} else if (this.ComboBar24.FilterMain || this.ComboBar24.MouseOverBar) {
 				filters.SetFilterFlag24 (value);
-			} else if (this.axor.FilterMain || this.axor.MouseOverBar) {
+			} else if (this.ComboBar25.FilterMain || this.ComboBar25.MouseOverBar) {
 				filters.SetFilterFlag25 (value);
-			} else if (this.axos.FilterMain || this.axos.MouseOverBar) {
+			} else if (this.ComboBar26.FilterMain || this.ComboBar26.MouseOverBar) {
 				filters.SetFilterFlag26 (value);
 			} else if (this.ComboBar28.FilterMain || this.ComboBar28.MouseOverBar) {
 				filters.SetFilterFlag27 (value);
 			} else if (this.ComboBar27.FilterMain || this.ComboBar27.MouseOverBar) {
 				filters.SetFilterFlag28 (value);
-			} else if (this.axol.FilterMain || this.axol.MouseOverBar) {
+			} else if (this.ComboBar29.FilterMain || this.ComboBar29.MouseOverBar) {
 				filters.SetFilterFlag29 (value);
-			} else if (this.axom.FilterMain || this.axom.MouseOverBar) {
+			} else if (this.ComboBar30.FilterMain || this.ComboBar30.MouseOverBar) {
 				filters.SetFilterFlag30 (value);
-			} else if (this.axon.FilterMain || this.axon.MouseOverBar) {
+			} else if (this.ComboBar31.FilterMain || this.ComboBar31.MouseOverBar) {
 				filters.SetFilterFlag31 (value);
 			} else if (this.ComboBar32.FilterMain || this.ComboBar32.MouseOverBar) {
 				filters.SetFilterFlag32 (value);

@@ -148,8 +148,6 @@ public sealed partial class RangeForm
 
     private void changeCommonObj() { RedrawGrids(); }
 
-    private void axsu(List<ComboResult>[,] heroTable, List<ComboResult>[,] villainTable) { DGVCnvCH(heroTable, villainTable); }
-
     /// <summary>With a bar focused, an edit shows the bar's combos of both ranges anew.</summary>
     private void DGVCnvCH(List<ComboResult>[,] heroTable, List<ComboResult>[,] villainTable)
     {
@@ -430,7 +428,6 @@ public sealed partial class RangeForm
     }
 
     private void PlotTurnCombos(MixedValue[,] grid, string combo, double value) { PlotFlopCombos(grid, combo, value); }
-    private void axsu(MixedValue[,] grid, string combo, double value) { PlotFlopCombos(grid, combo, value); }
 
     #endregion
 }

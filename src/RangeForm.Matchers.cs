@@ -487,12 +487,12 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 	/// </summary>
 	private void RefreshCombosA()
 	{
-		this.ArrangeSecondPanel(GridHelper.Combine(GridHelper.CopyGrid(GetResultGridOne(), true), this.GetWeightGridA()));
+		this.SetResultGridTwo(GridHelper.Combine(GridHelper.CopyGrid(GetResultGridOne(), true), this.GetWeightGridA()));
 	}
 
 	private void RefreshCombosB()
 	{
-		this.ArrangeSecondPanelB(GridHelper.Combine(GridHelper.CopyGrid(this.GetResultGridOneB(), true), this.GetWeightGridB()));
+		this.SetResultGridFive(GridHelper.Combine(GridHelper.CopyGrid(this.GetResultGridFour(), true), this.GetWeightGridB()));
 	}
 
 	/// <summary>
@@ -506,7 +506,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 	private void RebuildSecondCacheA()
 	{
-		primaryBoardB = this.BuildComboCache(CurrentValues, this.GetResultGridTwoB());
+		primaryBoardB = this.BuildComboCache(CurrentValues, this.GetResultGridFive());
 	}
 
 	/// <summary>
@@ -516,12 +516,12 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 	/// </summary>
 	private void ApplyFirstFilterA()
 	{
-		this.ArrangeFilteredPanel(this.FilterCombos(GetResultGridTwo(), firstCombosCache, marksOne, FilterOne, heroWeightsA));
+		this.SetResultGridThree(this.FilterCombos(GetResultGridTwo(), firstCombosCache, marksOne, FilterOne, heroWeightsA));
 	}
 
 	private void ApplySecondFilterA()
 	{
-		this.ArrangeFilteredPanelB(this.FilterCombos(this.GetResultGridTwoB(), primaryBoardB, marksFour, FilterFour, villainWeights3));
+		this.SetResultGridSix(this.FilterCombos(this.GetResultGridFive(), primaryBoardB, marksFour, FilterFour, villainWeights3));
 	}
 
 	/// <summary>
@@ -534,17 +534,17 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 	private void RebuildSecondTop3CacheA()
 	{
-		primaryBoardB = this.BuildComboCache(System.Linq.Enumerable.ToList<string>(System.Linq.Enumerable.Take<string>((System.Collections.Generic.IEnumerable<string>)CurrentValues, 3)), this.GetResultGridTwoB());
+		primaryBoardB = this.BuildComboCache(System.Linq.Enumerable.ToList<string>(System.Linq.Enumerable.Take<string>((System.Collections.Generic.IEnumerable<string>)CurrentValues, 3)), this.GetResultGridFive());
 	}
 
 	private void ApplyFirstFilterB()
 	{
-		this.ArrangeSecondPanel(this.FilterCombos(GetResultGridTwo(), firstCombosCache, marksOne, FilterOne, heroWeightsA));
+		this.SetResultGridTwo(this.FilterCombos(GetResultGridTwo(), firstCombosCache, marksOne, FilterOne, heroWeightsA));
 	}
 
 	private void ApplySecondFilterB()
 	{
-		this.ArrangeSecondPanelB(this.FilterCombos(this.GetResultGridTwoB(), primaryBoardB, marksFour, FilterFour, villainWeights3));
+		this.SetResultGridFive(this.FilterCombos(this.GetResultGridFive(), primaryBoardB, marksFour, FilterFour, villainWeights3));
 	}
 
 	private void RebuildFirstCacheB()
@@ -554,17 +554,17 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 	private void RebuildSecondCacheB()
 	{
-		primaryBoardB = this.BuildComboCache(CurrentValues, this.GetResultGridTwoB());
+		primaryBoardB = this.BuildComboCache(CurrentValues, this.GetResultGridFive());
 	}
 
 	private void ApplyFirstFilterC()
 	{
-		this.ArrangeFilteredPanel(this.FilterCombos(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB));
+		this.SetResultGridThree(this.FilterCombos(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB));
 	}
 
 	private void ApplySecondFilterC()
 	{
-		this.ArrangeFilteredPanelB(this.FilterCombos(this.GetResultGridTwoB(), primaryBoardB, marksFive, FilterFive, villainWeights4));
+		this.SetResultGridSix(this.FilterCombos(this.GetResultGridFive(), primaryBoardB, marksFive, FilterFive, villainWeights4));
 	}
 
 	private void RebuildFirstTop3CacheB()
@@ -574,17 +574,17 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 	private void RebuildSecondTop3CacheB()
 	{
-		primaryBoardB = this.BuildComboCache(System.Linq.Enumerable.ToList<string>(System.Linq.Enumerable.Take<string>((System.Collections.Generic.IEnumerable<string>)CurrentValues, 3)), this.GetResultGridTwoB());
+		primaryBoardB = this.BuildComboCache(System.Linq.Enumerable.ToList<string>(System.Linq.Enumerable.Take<string>((System.Collections.Generic.IEnumerable<string>)CurrentValues, 3)), this.GetResultGridFive());
 	}
 
 	private void ApplyFirstFilterD()
 	{
-		this.ArrangeSecondPanel(this.FilterCombos(GetResultGridTwo(), firstCombosCache, marksOne, FilterOne, heroWeightsA));
+		this.SetResultGridTwo(this.FilterCombos(GetResultGridTwo(), firstCombosCache, marksOne, FilterOne, heroWeightsA));
 	}
 
 	private void ApplySecondFilterD()
 	{
-		this.ArrangeSecondPanelB(this.FilterCombos(this.GetResultGridTwoB(), primaryBoardB, marksFour, FilterFour, villainWeights3));
+		this.SetResultGridFive(this.FilterCombos(this.GetResultGridFive(), primaryBoardB, marksFour, FilterFour, villainWeights3));
 	}
 
 	private void RebuildFirstTop4CacheA()
@@ -594,17 +594,17 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 	private void RebuildSecondTop4CacheA()
 	{
-		primaryBoardB = this.BuildComboCache(System.Linq.Enumerable.ToList<string>(System.Linq.Enumerable.Take<string>((System.Collections.Generic.IEnumerable<string>)CurrentValues, 4)), this.GetResultGridTwoB());
+		primaryBoardB = this.BuildComboCache(System.Linq.Enumerable.ToList<string>(System.Linq.Enumerable.Take<string>((System.Collections.Generic.IEnumerable<string>)CurrentValues, 4)), this.GetResultGridFive());
 	}
 
 	private void ApplyFirstFilterE()
 	{
-		this.ArrangeSecondPanel(this.FilterCombos(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB));
+		this.SetResultGridTwo(this.FilterCombos(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB));
 	}
 
 	private void ApplySecondFilterE()
 	{
-		this.ArrangeSecondPanelB(this.FilterCombos(this.GetResultGridTwoB(), primaryBoardB, marksFive, FilterFive, villainWeights4));
+		this.SetResultGridFive(this.FilterCombos(this.GetResultGridFive(), primaryBoardB, marksFive, FilterFive, villainWeights4));
 	}
 
 	private void RebuildFirstCacheC()
@@ -614,17 +614,17 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 	private void RebuildSecondCacheC()
 	{
-		primaryBoardB = this.BuildComboCache(CurrentValues, this.GetResultGridTwoB());
+		primaryBoardB = this.BuildComboCache(CurrentValues, this.GetResultGridFive());
 	}
 
 	private void ApplyFirstFilterF()
 	{
-		this.ArrangeFilteredPanel(this.FilterCombos(GetResultGridTwo(), firstCombosCache, marksThree, FilterThree, heroWeightsC));
+		this.SetResultGridThree(this.FilterCombos(GetResultGridTwo(), firstCombosCache, marksThree, FilterThree, heroWeightsC));
 	}
 
 	private void ApplySecondFilterF()
 	{
-		this.ArrangeFilteredPanelB(this.FilterCombos(this.GetResultGridTwoB(), primaryBoardB, marksSix, FilterSix, villainWeights5));
+		this.SetResultGridSix(this.FilterCombos(this.GetResultGridFive(), primaryBoardB, marksSix, FilterSix, villainWeights5));
 	}
 
 	private void RebuildFirstFilteredCache()
@@ -634,7 +634,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
 	private void RebuildSecondFilteredCache()
 	{
-		primaryTablesD = this.BuildComboCache(CurrentValues, this.GetResultGridThreeB());
+		primaryTablesD = this.BuildComboCache(CurrentValues, this.GetResultGridSix());
 	}
 
 	private static bool HasTextG(string a)

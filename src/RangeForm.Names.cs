@@ -12,99 +12,47 @@ using UI.DLLS.HLPLib;
 public sealed partial class RangeForm
 {
     // The hero range as edited (grid one) and the hero weight categories.
-    public void axsu(List<ComboResult>[,] grid) { SetResultGridOne(grid); }
-    private void executeProce(List<ComboResult>[,] grid) { SetResultGridOne(grid); }
     private void SetHeroSelection(List<ComboResult>[,] grid) { SetResultGridOne(grid); }
     private void SetFirstResults(List<ComboResult>[,] grid) { SetResultGridOne(grid); }
-    private void PlotComboPoints(List<ComboResult>[,] grid) { SetResultGridOne(grid); }
-    public ComboWeight[,] axsu() { return GetWeightGridOne(); }
-    public void axsu(ComboWeight[,] weights) { SetWeightGridOne(weights); }
     private ComboWeight[,] GetMarkGridOne() { return GetWeightGridOne(); }
     private ComboWeight[,] GetHeroMarks() { return GetWeightGridOne(); }
     private ComboWeight[,] GetWeightGridA() { return GetWeightGridOne(); }
     private ComboWeight[,] GetPrimaryFilter() { return GetWeightGridOne(); }
 
     // The hero open grid (two) and the hero grid after the street's filter (three).
-    public void axsv(List<ComboResult>[,] grid) { SetResultGridTwo(grid); }
-    private void ArrangeSecondPanel(List<ComboResult>[,] grid) { SetResultGridTwo(grid); }
-    private List<ComboResult>[,] axsw() { return GetResultGridThree(); }
-    private void axsw(List<ComboResult>[,] grid) { SetResultGridThree(grid); }
     private List<ComboResult>[,] GetHeroCheckedGrid() { return GetResultGridThree(); }
-    private void ArrangeFilteredPanel(List<ComboResult>[,] grid) { SetResultGridThree(grid); }
 
     // The villain range as edited (grid four) and the villain weight categories.
-    private List<ComboResult>[,] axsx() { return GetResultGridFour(); }
-    public void axsx(List<ComboResult>[,] grid) { SetResultGridFour(grid); }
-    private void executeError(List<ComboResult>[,] grid) { SetResultGridFour(grid); }
     private List<ComboResult>[,] GetVillainSelection() { return GetResultGridFour(); }
     private void SetVillainSelection(List<ComboResult>[,] grid) { SetResultGridFour(grid); }
-    private List<ComboResult>[,] GetResultGridOneB() { return GetResultGridFour(); }
     private void SetSecondResults(List<ComboResult>[,] grid) { SetResultGridFour(grid); }
-    private void PlotComboPointsTwo(List<ComboResult>[,] grid) { SetResultGridFour(grid); }
-    public ComboWeight[,] axsv() { return GetWeightGridTwo(); }
-    public void axsv(ComboWeight[,] weights) { SetWeightGridTwo(weights); }
     private ComboWeight[,] GetMarkGridTwo() { return GetWeightGridTwo(); }
     private ComboWeight[,] GetVillainMarks() { return GetWeightGridTwo(); }
     private ComboWeight[,] GetWeightGridB() { return GetWeightGridTwo(); }
     private ComboWeight[,] GetSecondaryFilter() { return GetWeightGridTwo(); }
 
     // The villain open grid (five), filtered grid (six), and the grid kept under a toolbar overlay (seven).
-    private List<ComboResult>[,] axsy() { return GetResultGridFive(); }
-    private void axsy(List<ComboResult>[,] grid) { SetResultGridFive(grid); }
     private List<ComboResult>[,] GetVillainOpenGrid() { return GetResultGridFive(); }
-    private List<ComboResult>[,] GetResultGridTwoB() { return GetResultGridFive(); }
-    private void ArrangeSecondPanelB(List<ComboResult>[,] grid) { SetResultGridFive(grid); }
-    private List<ComboResult>[,] axsz() { return GetResultGridSix(); }
-    private void axsz(List<ComboResult>[,] grid) { SetResultGridSix(grid); }
     private List<ComboResult>[,] GetVillainCheckedGrid() { return GetResultGridSix(); }
-    private List<ComboResult>[,] GetResultGridThreeB() { return GetResultGridSix(); }
-    private void ArrangeFilteredPanelB(List<ComboResult>[,] grid) { SetResultGridSix(grid); }
-    private List<ComboResult>[,] axta() { return GetResultGridSeven(); }
-    private void axta(List<ComboResult>[,] grid) { SetResultGridSeven(grid); }
     private List<ComboResult>[,] GetBoardGrid() { return GetResultGridSeven(); }
     private void SetBoardGrid(List<ComboResult>[,] grid) { SetResultGridSeven(grid); }
 
     // The per-bar filter grids and flags of a side and street, and the marks of a grid.
-    private List<ComboResult>[,] axsu(bool isFirst, bool isSecond, int level) { return GetFilterResults(isFirst, isSecond, level); }
     private List<ComboResult>[,] GetStoredResults(bool isFirst, bool isSecond, int level) { return GetFilterResults(isFirst, isSecond, level); }
-    private void axsu(bool isFirst, bool isSecond, int level, List<ComboResult>[,] results) { SetFilterResults(isFirst, isSecond, level, results); }
-    private void executeProce(bool isFirst, bool isSecond, int level, List<ComboResult>[,] results) { SetFilterResults(isFirst, isSecond, level, results); }
     private void StoreResults(bool isFirst, bool isSecond, int level, List<ComboResult>[,] results) { SetFilterResults(isFirst, isSecond, level, results); }
-    private void axsu(bool isFirst, bool isSecond, int level, bool value) { SetFilterFlag(isFirst, isSecond, level, value); }
-    private void executeProce(bool isFirst, bool isSecond, int level, bool value) { SetFilterFlag(isFirst, isSecond, level, value); }
-    private void StoreResults(bool isFirst, bool isSecond, int level, bool value) { SetFilterFlag(isFirst, isSecond, level, value); }
 
     // Controls and fields under their other names.
-    private ToggleIndicator axle { get { return chartModelOne; } }
-    private CardGridPanel axmp { get { return rightSummary; } }
-    private Label axph { get { return labelEightyThree; } }
-    private Label axpi { get { return labelEightyFour; } }
     private Label openMarkerOne { get { return labelEightyThree; } }
     private Label openMarkerTwo { get { return labelEightyFour; } }
     private Label viewMarker { get { return labelSeventyTwo; } }
     private Label placeholderLabel { get { return labelEightyTwo; } }
-    private TableMarks axhe { get { return marksOne; } set { marksOne = value; } }
-    private ComboCache axgr { get { return secondaryTablesB; } }
-    private ProbabilityBar axme { get { return ComboBar11; } }
-    private ProbabilityBar axke { get { return ComboBar24; } }
-    private ProbabilityBar axor { get { return ComboBar25; } }
-    private ProbabilityBar axos { get { return ComboBar26; } }
-    private ProbabilityBar axol { get { return ComboBar29; } }
-    private ProbabilityBar axom { get { return ComboBar30; } }
-    private ProbabilityBar axon { get { return ComboBar31; } }
-    private ProbabilityBar axix { get { return placeholderBar; } set { placeholderBar = value; } }
-    private Panel axng { get { return villainFilterPanel; } }
-    private Panel axnt { get { return heroPercentPanel; } }
-    private Panel axod { get { return villainPercentPanel; } }
     private Panel filterPanelTwo { get { return villainFilterPanel; } }
     private Panel filterPanelThree { get { return heroPercentPanel; } }
     private Panel filterPanelFour { get { return villainPercentPanel; } }
     private Pen borderPen { get { return penOne; } }
-    private bool axia { get { return flagOne; } set { flagOne = value; } }
     private bool leftSelected { get { return flagOne; } set { flagOne = value; } }
     private bool heroFilterActive { get { return flagOne; } set { flagOne = value; } }
     private bool villainRefreshFlag { get { return flagOne; } set { flagOne = value; } }
-    private bool axic { get { return flagThree; } set { flagThree = value; } }
     private bool rightSelected { get { return flagThree; } set { flagThree = value; } }
     private bool villainFilterActive { get { return flagThree; } set { flagThree = value; } }
     private bool heroRefreshFlag { get { return flagThree; } set { flagThree = value; } }
@@ -127,7 +75,6 @@ public sealed partial class RangeForm
         Tracer.Write(error.ToString());
     }
 
-    private void axsu(Exception error) { HandleException(error); }
     private void ReportError(Exception error) { HandleException(error); }
     private void showError(Exception error) { HandleException(error); }
     private void HandleError(Exception error) { HandleException(error); }

@@ -68,7 +68,7 @@ public sealed partial class RangeForm : Form
                                     // change handling again.
                                     if (!focusedBar.VillainFilter)
                                     {
-                                        StoreResults(false, true, CurrentValues.Count, true);
+                                        SetFilterFlag(false, true, CurrentValues.Count, true);
                                         focusedBar.VillainFilterNoEvent = true;
                                         focusedBar.Refresh();
                                     }

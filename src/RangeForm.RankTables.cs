@@ -101,7 +101,7 @@ public sealed partial class RangeForm : Form
             // The count is read once per branch, so it should not change while this method runs.
             if (CurrentValues.Count == 3)
             {
-                result = axle.GetChecked();
+                result = chartModelOne.GetChecked();
             }
             else if (CurrentValues.Count == 4)
             {
@@ -214,7 +214,7 @@ public sealed partial class RangeForm : Form
             {
                 result = cache.GetComboGrid10();
             }
-            else if (axme.Rank == bar.Rank)
+            else if (ComboBar11.Rank == bar.Rank)
             {
                 result = cache.GetComboGrid11();
             }
@@ -262,15 +262,15 @@ public sealed partial class RangeForm : Form
             {
                 result = cache.GetComboGrid23();
             }
-            else if (axke.Rank == bar.Rank)
+            else if (ComboBar24.Rank == bar.Rank)
             {
                 result = cache.GetComboGrid24();
             }
-            else if (axor.Rank == bar.Rank)
+            else if (ComboBar25.Rank == bar.Rank)
             {
                 result = cache.GetComboGrid26();
             }
-            else if (axos.Rank == bar.Rank)
+            else if (ComboBar26.Rank == bar.Rank)
             {
                 result = cache.GetComboGrid25();
             }
@@ -282,15 +282,15 @@ public sealed partial class RangeForm : Form
             {
                 result = cache.GetComboGrid27();
             }
-            else if (axol.Rank == bar.Rank)
+            else if (ComboBar29.Rank == bar.Rank)
             {
                 result = cache.GetComboGrid32();
             }
-            else if (axom.Rank == bar.Rank)
+            else if (ComboBar30.Rank == bar.Rank)
             {
                 result = cache.GetComboGrid31();
             }
-            else if (axon.Rank == bar.Rank)
+            else if (ComboBar31.Rank == bar.Rank)
             {
                 result = cache.GetComboGrid30();
             }
@@ -365,7 +365,7 @@ public sealed partial class RangeForm : Form
             {
                 result = StringTable.GetString(1213437000);
             }
-            else if (axme.Rank == bar.Rank)
+            else if (ComboBar11.Rank == bar.Rank)
             {
                 result = StringTable.GetString(1213437053);
             }
@@ -413,15 +413,15 @@ public sealed partial class RangeForm : Form
             {
                 result = StringTable.GetString(1213443002);
             }
-            else if (axke.Rank == bar.Rank)
+            else if (ComboBar24.Rank == bar.Rank)
             {
                 result = StringTable.GetString(1213442990);
             }
-            else if (axor.Rank == bar.Rank)
+            else if (ComboBar25.Rank == bar.Rank)
             {
                 result = StringTable.GetString(1213442885);
             }
-            else if (axos.Rank == bar.Rank)
+            else if (ComboBar26.Rank == bar.Rank)
             {
                 result = StringTable.GetString(1213442932);
             }
@@ -433,15 +433,15 @@ public sealed partial class RangeForm : Form
             {
                 result = StringTable.GetString(1213442839);
             }
-            else if (axol.Rank == bar.Rank)
+            else if (ComboBar29.Rank == bar.Rank)
             {
                 result = StringTable.GetString(1213442822);
             }
-            else if (axom.Rank == bar.Rank)
+            else if (ComboBar30.Rank == bar.Rank)
             {
                 result = StringTable.GetString(1213442873);
             }
-            else if (axon.Rank == bar.Rank)
+            else if (ComboBar31.Rank == bar.Rank)
             {
                 result = StringTable.GetString(1213442856);
             }
@@ -482,7 +482,7 @@ public sealed partial class RangeForm : Form
             }
             else if (secondary)
             {
-                cache = axgr;
+                cache = secondaryTablesB;
             }
             else
             {
@@ -534,7 +534,7 @@ public sealed partial class RangeForm : Form
             {
                 result = cache.GetComboGrid10();
             }
-            else if (axme.Rank == bar.Rank)
+            else if (ComboBar11.Rank == bar.Rank)
             {
                 result = cache.GetComboGrid11();
             }
@@ -582,17 +582,17 @@ public sealed partial class RangeForm : Form
             {
                 result = cache.GetComboGrid23();
             }
-            else if (axke.Rank == bar.Rank)
+            else if (ComboBar24.Rank == bar.Rank)
             {
                 result = cache.GetComboGrid24();
             }
-            else if (axor.Rank == bar.Rank)
+            else if (ComboBar25.Rank == bar.Rank)
             {
                 // When this bar matches, the alternate cache is asked for grid 26, the same getter
                 // the main cache uses for this bar in GetRankTable.
                 result = cache.GetComboGrid26();
             }
-            else if (axos.Rank == bar.Rank)
+            else if (ComboBar26.Rank == bar.Rank)
             {
                 result = cache.GetComboGrid25();
             }
@@ -604,15 +604,15 @@ public sealed partial class RangeForm : Form
             {
                 result = cache.GetComboGrid27();
             }
-            else if (axol.Rank == bar.Rank)
+            else if (ComboBar29.Rank == bar.Rank)
             {
                 result = cache.GetComboGrid32();
             }
-            else if (axom.Rank == bar.Rank)
+            else if (ComboBar30.Rank == bar.Rank)
             {
                 result = cache.GetComboGrid31();
             }
-            else if (axon.Rank == bar.Rank)
+            else if (ComboBar31.Rank == bar.Rank)
             {
                 result = cache.GetComboGrid30();
             }
@@ -757,7 +757,7 @@ public sealed partial class RangeForm : Form
             {
                 result = tableFilters.GetFilterGrid10();
             }
-            else if (axme.Rank == bar.Rank)
+            else if (ComboBar11.Rank == bar.Rank)
             {
                 result = tableFilters.GetFilterGrid11();
             }
@@ -805,15 +805,15 @@ public sealed partial class RangeForm : Form
             {
                 result = tableFilters.GetFilterGrid23();
             }
-            else if (axke.Rank == bar.Rank)
+            else if (ComboBar24.Rank == bar.Rank)
             {
                 result = tableFilters.GetFilterGrid24();
             }
-            else if (axor.Rank == bar.Rank)
+            else if (ComboBar25.Rank == bar.Rank)
             {
                 result = tableFilters.GetFilterGrid25();
             }
-            else if (axos.Rank == bar.Rank)
+            else if (ComboBar26.Rank == bar.Rank)
             {
                 result = tableFilters.GetFilterGrid26();
             }
@@ -825,15 +825,15 @@ public sealed partial class RangeForm : Form
             {
                 result = tableFilters.GetFilterGrid28();
             }
-            else if (axol.Rank == bar.Rank)
+            else if (ComboBar29.Rank == bar.Rank)
             {
                 result = tableFilters.GetFilterGrid29();
             }
-            else if (axom.Rank == bar.Rank)
+            else if (ComboBar30.Rank == bar.Rank)
             {
                 result = tableFilters.GetFilterGrid30();
             }
-            else if (axon.Rank == bar.Rank)
+            else if (ComboBar31.Rank == bar.Rank)
             {
                 result = tableFilters.GetFilterGrid31();
             }
@@ -961,7 +961,7 @@ public sealed partial class RangeForm : Form
             {
                 result = tableFilters.GetFilterFlag10();
             }
-            else if (axme.Rank == bar.Rank)
+            else if (ComboBar11.Rank == bar.Rank)
             {
                 result = tableFilters.GetFilterFlag11();
             }
@@ -1009,15 +1009,15 @@ public sealed partial class RangeForm : Form
             {
                 result = tableFilters.GetFilterFlag23();
             }
-            else if (axke.Rank == bar.Rank)
+            else if (ComboBar24.Rank == bar.Rank)
             {
                 result = tableFilters.GetFilterFlag24();
             }
-            else if (axor.Rank == bar.Rank)
+            else if (ComboBar25.Rank == bar.Rank)
             {
                 result = tableFilters.GetFilterFlag25();
             }
-            else if (axos.Rank == bar.Rank)
+            else if (ComboBar26.Rank == bar.Rank)
             {
                 result = tableFilters.GetFilterFlag26();
             }
@@ -1029,15 +1029,15 @@ public sealed partial class RangeForm : Form
             {
                 result = tableFilters.GetFilterFlag28();
             }
-            else if (axol.Rank == bar.Rank)
+            else if (ComboBar29.Rank == bar.Rank)
             {
                 result = tableFilters.GetFilterFlag29();
             }
-            else if (axom.Rank == bar.Rank)
+            else if (ComboBar30.Rank == bar.Rank)
             {
                 result = tableFilters.GetFilterFlag30();
             }
-            else if (axon.Rank == bar.Rank)
+            else if (ComboBar31.Rank == bar.Rank)
             {
                 result = tableFilters.GetFilterFlag31();
             }

@@ -82,8 +82,8 @@ public sealed partial class RangeForm : Form
         }
         catch (System.Exception ev)
         {
-            axsu(ev);
-            // The error is logged through axsu, and the bare throw keeps the original stack trace
+            HandleException(ev);
+            // The error is logged through HandleException, and the bare throw keeps the original stack trace
             // for the caller.
             throw;
         }
@@ -136,7 +136,7 @@ public sealed partial class RangeForm : Form
         }
         catch (System.Exception ev)
         {
-            axsu(ev);
+            HandleException(ev);
             throw;
         }
     }
@@ -219,7 +219,7 @@ public sealed partial class RangeForm : Form
         }
         catch (System.Exception ev)
         {
-            axsu(ev);
+            HandleException(ev);
             throw;
         }
     }
@@ -297,7 +297,7 @@ public sealed partial class RangeForm : Form
         }
         catch (System.Exception ev)
         {
-            axsu(ev);
+            HandleException(ev);
             throw;
         }
     }
@@ -317,7 +317,7 @@ public sealed partial class RangeForm : Form
         }
         catch (System.Exception ev)
         {
-            axsu(ev);
+            HandleException(ev);
             throw;
         }
     }
@@ -357,7 +357,7 @@ public sealed partial class RangeForm : Form
         }
         catch (System.Exception ev)
         {
-            axsu(ev);
+            HandleException(ev);
             throw;
         }
     }
@@ -383,13 +383,13 @@ public sealed partial class RangeForm : Form
             if (CurrentValues.Count > 2)
             {
                 //Obtenemos la matriz inicial
-                axsv(GridHelper.Combine(GridHelper.CopyGrid(GetResultGridOne(), true), axsu()));
-                axsy(GridHelper.Combine(GridHelper.CopyGrid(axsx(), true), axsv()));
+                SetResultGridTwo(GridHelper.Combine(GridHelper.CopyGrid(GetResultGridOne(), true), GetWeightGridOne()));
+                SetResultGridFive(GridHelper.Combine(GridHelper.CopyGrid(GetResultGridFour(), true), GetWeightGridTwo()));
 
                 resultadoAux1 = new double[3];
                 resultadoAux2 = new double[3];
 
-                // Board size picks the street. 3 fills the first panel (axle), 4 also fills
+                // Board size picks the street. 3 fills the first panel (chartModelOne), 4 also fills
                 // chartModelTwo, and 5 also fills chartModelThree.
                 if (CurrentValues.Count == 3)
                 {
@@ -397,18 +397,18 @@ public sealed partial class RangeForm : Form
                     firstFilteredCache.axbt();
                     primaryTablesD.axbt();
 
-                    firstCombosCache = axsu(CurrentValues, GetResultGridTwo());
-                    primaryBoardB = axsu(CurrentValues, axsy());
-                    axsw(axsu(GetResultGridTwo(), firstCombosCache, axhe, FilterOne, heroWeightsA));
-                    axsz(axsu(axsy(), primaryBoardB, marksFour, FilterFour, villainWeights3));
+                    firstCombosCache = BuildComboCache(CurrentValues, GetResultGridTwo());
+                    primaryBoardB = BuildComboCache(CurrentValues, GetResultGridFive());
+                    SetResultGridThree(FilterCombos(GetResultGridTwo(), firstCombosCache, marksOne, FilterOne, heroWeightsA));
+                    SetResultGridSix(FilterCombos(GetResultGridFive(), primaryBoardB, marksFour, FilterFour, villainWeights3));
 
-                    resultadoAux1 = GridHelper.ComputeStats(axsw());
-                    resultadoAux2 = GridHelper.ComputeStats(axsz());
+                    resultadoAux1 = GridHelper.ComputeStats(GetResultGridThree());
+                    resultadoAux2 = GridHelper.ComputeStats(GetResultGridSix());
 
-                    axle.avue(resultadoAux1[2]);
-                    axle.avuf(resultadoAux2[2]);
-                    axle.avug(resultadoAux1[4]);
-                    axle.avuh(resultadoAux2[4]);
+                    chartModelOne.avue(resultadoAux1[2]);
+                    chartModelOne.avuf(resultadoAux2[2]);
+                    chartModelOne.avug(resultadoAux1[4]);
+                    chartModelOne.avuh(resultadoAux2[4]);
                 }
 
                 if (CurrentValues.Count == 4)
@@ -417,47 +417,47 @@ public sealed partial class RangeForm : Form
                     primaryTablesD.axbt();
                     // On turn and river, the earlier streets are recomputed from the first 3 (or
                     // 4) board cards, so the earlier panels stay filled.
-                    firstCombosCache = axsu(CurrentValues.Take(3).ToList(), GetResultGridTwo());
-                    primaryBoardB = axsu(CurrentValues.Take(3).ToList(), axsy());
+                    firstCombosCache = BuildComboCache(CurrentValues.Take(3).ToList(), GetResultGridTwo());
+                    primaryBoardB = BuildComboCache(CurrentValues.Take(3).ToList(), GetResultGridFive());
 
                     // When the earlier panel's azvp() is true, the narrowed grid is written back
                     // as the base, so later streets build on it. Otherwise the result stays local
                     // and the base is unchanged.
-                    if (axle.azvp())
+                    if (chartModelOne.azvp())
                     {
-                        axsv(axsu(GetResultGridTwo(), firstCombosCache, axhe, FilterOne, heroWeightsA));
-                        axsy(axsu(axsy(), primaryBoardB, marksFour, FilterFour, villainWeights3));
+                        SetResultGridTwo(FilterCombos(GetResultGridTwo(), firstCombosCache, marksOne, FilterOne, heroWeightsA));
+                        SetResultGridFive(FilterCombos(GetResultGridFive(), primaryBoardB, marksFour, FilterFour, villainWeights3));
                         resultadoAux1 = GridHelper.ComputeStats(GetResultGridTwo());
-                        resultadoAux2 = GridHelper.ComputeStats(axsy());
+                        resultadoAux2 = GridHelper.ComputeStats(GetResultGridFive());
                     }
                     else
                     {
-                        gan1 = axsu(GetResultGridTwo(), firstCombosCache, axhe, FilterOne, heroWeightsA);
-                        gan2 = axsu(axsy(), primaryBoardB, marksFour, FilterFour, villainWeights3);
+                        gan1 = FilterCombos(GetResultGridTwo(), firstCombosCache, marksOne, FilterOne, heroWeightsA);
+                        gan2 = FilterCombos(GetResultGridFive(), primaryBoardB, marksFour, FilterFour, villainWeights3);
                         resultadoAux1 = GridHelper.ComputeStats(gan1);
                         resultadoAux2 = GridHelper.ComputeStats(gan2);
                     }
 
-                    axle.avue(resultadoAux1[2]);
-                    axle.avuf(resultadoAux2[2]);
-                    axle.avug(resultadoAux1[4]);
-                    axle.avuh(resultadoAux2[4]);
+                    chartModelOne.avue(resultadoAux1[2]);
+                    chartModelOne.avuf(resultadoAux2[2]);
+                    chartModelOne.avug(resultadoAux1[4]);
+                    chartModelOne.avuh(resultadoAux2[4]);
 
-                    firstCombosCache = axsu(CurrentValues, GetResultGridTwo());
-                    primaryBoardB = axsu(CurrentValues, axsy());
-                    axsw(axsu(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB));
-                    axsz(axsu(axsy(), primaryBoardB, marksFive, FilterFive, villainWeights4));
-                    resultadoAux1 = GridHelper.ComputeStats(axsw());
-                    resultadoAux2 = GridHelper.ComputeStats(axsz());
+                    firstCombosCache = BuildComboCache(CurrentValues, GetResultGridTwo());
+                    primaryBoardB = BuildComboCache(CurrentValues, GetResultGridFive());
+                    SetResultGridThree(FilterCombos(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB));
+                    SetResultGridSix(FilterCombos(GetResultGridFive(), primaryBoardB, marksFive, FilterFive, villainWeights4));
+                    resultadoAux1 = GridHelper.ComputeStats(GetResultGridThree());
+                    resultadoAux2 = GridHelper.ComputeStats(GetResultGridSix());
 
                     chartModelTwo.avue(resultadoAux1[2]);
                     chartModelTwo.avuf(resultadoAux2[2]);
-                    if (axle.azvp())
+                    if (chartModelOne.azvp())
                     {
                         // Here the street value is expressed relative to the previous street's
                         // panel instead of the raw grid figure.
-                        chartModelTwo.avug(chartModelTwo.azvl() / axle.azvl());
-                        chartModelTwo.avuh(chartModelTwo.avuf() / axle.avuf());
+                        chartModelTwo.avug(chartModelTwo.azvl() / chartModelOne.azvl());
+                        chartModelTwo.avuh(chartModelTwo.avuf() / chartModelOne.avuf());
                     }
                     else
                     {
@@ -470,48 +470,48 @@ public sealed partial class RangeForm : Form
                 {
                     firstFilteredCache.axbt();
                     primaryTablesD.axbt();
-                    firstCombosCache = axsu(CurrentValues.Take(3).ToList(), GetResultGridTwo());
-                    primaryBoardB = axsu(CurrentValues.Take(3).ToList(), axsy());
-                    if (axle.azvp())
+                    firstCombosCache = BuildComboCache(CurrentValues.Take(3).ToList(), GetResultGridTwo());
+                    primaryBoardB = BuildComboCache(CurrentValues.Take(3).ToList(), GetResultGridFive());
+                    if (chartModelOne.azvp())
                     {
-                        axsv(axsu(GetResultGridTwo(), firstCombosCache, axhe, FilterOne, heroWeightsA));
-                        axsy(axsu(axsy(), primaryBoardB, marksFour, FilterFour, villainWeights3));
+                        SetResultGridTwo(FilterCombos(GetResultGridTwo(), firstCombosCache, marksOne, FilterOne, heroWeightsA));
+                        SetResultGridFive(FilterCombos(GetResultGridFive(), primaryBoardB, marksFour, FilterFour, villainWeights3));
                         resultadoAux1 = GridHelper.ComputeStats(GetResultGridTwo());
-                        resultadoAux2 = GridHelper.ComputeStats(axsy());
-                        axle.avue(resultadoAux1[2]);
-                        axle.avuf(resultadoAux2[2]);
+                        resultadoAux2 = GridHelper.ComputeStats(GetResultGridFive());
+                        chartModelOne.avue(resultadoAux1[2]);
+                        chartModelOne.avuf(resultadoAux2[2]);
 
-                        axle.avug(resultadoAux1[4]);
-                        axle.avuh(resultadoAux2[4]);
+                        chartModelOne.avug(resultadoAux1[4]);
+                        chartModelOne.avuh(resultadoAux2[4]);
                     }
                     else
                     {
-                        gan1 = axsu(GetResultGridTwo(), firstCombosCache, axhe, FilterOne, heroWeightsA);
-                        gan2 = axsu(axsy(), primaryBoardB, marksFour, FilterFour, villainWeights3);
+                        gan1 = FilterCombos(GetResultGridTwo(), firstCombosCache, marksOne, FilterOne, heroWeightsA);
+                        gan2 = FilterCombos(GetResultGridFive(), primaryBoardB, marksFour, FilterFour, villainWeights3);
 
                         resultadoAux1 = GridHelper.ComputeStats(gan1);
                         resultadoAux2 = GridHelper.ComputeStats(gan2);
-                        axle.avue(resultadoAux1[2]);
-                        axle.avuf(resultadoAux2[2]);
+                        chartModelOne.avue(resultadoAux1[2]);
+                        chartModelOne.avuf(resultadoAux2[2]);
 
-                        axle.avug(resultadoAux1[4]);
-                        axle.avuh(resultadoAux2[4]);
+                        chartModelOne.avug(resultadoAux1[4]);
+                        chartModelOne.avuh(resultadoAux2[4]);
                     }
 
-                    firstCombosCache = axsu(CurrentValues.Take(4).ToList(), GetResultGridTwo());
-                    primaryBoardB = axsu(CurrentValues.Take(4).ToList(), axsy());
+                    firstCombosCache = BuildComboCache(CurrentValues.Take(4).ToList(), GetResultGridTwo());
+                    primaryBoardB = BuildComboCache(CurrentValues.Take(4).ToList(), GetResultGridFive());
                     if (chartModelTwo.azvp())
                     {
-                        axsv(axsu(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB));
-                        axsy(axsu(axsy(), primaryBoardB, marksFive, FilterFive, villainWeights4));
+                        SetResultGridTwo(FilterCombos(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB));
+                        SetResultGridFive(FilterCombos(GetResultGridFive(), primaryBoardB, marksFive, FilterFive, villainWeights4));
                         resultadoAux1 = GridHelper.ComputeStats(GetResultGridTwo());
-                        resultadoAux2 = GridHelper.ComputeStats(axsy());
+                        resultadoAux2 = GridHelper.ComputeStats(GetResultGridFive());
                         chartModelTwo.avue(resultadoAux1[2]);
                         chartModelTwo.avuf(resultadoAux2[2]);
-                        if (axle.azvp())
+                        if (chartModelOne.azvp())
                         {
-                            chartModelTwo.avug(chartModelTwo.azvl() / axle.azvl());
-                            chartModelTwo.avuh(chartModelTwo.avuf() / axle.avuf());
+                            chartModelTwo.avug(chartModelTwo.azvl() / chartModelOne.azvl());
+                            chartModelTwo.avuh(chartModelTwo.avuf() / chartModelOne.avuf());
                         }
                         else
                         {
@@ -521,17 +521,17 @@ public sealed partial class RangeForm : Form
                     }
                     else
                     {
-                        gan1 = axsu(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB);
-                        gan2 = axsu(axsy(), primaryBoardB, marksFive, FilterFive, villainWeights4);
+                        gan1 = FilterCombos(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB);
+                        gan2 = FilterCombos(GetResultGridFive(), primaryBoardB, marksFive, FilterFive, villainWeights4);
 
                         resultadoAux1 = GridHelper.ComputeStats(gan1);
                         resultadoAux2 = GridHelper.ComputeStats(gan2);
                         chartModelTwo.avue(resultadoAux1[2]);
                         chartModelTwo.avuf(resultadoAux2[2]);
-                        if (axle.azvp())
+                        if (chartModelOne.azvp())
                         {
-                            chartModelTwo.avug(chartModelTwo.azvl() / axle.azvl());
-                            chartModelTwo.avuh(chartModelTwo.avuf() / axle.avuf());
+                            chartModelTwo.avug(chartModelTwo.azvl() / chartModelOne.azvl());
+                            chartModelTwo.avuh(chartModelTwo.avuf() / chartModelOne.avuf());
                         }
                         else
                         {
@@ -541,12 +541,12 @@ public sealed partial class RangeForm : Form
                     }
 
                     //Creamos la matriz de resultados
-                    firstCombosCache = axsu(CurrentValues, GetResultGridTwo());
-                    primaryBoardB = axsu(CurrentValues, axsy());
-                    axsw(axsu(GetResultGridTwo(), firstCombosCache, marksThree, FilterThree, heroWeightsC));
-                    axsz(axsu(axsy(), primaryBoardB, marksSix, FilterSix, villainWeights5));
-                    resultadoAux1 = GridHelper.ComputeStats(axsw());
-                    resultadoAux2 = GridHelper.ComputeStats(axsz());
+                    firstCombosCache = BuildComboCache(CurrentValues, GetResultGridTwo());
+                    primaryBoardB = BuildComboCache(CurrentValues, GetResultGridFive());
+                    SetResultGridThree(FilterCombos(GetResultGridTwo(), firstCombosCache, marksThree, FilterThree, heroWeightsC));
+                    SetResultGridSix(FilterCombos(GetResultGridFive(), primaryBoardB, marksSix, FilterSix, villainWeights5));
+                    resultadoAux1 = GridHelper.ComputeStats(GetResultGridThree());
+                    resultadoAux2 = GridHelper.ComputeStats(GetResultGridSix());
                     chartModelThree.avue(resultadoAux1[2]);
                     chartModelThree.avuf(resultadoAux2[2]);
 
@@ -559,10 +559,10 @@ public sealed partial class RangeForm : Form
                     }
                     else
                     {
-                        if (axle.azvp())
+                        if (chartModelOne.azvp())
                         {
-                            chartModelThree.avug(chartModelThree.azvl() / axle.azvl());
-                            chartModelThree.avuh(chartModelThree.avuf() / axle.avuf());
+                            chartModelThree.avug(chartModelThree.azvl() / chartModelOne.azvl());
+                            chartModelThree.avuh(chartModelThree.avuf() / chartModelOne.avuf());
                         }
                         else
                         {
@@ -574,23 +574,23 @@ public sealed partial class RangeForm : Form
 
                 // && binds before ||. The filtered grids are shown only when the current street's
                 // panel has azvp() true. Otherwise the base grids are shown.
-                if (CurrentValues.Count == 3 && axle.azvp() || CurrentValues.Count == 4 && chartModelTwo.azvp() || CurrentValues.Count == 5 && chartModelThree.azvp())
+                if (CurrentValues.Count == 3 && chartModelOne.azvp() || CurrentValues.Count == 4 && chartModelTwo.azvp() || CurrentValues.Count == 5 && chartModelThree.azvp())
                 {
-                    firstFilteredCache = axsu(CurrentValues, axsw());
-                    primaryTablesD = axsu(CurrentValues, axsz());
-                    heroGrid.avog(GridHelper.CopyGrid(axsw(), true));
-                    legendSetTwo.avog(GridHelper.CopyGrid(axsz(), true));
+                    firstFilteredCache = BuildComboCache(CurrentValues, GetResultGridThree());
+                    primaryTablesD = BuildComboCache(CurrentValues, GetResultGridSix());
+                    heroGrid.avog(GridHelper.CopyGrid(GetResultGridThree(), true));
+                    legendSetTwo.avog(GridHelper.CopyGrid(GetResultGridSix(), true));
                 }
                 else
                 {
                     heroGrid.avog(GridHelper.CopyGrid(GetResultGridTwo(), true));
-                    legendSetTwo.avog(GridHelper.CopyGrid(axsy(), true));
+                    legendSetTwo.avog(GridHelper.CopyGrid(GetResultGridFive(), true));
                 }
 
                 // The mark set and filter caches passed must match the street just computed.
                 if (CurrentValues.Count == 3)
                 {
-                    ShowMatchup(axhe, firstCombosCache, firstFilteredCache);
+                    ShowMatchup(marksOne, firstCombosCache, firstFilteredCache);
                     ApplyResults(marksFour, primaryBoardB, primaryTablesD);
                 }
                 else if (CurrentValues.Count == 4)
@@ -606,7 +606,7 @@ public sealed partial class RangeForm : Form
 
                 LayoutBars();
 
-                if (axia)
+                if (flagOne)
                 {
                     var aux = legendSetTwo.aztz();
                     nMezcla = string.Join(string.Empty, leftSummary.azvf());
@@ -630,10 +630,10 @@ public sealed partial class RangeForm : Form
                         leftSummary.avsy("");
                         leftSummary.avsz("");
 
-                        axph.Text = "Calculando...";
-                        axpi.Text = "Calculando...";
-                        axph.ForeColor = Color.Gray;
-                        axpi.ForeColor = Color.Gray;
+                        labelEightyThree.Text = "Calculando...";
+                        labelEightyFour.Text = "Calculando...";
+                        labelEightyThree.ForeColor = Color.Gray;
+                        labelEightyFour.ForeColor = Color.Gray;
                     }
                     else
                     {
@@ -671,62 +671,62 @@ public sealed partial class RangeForm : Form
                         leftSummary.avsy(AUXX[1].ToString("#00.00"));
                         leftSummary.avsz(AUXX[2].ToString("#00.00"));
 
-                        axph.Text = "GANO: " + ((AUXX[0] + (AUXX[2] / 2))).ToString("#0.00") + "%";
-                        axpi.Text = "GANO: " + ((AUXX[1] + (AUXX[2] / 2))).ToString("#0.00") + "%";
+                        labelEightyThree.Text = "GANO: " + ((AUXX[0] + (AUXX[2] / 2))).ToString("#0.00") + "%";
+                        labelEightyFour.Text = "GANO: " + ((AUXX[1] + (AUXX[2] / 2))).ToString("#0.00") + "%";
 
                         // The side with the larger share is shown green and the other red. Equal
                         // shares give the second label green.
                         if (AUXX[0] > AUXX[1])
                         {
-                            axph.ForeColor = Color.Green;
-                            axpi.ForeColor = Color.IndianRed;
+                            labelEightyThree.ForeColor = Color.Green;
+                            labelEightyFour.ForeColor = Color.IndianRed;
                         }
                         else
                         {
-                            axph.ForeColor = Color.IndianRed;
-                            axpi.ForeColor = Color.Green;
+                            labelEightyThree.ForeColor = Color.IndianRed;
+                            labelEightyFour.ForeColor = Color.Green;
                         }
                     }
                     leftSummary.Refresh();
                 }
-                else if (axic)
+                else if (flagThree)
                 {
                     var aux = heroGrid.aztz();
-                    nMezcla = string.Join(string.Empty, axmp.azvf());
+                    nMezcla = string.Join(string.Empty, rightSummary.azvf());
                     AUXX = new double[3];
 
-                    if (CurrentValues.Count(entry => HasTextF(entry)) < 3 || axmp.azvf().Count < 2 || GridHelper.HasNoLiveCombo(aux))
+                    if (CurrentValues.Count(entry => HasTextF(entry)) < 3 || rightSummary.azvf().Count < 2 || GridHelper.HasNoLiveCombo(aux))
                     {
-                        axmp.avst("");
-                        axmp.avss("");
-                        axmp.avsu("");
-                        axmp.avsv("");
-                        axmp.avsw("");
-                        axmp.avss(GridHelper.CreateEmptyGrid());
-                        axmp.avst(GridHelper.CreateEmptyGrid());
-                        axmp.avsu(GridHelper.CreateEmptyGrid());
+                        rightSummary.avst("");
+                        rightSummary.avss("");
+                        rightSummary.avsu("");
+                        rightSummary.avsv("");
+                        rightSummary.avsw("");
+                        rightSummary.avss(GridHelper.CreateEmptyGrid());
+                        rightSummary.avst(GridHelper.CreateEmptyGrid());
+                        rightSummary.avsu(GridHelper.CreateEmptyGrid());
 
-                        axmp.avsx("");
-                        axmp.avsy("");
-                        axmp.avsz("");
+                        rightSummary.avsx("");
+                        rightSummary.avsy("");
+                        rightSummary.avsz("");
 
-                        axph.Text = "Calculando...";
-                        axpi.Text = "Calculando...";
-                        axph.ForeColor = Color.Gray;
-                        axpi.ForeColor = Color.Gray;
+                        labelEightyThree.Text = "Calculando...";
+                        labelEightyFour.Text = "Calculando...";
+                        labelEightyThree.ForeColor = Color.Gray;
+                        labelEightyFour.ForeColor = Color.Gray;
                     }
                     else
                     {
                         AUX = SplitResultsByRange(nMezcla, CurrentValues, aux);
                         AUXX = AUX.Item1;
 
-                        axmp.avsu(AUXX[0].ToString("#00.00"));
-                        axmp.avsv(AUXX[1].ToString("#00.00"));
-                        axmp.avsw(AUXX[2].ToString("#00.00"));
+                        rightSummary.avsu(AUXX[0].ToString("#00.00"));
+                        rightSummary.avsv(AUXX[1].ToString("#00.00"));
+                        rightSummary.avsw(AUXX[2].ToString("#00.00"));
 
-                        axmp.avss(AUX.Item2);
-                        axmp.avst(AUX.Item3);
-                        axmp.avsu(AUX.Item4);
+                        rightSummary.avss(AUX.Item2);
+                        rightSummary.avst(AUX.Item3);
+                        rightSummary.avsu(AUX.Item4);
 
                         if (CurrentValues.Count == 3)
                         {
@@ -741,66 +741,66 @@ public sealed partial class RangeForm : Form
                             AUXX = AUX.Item1;
                         }
 
-                        axmp.avst((AUXX[0] + AUXX[2] / 2).ToString("#0.00"));
-                        axmp.avss((AUXX[1] + AUXX[2] / 2).ToString("#0.00"));
+                        rightSummary.avst((AUXX[0] + AUXX[2] / 2).ToString("#0.00"));
+                        rightSummary.avss((AUXX[1] + AUXX[2] / 2).ToString("#0.00"));
 
-                        axmp.avsx(AUXX[0].ToString("#00.00"));
-                        axmp.avsy(AUXX[1].ToString("#00.00"));
-                        axmp.avsz(AUXX[2].ToString("#00.00"));
+                        rightSummary.avsx(AUXX[0].ToString("#00.00"));
+                        rightSummary.avsy(AUXX[1].ToString("#00.00"));
+                        rightSummary.avsz(AUXX[2].ToString("#00.00"));
 
-                        // In this branch the labels are mirrored: axph shows index 1 and axpi
+                        // In this branch the labels are mirrored: labelEightyThree shows index 1 and labelEightyFour
                         // shows index 0. The colours are mirrored to match.
-                        axph.Text = "GANO: " + ((AUXX[1] + (AUXX[2] / 2))).ToString("#0.00") + "%";
-                        axpi.Text = "GANO: " + ((AUXX[0] + (AUXX[2] / 2))).ToString("#0.00") + "%";
+                        labelEightyThree.Text = "GANO: " + ((AUXX[1] + (AUXX[2] / 2))).ToString("#0.00") + "%";
+                        labelEightyFour.Text = "GANO: " + ((AUXX[0] + (AUXX[2] / 2))).ToString("#0.00") + "%";
 
                         if (AUXX[0] > AUXX[1])
                         {
-                            axph.ForeColor = Color.IndianRed;
-                            axpi.ForeColor = Color.Green;
+                            labelEightyThree.ForeColor = Color.IndianRed;
+                            labelEightyFour.ForeColor = Color.Green;
                         }
                         else
                         {
-                            axph.ForeColor = Color.Green;
-                            axpi.ForeColor = Color.IndianRed;
+                            labelEightyThree.ForeColor = Color.Green;
+                            labelEightyFour.ForeColor = Color.IndianRed;
                         }
                     }
-                    axmp.Refresh();
+                    rightSummary.Refresh();
                 }
             }
             else
             {
                 HideBars();
-                if (axia)
+                if (flagOne)
                 {
                     leftSummary.avsv(false);
                 }
-                if (axic)
+                if (flagThree)
                 {
-                    axmp.avsv(false);
+                    rightSummary.avsv(false);
                 }
                 HideSummaries();
                 heroGrid.avog(GridHelper.CopyGrid(GetResultGridOne(), true));
-                legendSetTwo.avog(GridHelper.CopyGrid(axsx(), true));
+                legendSetTwo.avog(GridHelper.CopyGrid(GetResultGridFour(), true));
             }
 
             // This runs on every path after the panels were set above, so these avug/avuh values
             // become -1 before the repaint.
-            if (axia)
+            if (flagOne)
             {
-                axle.avug(-1);
+                chartModelOne.avug(-1);
                 chartModelTwo.avug(-1);
                 chartModelThree.avug(-1);
             }
-            if (axic)
+            if (flagThree)
             {
-                axle.avuh(-1);
+                chartModelOne.avuh(-1);
                 chartModelTwo.avuh(-1);
                 chartModelThree.avuh(-1);
             }
             heroGrid.Refresh();
             legendSetTwo.Refresh();
             barContainer.Refresh();
-            axle.Refresh();
+            chartModelOne.Refresh();
             chartModelTwo.Refresh();
             chartModelThree.Refresh();
 
@@ -816,7 +816,7 @@ public sealed partial class RangeForm : Form
         }
         catch (System.Exception ev)
         {
-            axsu(ev);
+            HandleException(ev);
             throw;
         }
     }

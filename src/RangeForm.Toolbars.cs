@@ -96,8 +96,8 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
         }
         catch (Exception ex)
         {
-            this.axsu(ex);
-            // The exception is passed to axsu and then rethrown with its stack trace kept, so the
+            this.HandleException(ex);
+            // The exception is passed to HandleException and then rethrown with its stack trace kept, so the
             // caller or the worker still sees the failure.
             throw;
         }
@@ -140,7 +140,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                 location.Y += 25;
             }
         }
-        catch (Exception ex) { this.axsu(ex); throw; }
+        catch (Exception ex) { this.HandleException(ex); throw; }
     }
 
     /// <summary>
@@ -174,7 +174,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
                 location.Y += 25;
             }
         }
-        catch (Exception ex) { this.axsu(ex); throw; }
+        catch (Exception ex) { this.HandleException(ex); throw; }
     }
 
     /// <summary>
@@ -191,7 +191,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
             foreach (MetricsToolbar toolbar in toolbars) { firstPanel.Controls.Remove(toolbar); toolbar.Dispose(); }
         }
-        catch (Exception ex) { this.axsu(ex); throw; }
+        catch (Exception ex) { this.HandleException(ex); throw; }
     }
 
     /// <summary>
@@ -205,7 +205,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
             List<MetricsToolbar> toolbars = panelOne.Controls.OfType<MetricsToolbar>().ToList();
             foreach (MetricsToolbar toolbar in toolbars) { panelOne.Controls.Remove(toolbar); toolbar.Dispose(); }
         }
-        catch (Exception ex) { this.axsu(ex); throw; }
+        catch (Exception ex) { this.HandleException(ex); throw; }
     }
 
     /// <summary>
@@ -250,7 +250,7 @@ public sealed partial class RangeForm : System.Windows.Forms.Form
 
             barContainer.Visible = true;
         }
-        catch (Exception ex) { this.axsu(ex); throw; }
+        catch (Exception ex) { this.HandleException(ex); throw; }
     }
 
     #endregion

@@ -318,7 +318,7 @@ if(isFirst)
 {
 // Closing the first player's summary clears the shared export state and replots the second
 // player's points and legend grid, both filtered by the current values.
-this.flagOne=active;this.leftSummaryPanel.Visible=false;this.labelThirtySeven.Text=StringTable.Get(1213437476);this.leftSummary.Reset(true);this.exportState.Clear();this.PlotComboPointsTwo(GridHelper.FilterGrid(this.CurrentValues, this.GetResultGridFour()));this.legendSetTwo.LoadGrid(GridHelper.FilterGrid(this.CurrentValues, this.legendSetTwo.GetGrid()));this.legendSetTwo.Refresh();
+this.flagOne=active;this.leftSummaryPanel.Visible=false;this.labelThirtySeven.Text=StringTable.Get(1213437476);this.leftSummary.Reset(true);this.exportState.Clear();this.SetResultGridFour(GridHelper.FilterGrid(this.CurrentValues, this.GetResultGridFour()));this.legendSetTwo.LoadGrid(GridHelper.FilterGrid(this.CurrentValues, this.legendSetTwo.GetGrid()));this.legendSetTwo.Refresh();
 }
 else
 {
@@ -326,7 +326,7 @@ if(isSecond)
 {
 // Closing the second player's summary clears the shared export state and replots the first
 // player's points and grid.
-this.flagThree=active;this.rightSummaryPanel.Visible=false;this.labelForty.Text=StringTable.Get(1213437476);this.rightSummary.Reset(true);this.exportState.Clear();this.PlotComboPoints(GridHelper.FilterGrid(this.CurrentValues, this.GetResultGridOne()));this.heroGrid.LoadGrid(GridHelper.FilterGrid(this.CurrentValues, this.heroGrid.GetGrid()));this.heroGrid.Refresh();
+this.flagThree=active;this.rightSummaryPanel.Visible=false;this.labelForty.Text=StringTable.Get(1213437476);this.rightSummary.Reset(true);this.exportState.Clear();this.SetResultGridOne(GridHelper.FilterGrid(this.CurrentValues, this.GetResultGridOne()));this.heroGrid.LoadGrid(GridHelper.FilterGrid(this.CurrentValues, this.heroGrid.GetGrid()));this.heroGrid.Refresh();
 }
 }
 }
@@ -368,13 +368,13 @@ if(isFirst)
 {
 // Only one summary panel is visible at a time. The other is reset and hidden, and the two labels
 // swap texts.
-this.flagOne=true;this.flagThree=false;this.PlotComboPoints(GridHelper.FilterGrid(this.CurrentValues, this.GetResultGridOne()));this.heroGrid.LoadGrid(GridHelper.FilterGrid(this.CurrentValues, this.heroGrid.GetGrid()));this.leftSummary.ApplyState(this.exportState.GetState());this.rightSummary.Reset(true);this.rightSummaryPanel.Visible=false;this.leftSummaryPanel.BringToFront();this.leftSummaryPanel.Visible=true;this.labelThirtySeven.Text=StringTable.Get(1213437493);this.labelForty.Text=StringTable.Get(1213437476);
+this.flagOne=true;this.flagThree=false;this.SetResultGridOne(GridHelper.FilterGrid(this.CurrentValues, this.GetResultGridOne()));this.heroGrid.LoadGrid(GridHelper.FilterGrid(this.CurrentValues, this.heroGrid.GetGrid()));this.leftSummary.ApplyState(this.exportState.GetState());this.rightSummary.Reset(true);this.rightSummaryPanel.Visible=false;this.leftSummaryPanel.BringToFront();this.leftSummaryPanel.Visible=true;this.labelThirtySeven.Text=StringTable.Get(1213437493);this.labelForty.Text=StringTable.Get(1213437476);
 }
 else
 {
 if(isSecond)
 {
-this.flagOne=false;this.flagThree=true;this.PlotComboPointsTwo(GridHelper.FilterGrid(this.CurrentValues, this.GetResultGridFour()));this.legendSetTwo.LoadGrid(GridHelper.FilterGrid(this.CurrentValues, this.legendSetTwo.GetGrid()));this.rightSummary.ApplyState(this.exportState.GetState());this.leftSummary.Reset(true);this.leftSummaryPanel.Visible=false;this.rightSummaryPanel.BringToFront();this.rightSummaryPanel.Visible=true;this.labelThirtySeven.Text=StringTable.Get(1213437476);this.labelForty.Text=StringTable.Get(1213437493);
+this.flagOne=false;this.flagThree=true;this.SetResultGridFour(GridHelper.FilterGrid(this.CurrentValues, this.GetResultGridFour()));this.legendSetTwo.LoadGrid(GridHelper.FilterGrid(this.CurrentValues, this.legendSetTwo.GetGrid()));this.rightSummary.ApplyState(this.exportState.GetState());this.leftSummary.Reset(true);this.leftSummaryPanel.Visible=false;this.rightSummaryPanel.BringToFront();this.rightSummaryPanel.Visible=true;this.labelThirtySeven.Text=StringTable.Get(1213437476);this.labelForty.Text=StringTable.Get(1213437493);
 }
 }
 // Results are recalculated after the switch, even when neither flag is set and nothing else

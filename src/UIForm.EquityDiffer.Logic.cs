@@ -72,15 +72,15 @@ public sealed partial class RangeForm
 						// only after the join, at index 2 for the value and index 4 for the level.
 						Parallel.Invoke
 						(
-							() => { qb.axaj(axhe, axle.GetChecked(), axge.avrf(), axle.azvf(), GridHelper.CopyWithFlags(axsy(), true, false), ref arrSost1); },
-						    () => { qb.axaj(marksFour, axle.GetChecked(), axgf.avtf(), axle.azvg(), GridHelper.CopyWithFlags(axsx(), true, false), ref arrSost2); }
+							() => { qb.axaj(marksOne, chartModelOne.GetChecked(), axge.avrf(), chartModelOne.azvf(), GridHelper.CopyWithFlags(GetResultGridFive(), true, false), ref arrSost1); },
+						    () => { qb.axaj(marksFour, chartModelOne.GetChecked(), axgf.avtf(), chartModelOne.azvg(), GridHelper.CopyWithFlags(GetResultGridFour(), true, false), ref arrSost2); }
 						);
 						#endregion
 
-					    axle.SetFirstValue(arrSost1[2]);
-					    axle.SetSecondValue(arrSost2[2]);
-						axle.SetFirstLevel(arrSost1[4]);
-						axle.SetSecondLevel(arrSost2[4]);
+					    chartModelOne.SetFirstValue(arrSost1[2]);
+					    chartModelOne.SetSecondValue(arrSost2[2]);
+						chartModelOne.SetFirstLevel(arrSost1[4]);
+						chartModelOne.SetSecondLevel(arrSost2[4]);
 					}
 					//---------------- кейс---------------------
 					if(CurrentValues.Count == 4)
@@ -96,10 +96,10 @@ public sealed partial class RangeForm
 						#endregion
 
 						#region 2
-						// For the first stage, the axle checkbox chooses the path. When checked,
+						// For the first stage, the chartModelOne checkbox chooses the path. When checked,
 						// the B filters are applied and axak runs without a prebuilt grid. When
 						// unchecked, the grids are built first and passed to axal.
-						if(axle.GetChecked())
+						if(chartModelOne.GetChecked())
 						{
 							Parallel.Invoke
 							(
@@ -109,8 +109,8 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { qb.axak(marksTwo, axle.azvm(), axge.avrg(), axle.azvi(), null, ref arrSost1); },
-								() => { qb.axak(marksFive, axle.axaa(), axgf.avth(), axle.axab(), null, ref arrSost2); }
+								() => { qb.axak(marksTwo, chartModelOne.azvm(), axge.avrg(), chartModelOne.azvi(), null, ref arrSost1); },
+								() => { qb.axak(marksFive, chartModelOne.axaa(), axgf.avth(), chartModelOne.axab(), null, ref arrSost2); }
 							);
 						}
 						else
@@ -122,20 +122,20 @@ public sealed partial class RangeForm
 							// by the lambdas. They are used only after this join completes.
 							Parallel.Invoke
 							(
-								() => { arrValuesCBushka1 = GridHelper.CopyWithFlags(axsy(), true, false); },
-								() => { arrValuesEQBushka1 = GridHelper.CopyWithFlags(axsx(), true, false); }
+								() => { arrValuesCBushka1 = GridHelper.CopyWithFlags(GetResultGridFive(), true, false); },
+								() => { arrValuesEQBushka1 = GridHelper.CopyWithFlags(GetResultGridFour(), true, false); }
 							);
 
 							Parallel.Invoke
 							(
-								() => { qb.axal(marksTwo, axle.azvm(), axge.avrg(), axle.azvi(), arrValuesCBushka1, ref arrSost1); },
-								() => { qb.axal(marksFive, axle.axaa(), axgf.avth(), axle.axab(), arrValuesEQBushka1, ref arrSost2); }
+								() => { qb.axal(marksTwo, chartModelOne.azvm(), axge.avrg(), chartModelOne.azvi(), arrValuesCBushka1, ref arrSost1); },
+								() => { qb.axal(marksFive, chartModelOne.axaa(), axgf.avth(), chartModelOne.axab(), arrValuesEQBushka1, ref arrSost2); }
 							);
 						}
-						axle.SetFirstValue(arrSost1[2]);
-						axle.SetSecondValue(arrSost2[2]);
-						axle.SetFirstLevel(arrSost1[4]);
-						axle.SetSecondLevel(arrSost2[4]);
+						chartModelOne.SetFirstValue(arrSost1[2]);
+						chartModelOne.SetSecondValue(arrSost2[2]);
+						chartModelOne.SetFirstLevel(arrSost1[4]);
+						chartModelOne.SetSecondLevel(arrSost2[4]);
 						#endregion
 
 						#region 3
@@ -153,21 +153,21 @@ public sealed partial class RangeForm
 
 						Parallel.Invoke
 						(
-							() => { qb.axaj(marksTwo, chartModelTwo.GetChecked(), axge.avrg(), axle.azvi(), GridHelper.CopyWithFlags(axsy(), true, false), ref arrSost1); },
-							() => { qb.axaj(marksFive, chartModelTwo.GetChecked(), axgf.avth(), axle.axab(), GridHelper.CopyWithFlags(axsx(), true, false), ref arrSost2); }
+							() => { qb.axaj(marksTwo, chartModelTwo.GetChecked(), axge.avrg(), chartModelOne.azvi(), GridHelper.CopyWithFlags(GetResultGridFive(), true, false), ref arrSost1); },
+							() => { qb.axaj(marksFive, chartModelTwo.GetChecked(), axgf.avth(), chartModelOne.axab(), GridHelper.CopyWithFlags(GetResultGridFour(), true, false), ref arrSost2); }
 						);
 						#endregion
 
 						#region 4
 						chartModelTwo.SetFirstValue(arrSost1[2]);
 						chartModelTwo.SetSecondValue(arrSost2[2]);
-						if(axle.GetChecked())
+						if(chartModelOne.GetChecked())
 						{
 							// When the previous stage is checked, the level is this stage's value
 							// relative to it. For example, 0.30 / 0.60 gives 0.5. When it is not
 							// checked, the level comes straight from arrSost[4].
-							chartModelTwo.SetFirstLevel(chartModelTwo.GetFirstValue() / axle.GetFirstValue());
-							chartModelTwo.SetSecondLevel(chartModelTwo.GetSecondValue() / axle.GetSecondValue());
+							chartModelTwo.SetFirstLevel(chartModelTwo.GetFirstValue() / chartModelOne.GetFirstValue());
+							chartModelTwo.SetSecondLevel(chartModelTwo.GetSecondValue() / chartModelOne.GetSecondValue());
 						}
 						else
 						{
@@ -190,7 +190,7 @@ public sealed partial class RangeForm
 						#endregion
 
 						#region 2
-						if(axle.GetChecked())
+						if(chartModelOne.GetChecked())
 						{
 							Parallel.Invoke
 							(
@@ -200,8 +200,8 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { qb.axam(marksThree, axle.azvm(), axge.avrh(), axle.azvi(), null, ref arrSost1); },
-								() => { qb.axam(marksSix, axle.axaa(), axgf.avti(), axle.axab(), null, ref arrSost2); }
+								() => { qb.axam(marksThree, chartModelOne.azvm(), axge.avrh(), chartModelOne.azvi(), null, ref arrSost1); },
+								() => { qb.axam(marksSix, chartModelOne.axaa(), axgf.avti(), chartModelOne.axab(), null, ref arrSost2); }
 							);
 
 						}
@@ -212,20 +212,20 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { arrValuesCBushka1 = GridHelper.CopyWithFlags(axsy(), true, false); },
-								() => { arrValuesEQBushka1 = GridHelper.CopyWithFlags(axsx(), true, false); }
+								() => { arrValuesCBushka1 = GridHelper.CopyWithFlags(GetResultGridFive(), true, false); },
+								() => { arrValuesEQBushka1 = GridHelper.CopyWithFlags(GetResultGridFour(), true, false); }
 							);
 
 							Parallel.Invoke
 							(
-								() => { qb.axan(marksThree, axle.azvm(), axge.avrh(), axle.azvi(), arrValuesCBushka1, ref arrSost1); },
-								() => { qb.axan(marksSix, axle.axaa(), axgf.avti(), axle.axab(), arrValuesEQBushka1, ref arrSost2); }
+								() => { qb.axan(marksThree, chartModelOne.azvm(), axge.avrh(), chartModelOne.azvi(), arrValuesCBushka1, ref arrSost1); },
+								() => { qb.axan(marksSix, chartModelOne.axaa(), axgf.avti(), chartModelOne.axab(), arrValuesEQBushka1, ref arrSost2); }
 							);
 						}
-						axle.SetFirstValue(arrSost1[2]);
-						axle.SetSecondValue(arrSost2[2]);
-						axle.SetFirstLevel(arrSost1[4]);
-						axle.SetSecondLevel(arrSost2[4]);
+						chartModelOne.SetFirstValue(arrSost1[2]);
+						chartModelOne.SetSecondValue(arrSost2[2]);
+						chartModelOne.SetFirstLevel(arrSost1[4]);
+						chartModelOne.SetSecondLevel(arrSost2[4]);
 						#endregion
 
 						#region 3
@@ -236,7 +236,7 @@ public sealed partial class RangeForm
 						);
 
 						// For the second of five stages, the choice depends on chartModelTwo
-						// rather than axle.
+						// rather than chartModelOne.
 						if(chartModelTwo.GetChecked())
 						{
 							Parallel.Invoke
@@ -247,8 +247,8 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { qb.axak(marksThree, axle.azvm(), axge.avrh(), axle.azvi(), null, ref arrSost1); },
-								() => { qb.axak(marksSix, axle.axaa(), axgf.avti(), axle.axab(), null, ref arrSost2); }
+								() => { qb.axak(marksThree, chartModelOne.azvm(), axge.avrh(), chartModelOne.azvi(), null, ref arrSost1); },
+								() => { qb.axak(marksSix, chartModelOne.axaa(), axgf.avti(), chartModelOne.axab(), null, ref arrSost2); }
 							);
 						}
 						else
@@ -258,22 +258,22 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { arrValuesCBushka1 = GridHelper.CopyWithFlags(axsy(), true, false); },
-								() => { arrValuesEQBushka1 = GridHelper.CopyWithFlags(axsx(), true, false); }
+								() => { arrValuesCBushka1 = GridHelper.CopyWithFlags(GetResultGridFive(), true, false); },
+								() => { arrValuesEQBushka1 = GridHelper.CopyWithFlags(GetResultGridFour(), true, false); }
 							);
 
 							Parallel.Invoke
 							(
-								() => { qb.axal(marksThree, axle.azvm(), axge.avrh(), axle.azvi(), arrValuesCBushka1, ref arrSost1); },
-								() => { qb.axal(marksSix, axle.axaa(), axgf.avti(), axle.axab(), arrValuesEQBushka1, ref arrSost2); }
+								() => { qb.axal(marksThree, chartModelOne.azvm(), axge.avrh(), chartModelOne.azvi(), arrValuesCBushka1, ref arrSost1); },
+								() => { qb.axal(marksSix, chartModelOne.axaa(), axgf.avti(), chartModelOne.axab(), arrValuesEQBushka1, ref arrSost2); }
 							);
 						}
 						chartModelTwo.SetFirstValue(arrSost1[2]);
 						chartModelTwo.SetSecondValue(arrSost2[2]);
-						if(axle.GetChecked())
+						if(chartModelOne.GetChecked())
 						{
-							chartModelTwo.SetFirstLevel(chartModelTwo.GetFirstValue() / axle.GetFirstValue());
-							chartModelTwo.SetSecondLevel(chartModelTwo.GetSecondValue() / axle.GetSecondValue());
+							chartModelTwo.SetFirstLevel(chartModelTwo.GetFirstValue() / chartModelOne.GetFirstValue());
+							chartModelTwo.SetSecondLevel(chartModelTwo.GetSecondValue() / chartModelOne.GetSecondValue());
 						}
 						else
 						{
@@ -297,8 +297,8 @@ public sealed partial class RangeForm
 
 						Parallel.Invoke
 						(
-							() => { qb.axaj(marksThree, chartModelThree.GetChecked(), axge.avrh(), axle.azvi(), GridHelper.CopyWithFlags(axsy(), true, false), ref arrSost1); },
-							() => { qb.axaj(marksSix, chartModelThree.GetChecked(), axgf.avti(), axle.axab(), GridHelper.CopyWithFlags(axsx(), true, false), ref arrSost2); }
+							() => { qb.axaj(marksThree, chartModelThree.GetChecked(), axge.avrh(), chartModelOne.azvi(), GridHelper.CopyWithFlags(GetResultGridFive(), true, false), ref arrSost1); },
+							() => { qb.axaj(marksSix, chartModelThree.GetChecked(), axgf.avti(), chartModelOne.axab(), GridHelper.CopyWithFlags(GetResultGridFour(), true, false), ref arrSost2); }
 						);
 
 						chartModelThree.SetFirstValue(arrSost1[2]);
@@ -306,14 +306,14 @@ public sealed partial class RangeForm
 						if(chartModelTwo.GetChecked())
 						{
 							// The level is measured against the nearest checked earlier stage:
-							// chartModelTwo first, then axle, and otherwise the raw arrSost[4].
+							// chartModelTwo first, then chartModelOne, and otherwise the raw arrSost[4].
 							chartModelThree.SetFirstLevel(chartModelThree.GetFirstValue() / chartModelTwo.GetFirstValue());
 							chartModelThree.SetSecondLevel(chartModelThree.GetSecondValue() / chartModelTwo.GetSecondValue());
 						}
-						else if(axle.GetChecked())
+						else if(chartModelOne.GetChecked())
 						{
-							chartModelThree.SetFirstLevel(chartModelThree.GetFirstValue() / axle.GetFirstValue());
-							chartModelThree.SetSecondLevel(chartModelThree.GetSecondValue() / axle.GetSecondValue());
+							chartModelThree.SetFirstLevel(chartModelThree.GetFirstValue() / chartModelOne.GetFirstValue());
+							chartModelThree.SetSecondLevel(chartModelThree.GetSecondValue() / chartModelOne.GetSecondValue());
 						}
 						else
 						{
@@ -326,20 +326,20 @@ public sealed partial class RangeForm
 				#endregion
 
 				// The source grids depend on whether the last stage for the current count is
-				// checked. For 3, 4 and 5 values that is axle, chartModelTwo and chartModelThree.
-				// When it is checked, the filtered caches are rebuilt and axsw/axsz feed the
-				// grids. Otherwise the unfiltered GetResultGridTwo/axsy grids are used.
-				if((CurrentValues.Count == 3 && axle.GetChecked()) || (CurrentValues.Count == 4 && chartModelTwo.GetChecked()) || (CurrentValues.Count == 5 && chartModelThree.GetChecked())) { Parallel.Invoke(() => { RebuildFirstFilteredCache(); }, () => { RebuildSecondFilteredCache(); }); heroGrid.SetAllResults(GridHelper.CopyGrid(axsw(), true)); legendSetTwo.SetAllResults(GridHelper.CopyGrid(axsz(), true)); }
-				else { heroGrid.SetAllResults(GridHelper.CopyGrid(GetResultGridTwo(), true)); legendSetTwo.SetAllResults(GridHelper.CopyGrid(axsy(), true)); }
+				// checked. For 3, 4 and 5 values that is chartModelOne, chartModelTwo and chartModelThree.
+				// When it is checked, the filtered caches are rebuilt and GetResultGridThree/GetResultGridSix feed the
+				// grids. Otherwise the unfiltered GetResultGridTwo/GetResultGridFive grids are used.
+				if((CurrentValues.Count == 3 && chartModelOne.GetChecked()) || (CurrentValues.Count == 4 && chartModelTwo.GetChecked()) || (CurrentValues.Count == 5 && chartModelThree.GetChecked())) { Parallel.Invoke(() => { RebuildFirstFilteredCache(); }, () => { RebuildSecondFilteredCache(); }); heroGrid.SetAllResults(GridHelper.CopyGrid(GetResultGridThree(), true)); legendSetTwo.SetAllResults(GridHelper.CopyGrid(GetResultGridSix(), true)); }
+				else { heroGrid.SetAllResults(GridHelper.CopyGrid(GetResultGridTwo(), true)); legendSetTwo.SetAllResults(GridHelper.CopyGrid(GetResultGridFive(), true)); }
 
 				// подсчет общего кэша -------------
 				#region 1
 				{
-					// The matchup and results use the marks of the last stage: axhe/marksFour for
+					// The matchup and results use the marks of the last stage: marksOne/marksFour for
 					// three values, marksTwo/marksFive for four, and marksThree/marksSix for five.
 					if(CurrentValues.Count == 3)
 					{
-						ShowMatchup(axhe, firstCombosCache, firstFilteredCache);
+						ShowMatchup(marksOne, firstCombosCache, firstFilteredCache);
 						ApplyResults(marksFour, primaryBoardB, primaryTablesD);
 					}
 					if(CurrentValues.Count == 4)
@@ -358,7 +358,7 @@ public sealed partial class RangeForm
 				LayoutBars();
 
 				// Результаты
-				if(axia)
+				if(flagOne)
 				{
 					// контроллер для результатов
 					List<ComboResult>[,] arrl1 = legendSetTwo.GetAllResults();
@@ -386,10 +386,10 @@ public sealed partial class RangeForm
 						leftSummary.SetMiddleValue(StringTable.Get(1213460782));
 						leftSummary.SetLowerValue(StringTable.Get(1213460782));
 						leftSummary.SetBottomValue(StringTable.Get(1213460782));
-						axph.Text = StringTable.Get(1213437947);
-						axpi.Text = StringTable.Get(1213437947);
-						axph.ForeColor = System.Drawing.Color.Gray;
-						axpi.ForeColor = System.Drawing.Color.Gray;
+						labelEightyThree.Text = StringTable.Get(1213437947);
+						labelEightyFour.Text = StringTable.Get(1213437947);
+						labelEightyThree.ForeColor = System.Drawing.Color.Gray;
+						labelEightyFour.ForeColor = System.Drawing.Color.Gray;
 					}
 					else
 					{
@@ -415,84 +415,84 @@ public sealed partial class RangeForm
 						leftSummary.SetMiddleValue(arrayResults[0].ToString(StringTable.Get(1213460773)));
 						leftSummary.SetLowerValue(arrayResults[1].ToString(StringTable.Get(1213460773)));
 						leftSummary.SetBottomValue(arrayResults[2].ToString(StringTable.Get(1213460773)));
-						axph.Text = StringTable.Get(1213437930) + (arrayResults[0] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)) + StringTable.Get(1213463541);
-						axpi.Text = StringTable.Get(1213437930) + (arrayResults[1] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)) + StringTable.Get(1213463541);
+						labelEightyThree.Text = StringTable.Get(1213437930) + (arrayResults[0] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)) + StringTable.Get(1213463541);
+						labelEightyFour.Text = StringTable.Get(1213437930) + (arrayResults[1] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)) + StringTable.Get(1213463541);
 						if(arrayResults[0] > arrayResults[1])
 						{
-							axph.ForeColor = System.Drawing.Color.Green;
-							axpi.ForeColor = System.Drawing.Color.IndianRed;
+							labelEightyThree.ForeColor = System.Drawing.Color.Green;
+							labelEightyFour.ForeColor = System.Drawing.Color.IndianRed;
 						}
 						else
 						{
-							axph.ForeColor = System.Drawing.Color.IndianRed;
-							axpi.ForeColor = System.Drawing.Color.Green;
+							labelEightyThree.ForeColor = System.Drawing.Color.IndianRed;
+							labelEightyFour.ForeColor = System.Drawing.Color.Green;
 						}
 					}
 					leftSummary.Refresh();
 				}
-				else if(axic)
+				else if(flagThree)
 				{
 					// контроллер для результатов
 					List<ComboResult>[,] arrl1 = heroGrid.GetAllResults();
-					string strSost = String.Join(String.Empty, axmp.GetPlacedTileNames());
+					string strSost = String.Join(String.Empty, rightSummary.GetPlacedTileNames());
 					double[] arrayResults = new double[3];
 
-					if(!(CurrentValues.Where(s => s.Contains(StringTable.Get(1213460837)) || s.Contains(StringTable.Get(1213460880)) || s.Contains(StringTable.Get(1213460915))).Count() >= 3 && axmp.GetPlacedTileNames().Count >= 2 && !GridHelper.HasNoLiveCombo(arrl1)))
+					if(!(CurrentValues.Where(s => s.Contains(StringTable.Get(1213460837)) || s.Contains(StringTable.Get(1213460880)) || s.Contains(StringTable.Get(1213460915))).Count() >= 3 && rightSummary.GetPlacedTileNames().Count >= 2 && !GridHelper.HasNoLiveCombo(arrl1)))
 					{
 						// если условий не выбрано, то запрещаем выбор текста с нулями
-						axmp.SetTotalValue(StringTable.Get(1213460782));
-						axmp.SetCountValue(StringTable.Get(1213460782));
-						axmp.SetFirstRowValues(StringTable.Get(1213460782));
-						axmp.SetSecondRowValues(StringTable.Get(1213460782));
-						axmp.SetThirdRowValues(StringTable.Get(1213460782));
+						rightSummary.SetTotalValue(StringTable.Get(1213460782));
+						rightSummary.SetCountValue(StringTable.Get(1213460782));
+						rightSummary.SetFirstRowValues(StringTable.Get(1213460782));
+						rightSummary.SetSecondRowValues(StringTable.Get(1213460782));
+						rightSummary.SetThirdRowValues(StringTable.Get(1213460782));
 
-						axmp.SetFirstComboGrid(GridHelper.CreateEmptyGrid());
-						axmp.SetSecondComboGrid(GridHelper.CreateEmptyGrid());
-						axmp.SetThirdComboGrid(GridHelper.CreateEmptyGrid());
-						axmp.SetMiddleValue(StringTable.Get(1213460782));
-						axmp.SetLowerValue(StringTable.Get(1213460782));
-						axmp.SetBottomValue(StringTable.Get(1213460782));
-						axph.Text = StringTable.Get(1213437947);
-						axpi.Text = StringTable.Get(1213437947);
-						axph.ForeColor = System.Drawing.Color.Gray;
-						axpi.ForeColor = System.Drawing.Color.Gray;
+						rightSummary.SetFirstComboGrid(GridHelper.CreateEmptyGrid());
+						rightSummary.SetSecondComboGrid(GridHelper.CreateEmptyGrid());
+						rightSummary.SetThirdComboGrid(GridHelper.CreateEmptyGrid());
+						rightSummary.SetMiddleValue(StringTable.Get(1213460782));
+						rightSummary.SetLowerValue(StringTable.Get(1213460782));
+						rightSummary.SetBottomValue(StringTable.Get(1213460782));
+						labelEightyThree.Text = StringTable.Get(1213437947);
+						labelEightyFour.Text = StringTable.Get(1213437947);
+						labelEightyThree.ForeColor = System.Drawing.Color.Gray;
+						labelEightyFour.ForeColor = System.Drawing.Color.Gray;
 					}
 					else
 					{
 						var arrTemp = SplitResultsByRange(strSost, CurrentValues, arrl1);
-						axmp.SetFirstRowValues(arrTemp.Item1[0].ToString(StringTable.Get(1213460773)));
-						axmp.SetSecondRowValues(arrTemp.Item1[1].ToString(StringTable.Get(1213460773)));
-						axmp.SetThirdRowValues(arrTemp.Item1[2].ToString(StringTable.Get(1213460773)));
-						axmp.SetFirstComboGrid(arrTemp.Item2);
-						axmp.SetSecondComboGrid(arrTemp.Item3);
-						axmp.SetThirdComboGrid(arrTemp.Item4);
+						rightSummary.SetFirstRowValues(arrTemp.Item1[0].ToString(StringTable.Get(1213460773)));
+						rightSummary.SetSecondRowValues(arrTemp.Item1[1].ToString(StringTable.Get(1213460773)));
+						rightSummary.SetThirdRowValues(arrTemp.Item1[2].ToString(StringTable.Get(1213460773)));
+						rightSummary.SetFirstComboGrid(arrTemp.Item2);
+						rightSummary.SetSecondComboGrid(arrTemp.Item3);
+						rightSummary.SetThirdComboGrid(arrTemp.Item4);
 						if(CurrentValues.Count == 3) { arrayResults = ComputeShares(strSost, CurrentValues, arrl1, 2); }
 						if(CurrentValues.Count == 4) { arrayResults = ComputeShares(strSost, CurrentValues, arrl1, 1); }
 						if(CurrentValues.Count == 5) { arrayResults = arrTemp.Item1; }
 
-						axmp.SetTotalValue((arrayResults[0] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)));
-						axmp.SetCountValue((arrayResults[1] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)));
-						axmp.SetMiddleValue(arrayResults[0].ToString(StringTable.Get(1213460773)));
-						axmp.SetLowerValue(arrayResults[1].ToString(StringTable.Get(1213460773)));
-						axmp.SetBottomValue(arrayResults[2].ToString(StringTable.Get(1213460773)));
-						// In the axic branch, axph shows arrayResults[1] and axpi shows
+						rightSummary.SetTotalValue((arrayResults[0] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)));
+						rightSummary.SetCountValue((arrayResults[1] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)));
+						rightSummary.SetMiddleValue(arrayResults[0].ToString(StringTable.Get(1213460773)));
+						rightSummary.SetLowerValue(arrayResults[1].ToString(StringTable.Get(1213460773)));
+						rightSummary.SetBottomValue(arrayResults[2].ToString(StringTable.Get(1213460773)));
+						// In the flagThree branch, labelEightyThree shows arrayResults[1] and labelEightyFour shows
 						// arrayResults[0], with the colours swapped to match. This is the mirror
-						// image of the axia branch above, so the same label always belongs to the
+						// image of the flagOne branch above, so the same label always belongs to the
 						// same side.
-						axph.Text = StringTable.Get(1213437930) + (arrayResults[1] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)) + StringTable.Get(1213463541);
-						axpi.Text = StringTable.Get(1213437930) + (arrayResults[0] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)) + StringTable.Get(1213463541);
+						labelEightyThree.Text = StringTable.Get(1213437930) + (arrayResults[1] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)) + StringTable.Get(1213463541);
+						labelEightyFour.Text = StringTable.Get(1213437930) + (arrayResults[0] + (arrayResults[2] / 2)).ToString(StringTable.Get(1213431951)) + StringTable.Get(1213463541);
 						if(arrayResults[0] > arrayResults[1])
 						{
-						    axph.ForeColor = System.Drawing.Color.IndianRed;
-						    axpi.ForeColor = System.Drawing.Color.Green;
+						    labelEightyThree.ForeColor = System.Drawing.Color.IndianRed;
+						    labelEightyFour.ForeColor = System.Drawing.Color.Green;
 						}
 						else
 						{
-						    axph.ForeColor = System.Drawing.Color.Green;
-						    axpi.ForeColor = System.Drawing.Color.IndianRed;
+						    labelEightyThree.ForeColor = System.Drawing.Color.Green;
+						    labelEightyFour.ForeColor = System.Drawing.Color.IndianRed;
 						}
 					}
-					axmp.Refresh();
+					rightSummary.Refresh();
 				}
 			}
 
@@ -502,25 +502,25 @@ public sealed partial class RangeForm
 				HideBars();
 
 				// убрали текст
-				if(axia) { leftSummary.ResetDisplay(false); }
-				if(axic) { axmp.ResetDisplay(false); }
+				if(flagOne) { leftSummary.ResetDisplay(false); }
+				if(flagThree) { rightSummary.ResetDisplay(false); }
 
 				HideSummaries();
 				heroGrid.SetAllResults(GridHelper.CopyGrid(GetResultGridOne(), true));
-				legendSetTwo.SetAllResults(GridHelper.CopyGrid(axsx(), true));
+				legendSetTwo.SetAllResults(GridHelper.CopyGrid(GetResultGridFour(), true));
 			}
 
-			if(axia)
+			if(flagOne)
 			{
 				// After every branch, the level on each chart for the side of the active
 				// controller is set to -1, overwriting any level computed above for that side.
-				axle.SetFirstLevel(-1);
+				chartModelOne.SetFirstLevel(-1);
 				chartModelTwo.SetFirstLevel(-1);
 				chartModelThree.SetFirstLevel(-1);
 			}
-			if(axic)
+			if(flagThree)
 			{
-				axle.SetSecondLevel(-1);
+				chartModelOne.SetSecondLevel(-1);
 				chartModelTwo.SetSecondLevel(-1);
 				chartModelThree.SetSecondLevel(-1);
 			}
@@ -528,7 +528,7 @@ public sealed partial class RangeForm
 			heroGrid.Refresh();
 			legendSetTwo.Refresh();
 			barContainer.Refresh();
-			axle.Refresh();
+			chartModelOne.Refresh();
 			chartModelTwo.Refresh();
 			chartModelThree.Refresh();
 
@@ -542,8 +542,8 @@ public sealed partial class RangeForm
 		}
 		catch(Exception ex)
 		{
-			axsu(ex);
-			// The exception is passed to axsu and then rethrown with its original stack.
+			HandleException(ex);
+			// The exception is passed to HandleException and then rethrown with its original stack.
 			throw;
 		}
 	}
@@ -561,18 +561,18 @@ public sealed partial class RangeForm
 
 			//1
 			tdEqDEI.FirstResults2 = GetResultGridOne();
-			tdEqDEI.SecondResults2 = axsx();
+			tdEqDEI.SecondResults2 = GetResultGridFour();
 			//2
-			tdEqDEI.FirstWeights2 = axsu();
-			tdEqDEI.SecondWeights2 = axsv();
+			tdEqDEI.FirstWeights2 = GetWeightGridOne();
+			tdEqDEI.SecondWeights2 = GetWeightGridTwo();
 			//3
 			tdEqDEI.Labels2 = CurrentValues;
 			//4
-			tdEqDEI.IsRunning2 = axle.GetChecked();
+			tdEqDEI.IsRunning2 = chartModelOne.GetChecked();
 			tdEqDEI.IsComplete2 = chartModelTwo.GetChecked();
 			tdEqDEI.IsValid2 = chartModelThree.GetChecked();
 			//5
-			tdEqDEI.FirstMarks = axhe;
+			tdEqDEI.FirstMarks = marksOne;
 			tdEqDEI.SecondMarks2 = marksTwo;
 			tdEqDEI.ThirdMarks2 = marksThree;
 			tdEqDEI.FourthMarks = marksFour;
@@ -596,7 +596,7 @@ public sealed partial class RangeForm
 		}
 		catch(Exception ex)
 		{
-			axsu(ex);
+			HandleException(ex);
 			throw;
 		}
 	}
@@ -613,23 +613,23 @@ public sealed partial class RangeForm
 	        //1
 	        exportState.SetTableau(EqDEI.Labels2);
 	        //2
-	        axsu(EqDEI.FirstResults2);
-	        axsx(EqDEI.SecondResults2);
+	        SetResultGridOne(EqDEI.FirstResults2);
+	        SetResultGridFour(EqDEI.SecondResults2);
 	        //3
-	        axsu(EqDEI.FirstWeights2);
-	        axsv(EqDEI.SecondWeights2);
+	        SetWeightGridOne(EqDEI.FirstWeights2);
+	        SetWeightGridTwo(EqDEI.SecondWeights2);
 	        //4
-	        axle.SetChecked(EqDEI.IsRunning2);
+	        chartModelOne.SetChecked(EqDEI.IsRunning2);
 	        chartModelTwo.SetChecked(EqDEI.IsComplete2);
 	        chartModelThree.SetChecked(EqDEI.IsValid2);
 	        //6
-	        if(!axle.GetChecked() && !chartModelTwo.GetChecked() && !chartModelThree.GetChecked()) { heroGrid.SetHeatMapEnabled(false); legendSetTwo.SetHeatMapEnabled(false); }
+	        if(!chartModelOne.GetChecked() && !chartModelTwo.GetChecked() && !chartModelThree.GetChecked()) { heroGrid.SetHeatMapEnabled(false); legendSetTwo.SetHeatMapEnabled(false); }
 	        else { heroGrid.SetHeatMapEnabled(true); legendSetTwo.SetHeatMapEnabled(true); }
 	        // The status display is refreshed right after the checkboxes are restored, before the
 	        // marks and filters are replaced.
 	        RefreshStatusDisplay();
 	        //7
-	        axhe = EqDEI.FirstMarks;
+	        marksOne = EqDEI.FirstMarks;
 	        marksTwo = EqDEI.SecondMarks2;
 	        marksThree = EqDEI.ThirdMarks2;
 	        marksFour = EqDEI.FourthMarks;
@@ -655,7 +655,7 @@ public sealed partial class RangeForm
 	    }
 	    catch(Exception ex)
 	    {
-	        axsu(ex);
+	        HandleException(ex);
 	        throw;
 	    }
 	}
