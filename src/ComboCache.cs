@@ -16,11 +16,11 @@ public sealed class ComboCache
 
     public ComboCache()
     {
-        axbt();
+        Clear();
     }
 
     /// <summary>Empties every category; its percents stand below zero until built, so a bar shows its other set.</summary>
-    public void axbt()
+    public void Clear()
     {
         for (int i = 0; i < CategoryCount; i++)
         {
@@ -51,7 +51,6 @@ public sealed class ComboCache
     }
 
     public double GetPercentMax() { return percentMax; }
-    public double axef() { return GetPercentMax(); }
 
     public double GetCount01() { return counts[0]; }
     public double GetPercent01() { return percents[0]; }
@@ -149,70 +148,4 @@ public sealed class ComboCache
     public double GetCount32() { return counts[31]; }
     public double GetPercent32() { return percents[31]; }
     public List<ComboResult>[,] GetComboGrid32() { return grids[31]; }
-
-    // The names the bars' code reads the same figures by.
-    public double azym() { return GetPercent01(); }
-    public double axbu() { return GetCount01(); }
-    public double axbv() { return GetPercent02(); }
-    public double axbw() { return GetCount02(); }
-    public double axbx() { return GetPercent03(); }
-    public double axby() { return GetCount03(); }
-    public double axbz() { return GetPercent04(); }
-    public double axca() { return GetCount04(); }
-    public double axcb() { return GetPercent05(); }
-    public double axcc() { return GetCount05(); }
-    public double axcd() { return GetPercent06(); }
-    public double axce() { return GetCount06(); }
-    public double axcf() { return GetPercent07(); }
-    public double axcg() { return GetCount07(); }
-    public double axch() { return GetPercent08(); }
-    public double axci() { return GetCount08(); }
-    public double axcj() { return GetPercent09(); }
-    public double axck() { return GetCount09(); }
-    public double axcl() { return GetPercent10(); }
-    public double axcm() { return GetCount10(); }
-    public double axcn() { return GetPercent11(); }
-    public double axco() { return GetCount11(); }
-    public double axcp() { return GetPercent12(); }
-    public double axcq() { return GetCount12(); }
-    public double axcr() { return GetPercent13(); }
-    public double axcs() { return GetCount13(); }
-    public double axct() { return GetPercent14(); }
-    public double axcu() { return GetCount14(); }
-    public double axcv() { return GetPercent15(); }
-    public double axcw() { return GetCount15(); }
-    public double axcx() { return GetPercent16(); }
-    public double axcy() { return GetCount16(); }
-    public double axcz() { return GetPercent17(); }
-    public double axda() { return GetCount17(); }
-    public double axdb() { return GetPercent18(); }
-    public double axdc() { return GetCount18(); }
-    public double axdd() { return GetPercent19(); }
-    public double axde() { return GetCount19(); }
-    public double axdf() { return GetPercent20(); }
-    public double axdg() { return GetCount20(); }
-    public double axdh() { return GetPercent21(); }
-    public double axdi() { return GetCount21(); }
-    public double axdj() { return GetPercent22(); }
-    public double axdk() { return GetCount22(); }
-    public double axdl() { return GetPercent23(); }
-    public double axdm() { return GetCount23(); }
-    public double axdn() { return GetPercent24(); }
-    public double axdo() { return GetCount24(); }
-    public double axdp() { return GetPercent25(); }
-    public double axdq() { return GetCount25(); }
-    public double axdr() { return GetPercent26(); }
-    public double axds() { return GetCount26(); }
-    public double axdt() { return GetPercent27(); }
-    public double axdu() { return GetCount27(); }
-    public double axdv() { return GetPercent28(); }
-    public double axdw() { return GetCount28(); }
-    public double axdx() { return GetPercent29(); }
-    public double axdy() { return GetCount29(); }
-    public double axdz() { return GetPercent30(); }
-    public double axea() { return GetCount30(); }
-    public double axeb() { return GetPercent31(); }
-    public double axec() { return GetCount31(); }
-    public double axed() { return GetPercent32(); }
-    public double axee() { return GetCount32(); }
 }

@@ -394,8 +394,8 @@ public sealed partial class RangeForm : Form
                 if (CurrentValues.Count == 3)
                 {
                     //Creamos la matriz de resultados
-                    firstFilteredCache.axbt();
-                    primaryTablesD.axbt();
+                    firstFilteredCache.Clear();
+                    primaryTablesD.Clear();
 
                     firstCombosCache = BuildComboCache(CurrentValues, GetResultGridTwo());
                     primaryBoardB = BuildComboCache(CurrentValues, GetResultGridFive());
@@ -413,8 +413,8 @@ public sealed partial class RangeForm : Form
 
                 if (CurrentValues.Count == 4)
                 {
-                    firstFilteredCache.axbt();
-                    primaryTablesD.axbt();
+                    firstFilteredCache.Clear();
+                    primaryTablesD.Clear();
                     // On turn and river, the earlier streets are recomputed from the first 3 (or
                     // 4) board cards, so the earlier panels stay filled.
                     firstCombosCache = BuildComboCache(CurrentValues.Take(3).ToList(), GetResultGridTwo());
@@ -468,8 +468,8 @@ public sealed partial class RangeForm : Form
                 }
                 if (CurrentValues.Count == 5)
                 {
-                    firstFilteredCache.axbt();
-                    primaryTablesD.axbt();
+                    firstFilteredCache.Clear();
+                    primaryTablesD.Clear();
                     firstCombosCache = BuildComboCache(CurrentValues.Take(3).ToList(), GetResultGridTwo());
                     primaryBoardB = BuildComboCache(CurrentValues.Take(3).ToList(), GetResultGridFive());
                     if (chartModelOne.azvp())

@@ -42,10 +42,10 @@ public sealed partial class RangeForm
 					//-------------- кейс----------------------
 					if(CurrentValues.Count == 3)
 					{
-						// axbt is called on both caches at the start of each count's chain, before
+						// Clear is called on both caches at the start of each count's chain, before
 						// any rebuild in that chain.
-						firstFilteredCache.axbt();
-						primaryTablesD.axbt();
+						firstFilteredCache.Clear();
+						primaryTablesD.Clear();
 						
 						#region 1
 						// Parallel.Invoke returns only after both actions finish. Rebuild, filter
@@ -85,8 +85,8 @@ public sealed partial class RangeForm
 					//---------------- кейс---------------------
 					if(CurrentValues.Count == 4)
 					{
-						firstFilteredCache.axbt();
-						primaryTablesD.axbt();
+						firstFilteredCache.Clear();
+						primaryTablesD.Clear();
 						#region 1
 						Parallel.Invoke
 						(
@@ -179,8 +179,8 @@ public sealed partial class RangeForm
 					//---------------- кейс----------------------
 					if(CurrentValues.Count == 5)
 					{
-						firstFilteredCache.axbt();
-						primaryTablesD.axbt();
+						firstFilteredCache.Clear();
+						primaryTablesD.Clear();
 						#region 1
 						Parallel.Invoke
 						(
