@@ -45,7 +45,6 @@ public sealed class CardGridPanel : UserControl
 
     public List<string> GetPlacedTileNames() { return new List<string>(placedTiles); }
     public List<string> GetSelection() { return GetPlacedTileNames(); }
-    public List<string> azvf() { return GetPlacedTileNames(); }
     public string GetValue() { return totalValue; }
 
     /// <summary>Clears the placed tiles and the figures; with notify set the owner hears of it.</summary>
@@ -93,20 +92,6 @@ public sealed class CardGridPanel : UserControl
     public void AddFirstHeldChangedHandler(EventHandler handler) { heldChanged[0] += handler; }
     public void AddSecondHeldChangedHandler(EventHandler handler) { heldChanged[1] += handler; }
     public void AddThirdHeldChangedHandler(EventHandler handler) { heldChanged[2] += handler; }
-
-    // The names the range window's older recalculation uses for the same setters.
-    public void avss(string value) { SetCountValue(value); }
-    public void avst(string value) { SetTotalValue(value); }
-    public void avsu(string value) { SetFirstRowValues(value); }
-    public void avsv(string value) { SetSecondRowValues(value); }
-    public void avsw(string value) { SetThirdRowValues(value); }
-    public void avss(List<ComboResult>[,] grid) { SetFirstComboGrid(grid); }
-    public void avst(List<ComboResult>[,] grid) { SetSecondComboGrid(grid); }
-    public void avsu(List<ComboResult>[,] grid) { SetThirdComboGrid(grid); }
-    public void avsx(string value) { SetMiddleValue(value); }
-    public void avsy(string value) { SetLowerValue(value); }
-    public void avsz(string value) { SetBottomValue(value); }
-    public void avsv(bool notify) { ResetDisplay(notify); }
 
     private int RowTop(int row)
     {

@@ -42,20 +42,6 @@ public sealed class ChartSeries : UserControl
     public void AddSelectionChangedHandler(EventHandler handler) { selectionChanged += handler; }
     public void AddClearedHandler(EventHandler handler) { cleared += handler; }
 
-    // The names the combo board's designer and code use for the same members.
-    public void avxb(bool value) { SetHighlighted(value); }
-    public void avxb(int value) { SetSelectedIndex(value); }
-    public void avxb(double value) { SetValueA(value); }
-    public void avxc(double value) { SetValueB(value); }
-    public void avxd(double value) { SetValueC(value); }
-    public void avxe(double value) { SetValueD(value); }
-    public void avxh(double value) { SetValueE(value); }
-    public void avxc(int value) { SetBarHeight(value); }
-    public void avxb(EventHandler handler) { AddSelectionChangedHandler(handler); }
-    public void avxd(EventHandler handler) { AddClearedHandler(handler); }
-    public double azvw() { return GetLow(); }
-    public double azvx() { return GetHigh(); }
-
     private double ValueAt(int x)
     {
         double value = (x - Pad) * 100d / Math.Max(1, this.Width - 2 * Pad);

@@ -408,18 +408,18 @@ partial class ComboBoardForm
         this.chartSeries.BackColor = System.Drawing.SystemColors.Window;
         this.chartSeries.Location = new System.Drawing.Point(16, 399);
         this.chartSeries.Name = StringTable.Get(1213417193);
-        this.chartSeries.avxb(false);
+        this.chartSeries.SetHighlighted(false);
         this.chartSeries.Size = new System.Drawing.Size(359, 30);
         this.chartSeries.TabIndex = 375;
-        this.chartSeries.avxb(0);
-        this.chartSeries.avxd(0d);
-        this.chartSeries.avxb(0d);
-        this.chartSeries.avxc(0d);
-        this.chartSeries.avxh(1d);
-        this.chartSeries.avxc(30);
-        this.chartSeries.avxe(0d);
-        this.chartSeries.avxb(new System.EventHandler(this.ChartSeries_RangeChanged));
-        this.chartSeries.avxd(new System.EventHandler(this.ChartSeries_RangeCommitted));
+        this.chartSeries.SetSelectedIndex(0);
+        this.chartSeries.SetValueC(0d);
+        this.chartSeries.SetValueA(0d);
+        this.chartSeries.SetValueB(0d);
+        this.chartSeries.SetValueE(1d);
+        this.chartSeries.SetBarHeight(30);
+        this.chartSeries.SetValueD(0d);
+        this.chartSeries.AddSelectionChangedHandler(new System.EventHandler(this.ChartSeries_RangeChanged));
+        this.chartSeries.AddClearedHandler(new System.EventHandler(this.ChartSeries_RangeCommitted));
         this.chartSeries.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ChartSeries_MouseUp);
         // 
         // ComboBoardForm

@@ -178,7 +178,7 @@ public sealed partial class ComboBoardForm : Form
 
     private void ChartSeries_RangeChanged(object sender, EventArgs e)
     {
-        _results = GridHelper.BuildRange(chartSeries.azvw(), chartSeries.azvx(), _comboOrder);
+        _results = GridHelper.BuildRange(chartSeries.GetLow(), chartSeries.GetHigh(), _comboOrder);
         handGrid.SetAllResults(_results);
         handGrid.Refresh();
         UpdateStats();
@@ -186,7 +186,7 @@ public sealed partial class ComboBoardForm : Form
 
     private void ChartSeries_RangeCommitted(object sender, EventArgs e)
     {
-        _results = GridHelper.BuildRange(chartSeries.azvw(), chartSeries.azvx(), _comboOrder);
+        _results = GridHelper.BuildRange(chartSeries.GetLow(), chartSeries.GetHigh(), _comboOrder);
         handGrid.SetAllResults(_results);
         handGrid.Refresh();
         UpdateStats();

@@ -185,10 +185,8 @@ partial class HandGridControl
 	// The names the range window's files call the same members by.
 	public void ApplyGrid(List<ComboResult>[,] value) { this.SetAllResults(value); }
 	public void SetOverlayGrid(List<ComboResult>[,] value) { this.SetAllResults(value); }
-	public void avog(List<ComboResult>[,] value) { this.SetAllResults(value); }
 	public void LoadGrid(List<ComboResult>[,] value) { this.SetAllResults(value); }
 	public List<ComboResult>[,] GetGrid() { return this.GetAllResults(); }
-	public List<ComboResult>[,] aztz() { return this.GetAllResults(); }
 	public void ApplyGrid(bool value) { this.SetShowHovered(value); }
 	public void SetResultsVisible(bool value) { this.SetShowHovered(value); }
 	public void ApplyMarks(bool value) { this.SetShowSelected(value); }

@@ -405,10 +405,10 @@ public sealed partial class RangeForm : Form
                     resultadoAux1 = GridHelper.ComputeStats(GetResultGridThree());
                     resultadoAux2 = GridHelper.ComputeStats(GetResultGridSix());
 
-                    chartModelOne.avue(resultadoAux1[2]);
-                    chartModelOne.avuf(resultadoAux2[2]);
-                    chartModelOne.avug(resultadoAux1[4]);
-                    chartModelOne.avuh(resultadoAux2[4]);
+                    chartModelOne.SetFirstValue(resultadoAux1[2]);
+                    chartModelOne.SetSecondValue(resultadoAux2[2]);
+                    chartModelOne.SetFirstLevel(resultadoAux1[4]);
+                    chartModelOne.SetSecondLevel(resultadoAux2[4]);
                 }
 
                 if (CurrentValues.Count == 4)
@@ -420,10 +420,10 @@ public sealed partial class RangeForm : Form
                     firstCombosCache = BuildComboCache(CurrentValues.Take(3).ToList(), GetResultGridTwo());
                     primaryBoardB = BuildComboCache(CurrentValues.Take(3).ToList(), GetResultGridFive());
 
-                    // When the earlier panel's azvp() is true, the narrowed grid is written back
+                    // When the earlier panel's GetChecked() is true, the narrowed grid is written back
                     // as the base, so later streets build on it. Otherwise the result stays local
                     // and the base is unchanged.
-                    if (chartModelOne.azvp())
+                    if (chartModelOne.GetChecked())
                     {
                         SetResultGridTwo(FilterCombos(GetResultGridTwo(), firstCombosCache, marksOne, FilterOne, heroWeightsA));
                         SetResultGridFive(FilterCombos(GetResultGridFive(), primaryBoardB, marksFour, FilterFour, villainWeights3));
@@ -438,10 +438,10 @@ public sealed partial class RangeForm : Form
                         resultadoAux2 = GridHelper.ComputeStats(gan2);
                     }
 
-                    chartModelOne.avue(resultadoAux1[2]);
-                    chartModelOne.avuf(resultadoAux2[2]);
-                    chartModelOne.avug(resultadoAux1[4]);
-                    chartModelOne.avuh(resultadoAux2[4]);
+                    chartModelOne.SetFirstValue(resultadoAux1[2]);
+                    chartModelOne.SetSecondValue(resultadoAux2[2]);
+                    chartModelOne.SetFirstLevel(resultadoAux1[4]);
+                    chartModelOne.SetSecondLevel(resultadoAux2[4]);
 
                     firstCombosCache = BuildComboCache(CurrentValues, GetResultGridTwo());
                     primaryBoardB = BuildComboCache(CurrentValues, GetResultGridFive());
@@ -450,19 +450,19 @@ public sealed partial class RangeForm : Form
                     resultadoAux1 = GridHelper.ComputeStats(GetResultGridThree());
                     resultadoAux2 = GridHelper.ComputeStats(GetResultGridSix());
 
-                    chartModelTwo.avue(resultadoAux1[2]);
-                    chartModelTwo.avuf(resultadoAux2[2]);
-                    if (chartModelOne.azvp())
+                    chartModelTwo.SetFirstValue(resultadoAux1[2]);
+                    chartModelTwo.SetSecondValue(resultadoAux2[2]);
+                    if (chartModelOne.GetChecked())
                     {
                         // Here the street value is expressed relative to the previous street's
                         // panel instead of the raw grid figure.
-                        chartModelTwo.avug(chartModelTwo.azvl() / chartModelOne.azvl());
-                        chartModelTwo.avuh(chartModelTwo.avuf() / chartModelOne.avuf());
+                        chartModelTwo.SetFirstLevel(chartModelTwo.GetFirstValue() / chartModelOne.GetFirstValue());
+                        chartModelTwo.SetSecondLevel(chartModelTwo.GetSecondValue() / chartModelOne.GetSecondValue());
                     }
                     else
                     {
-                        chartModelTwo.avug(resultadoAux1[4]);
-                        chartModelTwo.avuh(resultadoAux2[4]);
+                        chartModelTwo.SetFirstLevel(resultadoAux1[4]);
+                        chartModelTwo.SetSecondLevel(resultadoAux2[4]);
                     }
 
                 }
@@ -472,17 +472,17 @@ public sealed partial class RangeForm : Form
                     primaryTablesD.Clear();
                     firstCombosCache = BuildComboCache(CurrentValues.Take(3).ToList(), GetResultGridTwo());
                     primaryBoardB = BuildComboCache(CurrentValues.Take(3).ToList(), GetResultGridFive());
-                    if (chartModelOne.azvp())
+                    if (chartModelOne.GetChecked())
                     {
                         SetResultGridTwo(FilterCombos(GetResultGridTwo(), firstCombosCache, marksOne, FilterOne, heroWeightsA));
                         SetResultGridFive(FilterCombos(GetResultGridFive(), primaryBoardB, marksFour, FilterFour, villainWeights3));
                         resultadoAux1 = GridHelper.ComputeStats(GetResultGridTwo());
                         resultadoAux2 = GridHelper.ComputeStats(GetResultGridFive());
-                        chartModelOne.avue(resultadoAux1[2]);
-                        chartModelOne.avuf(resultadoAux2[2]);
+                        chartModelOne.SetFirstValue(resultadoAux1[2]);
+                        chartModelOne.SetSecondValue(resultadoAux2[2]);
 
-                        chartModelOne.avug(resultadoAux1[4]);
-                        chartModelOne.avuh(resultadoAux2[4]);
+                        chartModelOne.SetFirstLevel(resultadoAux1[4]);
+                        chartModelOne.SetSecondLevel(resultadoAux2[4]);
                     }
                     else
                     {
@@ -491,32 +491,32 @@ public sealed partial class RangeForm : Form
 
                         resultadoAux1 = GridHelper.ComputeStats(gan1);
                         resultadoAux2 = GridHelper.ComputeStats(gan2);
-                        chartModelOne.avue(resultadoAux1[2]);
-                        chartModelOne.avuf(resultadoAux2[2]);
+                        chartModelOne.SetFirstValue(resultadoAux1[2]);
+                        chartModelOne.SetSecondValue(resultadoAux2[2]);
 
-                        chartModelOne.avug(resultadoAux1[4]);
-                        chartModelOne.avuh(resultadoAux2[4]);
+                        chartModelOne.SetFirstLevel(resultadoAux1[4]);
+                        chartModelOne.SetSecondLevel(resultadoAux2[4]);
                     }
 
                     firstCombosCache = BuildComboCache(CurrentValues.Take(4).ToList(), GetResultGridTwo());
                     primaryBoardB = BuildComboCache(CurrentValues.Take(4).ToList(), GetResultGridFive());
-                    if (chartModelTwo.azvp())
+                    if (chartModelTwo.GetChecked())
                     {
                         SetResultGridTwo(FilterCombos(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB));
                         SetResultGridFive(FilterCombos(GetResultGridFive(), primaryBoardB, marksFive, FilterFive, villainWeights4));
                         resultadoAux1 = GridHelper.ComputeStats(GetResultGridTwo());
                         resultadoAux2 = GridHelper.ComputeStats(GetResultGridFive());
-                        chartModelTwo.avue(resultadoAux1[2]);
-                        chartModelTwo.avuf(resultadoAux2[2]);
-                        if (chartModelOne.azvp())
+                        chartModelTwo.SetFirstValue(resultadoAux1[2]);
+                        chartModelTwo.SetSecondValue(resultadoAux2[2]);
+                        if (chartModelOne.GetChecked())
                         {
-                            chartModelTwo.avug(chartModelTwo.azvl() / chartModelOne.azvl());
-                            chartModelTwo.avuh(chartModelTwo.avuf() / chartModelOne.avuf());
+                            chartModelTwo.SetFirstLevel(chartModelTwo.GetFirstValue() / chartModelOne.GetFirstValue());
+                            chartModelTwo.SetSecondLevel(chartModelTwo.GetSecondValue() / chartModelOne.GetSecondValue());
                         }
                         else
                         {
-                            chartModelTwo.avug(resultadoAux1[4]);
-                            chartModelTwo.avuh(resultadoAux2[4]);
+                            chartModelTwo.SetFirstLevel(resultadoAux1[4]);
+                            chartModelTwo.SetSecondLevel(resultadoAux2[4]);
                         }
                     }
                     else
@@ -526,17 +526,17 @@ public sealed partial class RangeForm : Form
 
                         resultadoAux1 = GridHelper.ComputeStats(gan1);
                         resultadoAux2 = GridHelper.ComputeStats(gan2);
-                        chartModelTwo.avue(resultadoAux1[2]);
-                        chartModelTwo.avuf(resultadoAux2[2]);
-                        if (chartModelOne.azvp())
+                        chartModelTwo.SetFirstValue(resultadoAux1[2]);
+                        chartModelTwo.SetSecondValue(resultadoAux2[2]);
+                        if (chartModelOne.GetChecked())
                         {
-                            chartModelTwo.avug(chartModelTwo.azvl() / chartModelOne.azvl());
-                            chartModelTwo.avuh(chartModelTwo.avuf() / chartModelOne.avuf());
+                            chartModelTwo.SetFirstLevel(chartModelTwo.GetFirstValue() / chartModelOne.GetFirstValue());
+                            chartModelTwo.SetSecondLevel(chartModelTwo.GetSecondValue() / chartModelOne.GetSecondValue());
                         }
                         else
                         {
-                            chartModelTwo.avug(resultadoAux1[4]);
-                            chartModelTwo.avuh(resultadoAux2[4]);
+                            chartModelTwo.SetFirstLevel(resultadoAux1[4]);
+                            chartModelTwo.SetSecondLevel(resultadoAux2[4]);
                         }
                     }
 
@@ -547,44 +547,44 @@ public sealed partial class RangeForm : Form
                     SetResultGridSix(FilterCombos(GetResultGridFive(), primaryBoardB, marksSix, FilterSix, villainWeights5));
                     resultadoAux1 = GridHelper.ComputeStats(GetResultGridThree());
                     resultadoAux2 = GridHelper.ComputeStats(GetResultGridSix());
-                    chartModelThree.avue(resultadoAux1[2]);
-                    chartModelThree.avuf(resultadoAux2[2]);
+                    chartModelThree.SetFirstValue(resultadoAux1[2]);
+                    chartModelThree.SetSecondValue(resultadoAux2[2]);
 
-                    // The river ratio uses the nearest earlier street whose azvp() is true. It
+                    // The river ratio uses the nearest earlier street whose GetChecked() is true. It
                     // falls back to raw figures when neither is.
-                    if (chartModelTwo.azvp())
+                    if (chartModelTwo.GetChecked())
                     {
-                        chartModelThree.avug(chartModelThree.azvl() / chartModelTwo.azvl());
-                        chartModelThree.avuh(chartModelThree.avuf() / chartModelTwo.avuf());
+                        chartModelThree.SetFirstLevel(chartModelThree.GetFirstValue() / chartModelTwo.GetFirstValue());
+                        chartModelThree.SetSecondLevel(chartModelThree.GetSecondValue() / chartModelTwo.GetSecondValue());
                     }
                     else
                     {
-                        if (chartModelOne.azvp())
+                        if (chartModelOne.GetChecked())
                         {
-                            chartModelThree.avug(chartModelThree.azvl() / chartModelOne.azvl());
-                            chartModelThree.avuh(chartModelThree.avuf() / chartModelOne.avuf());
+                            chartModelThree.SetFirstLevel(chartModelThree.GetFirstValue() / chartModelOne.GetFirstValue());
+                            chartModelThree.SetSecondLevel(chartModelThree.GetSecondValue() / chartModelOne.GetSecondValue());
                         }
                         else
                         {
-                            chartModelThree.avug(resultadoAux1[4]);
-                            chartModelThree.avuh(resultadoAux2[4]);
+                            chartModelThree.SetFirstLevel(resultadoAux1[4]);
+                            chartModelThree.SetSecondLevel(resultadoAux2[4]);
                         }
                     }
                 }
 
                 // && binds before ||. The filtered grids are shown only when the current street's
-                // panel has azvp() true. Otherwise the base grids are shown.
-                if (CurrentValues.Count == 3 && chartModelOne.azvp() || CurrentValues.Count == 4 && chartModelTwo.azvp() || CurrentValues.Count == 5 && chartModelThree.azvp())
+                // panel has GetChecked() true. Otherwise the base grids are shown.
+                if (CurrentValues.Count == 3 && chartModelOne.GetChecked() || CurrentValues.Count == 4 && chartModelTwo.GetChecked() || CurrentValues.Count == 5 && chartModelThree.GetChecked())
                 {
                     firstFilteredCache = BuildComboCache(CurrentValues, GetResultGridThree());
                     primaryTablesD = BuildComboCache(CurrentValues, GetResultGridSix());
-                    heroGrid.avog(GridHelper.CopyGrid(GetResultGridThree(), true));
-                    legendSetTwo.avog(GridHelper.CopyGrid(GetResultGridSix(), true));
+                    heroGrid.SetAllResults(GridHelper.CopyGrid(GetResultGridThree(), true));
+                    legendSetTwo.SetAllResults(GridHelper.CopyGrid(GetResultGridSix(), true));
                 }
                 else
                 {
-                    heroGrid.avog(GridHelper.CopyGrid(GetResultGridTwo(), true));
-                    legendSetTwo.avog(GridHelper.CopyGrid(GetResultGridFive(), true));
+                    heroGrid.SetAllResults(GridHelper.CopyGrid(GetResultGridTwo(), true));
+                    legendSetTwo.SetAllResults(GridHelper.CopyGrid(GetResultGridFive(), true));
                 }
 
                 // The mark set and filter caches passed must match the street just computed.
@@ -608,27 +608,27 @@ public sealed partial class RangeForm : Form
 
                 if (flagOne)
                 {
-                    var aux = legendSetTwo.aztz();
-                    nMezcla = string.Join(string.Empty, leftSummary.azvf());
+                    var aux = legendSetTwo.GetAllResults();
+                    nMezcla = string.Join(string.Empty, leftSummary.GetPlacedTileNames());
                     AUXX = new double[3];
 
                     // Shares need at least 3 board cards, at least 2 cards in the mix, and a
                     // non-empty grid. Otherwise every field is blanked and both labels show a
                     // waiting state.
-                    if (CurrentValues.Count(entry => HasTextE(entry)) < 3 || leftSummary.azvf().Count < 2 || GridHelper.HasNoLiveCombo(aux))
+                    if (CurrentValues.Count(entry => HasTextE(entry)) < 3 || leftSummary.GetPlacedTileNames().Count < 2 || GridHelper.HasNoLiveCombo(aux))
                     {
-                        leftSummary.avst("");
-                        leftSummary.avss("");
-                        leftSummary.avsu("");
-                        leftSummary.avsv("");
-                        leftSummary.avsw("");
-                        leftSummary.avss(GridHelper.CreateEmptyGrid());
-                        leftSummary.avst(GridHelper.CreateEmptyGrid());
-                        leftSummary.avsu(GridHelper.CreateEmptyGrid());
+                        leftSummary.SetTotalValue("");
+                        leftSummary.SetCountValue("");
+                        leftSummary.SetFirstRowValues("");
+                        leftSummary.SetSecondRowValues("");
+                        leftSummary.SetThirdRowValues("");
+                        leftSummary.SetFirstComboGrid(GridHelper.CreateEmptyGrid());
+                        leftSummary.SetSecondComboGrid(GridHelper.CreateEmptyGrid());
+                        leftSummary.SetThirdComboGrid(GridHelper.CreateEmptyGrid());
 
-                        leftSummary.avsx("");
-                        leftSummary.avsy("");
-                        leftSummary.avsz("");
+                        leftSummary.SetMiddleValue("");
+                        leftSummary.SetLowerValue("");
+                        leftSummary.SetBottomValue("");
 
                         labelEightyThree.Text = "Calculando...";
                         labelEightyFour.Text = "Calculando...";
@@ -640,13 +640,13 @@ public sealed partial class RangeForm : Form
                         AUX = SplitResultsByRange(nMezcla, CurrentValues, aux);
                         AUXX = AUX.Item1;
 
-                        leftSummary.avsu(AUXX[0].ToString("#00.00"));
-                        leftSummary.avsv(AUXX[1].ToString("#00.00"));
-                        leftSummary.avsw(AUXX[2].ToString("#00.00"));
+                        leftSummary.SetFirstRowValues(AUXX[0].ToString("#00.00"));
+                        leftSummary.SetSecondRowValues(AUXX[1].ToString("#00.00"));
+                        leftSummary.SetThirdRowValues(AUXX[2].ToString("#00.00"));
 
-                        leftSummary.avss(AUX.Item2);
-                        leftSummary.avst(AUX.Item3);
-                        leftSummary.avsu(AUX.Item4);
+                        leftSummary.SetFirstComboGrid(AUX.Item2);
+                        leftSummary.SetSecondComboGrid(AUX.Item3);
+                        leftSummary.SetThirdComboGrid(AUX.Item4);
 
                         // Cards still to come: 2 on the flop, 1 on the turn. On the river nothing
                         // is left to deal, so the split result is reused.
@@ -664,12 +664,12 @@ public sealed partial class RangeForm : Form
                         }
 
                         // Each side's total counts its own share plus half of the index 2 share.
-                        leftSummary.avst(((AUXX[0] + (AUXX[2] / 2))).ToString("#0.00"));
-                        leftSummary.avss(((AUXX[1] + (AUXX[2] / 2))).ToString("#0.00"));
+                        leftSummary.SetTotalValue(((AUXX[0] + (AUXX[2] / 2))).ToString("#0.00"));
+                        leftSummary.SetCountValue(((AUXX[1] + (AUXX[2] / 2))).ToString("#0.00"));
 
-                        leftSummary.avsx(AUXX[0].ToString("#00.00"));
-                        leftSummary.avsy(AUXX[1].ToString("#00.00"));
-                        leftSummary.avsz(AUXX[2].ToString("#00.00"));
+                        leftSummary.SetMiddleValue(AUXX[0].ToString("#00.00"));
+                        leftSummary.SetLowerValue(AUXX[1].ToString("#00.00"));
+                        leftSummary.SetBottomValue(AUXX[2].ToString("#00.00"));
 
                         labelEightyThree.Text = "GANO: " + ((AUXX[0] + (AUXX[2] / 2))).ToString("#0.00") + "%";
                         labelEightyFour.Text = "GANO: " + ((AUXX[1] + (AUXX[2] / 2))).ToString("#0.00") + "%";
@@ -691,24 +691,24 @@ public sealed partial class RangeForm : Form
                 }
                 else if (flagThree)
                 {
-                    var aux = heroGrid.aztz();
-                    nMezcla = string.Join(string.Empty, rightSummary.azvf());
+                    var aux = heroGrid.GetAllResults();
+                    nMezcla = string.Join(string.Empty, rightSummary.GetPlacedTileNames());
                     AUXX = new double[3];
 
-                    if (CurrentValues.Count(entry => HasTextF(entry)) < 3 || rightSummary.azvf().Count < 2 || GridHelper.HasNoLiveCombo(aux))
+                    if (CurrentValues.Count(entry => HasTextF(entry)) < 3 || rightSummary.GetPlacedTileNames().Count < 2 || GridHelper.HasNoLiveCombo(aux))
                     {
-                        rightSummary.avst("");
-                        rightSummary.avss("");
-                        rightSummary.avsu("");
-                        rightSummary.avsv("");
-                        rightSummary.avsw("");
-                        rightSummary.avss(GridHelper.CreateEmptyGrid());
-                        rightSummary.avst(GridHelper.CreateEmptyGrid());
-                        rightSummary.avsu(GridHelper.CreateEmptyGrid());
+                        rightSummary.SetTotalValue("");
+                        rightSummary.SetCountValue("");
+                        rightSummary.SetFirstRowValues("");
+                        rightSummary.SetSecondRowValues("");
+                        rightSummary.SetThirdRowValues("");
+                        rightSummary.SetFirstComboGrid(GridHelper.CreateEmptyGrid());
+                        rightSummary.SetSecondComboGrid(GridHelper.CreateEmptyGrid());
+                        rightSummary.SetThirdComboGrid(GridHelper.CreateEmptyGrid());
 
-                        rightSummary.avsx("");
-                        rightSummary.avsy("");
-                        rightSummary.avsz("");
+                        rightSummary.SetMiddleValue("");
+                        rightSummary.SetLowerValue("");
+                        rightSummary.SetBottomValue("");
 
                         labelEightyThree.Text = "Calculando...";
                         labelEightyFour.Text = "Calculando...";
@@ -720,13 +720,13 @@ public sealed partial class RangeForm : Form
                         AUX = SplitResultsByRange(nMezcla, CurrentValues, aux);
                         AUXX = AUX.Item1;
 
-                        rightSummary.avsu(AUXX[0].ToString("#00.00"));
-                        rightSummary.avsv(AUXX[1].ToString("#00.00"));
-                        rightSummary.avsw(AUXX[2].ToString("#00.00"));
+                        rightSummary.SetFirstRowValues(AUXX[0].ToString("#00.00"));
+                        rightSummary.SetSecondRowValues(AUXX[1].ToString("#00.00"));
+                        rightSummary.SetThirdRowValues(AUXX[2].ToString("#00.00"));
 
-                        rightSummary.avss(AUX.Item2);
-                        rightSummary.avst(AUX.Item3);
-                        rightSummary.avsu(AUX.Item4);
+                        rightSummary.SetFirstComboGrid(AUX.Item2);
+                        rightSummary.SetSecondComboGrid(AUX.Item3);
+                        rightSummary.SetThirdComboGrid(AUX.Item4);
 
                         if (CurrentValues.Count == 3)
                         {
@@ -741,12 +741,12 @@ public sealed partial class RangeForm : Form
                             AUXX = AUX.Item1;
                         }
 
-                        rightSummary.avst((AUXX[0] + AUXX[2] / 2).ToString("#0.00"));
-                        rightSummary.avss((AUXX[1] + AUXX[2] / 2).ToString("#0.00"));
+                        rightSummary.SetTotalValue((AUXX[0] + AUXX[2] / 2).ToString("#0.00"));
+                        rightSummary.SetCountValue((AUXX[1] + AUXX[2] / 2).ToString("#0.00"));
 
-                        rightSummary.avsx(AUXX[0].ToString("#00.00"));
-                        rightSummary.avsy(AUXX[1].ToString("#00.00"));
-                        rightSummary.avsz(AUXX[2].ToString("#00.00"));
+                        rightSummary.SetMiddleValue(AUXX[0].ToString("#00.00"));
+                        rightSummary.SetLowerValue(AUXX[1].ToString("#00.00"));
+                        rightSummary.SetBottomValue(AUXX[2].ToString("#00.00"));
 
                         // In this branch the labels are mirrored: labelEightyThree shows index 1 and labelEightyFour
                         // shows index 0. The colours are mirrored to match.
@@ -772,30 +772,30 @@ public sealed partial class RangeForm : Form
                 HideBars();
                 if (flagOne)
                 {
-                    leftSummary.avsv(false);
+                    leftSummary.ResetDisplay(false);
                 }
                 if (flagThree)
                 {
-                    rightSummary.avsv(false);
+                    rightSummary.ResetDisplay(false);
                 }
                 HideSummaries();
-                heroGrid.avog(GridHelper.CopyGrid(GetResultGridOne(), true));
-                legendSetTwo.avog(GridHelper.CopyGrid(GetResultGridFour(), true));
+                heroGrid.SetAllResults(GridHelper.CopyGrid(GetResultGridOne(), true));
+                legendSetTwo.SetAllResults(GridHelper.CopyGrid(GetResultGridFour(), true));
             }
 
-            // This runs on every path after the panels were set above, so these avug/avuh values
+            // This runs on every path after the panels were set above, so these SetFirstLevel/SetSecondLevel values
             // become -1 before the repaint.
             if (flagOne)
             {
-                chartModelOne.avug(-1);
-                chartModelTwo.avug(-1);
-                chartModelThree.avug(-1);
+                chartModelOne.SetFirstLevel(-1);
+                chartModelTwo.SetFirstLevel(-1);
+                chartModelThree.SetFirstLevel(-1);
             }
             if (flagThree)
             {
-                chartModelOne.avuh(-1);
-                chartModelTwo.avuh(-1);
-                chartModelThree.avuh(-1);
+                chartModelOne.SetSecondLevel(-1);
+                chartModelTwo.SetSecondLevel(-1);
+                chartModelThree.SetSecondLevel(-1);
             }
             heroGrid.Refresh();
             legendSetTwo.Refresh();

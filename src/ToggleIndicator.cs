@@ -266,18 +266,5 @@ public sealed class ToggleIndicator
         // The names the range window's files call the same members by.
         public bool IsPressed() { return GetChecked(); }
         public bool IsChecked() { return GetChecked(); }
-        public bool azvp() { return GetChecked(); }
         public void SetPressed(bool a) { SetChecked(a); }
-        public void avue(double a) { SetFirstValue(a); }
-        public void avuf(double a) { SetSecondValue(a); }
-        public double avuf() { return GetSecondValue(); }
-        public void avug(double a) { SetFirstLevel(a); }
-        public void avuh(double a) { SetSecondLevel(a); }
-        public double azvl() { return GetFirstValue(); }
-        public bool azvm() { return GetChecked(); }
-        public bool axaa() { return GetChecked(); }
-        public double azvf() { return GetFirstValue(); }
-        public double azvg() { return GetSecondValue(); }
-        public double azvi() { return GetFirstValue(); }
-        public double axab() { return GetSecondValue(); }
     }

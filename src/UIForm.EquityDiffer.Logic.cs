@@ -72,8 +72,8 @@ public sealed partial class RangeForm
 						// only after the join, at index 2 for the value and index 4 for the level.
 						Parallel.Invoke
 						(
-							() => { qb.axaj(marksOne, chartModelOne.GetChecked(), axge.avrf(), chartModelOne.azvf(), GridHelper.CopyWithFlags(GetResultGridFive(), true, false), ref arrSost1); },
-						    () => { qb.axaj(marksFour, chartModelOne.GetChecked(), axgf.avtf(), chartModelOne.azvg(), GridHelper.CopyWithFlags(GetResultGridFour(), true, false), ref arrSost2); }
+							() => { qb.axaj(marksOne, chartModelOne.GetChecked(), axge.avrf(), chartModelOne.GetFirstValue(), GridHelper.CopyWithFlags(GetResultGridFive(), true, false), ref arrSost1); },
+						    () => { qb.axaj(marksFour, chartModelOne.GetChecked(), axgf.avtf(), chartModelOne.GetSecondValue(), GridHelper.CopyWithFlags(GetResultGridFour(), true, false), ref arrSost2); }
 						);
 						#endregion
 
@@ -109,8 +109,8 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { qb.axak(marksTwo, chartModelOne.azvm(), axge.avrg(), chartModelOne.azvi(), null, ref arrSost1); },
-								() => { qb.axak(marksFive, chartModelOne.axaa(), axgf.avth(), chartModelOne.axab(), null, ref arrSost2); }
+								() => { qb.axak(marksTwo, chartModelOne.GetChecked(), axge.avrg(), chartModelOne.GetFirstValue(), null, ref arrSost1); },
+								() => { qb.axak(marksFive, chartModelOne.GetChecked(), axgf.avth(), chartModelOne.GetSecondValue(), null, ref arrSost2); }
 							);
 						}
 						else
@@ -128,8 +128,8 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { qb.axal(marksTwo, chartModelOne.azvm(), axge.avrg(), chartModelOne.azvi(), arrValuesCBushka1, ref arrSost1); },
-								() => { qb.axal(marksFive, chartModelOne.axaa(), axgf.avth(), chartModelOne.axab(), arrValuesEQBushka1, ref arrSost2); }
+								() => { qb.axal(marksTwo, chartModelOne.GetChecked(), axge.avrg(), chartModelOne.GetFirstValue(), arrValuesCBushka1, ref arrSost1); },
+								() => { qb.axal(marksFive, chartModelOne.GetChecked(), axgf.avth(), chartModelOne.GetSecondValue(), arrValuesEQBushka1, ref arrSost2); }
 							);
 						}
 						chartModelOne.SetFirstValue(arrSost1[2]);
@@ -153,8 +153,8 @@ public sealed partial class RangeForm
 
 						Parallel.Invoke
 						(
-							() => { qb.axaj(marksTwo, chartModelTwo.GetChecked(), axge.avrg(), chartModelOne.azvi(), GridHelper.CopyWithFlags(GetResultGridFive(), true, false), ref arrSost1); },
-							() => { qb.axaj(marksFive, chartModelTwo.GetChecked(), axgf.avth(), chartModelOne.axab(), GridHelper.CopyWithFlags(GetResultGridFour(), true, false), ref arrSost2); }
+							() => { qb.axaj(marksTwo, chartModelTwo.GetChecked(), axge.avrg(), chartModelOne.GetFirstValue(), GridHelper.CopyWithFlags(GetResultGridFive(), true, false), ref arrSost1); },
+							() => { qb.axaj(marksFive, chartModelTwo.GetChecked(), axgf.avth(), chartModelOne.GetSecondValue(), GridHelper.CopyWithFlags(GetResultGridFour(), true, false), ref arrSost2); }
 						);
 						#endregion
 
@@ -200,8 +200,8 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { qb.axam(marksThree, chartModelOne.azvm(), axge.avrh(), chartModelOne.azvi(), null, ref arrSost1); },
-								() => { qb.axam(marksSix, chartModelOne.axaa(), axgf.avti(), chartModelOne.axab(), null, ref arrSost2); }
+								() => { qb.axam(marksThree, chartModelOne.GetChecked(), axge.avrh(), chartModelOne.GetFirstValue(), null, ref arrSost1); },
+								() => { qb.axam(marksSix, chartModelOne.GetChecked(), axgf.avti(), chartModelOne.GetSecondValue(), null, ref arrSost2); }
 							);
 
 						}
@@ -218,8 +218,8 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { qb.axan(marksThree, chartModelOne.azvm(), axge.avrh(), chartModelOne.azvi(), arrValuesCBushka1, ref arrSost1); },
-								() => { qb.axan(marksSix, chartModelOne.axaa(), axgf.avti(), chartModelOne.axab(), arrValuesEQBushka1, ref arrSost2); }
+								() => { qb.axan(marksThree, chartModelOne.GetChecked(), axge.avrh(), chartModelOne.GetFirstValue(), arrValuesCBushka1, ref arrSost1); },
+								() => { qb.axan(marksSix, chartModelOne.GetChecked(), axgf.avti(), chartModelOne.GetSecondValue(), arrValuesEQBushka1, ref arrSost2); }
 							);
 						}
 						chartModelOne.SetFirstValue(arrSost1[2]);
@@ -247,8 +247,8 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { qb.axak(marksThree, chartModelOne.azvm(), axge.avrh(), chartModelOne.azvi(), null, ref arrSost1); },
-								() => { qb.axak(marksSix, chartModelOne.axaa(), axgf.avti(), chartModelOne.axab(), null, ref arrSost2); }
+								() => { qb.axak(marksThree, chartModelOne.GetChecked(), axge.avrh(), chartModelOne.GetFirstValue(), null, ref arrSost1); },
+								() => { qb.axak(marksSix, chartModelOne.GetChecked(), axgf.avti(), chartModelOne.GetSecondValue(), null, ref arrSost2); }
 							);
 						}
 						else
@@ -264,8 +264,8 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { qb.axal(marksThree, chartModelOne.azvm(), axge.avrh(), chartModelOne.azvi(), arrValuesCBushka1, ref arrSost1); },
-								() => { qb.axal(marksSix, chartModelOne.axaa(), axgf.avti(), chartModelOne.axab(), arrValuesEQBushka1, ref arrSost2); }
+								() => { qb.axal(marksThree, chartModelOne.GetChecked(), axge.avrh(), chartModelOne.GetFirstValue(), arrValuesCBushka1, ref arrSost1); },
+								() => { qb.axal(marksSix, chartModelOne.GetChecked(), axgf.avti(), chartModelOne.GetSecondValue(), arrValuesEQBushka1, ref arrSost2); }
 							);
 						}
 						chartModelTwo.SetFirstValue(arrSost1[2]);
@@ -297,8 +297,8 @@ public sealed partial class RangeForm
 
 						Parallel.Invoke
 						(
-							() => { qb.axaj(marksThree, chartModelThree.GetChecked(), axge.avrh(), chartModelOne.azvi(), GridHelper.CopyWithFlags(GetResultGridFive(), true, false), ref arrSost1); },
-							() => { qb.axaj(marksSix, chartModelThree.GetChecked(), axgf.avti(), chartModelOne.axab(), GridHelper.CopyWithFlags(GetResultGridFour(), true, false), ref arrSost2); }
+							() => { qb.axaj(marksThree, chartModelThree.GetChecked(), axge.avrh(), chartModelOne.GetFirstValue(), GridHelper.CopyWithFlags(GetResultGridFive(), true, false), ref arrSost1); },
+							() => { qb.axaj(marksSix, chartModelThree.GetChecked(), axgf.avti(), chartModelOne.GetSecondValue(), GridHelper.CopyWithFlags(GetResultGridFour(), true, false), ref arrSost2); }
 						);
 
 						chartModelThree.SetFirstValue(arrSost1[2]);
