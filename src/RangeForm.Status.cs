@@ -168,11 +168,11 @@ public sealed partial class RangeForm : Form
 			// The selection is cleared before the grids are filtered again.
 			ClearSelection();
 			if(leftSelected)
-							{ List<string> asht=new List<string>(CurrentValues);
-								asht.AddRange(leftSummary.GetPlacedTileNames());
+							{ List<string> knownCards=new List<string>(CurrentValues);
+								knownCards.AddRange(leftSummary.GetPlacedTileNames());
 
-								{ SetFirstResults(GridHelper.Filter(asht,GetResultGridOne()));
-									SetSecondResults(GridHelper.Filter(asht,GetResultGridFour()));
+								{ SetFirstResults(GridHelper.Filter(knownCards,GetResultGridOne()));
+									SetSecondResults(GridHelper.Filter(knownCards,GetResultGridFour()));
 									// The candidate tiles are read again from exportState rather
 									// than taken from CurrentValues.
 									leftSummary.SetCandidateTiles(exportState.GetUnmarkedTexts());
@@ -181,11 +181,11 @@ public sealed partial class RangeForm : Form
 							}
 						else
 						if(rightSelected)
-							{ List<string> asht=new List<string>(CurrentValues);
-								asht.AddRange(rightSummary.GetPlacedTileNames());
+							{ List<string> knownCards=new List<string>(CurrentValues);
+								knownCards.AddRange(rightSummary.GetPlacedTileNames());
 
-								{ SetFirstResults(GridHelper.Filter(asht,GetResultGridOne()));
-									SetSecondResults(GridHelper.Filter(asht,GetResultGridFour()));
+								{ SetFirstResults(GridHelper.Filter(knownCards,GetResultGridOne()));
+									SetSecondResults(GridHelper.Filter(knownCards,GetResultGridFour()));
 									rightSummary.SetCandidateTiles(exportState.GetUnmarkedTexts());
 									rightSummary.Refresh();
 								}
@@ -333,25 +333,25 @@ public sealed partial class RangeForm : Form
 
 /// <summary>Выводит строку сводки первой выборки
 /// </summary>
-	private void ShowPrimarySummary(string aslh,List<ComboResult>[,] aslj,List<ComboResult>[,] aslk)
+	private void ShowPrimarySummary(string barLabel,List<ComboResult>[,] rangeGrid,List<ComboResult>[,] barGrid)
 		{
 		try
 			{
 			Tracer.Trace(StringTable.Get(1213436285));
 
-				{ double ashjm=GridHelper.ComputeStats(aslj)[2];
-					double ashjn=GridHelper.ComputeStats(aslk)[2];
+				{ double rangeCombos=GridHelper.ComputeStats(rangeGrid)[2];
+					double barCombos=GridHelper.ComputeStats(barGrid)[2];
 					// This is the ratio of the second set's figure to the first's. For example, 12
 					// over 48 gives 0.25. If the first figure is 0, double division gives infinity
 					// or NaN, and neither is a number above 0 in the way the check below needs;
 					// NaN is never greater than 0, so it takes the else branch.
-					double ashl=ashjn/ashjm;
+					double ratio=barCombos/rangeCombos;
 
 			// A ratio that is not positive shows only the two raw figures, without the ratio text.
-			if(ashl>0)
-						labelThirtyFive.Text=aslh+StringTable.Get(1213456788)+ashl.ToString(StringTable.Get(1213434723))+StringTable.Get(1213432643)+ashjn.ToString(StringTable.Get(1213436190))+StringTable.Get(1213436171)+ashjm.ToString(StringTable.Get(1213436190));
+			if(ratio>0)
+						labelThirtyFive.Text=barLabel+StringTable.Get(1213456788)+ratio.ToString(StringTable.Get(1213434723))+StringTable.Get(1213432643)+barCombos.ToString(StringTable.Get(1213436190))+StringTable.Get(1213436171)+rangeCombos.ToString(StringTable.Get(1213436190));
 					else
-						labelThirtyFive.Text=aslh+StringTable.Get(1213436193)+ashjn.ToString(StringTable.Get(1213436190))+StringTable.Get(1213436171)+ashjm.ToString(StringTable.Get(1213436190));
+						labelThirtyFive.Text=barLabel+StringTable.Get(1213436193)+barCombos.ToString(StringTable.Get(1213436190))+StringTable.Get(1213436171)+rangeCombos.ToString(StringTable.Get(1213436190));
 
 				labelThirtyFive.Visible=true;
 				}
@@ -364,22 +364,22 @@ public sealed partial class RangeForm : Form
 
 /// <summary>Выводит строку сводки второй выборки
 /// </summary>
-	private void ShowSecondarySummary(string aslh,List<ComboResult>[,] aslj,List<ComboResult>[,] aslk)
+	private void ShowSecondarySummary(string barLabel,List<ComboResult>[,] rangeGrid,List<ComboResult>[,] barGrid)
 		{
 		try
 			{
 			Tracer.Trace(StringTable.Get(1213436206));
 
-				{ double ashjm=GridHelper.ComputeStats(aslj)[2];
-					double ashjn=GridHelper.ComputeStats(aslk)[2];
+				{ double rangeCombos=GridHelper.ComputeStats(rangeGrid)[2];
+					double barCombos=GridHelper.ComputeStats(barGrid)[2];
 					// This is the same ratio as in the first summary, with the same handling of
 					// zero and NaN.
-					double ashl=ashjn/ashjm;
+					double ratio=barCombos/rangeCombos;
 
-			if(ashl>0)
-						labelThirtySix.Text=aslh+StringTable.Get(1213456788)+ashl.ToString(StringTable.Get(1213434723))+StringTable.Get(1213432643)+ashjn.ToString(StringTable.Get(1213436190))+StringTable.Get(1213436171)+ashjm.ToString(StringTable.Get(1213436190));
+			if(ratio>0)
+						labelThirtySix.Text=barLabel+StringTable.Get(1213456788)+ratio.ToString(StringTable.Get(1213434723))+StringTable.Get(1213432643)+barCombos.ToString(StringTable.Get(1213436190))+StringTable.Get(1213436171)+rangeCombos.ToString(StringTable.Get(1213436190));
 					else
-						labelThirtySix.Text=aslh+StringTable.Get(1213436193)+ashjn.ToString(StringTable.Get(1213436190))+StringTable.Get(1213436171)+ashjm.ToString(StringTable.Get(1213436190));
+						labelThirtySix.Text=barLabel+StringTable.Get(1213436193)+barCombos.ToString(StringTable.Get(1213436190))+StringTable.Get(1213436171)+rangeCombos.ToString(StringTable.Get(1213436190));
 
 				labelThirtySix.Visible=true;
 				}
