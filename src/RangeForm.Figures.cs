@@ -3,52 +3,37 @@ using System.Collections.Generic;
 using UI.DLLS.HLPLib;
 
 /// <summary>
-/// The figures engine RecalculateResults calls (qb: the window itself), handing on to the window's own range work
+/// The figures RecalculateResults reads, worked out by the window's own range work
 /// the way RefreshResults does it. Each call gives one side's figures on one street, GridHelper.ComputeStats of the side's
 /// grid: [2] the weighted live combos (the street toggle's value) and [4] their share of all combos (its level).
 /// The side and street are those of the marks handed in (hero marksOne-Three, villain marksFour-Six, flop to
-/// river); the cache is the side's combo cache (axge: the hero's, axgf: the villain's) as the stage's rebuild left
+/// river); the cache is the side's combo cache (firstCombosCache: the hero's, primaryBoardB: the villain's) as the stage's rebuild left
 /// it. The flag, the toggle's figure and the grid handed in are not read: the stage's grids already stand in the
 /// side's fields. A call reads only its own side's fields and writes only its own array, so the two calls of one
 /// Parallel.Invoke share nothing that either writes.
 /// </summary>
 public sealed partial class RangeForm
 {
-    private RangeForm qb { get { return this; } }
-    private RangeForm axge { get { return this; } }
-    private RangeForm axgf { get { return this; } }
-    private ComboCache avrf() { return firstCombosCache; }
-    private ComboCache avrg() { return firstCombosCache; }
-    private ComboCache avrh() { return firstCombosCache; }
-    private ComboCache avtf() { return primaryBoardB; }
-    private ComboCache avth() { return primaryBoardB; }
-    private ComboCache avti() { return primaryBoardB; }
-
     /// <summary>The board's last street: the grid its filter wrote (three or six).</summary>
-    private void axaj(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
+    private void LastStreetFigures(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
     {
         figures = GridHelper.ComputeStats(IsHeroMarks(marks) ? GetResultGridThree() : GetResultGridSix());
     }
 
     /// <summary>An earlier street whose filter was written back: the open grid (two or five).</summary>
-    private void axak(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
+    private void OpenGridFigures(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
     {
         figures = GridHelper.ComputeStats(IsHeroMarks(marks) ? GetResultGridTwo() : GetResultGridFive());
     }
 
-    private void axam(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
-    {
-        axak(marks, isChecked, cache, value, grid, ref figures);
-    }
-
     /// <summary>The street before the marks' one, not written back: the open grid narrowed by that street's bars.</summary>
-    private void axal(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
+    private void OneStreetBackFigures(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
     {
         figures = GridHelper.ComputeStats(NarrowOpenGrid(marks, 1, cache));
     }
 
     /// <summary>Two streets before the marks' one, likewise.</summary>
-    private void axan(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
+    private void TwoStreetsBackFigures(TableMarks marks, bool isChecked, ComboCache cache, double value, List<ComboResult>[,] grid, ref double[] figures)
     {
         figures = GridHelper.ComputeStats(NarrowOpenGrid(marks, 2, cache));
     }

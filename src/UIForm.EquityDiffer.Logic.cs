@@ -72,8 +72,8 @@ public sealed partial class RangeForm
 						// only after the join, at index 2 for the value and index 4 for the level.
 						Parallel.Invoke
 						(
-							() => { qb.axaj(marksOne, chartModelOne.GetChecked(), axge.avrf(), chartModelOne.GetFirstValue(), GridHelper.CopyWithFlags(GetResultGridFive(), true, false), ref arrSost1); },
-						    () => { qb.axaj(marksFour, chartModelOne.GetChecked(), axgf.avtf(), chartModelOne.GetSecondValue(), GridHelper.CopyWithFlags(GetResultGridFour(), true, false), ref arrSost2); }
+							() => { LastStreetFigures(marksOne, chartModelOne.GetChecked(), firstCombosCache, chartModelOne.GetFirstValue(), GridHelper.CopyWithFlags(GetResultGridFive(), true, false), ref arrSost1); },
+						    () => { LastStreetFigures(marksFour, chartModelOne.GetChecked(), primaryBoardB, chartModelOne.GetSecondValue(), GridHelper.CopyWithFlags(GetResultGridFour(), true, false), ref arrSost2); }
 						);
 						#endregion
 
@@ -97,8 +97,8 @@ public sealed partial class RangeForm
 
 						#region 2
 						// For the first stage, the chartModelOne checkbox chooses the path. When checked,
-						// the B filters are applied and axak runs without a prebuilt grid. When
-						// unchecked, the grids are built first and passed to axal.
+						// the B filters are applied and OpenGridFigures runs without a prebuilt grid. When
+						// unchecked, the grids are built first and passed to OneStreetBackFigures.
 						if(chartModelOne.GetChecked())
 						{
 							Parallel.Invoke
@@ -109,8 +109,8 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { qb.axak(marksTwo, chartModelOne.GetChecked(), axge.avrg(), chartModelOne.GetFirstValue(), null, ref arrSost1); },
-								() => { qb.axak(marksFive, chartModelOne.GetChecked(), axgf.avth(), chartModelOne.GetSecondValue(), null, ref arrSost2); }
+								() => { OpenGridFigures(marksTwo, chartModelOne.GetChecked(), firstCombosCache, chartModelOne.GetFirstValue(), null, ref arrSost1); },
+								() => { OpenGridFigures(marksFive, chartModelOne.GetChecked(), primaryBoardB, chartModelOne.GetSecondValue(), null, ref arrSost2); }
 							);
 						}
 						else
@@ -128,8 +128,8 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { qb.axal(marksTwo, chartModelOne.GetChecked(), axge.avrg(), chartModelOne.GetFirstValue(), arrValuesCBushka1, ref arrSost1); },
-								() => { qb.axal(marksFive, chartModelOne.GetChecked(), axgf.avth(), chartModelOne.GetSecondValue(), arrValuesEQBushka1, ref arrSost2); }
+								() => { OneStreetBackFigures(marksTwo, chartModelOne.GetChecked(), firstCombosCache, chartModelOne.GetFirstValue(), arrValuesCBushka1, ref arrSost1); },
+								() => { OneStreetBackFigures(marksFive, chartModelOne.GetChecked(), primaryBoardB, chartModelOne.GetSecondValue(), arrValuesEQBushka1, ref arrSost2); }
 							);
 						}
 						chartModelOne.SetFirstValue(arrSost1[2]);
@@ -153,8 +153,8 @@ public sealed partial class RangeForm
 
 						Parallel.Invoke
 						(
-							() => { qb.axaj(marksTwo, chartModelTwo.GetChecked(), axge.avrg(), chartModelOne.GetFirstValue(), GridHelper.CopyWithFlags(GetResultGridFive(), true, false), ref arrSost1); },
-							() => { qb.axaj(marksFive, chartModelTwo.GetChecked(), axgf.avth(), chartModelOne.GetSecondValue(), GridHelper.CopyWithFlags(GetResultGridFour(), true, false), ref arrSost2); }
+							() => { LastStreetFigures(marksTwo, chartModelTwo.GetChecked(), firstCombosCache, chartModelOne.GetFirstValue(), GridHelper.CopyWithFlags(GetResultGridFive(), true, false), ref arrSost1); },
+							() => { LastStreetFigures(marksFive, chartModelTwo.GetChecked(), primaryBoardB, chartModelOne.GetSecondValue(), GridHelper.CopyWithFlags(GetResultGridFour(), true, false), ref arrSost2); }
 						);
 						#endregion
 
@@ -200,8 +200,8 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { qb.axam(marksThree, chartModelOne.GetChecked(), axge.avrh(), chartModelOne.GetFirstValue(), null, ref arrSost1); },
-								() => { qb.axam(marksSix, chartModelOne.GetChecked(), axgf.avti(), chartModelOne.GetSecondValue(), null, ref arrSost2); }
+								() => { OpenGridFigures(marksThree, chartModelOne.GetChecked(), firstCombosCache, chartModelOne.GetFirstValue(), null, ref arrSost1); },
+								() => { OpenGridFigures(marksSix, chartModelOne.GetChecked(), primaryBoardB, chartModelOne.GetSecondValue(), null, ref arrSost2); }
 							);
 
 						}
@@ -218,8 +218,8 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { qb.axan(marksThree, chartModelOne.GetChecked(), axge.avrh(), chartModelOne.GetFirstValue(), arrValuesCBushka1, ref arrSost1); },
-								() => { qb.axan(marksSix, chartModelOne.GetChecked(), axgf.avti(), chartModelOne.GetSecondValue(), arrValuesEQBushka1, ref arrSost2); }
+								() => { TwoStreetsBackFigures(marksThree, chartModelOne.GetChecked(), firstCombosCache, chartModelOne.GetFirstValue(), arrValuesCBushka1, ref arrSost1); },
+								() => { TwoStreetsBackFigures(marksSix, chartModelOne.GetChecked(), primaryBoardB, chartModelOne.GetSecondValue(), arrValuesEQBushka1, ref arrSost2); }
 							);
 						}
 						chartModelOne.SetFirstValue(arrSost1[2]);
@@ -247,8 +247,8 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { qb.axak(marksThree, chartModelOne.GetChecked(), axge.avrh(), chartModelOne.GetFirstValue(), null, ref arrSost1); },
-								() => { qb.axak(marksSix, chartModelOne.GetChecked(), axgf.avti(), chartModelOne.GetSecondValue(), null, ref arrSost2); }
+								() => { OpenGridFigures(marksThree, chartModelOne.GetChecked(), firstCombosCache, chartModelOne.GetFirstValue(), null, ref arrSost1); },
+								() => { OpenGridFigures(marksSix, chartModelOne.GetChecked(), primaryBoardB, chartModelOne.GetSecondValue(), null, ref arrSost2); }
 							);
 						}
 						else
@@ -264,8 +264,8 @@ public sealed partial class RangeForm
 
 							Parallel.Invoke
 							(
-								() => { qb.axal(marksThree, chartModelOne.GetChecked(), axge.avrh(), chartModelOne.GetFirstValue(), arrValuesCBushka1, ref arrSost1); },
-								() => { qb.axal(marksSix, chartModelOne.GetChecked(), axgf.avti(), chartModelOne.GetSecondValue(), arrValuesEQBushka1, ref arrSost2); }
+								() => { OneStreetBackFigures(marksThree, chartModelOne.GetChecked(), firstCombosCache, chartModelOne.GetFirstValue(), arrValuesCBushka1, ref arrSost1); },
+								() => { OneStreetBackFigures(marksSix, chartModelOne.GetChecked(), primaryBoardB, chartModelOne.GetSecondValue(), arrValuesEQBushka1, ref arrSost2); }
 							);
 						}
 						chartModelTwo.SetFirstValue(arrSost1[2]);
@@ -297,8 +297,8 @@ public sealed partial class RangeForm
 
 						Parallel.Invoke
 						(
-							() => { qb.axaj(marksThree, chartModelThree.GetChecked(), axge.avrh(), chartModelOne.GetFirstValue(), GridHelper.CopyWithFlags(GetResultGridFive(), true, false), ref arrSost1); },
-							() => { qb.axaj(marksSix, chartModelThree.GetChecked(), axgf.avti(), chartModelOne.GetSecondValue(), GridHelper.CopyWithFlags(GetResultGridFour(), true, false), ref arrSost2); }
+							() => { LastStreetFigures(marksThree, chartModelThree.GetChecked(), firstCombosCache, chartModelOne.GetFirstValue(), GridHelper.CopyWithFlags(GetResultGridFive(), true, false), ref arrSost1); },
+							() => { LastStreetFigures(marksSix, chartModelThree.GetChecked(), primaryBoardB, chartModelOne.GetSecondValue(), GridHelper.CopyWithFlags(GetResultGridFour(), true, false), ref arrSost2); }
 						);
 
 						chartModelThree.SetFirstValue(arrSost1[2]);
