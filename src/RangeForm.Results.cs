@@ -82,8 +82,8 @@ public sealed partial class RangeForm : Form
         }
         catch (System.Exception ev)
         {
-            axsu(ev);
-            // The error is logged through axsu, and the bare throw keeps the original stack trace
+            HandleException(ev);
+            // The error is logged through HandleException, and the bare throw keeps the original stack trace
             // for the caller.
             throw;
         }
@@ -136,7 +136,7 @@ public sealed partial class RangeForm : Form
         }
         catch (System.Exception ev)
         {
-            axsu(ev);
+            HandleException(ev);
             throw;
         }
     }
@@ -219,7 +219,7 @@ public sealed partial class RangeForm : Form
         }
         catch (System.Exception ev)
         {
-            axsu(ev);
+            HandleException(ev);
             throw;
         }
     }
@@ -297,7 +297,7 @@ public sealed partial class RangeForm : Form
         }
         catch (System.Exception ev)
         {
-            axsu(ev);
+            HandleException(ev);
             throw;
         }
     }
@@ -317,7 +317,7 @@ public sealed partial class RangeForm : Form
         }
         catch (System.Exception ev)
         {
-            axsu(ev);
+            HandleException(ev);
             throw;
         }
     }
@@ -357,7 +357,7 @@ public sealed partial class RangeForm : Form
         }
         catch (System.Exception ev)
         {
-            axsu(ev);
+            HandleException(ev);
             throw;
         }
     }
@@ -383,214 +383,214 @@ public sealed partial class RangeForm : Form
             if (CurrentValues.Count > 2)
             {
                 //Obtenemos la matriz inicial
-                axsv(GridHelper.Combine(GridHelper.CopyGrid(GetResultGridOne(), true), axsu()));
-                axsy(GridHelper.Combine(GridHelper.CopyGrid(axsx(), true), axsv()));
+                SetResultGridTwo(GridHelper.Combine(GridHelper.CopyGrid(GetResultGridOne(), true), GetWeightGridOne()));
+                SetResultGridFive(GridHelper.Combine(GridHelper.CopyGrid(GetResultGridFour(), true), GetWeightGridTwo()));
 
                 resultadoAux1 = new double[3];
                 resultadoAux2 = new double[3];
 
-                // Board size picks the street. 3 fills the first panel (axle), 4 also fills
+                // Board size picks the street. 3 fills the first panel (chartModelOne), 4 also fills
                 // chartModelTwo, and 5 also fills chartModelThree.
                 if (CurrentValues.Count == 3)
                 {
                     //Creamos la matriz de resultados
-                    firstFilteredCache.axbt();
-                    primaryTablesD.axbt();
+                    firstFilteredCache.Clear();
+                    primaryTablesD.Clear();
 
-                    firstCombosCache = axsu(CurrentValues, GetResultGridTwo());
-                    primaryBoardB = axsu(CurrentValues, axsy());
-                    axsw(axsu(GetResultGridTwo(), firstCombosCache, axhe, FilterOne, heroWeightsA));
-                    axsz(axsu(axsy(), primaryBoardB, marksFour, FilterFour, villainWeights3));
+                    firstCombosCache = BuildComboCache(CurrentValues, GetResultGridTwo());
+                    primaryBoardB = BuildComboCache(CurrentValues, GetResultGridFive());
+                    SetResultGridThree(FilterCombos(GetResultGridTwo(), firstCombosCache, marksOne, FilterOne, heroWeightsA));
+                    SetResultGridSix(FilterCombos(GetResultGridFive(), primaryBoardB, marksFour, FilterFour, villainWeights3));
 
-                    resultadoAux1 = GridHelper.ComputeStats(axsw());
-                    resultadoAux2 = GridHelper.ComputeStats(axsz());
+                    resultadoAux1 = GridHelper.ComputeStats(GetResultGridThree());
+                    resultadoAux2 = GridHelper.ComputeStats(GetResultGridSix());
 
-                    axle.avue(resultadoAux1[2]);
-                    axle.avuf(resultadoAux2[2]);
-                    axle.avug(resultadoAux1[4]);
-                    axle.avuh(resultadoAux2[4]);
+                    chartModelOne.SetFirstValue(resultadoAux1[2]);
+                    chartModelOne.SetSecondValue(resultadoAux2[2]);
+                    chartModelOne.SetFirstLevel(resultadoAux1[4]);
+                    chartModelOne.SetSecondLevel(resultadoAux2[4]);
                 }
 
                 if (CurrentValues.Count == 4)
                 {
-                    firstFilteredCache.axbt();
-                    primaryTablesD.axbt();
+                    firstFilteredCache.Clear();
+                    primaryTablesD.Clear();
                     // On turn and river, the earlier streets are recomputed from the first 3 (or
                     // 4) board cards, so the earlier panels stay filled.
-                    firstCombosCache = axsu(CurrentValues.Take(3).ToList(), GetResultGridTwo());
-                    primaryBoardB = axsu(CurrentValues.Take(3).ToList(), axsy());
+                    firstCombosCache = BuildComboCache(CurrentValues.Take(3).ToList(), GetResultGridTwo());
+                    primaryBoardB = BuildComboCache(CurrentValues.Take(3).ToList(), GetResultGridFive());
 
-                    // When the earlier panel's azvp() is true, the narrowed grid is written back
+                    // When the earlier panel's GetChecked() is true, the narrowed grid is written back
                     // as the base, so later streets build on it. Otherwise the result stays local
                     // and the base is unchanged.
-                    if (axle.azvp())
+                    if (chartModelOne.GetChecked())
                     {
-                        axsv(axsu(GetResultGridTwo(), firstCombosCache, axhe, FilterOne, heroWeightsA));
-                        axsy(axsu(axsy(), primaryBoardB, marksFour, FilterFour, villainWeights3));
+                        SetResultGridTwo(FilterCombos(GetResultGridTwo(), firstCombosCache, marksOne, FilterOne, heroWeightsA));
+                        SetResultGridFive(FilterCombos(GetResultGridFive(), primaryBoardB, marksFour, FilterFour, villainWeights3));
                         resultadoAux1 = GridHelper.ComputeStats(GetResultGridTwo());
-                        resultadoAux2 = GridHelper.ComputeStats(axsy());
+                        resultadoAux2 = GridHelper.ComputeStats(GetResultGridFive());
                     }
                     else
                     {
-                        gan1 = axsu(GetResultGridTwo(), firstCombosCache, axhe, FilterOne, heroWeightsA);
-                        gan2 = axsu(axsy(), primaryBoardB, marksFour, FilterFour, villainWeights3);
+                        gan1 = FilterCombos(GetResultGridTwo(), firstCombosCache, marksOne, FilterOne, heroWeightsA);
+                        gan2 = FilterCombos(GetResultGridFive(), primaryBoardB, marksFour, FilterFour, villainWeights3);
                         resultadoAux1 = GridHelper.ComputeStats(gan1);
                         resultadoAux2 = GridHelper.ComputeStats(gan2);
                     }
 
-                    axle.avue(resultadoAux1[2]);
-                    axle.avuf(resultadoAux2[2]);
-                    axle.avug(resultadoAux1[4]);
-                    axle.avuh(resultadoAux2[4]);
+                    chartModelOne.SetFirstValue(resultadoAux1[2]);
+                    chartModelOne.SetSecondValue(resultadoAux2[2]);
+                    chartModelOne.SetFirstLevel(resultadoAux1[4]);
+                    chartModelOne.SetSecondLevel(resultadoAux2[4]);
 
-                    firstCombosCache = axsu(CurrentValues, GetResultGridTwo());
-                    primaryBoardB = axsu(CurrentValues, axsy());
-                    axsw(axsu(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB));
-                    axsz(axsu(axsy(), primaryBoardB, marksFive, FilterFive, villainWeights4));
-                    resultadoAux1 = GridHelper.ComputeStats(axsw());
-                    resultadoAux2 = GridHelper.ComputeStats(axsz());
+                    firstCombosCache = BuildComboCache(CurrentValues, GetResultGridTwo());
+                    primaryBoardB = BuildComboCache(CurrentValues, GetResultGridFive());
+                    SetResultGridThree(FilterCombos(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB));
+                    SetResultGridSix(FilterCombos(GetResultGridFive(), primaryBoardB, marksFive, FilterFive, villainWeights4));
+                    resultadoAux1 = GridHelper.ComputeStats(GetResultGridThree());
+                    resultadoAux2 = GridHelper.ComputeStats(GetResultGridSix());
 
-                    chartModelTwo.avue(resultadoAux1[2]);
-                    chartModelTwo.avuf(resultadoAux2[2]);
-                    if (axle.azvp())
+                    chartModelTwo.SetFirstValue(resultadoAux1[2]);
+                    chartModelTwo.SetSecondValue(resultadoAux2[2]);
+                    if (chartModelOne.GetChecked())
                     {
                         // Here the street value is expressed relative to the previous street's
                         // panel instead of the raw grid figure.
-                        chartModelTwo.avug(chartModelTwo.azvl() / axle.azvl());
-                        chartModelTwo.avuh(chartModelTwo.avuf() / axle.avuf());
+                        chartModelTwo.SetFirstLevel(chartModelTwo.GetFirstValue() / chartModelOne.GetFirstValue());
+                        chartModelTwo.SetSecondLevel(chartModelTwo.GetSecondValue() / chartModelOne.GetSecondValue());
                     }
                     else
                     {
-                        chartModelTwo.avug(resultadoAux1[4]);
-                        chartModelTwo.avuh(resultadoAux2[4]);
+                        chartModelTwo.SetFirstLevel(resultadoAux1[4]);
+                        chartModelTwo.SetSecondLevel(resultadoAux2[4]);
                     }
 
                 }
                 if (CurrentValues.Count == 5)
                 {
-                    firstFilteredCache.axbt();
-                    primaryTablesD.axbt();
-                    firstCombosCache = axsu(CurrentValues.Take(3).ToList(), GetResultGridTwo());
-                    primaryBoardB = axsu(CurrentValues.Take(3).ToList(), axsy());
-                    if (axle.azvp())
+                    firstFilteredCache.Clear();
+                    primaryTablesD.Clear();
+                    firstCombosCache = BuildComboCache(CurrentValues.Take(3).ToList(), GetResultGridTwo());
+                    primaryBoardB = BuildComboCache(CurrentValues.Take(3).ToList(), GetResultGridFive());
+                    if (chartModelOne.GetChecked())
                     {
-                        axsv(axsu(GetResultGridTwo(), firstCombosCache, axhe, FilterOne, heroWeightsA));
-                        axsy(axsu(axsy(), primaryBoardB, marksFour, FilterFour, villainWeights3));
+                        SetResultGridTwo(FilterCombos(GetResultGridTwo(), firstCombosCache, marksOne, FilterOne, heroWeightsA));
+                        SetResultGridFive(FilterCombos(GetResultGridFive(), primaryBoardB, marksFour, FilterFour, villainWeights3));
                         resultadoAux1 = GridHelper.ComputeStats(GetResultGridTwo());
-                        resultadoAux2 = GridHelper.ComputeStats(axsy());
-                        axle.avue(resultadoAux1[2]);
-                        axle.avuf(resultadoAux2[2]);
+                        resultadoAux2 = GridHelper.ComputeStats(GetResultGridFive());
+                        chartModelOne.SetFirstValue(resultadoAux1[2]);
+                        chartModelOne.SetSecondValue(resultadoAux2[2]);
 
-                        axle.avug(resultadoAux1[4]);
-                        axle.avuh(resultadoAux2[4]);
+                        chartModelOne.SetFirstLevel(resultadoAux1[4]);
+                        chartModelOne.SetSecondLevel(resultadoAux2[4]);
                     }
                     else
                     {
-                        gan1 = axsu(GetResultGridTwo(), firstCombosCache, axhe, FilterOne, heroWeightsA);
-                        gan2 = axsu(axsy(), primaryBoardB, marksFour, FilterFour, villainWeights3);
+                        gan1 = FilterCombos(GetResultGridTwo(), firstCombosCache, marksOne, FilterOne, heroWeightsA);
+                        gan2 = FilterCombos(GetResultGridFive(), primaryBoardB, marksFour, FilterFour, villainWeights3);
 
                         resultadoAux1 = GridHelper.ComputeStats(gan1);
                         resultadoAux2 = GridHelper.ComputeStats(gan2);
-                        axle.avue(resultadoAux1[2]);
-                        axle.avuf(resultadoAux2[2]);
+                        chartModelOne.SetFirstValue(resultadoAux1[2]);
+                        chartModelOne.SetSecondValue(resultadoAux2[2]);
 
-                        axle.avug(resultadoAux1[4]);
-                        axle.avuh(resultadoAux2[4]);
+                        chartModelOne.SetFirstLevel(resultadoAux1[4]);
+                        chartModelOne.SetSecondLevel(resultadoAux2[4]);
                     }
 
-                    firstCombosCache = axsu(CurrentValues.Take(4).ToList(), GetResultGridTwo());
-                    primaryBoardB = axsu(CurrentValues.Take(4).ToList(), axsy());
-                    if (chartModelTwo.azvp())
+                    firstCombosCache = BuildComboCache(CurrentValues.Take(4).ToList(), GetResultGridTwo());
+                    primaryBoardB = BuildComboCache(CurrentValues.Take(4).ToList(), GetResultGridFive());
+                    if (chartModelTwo.GetChecked())
                     {
-                        axsv(axsu(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB));
-                        axsy(axsu(axsy(), primaryBoardB, marksFive, FilterFive, villainWeights4));
+                        SetResultGridTwo(FilterCombos(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB));
+                        SetResultGridFive(FilterCombos(GetResultGridFive(), primaryBoardB, marksFive, FilterFive, villainWeights4));
                         resultadoAux1 = GridHelper.ComputeStats(GetResultGridTwo());
-                        resultadoAux2 = GridHelper.ComputeStats(axsy());
-                        chartModelTwo.avue(resultadoAux1[2]);
-                        chartModelTwo.avuf(resultadoAux2[2]);
-                        if (axle.azvp())
+                        resultadoAux2 = GridHelper.ComputeStats(GetResultGridFive());
+                        chartModelTwo.SetFirstValue(resultadoAux1[2]);
+                        chartModelTwo.SetSecondValue(resultadoAux2[2]);
+                        if (chartModelOne.GetChecked())
                         {
-                            chartModelTwo.avug(chartModelTwo.azvl() / axle.azvl());
-                            chartModelTwo.avuh(chartModelTwo.avuf() / axle.avuf());
+                            chartModelTwo.SetFirstLevel(chartModelTwo.GetFirstValue() / chartModelOne.GetFirstValue());
+                            chartModelTwo.SetSecondLevel(chartModelTwo.GetSecondValue() / chartModelOne.GetSecondValue());
                         }
                         else
                         {
-                            chartModelTwo.avug(resultadoAux1[4]);
-                            chartModelTwo.avuh(resultadoAux2[4]);
+                            chartModelTwo.SetFirstLevel(resultadoAux1[4]);
+                            chartModelTwo.SetSecondLevel(resultadoAux2[4]);
                         }
                     }
                     else
                     {
-                        gan1 = axsu(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB);
-                        gan2 = axsu(axsy(), primaryBoardB, marksFive, FilterFive, villainWeights4);
+                        gan1 = FilterCombos(GetResultGridTwo(), firstCombosCache, marksTwo, FilterTwo, heroWeightsB);
+                        gan2 = FilterCombos(GetResultGridFive(), primaryBoardB, marksFive, FilterFive, villainWeights4);
 
                         resultadoAux1 = GridHelper.ComputeStats(gan1);
                         resultadoAux2 = GridHelper.ComputeStats(gan2);
-                        chartModelTwo.avue(resultadoAux1[2]);
-                        chartModelTwo.avuf(resultadoAux2[2]);
-                        if (axle.azvp())
+                        chartModelTwo.SetFirstValue(resultadoAux1[2]);
+                        chartModelTwo.SetSecondValue(resultadoAux2[2]);
+                        if (chartModelOne.GetChecked())
                         {
-                            chartModelTwo.avug(chartModelTwo.azvl() / axle.azvl());
-                            chartModelTwo.avuh(chartModelTwo.avuf() / axle.avuf());
+                            chartModelTwo.SetFirstLevel(chartModelTwo.GetFirstValue() / chartModelOne.GetFirstValue());
+                            chartModelTwo.SetSecondLevel(chartModelTwo.GetSecondValue() / chartModelOne.GetSecondValue());
                         }
                         else
                         {
-                            chartModelTwo.avug(resultadoAux1[4]);
-                            chartModelTwo.avuh(resultadoAux2[4]);
+                            chartModelTwo.SetFirstLevel(resultadoAux1[4]);
+                            chartModelTwo.SetSecondLevel(resultadoAux2[4]);
                         }
                     }
 
                     //Creamos la matriz de resultados
-                    firstCombosCache = axsu(CurrentValues, GetResultGridTwo());
-                    primaryBoardB = axsu(CurrentValues, axsy());
-                    axsw(axsu(GetResultGridTwo(), firstCombosCache, marksThree, FilterThree, heroWeightsC));
-                    axsz(axsu(axsy(), primaryBoardB, marksSix, FilterSix, villainWeights5));
-                    resultadoAux1 = GridHelper.ComputeStats(axsw());
-                    resultadoAux2 = GridHelper.ComputeStats(axsz());
-                    chartModelThree.avue(resultadoAux1[2]);
-                    chartModelThree.avuf(resultadoAux2[2]);
+                    firstCombosCache = BuildComboCache(CurrentValues, GetResultGridTwo());
+                    primaryBoardB = BuildComboCache(CurrentValues, GetResultGridFive());
+                    SetResultGridThree(FilterCombos(GetResultGridTwo(), firstCombosCache, marksThree, FilterThree, heroWeightsC));
+                    SetResultGridSix(FilterCombos(GetResultGridFive(), primaryBoardB, marksSix, FilterSix, villainWeights5));
+                    resultadoAux1 = GridHelper.ComputeStats(GetResultGridThree());
+                    resultadoAux2 = GridHelper.ComputeStats(GetResultGridSix());
+                    chartModelThree.SetFirstValue(resultadoAux1[2]);
+                    chartModelThree.SetSecondValue(resultadoAux2[2]);
 
-                    // The river ratio uses the nearest earlier street whose azvp() is true. It
+                    // The river ratio uses the nearest earlier street whose GetChecked() is true. It
                     // falls back to raw figures when neither is.
-                    if (chartModelTwo.azvp())
+                    if (chartModelTwo.GetChecked())
                     {
-                        chartModelThree.avug(chartModelThree.azvl() / chartModelTwo.azvl());
-                        chartModelThree.avuh(chartModelThree.avuf() / chartModelTwo.avuf());
+                        chartModelThree.SetFirstLevel(chartModelThree.GetFirstValue() / chartModelTwo.GetFirstValue());
+                        chartModelThree.SetSecondLevel(chartModelThree.GetSecondValue() / chartModelTwo.GetSecondValue());
                     }
                     else
                     {
-                        if (axle.azvp())
+                        if (chartModelOne.GetChecked())
                         {
-                            chartModelThree.avug(chartModelThree.azvl() / axle.azvl());
-                            chartModelThree.avuh(chartModelThree.avuf() / axle.avuf());
+                            chartModelThree.SetFirstLevel(chartModelThree.GetFirstValue() / chartModelOne.GetFirstValue());
+                            chartModelThree.SetSecondLevel(chartModelThree.GetSecondValue() / chartModelOne.GetSecondValue());
                         }
                         else
                         {
-                            chartModelThree.avug(resultadoAux1[4]);
-                            chartModelThree.avuh(resultadoAux2[4]);
+                            chartModelThree.SetFirstLevel(resultadoAux1[4]);
+                            chartModelThree.SetSecondLevel(resultadoAux2[4]);
                         }
                     }
                 }
 
                 // && binds before ||. The filtered grids are shown only when the current street's
-                // panel has azvp() true. Otherwise the base grids are shown.
-                if (CurrentValues.Count == 3 && axle.azvp() || CurrentValues.Count == 4 && chartModelTwo.azvp() || CurrentValues.Count == 5 && chartModelThree.azvp())
+                // panel has GetChecked() true. Otherwise the base grids are shown.
+                if (CurrentValues.Count == 3 && chartModelOne.GetChecked() || CurrentValues.Count == 4 && chartModelTwo.GetChecked() || CurrentValues.Count == 5 && chartModelThree.GetChecked())
                 {
-                    firstFilteredCache = axsu(CurrentValues, axsw());
-                    primaryTablesD = axsu(CurrentValues, axsz());
-                    heroGrid.avog(GridHelper.CopyGrid(axsw(), true));
-                    legendSetTwo.avog(GridHelper.CopyGrid(axsz(), true));
+                    firstFilteredCache = BuildComboCache(CurrentValues, GetResultGridThree());
+                    primaryTablesD = BuildComboCache(CurrentValues, GetResultGridSix());
+                    heroGrid.SetAllResults(GridHelper.CopyGrid(GetResultGridThree(), true));
+                    legendSetTwo.SetAllResults(GridHelper.CopyGrid(GetResultGridSix(), true));
                 }
                 else
                 {
-                    heroGrid.avog(GridHelper.CopyGrid(GetResultGridTwo(), true));
-                    legendSetTwo.avog(GridHelper.CopyGrid(axsy(), true));
+                    heroGrid.SetAllResults(GridHelper.CopyGrid(GetResultGridTwo(), true));
+                    legendSetTwo.SetAllResults(GridHelper.CopyGrid(GetResultGridFive(), true));
                 }
 
                 // The mark set and filter caches passed must match the street just computed.
                 if (CurrentValues.Count == 3)
                 {
-                    ShowMatchup(axhe, firstCombosCache, firstFilteredCache);
+                    ShowMatchup(marksOne, firstCombosCache, firstFilteredCache);
                     ApplyResults(marksFour, primaryBoardB, primaryTablesD);
                 }
                 else if (CurrentValues.Count == 4)
@@ -606,47 +606,47 @@ public sealed partial class RangeForm : Form
 
                 LayoutBars();
 
-                if (axia)
+                if (flagOne)
                 {
-                    var aux = legendSetTwo.aztz();
-                    nMezcla = string.Join(string.Empty, leftSummary.azvf());
+                    var aux = legendSetTwo.GetAllResults();
+                    nMezcla = string.Join(string.Empty, leftSummary.GetPlacedTileNames());
                     AUXX = new double[3];
 
                     // Shares need at least 3 board cards, at least 2 cards in the mix, and a
                     // non-empty grid. Otherwise every field is blanked and both labels show a
                     // waiting state.
-                    if (CurrentValues.Count(entry => HasTextE(entry)) < 3 || leftSummary.azvf().Count < 2 || GridHelper.HasNoLiveCombo(aux))
+                    if (CurrentValues.Count(entry => HasTextE(entry)) < 3 || leftSummary.GetPlacedTileNames().Count < 2 || GridHelper.HasNoLiveCombo(aux))
                     {
-                        leftSummary.avst("");
-                        leftSummary.avss("");
-                        leftSummary.avsu("");
-                        leftSummary.avsv("");
-                        leftSummary.avsw("");
-                        leftSummary.avss(GridHelper.CreateEmptyGrid());
-                        leftSummary.avst(GridHelper.CreateEmptyGrid());
-                        leftSummary.avsu(GridHelper.CreateEmptyGrid());
+                        leftSummary.SetTotalValue("");
+                        leftSummary.SetCountValue("");
+                        leftSummary.SetFirstRowValues("");
+                        leftSummary.SetSecondRowValues("");
+                        leftSummary.SetThirdRowValues("");
+                        leftSummary.SetFirstComboGrid(GridHelper.CreateEmptyGrid());
+                        leftSummary.SetSecondComboGrid(GridHelper.CreateEmptyGrid());
+                        leftSummary.SetThirdComboGrid(GridHelper.CreateEmptyGrid());
 
-                        leftSummary.avsx("");
-                        leftSummary.avsy("");
-                        leftSummary.avsz("");
+                        leftSummary.SetMiddleValue("");
+                        leftSummary.SetLowerValue("");
+                        leftSummary.SetBottomValue("");
 
-                        axph.Text = "Calculando...";
-                        axpi.Text = "Calculando...";
-                        axph.ForeColor = Color.Gray;
-                        axpi.ForeColor = Color.Gray;
+                        labelEightyThree.Text = "Calculando...";
+                        labelEightyFour.Text = "Calculando...";
+                        labelEightyThree.ForeColor = Color.Gray;
+                        labelEightyFour.ForeColor = Color.Gray;
                     }
                     else
                     {
                         AUX = SplitResultsByRange(nMezcla, CurrentValues, aux);
                         AUXX = AUX.Item1;
 
-                        leftSummary.avsu(AUXX[0].ToString("#00.00"));
-                        leftSummary.avsv(AUXX[1].ToString("#00.00"));
-                        leftSummary.avsw(AUXX[2].ToString("#00.00"));
+                        leftSummary.SetFirstRowValues(AUXX[0].ToString("#00.00"));
+                        leftSummary.SetSecondRowValues(AUXX[1].ToString("#00.00"));
+                        leftSummary.SetThirdRowValues(AUXX[2].ToString("#00.00"));
 
-                        leftSummary.avss(AUX.Item2);
-                        leftSummary.avst(AUX.Item3);
-                        leftSummary.avsu(AUX.Item4);
+                        leftSummary.SetFirstComboGrid(AUX.Item2);
+                        leftSummary.SetSecondComboGrid(AUX.Item3);
+                        leftSummary.SetThirdComboGrid(AUX.Item4);
 
                         // Cards still to come: 2 on the flop, 1 on the turn. On the river nothing
                         // is left to deal, so the split result is reused.
@@ -664,69 +664,69 @@ public sealed partial class RangeForm : Form
                         }
 
                         // Each side's total counts its own share plus half of the index 2 share.
-                        leftSummary.avst(((AUXX[0] + (AUXX[2] / 2))).ToString("#0.00"));
-                        leftSummary.avss(((AUXX[1] + (AUXX[2] / 2))).ToString("#0.00"));
+                        leftSummary.SetTotalValue(((AUXX[0] + (AUXX[2] / 2))).ToString("#0.00"));
+                        leftSummary.SetCountValue(((AUXX[1] + (AUXX[2] / 2))).ToString("#0.00"));
 
-                        leftSummary.avsx(AUXX[0].ToString("#00.00"));
-                        leftSummary.avsy(AUXX[1].ToString("#00.00"));
-                        leftSummary.avsz(AUXX[2].ToString("#00.00"));
+                        leftSummary.SetMiddleValue(AUXX[0].ToString("#00.00"));
+                        leftSummary.SetLowerValue(AUXX[1].ToString("#00.00"));
+                        leftSummary.SetBottomValue(AUXX[2].ToString("#00.00"));
 
-                        axph.Text = "GANO: " + ((AUXX[0] + (AUXX[2] / 2))).ToString("#0.00") + "%";
-                        axpi.Text = "GANO: " + ((AUXX[1] + (AUXX[2] / 2))).ToString("#0.00") + "%";
+                        labelEightyThree.Text = "GANO: " + ((AUXX[0] + (AUXX[2] / 2))).ToString("#0.00") + "%";
+                        labelEightyFour.Text = "GANO: " + ((AUXX[1] + (AUXX[2] / 2))).ToString("#0.00") + "%";
 
                         // The side with the larger share is shown green and the other red. Equal
                         // shares give the second label green.
                         if (AUXX[0] > AUXX[1])
                         {
-                            axph.ForeColor = Color.Green;
-                            axpi.ForeColor = Color.IndianRed;
+                            labelEightyThree.ForeColor = Color.Green;
+                            labelEightyFour.ForeColor = Color.IndianRed;
                         }
                         else
                         {
-                            axph.ForeColor = Color.IndianRed;
-                            axpi.ForeColor = Color.Green;
+                            labelEightyThree.ForeColor = Color.IndianRed;
+                            labelEightyFour.ForeColor = Color.Green;
                         }
                     }
                     leftSummary.Refresh();
                 }
-                else if (axic)
+                else if (flagThree)
                 {
-                    var aux = heroGrid.aztz();
-                    nMezcla = string.Join(string.Empty, axmp.azvf());
+                    var aux = heroGrid.GetAllResults();
+                    nMezcla = string.Join(string.Empty, rightSummary.GetPlacedTileNames());
                     AUXX = new double[3];
 
-                    if (CurrentValues.Count(entry => HasTextF(entry)) < 3 || axmp.azvf().Count < 2 || GridHelper.HasNoLiveCombo(aux))
+                    if (CurrentValues.Count(entry => HasTextF(entry)) < 3 || rightSummary.GetPlacedTileNames().Count < 2 || GridHelper.HasNoLiveCombo(aux))
                     {
-                        axmp.avst("");
-                        axmp.avss("");
-                        axmp.avsu("");
-                        axmp.avsv("");
-                        axmp.avsw("");
-                        axmp.avss(GridHelper.CreateEmptyGrid());
-                        axmp.avst(GridHelper.CreateEmptyGrid());
-                        axmp.avsu(GridHelper.CreateEmptyGrid());
+                        rightSummary.SetTotalValue("");
+                        rightSummary.SetCountValue("");
+                        rightSummary.SetFirstRowValues("");
+                        rightSummary.SetSecondRowValues("");
+                        rightSummary.SetThirdRowValues("");
+                        rightSummary.SetFirstComboGrid(GridHelper.CreateEmptyGrid());
+                        rightSummary.SetSecondComboGrid(GridHelper.CreateEmptyGrid());
+                        rightSummary.SetThirdComboGrid(GridHelper.CreateEmptyGrid());
 
-                        axmp.avsx("");
-                        axmp.avsy("");
-                        axmp.avsz("");
+                        rightSummary.SetMiddleValue("");
+                        rightSummary.SetLowerValue("");
+                        rightSummary.SetBottomValue("");
 
-                        axph.Text = "Calculando...";
-                        axpi.Text = "Calculando...";
-                        axph.ForeColor = Color.Gray;
-                        axpi.ForeColor = Color.Gray;
+                        labelEightyThree.Text = "Calculando...";
+                        labelEightyFour.Text = "Calculando...";
+                        labelEightyThree.ForeColor = Color.Gray;
+                        labelEightyFour.ForeColor = Color.Gray;
                     }
                     else
                     {
                         AUX = SplitResultsByRange(nMezcla, CurrentValues, aux);
                         AUXX = AUX.Item1;
 
-                        axmp.avsu(AUXX[0].ToString("#00.00"));
-                        axmp.avsv(AUXX[1].ToString("#00.00"));
-                        axmp.avsw(AUXX[2].ToString("#00.00"));
+                        rightSummary.SetFirstRowValues(AUXX[0].ToString("#00.00"));
+                        rightSummary.SetSecondRowValues(AUXX[1].ToString("#00.00"));
+                        rightSummary.SetThirdRowValues(AUXX[2].ToString("#00.00"));
 
-                        axmp.avss(AUX.Item2);
-                        axmp.avst(AUX.Item3);
-                        axmp.avsu(AUX.Item4);
+                        rightSummary.SetFirstComboGrid(AUX.Item2);
+                        rightSummary.SetSecondComboGrid(AUX.Item3);
+                        rightSummary.SetThirdComboGrid(AUX.Item4);
 
                         if (CurrentValues.Count == 3)
                         {
@@ -741,66 +741,66 @@ public sealed partial class RangeForm : Form
                             AUXX = AUX.Item1;
                         }
 
-                        axmp.avst((AUXX[0] + AUXX[2] / 2).ToString("#0.00"));
-                        axmp.avss((AUXX[1] + AUXX[2] / 2).ToString("#0.00"));
+                        rightSummary.SetTotalValue((AUXX[0] + AUXX[2] / 2).ToString("#0.00"));
+                        rightSummary.SetCountValue((AUXX[1] + AUXX[2] / 2).ToString("#0.00"));
 
-                        axmp.avsx(AUXX[0].ToString("#00.00"));
-                        axmp.avsy(AUXX[1].ToString("#00.00"));
-                        axmp.avsz(AUXX[2].ToString("#00.00"));
+                        rightSummary.SetMiddleValue(AUXX[0].ToString("#00.00"));
+                        rightSummary.SetLowerValue(AUXX[1].ToString("#00.00"));
+                        rightSummary.SetBottomValue(AUXX[2].ToString("#00.00"));
 
-                        // In this branch the labels are mirrored: axph shows index 1 and axpi
+                        // In this branch the labels are mirrored: labelEightyThree shows index 1 and labelEightyFour
                         // shows index 0. The colours are mirrored to match.
-                        axph.Text = "GANO: " + ((AUXX[1] + (AUXX[2] / 2))).ToString("#0.00") + "%";
-                        axpi.Text = "GANO: " + ((AUXX[0] + (AUXX[2] / 2))).ToString("#0.00") + "%";
+                        labelEightyThree.Text = "GANO: " + ((AUXX[1] + (AUXX[2] / 2))).ToString("#0.00") + "%";
+                        labelEightyFour.Text = "GANO: " + ((AUXX[0] + (AUXX[2] / 2))).ToString("#0.00") + "%";
 
                         if (AUXX[0] > AUXX[1])
                         {
-                            axph.ForeColor = Color.IndianRed;
-                            axpi.ForeColor = Color.Green;
+                            labelEightyThree.ForeColor = Color.IndianRed;
+                            labelEightyFour.ForeColor = Color.Green;
                         }
                         else
                         {
-                            axph.ForeColor = Color.Green;
-                            axpi.ForeColor = Color.IndianRed;
+                            labelEightyThree.ForeColor = Color.Green;
+                            labelEightyFour.ForeColor = Color.IndianRed;
                         }
                     }
-                    axmp.Refresh();
+                    rightSummary.Refresh();
                 }
             }
             else
             {
                 HideBars();
-                if (axia)
+                if (flagOne)
                 {
-                    leftSummary.avsv(false);
+                    leftSummary.ResetDisplay(false);
                 }
-                if (axic)
+                if (flagThree)
                 {
-                    axmp.avsv(false);
+                    rightSummary.ResetDisplay(false);
                 }
                 HideSummaries();
-                heroGrid.avog(GridHelper.CopyGrid(GetResultGridOne(), true));
-                legendSetTwo.avog(GridHelper.CopyGrid(axsx(), true));
+                heroGrid.SetAllResults(GridHelper.CopyGrid(GetResultGridOne(), true));
+                legendSetTwo.SetAllResults(GridHelper.CopyGrid(GetResultGridFour(), true));
             }
 
-            // This runs on every path after the panels were set above, so these avug/avuh values
+            // This runs on every path after the panels were set above, so these SetFirstLevel/SetSecondLevel values
             // become -1 before the repaint.
-            if (axia)
+            if (flagOne)
             {
-                axle.avug(-1);
-                chartModelTwo.avug(-1);
-                chartModelThree.avug(-1);
+                chartModelOne.SetFirstLevel(-1);
+                chartModelTwo.SetFirstLevel(-1);
+                chartModelThree.SetFirstLevel(-1);
             }
-            if (axic)
+            if (flagThree)
             {
-                axle.avuh(-1);
-                chartModelTwo.avuh(-1);
-                chartModelThree.avuh(-1);
+                chartModelOne.SetSecondLevel(-1);
+                chartModelTwo.SetSecondLevel(-1);
+                chartModelThree.SetSecondLevel(-1);
             }
             heroGrid.Refresh();
             legendSetTwo.Refresh();
             barContainer.Refresh();
-            axle.Refresh();
+            chartModelOne.Refresh();
             chartModelTwo.Refresh();
             chartModelThree.Refresh();
 
@@ -816,7 +816,7 @@ public sealed partial class RangeForm : Form
         }
         catch (System.Exception ev)
         {
-            axsu(ev);
+            HandleException(ev);
             throw;
         }
     }
