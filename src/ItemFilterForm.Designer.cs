@@ -8,27 +8,6 @@ public sealed partial class ItemFilterForm : Form
     // The partial files name several fields differently; each name below hands on to the field of
     // ItemFilterForm.cs that it stands for.
     private ValuePickerForm activePopup { get { return valuePicker; } set { valuePicker = value; } }
-    // The ten scenario kinds.
-    private bool isModeOne => isLoaded;
-    private bool isModeTwo => isDirty;
-    private bool isModeThree => isShowingLabels;
-    private bool isModeFour => isShowingPercentages;
-    private bool isModeFive => isShowingTooltips;
-    private bool isModeSix => isShowingGrid;
-    private bool isModeSeven => isRemoving;
-    private bool isModeEight => isAdding;
-    private bool isModeNine => isLocked;
-    private bool isModeTen => isExporting;
-    private bool isSetupOne => isLoaded;
-    private bool isSetupTwo => isDirty;
-    private bool isSetupThree => isShowingLabels;
-    private bool isSetupFour => isShowingPercentages;
-    private bool isSetupFive => isShowingTooltips;
-    private bool isSetupSix => isShowingGrid;
-    private bool isSetupSeven => isRemoving;
-    private bool isSetupEight => isAdding;
-    private bool isSetupNine => isLocked;
-    private bool isSetupTen => isExporting;
     // The two bet thresholds.
     private double firstThreshold { get { return weightLow; } set { weightLow = value; } }
     private double secondThreshold { get { return weightHigh; } set { weightHigh = value; } }

@@ -28,7 +28,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
         }
         // Mode one uses two boxes. The top box has an inactive right half with fixed text, and the
         // lower box has an active right half showing the computed share.
-        skip = !isModeOne;
+        skip = !isSetupOne;
         if (!skip)
         {
             RoundedShapeExtensions.FillRoundedRect(graphics, blueBrush, topLabelX, topLabelY, topLabelWidth, topLabelHeight, 3);
@@ -49,7 +49,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
         }
         // Modes two and three show the first threshold value in the top box instead of a split
         // box.
-        skip = !isModeTwo;
+        skip = !isSetupTwo;
         if (!skip)
         {
             RoundedShapeExtensions.FillRoundedRect(graphics, blueBrush, topLabelX, topLabelY, topLabelWidth, topLabelHeight, 3);
@@ -68,7 +68,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
             graphics.DrawString(StringTable.Get(1213426419), labelFont, System.Drawing.Brushes.DarkGreen, (float)(upperLabelX + 3), (float)(upperLabelY + 3), labelFormat);
             graphics.DrawString(StringTable.Get(1213426377), labelFont, System.Drawing.Brushes.DarkGreen, (float)(upperLabelSplitX + 4), (float)(upperLabelY + 3), labelFormat);
         }
-        skip = !isModeThree;
+        skip = !isSetupThree;
         if (!skip)
         {
             RoundedShapeExtensions.FillRoundedRect(graphics, blueBrush, topLabelX, topLabelY, topLabelWidth, topLabelHeight, 3);
@@ -97,7 +97,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
             // grids, A and B, of this mode.
             graphics.DrawString(GridHelper.Compute(range18A, GridHelper.Compute(setupThreeWeightsA), GridHelper.Compute(setupThreeWeightsB)).ToString(StringTable.Get(1213426428)) + StringTable.Get(1213463541), labelFont, System.Drawing.Brushes.DarkGreen, (float)(bottomLabelSplitX + 4), (float)(bottomLabelY + 3), labelFormat);
         }
-        skip = !isModeFour;
+        skip = !isSetupFour;
         if (!skip)
         {
             RoundedShapeExtensions.FillRoundedRect(graphics, blueBrush, topLabelX, topLabelY, topLabelWidth, topLabelHeight, 3);
@@ -122,7 +122,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
             graphics.DrawString(StringTable.Get(1213426419), labelFont, System.Drawing.Brushes.DarkGreen, (float)(bottomLabelX + 3), (float)(bottomLabelY + 3), labelFormat);
             graphics.DrawString(GridHelper.Compute(rangeFourB, GridHelper.Compute(setupFourWeightsA), GridHelper.Compute(setupFourWeightsB)).ToString(StringTable.Get(1213426428)) + StringTable.Get(1213463541), labelFont, System.Drawing.Brushes.DarkGreen, (float)(bottomLabelSplitX + 4), (float)(bottomLabelY + 3), labelFormat);
         }
-        skip = !isModeFive;
+        skip = !isSetupFive;
         if (!skip)
         {
             RoundedShapeExtensions.FillRoundedRect(graphics, blueBrush, topLabelX, topLabelY, topLabelWidth, topLabelHeight, 3);
@@ -143,7 +143,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
             graphics.DrawString(StringTable.Get(1213426419), labelFont, System.Drawing.Brushes.DarkGreen, (float)(upperLabelX + 3), (float)(upperLabelY + 3), labelFormat);
             graphics.DrawString(StringTable.Get(1213426377), labelFont, System.Drawing.Brushes.DarkGreen, (float)(upperLabelSplitX + 4), (float)(upperLabelY + 3), labelFormat);
         }
-        skip = !isModeSix;
+        skip = !isSetupSix;
         if (!skip)
         {
             // Mode six is the only mode that also draws the header strip. It uses corner radius 7
@@ -169,7 +169,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
             graphics.DrawString(StringTable.Get(1213426419), labelFont, System.Drawing.Brushes.DarkGreen, (float)(upperLabelX + 3), (float)(upperLabelY + 3), labelFormat);
             graphics.DrawString(GridHelper.Compute(range18C, GridHelper.Compute(setupSixWeightsA), GridHelper.Compute(setupSixWeightsB)).ToString(StringTable.Get(1213426428)) + StringTable.Get(1213463541), labelFont, System.Drawing.Brushes.DarkGreen, (float)(upperLabelSplitX + 4), (float)(upperLabelY + 3), labelFormat);
         }
-        skip = !isModeSeven;
+        skip = !isSetupSeven;
         if (!skip)
         {
             RoundedShapeExtensions.FillRoundedRect(graphics, blueBrush, topLabelX, topLabelY, topLabelWidth, topLabelHeight, 3);
@@ -191,7 +191,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
             graphics.DrawString(StringTable.Get(1213426419), labelFont, System.Drawing.Brushes.DarkGreen, (float)(bottomLabelX + 3), (float)(bottomLabelY + 3), labelFormat);
             graphics.DrawString(StringTable.Get(1213426377), labelFont, System.Drawing.Brushes.DarkGreen, (float)(bottomLabelSplitX + 4), (float)(bottomLabelY + 3), labelFormat);
         }
-        skip = !isModeEight;
+        skip = !isSetupEight;
         if (!skip)
         {
             RoundedShapeExtensions.FillRoundedRect(graphics, blueBrush, topLabelX, topLabelY, topLabelWidth, topLabelHeight, 3);
@@ -207,7 +207,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
             graphics.DrawString(StringTable.Get(1213426419), labelFont, System.Drawing.Brushes.DarkGreen, (float)(lowerLabelX + 3), (float)(lowerLabelY + 3), labelFormat);
             graphics.DrawString(StringTable.Get(1213426377), labelFont, System.Drawing.Brushes.DarkGreen, (float)(lowerLabelSplitX + 4), (float)(lowerLabelY + 3), labelFormat);
         }
-        skip = !isModeNine;
+        skip = !isSetupNine;
         if (!skip)
         {
             RoundedShapeExtensions.FillRoundedRect(graphics, blueBrush, topLabelX, topLabelY, topLabelWidth, topLabelHeight, 3);
@@ -229,7 +229,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
             graphics.DrawString(StringTable.Get(1213426419), labelFont, System.Drawing.Brushes.DarkGreen, (float)(upperLabelX + 3), (float)(upperLabelY + 3), labelFormat);
             graphics.DrawString(GridHelper.Compute(range18D, GridHelper.Compute(setupNineWeightsA), GridHelper.Compute(setupNineWeightsB)).ToString(StringTable.Get(1213426428)) + StringTable.Get(1213463541), labelFont, System.Drawing.Brushes.DarkGreen, (float)(upperLabelSplitX + 4), (float)(upperLabelY + 3), labelFormat);
         }
-        skip = !isModeTen;
+        skip = !isSetupTen;
         if (!skip)
         {
             RoundedShapeExtensions.FillRoundedRect(graphics, blueBrush, topLabelX, topLabelY, topLabelWidth, topLabelHeight, 3);
@@ -253,7 +253,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
         }
         // The note box appears only in modes one and eight, which are the modes whose boxes show
         // no threshold value.
-        skip = !isModeOne && !isModeEight;
+        skip = !isSetupOne && !isSetupEight;
         if (!skip)
         {
             RoundedShapeExtensions.FillRoundedRect(graphics, System.Drawing.Brushes.WhiteSmoke, noteBoxX, noteBoxY, noteBoxWidth, noteBoxHeight, 3);
@@ -423,7 +423,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
         // Modes two and nine cap firstThreshold at 4 units. For example, with unit 2 the cap is 8.
         // The cap applies only when the threshold is currently below 4 units; a larger value is
         // left untouched.
-        skip = !isModeTwo && !isModeNine;
+        skip = !isSetupTwo && !isSetupNine;
         if (!skip)
         {
             skip = !(firstThreshold < unitSize * 4d);
@@ -448,7 +448,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
             // Modes three and ten apply the same 4-unit cap to the first threshold. The second
             // threshold is then limited to the first plus 2 units; for example, with unit 2 the
             // limit is 8 + 4 = 12.
-            skip = !isModeThree && !isModeTen;
+            skip = !isSetupThree && !isSetupTen;
             if (!skip)
             {
                 skip = !(firstThreshold < unitSize * 4d);
@@ -488,7 +488,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
                 // Modes four and seven fix the first threshold at 2 units and allow the second
                 // threshold up to 2 units beyond it. For example, with unit 3 the first is 6 and
                 // the second can be at most 12.
-                skip = !isModeFour && !isModeSeven;
+                skip = !isSetupFour && !isSetupSeven;
                 if (!skip)
                 {
                     firstThreshold = unitSize * 2d;
@@ -511,7 +511,7 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form
                 {
                     // Modes five and six only reset the first threshold to 2 units. They have no
                     // second threshold to clamp.
-                    skip = !isModeFive && !isModeSix;
+                    skip = !isSetupFive && !isSetupSix;
                     if (!skip)
                     {
                         firstThreshold = unitSize * 2d;

@@ -25,7 +25,7 @@ public sealed partial class ItemFilterForm : Form
             }
             // Only the first matching mode pair is checked. If no mode flag is set, a parsed value
             // is ignored and the colour is not reset.
-            if (isLoaded || isAdding)
+            if (isSetupOne || isSetupEight)
             {
                 // The lower bound is exclusive and the upper bound inclusive. Writing the test as
                 // a negated comparison also rejects NaN, because every comparison with NaN is
@@ -43,7 +43,7 @@ public sealed partial class ItemFilterForm : Form
                     UpdateRangeView();
                 }
             }
-            else if (isDirty || isLocked)
+            else if (isSetupTwo || isSetupNine)
             {
                 // These modes use weightLow as the exclusive lower bound instead of a multiple of scaleFactor.
                 if (!(value > weightLow) || !(value <= maxValue))
@@ -58,7 +58,7 @@ public sealed partial class ItemFilterForm : Form
                     UpdateRangeView();
                 }
             }
-            else if (isShowingLabels || isExporting)
+            else if (isSetupThree || isSetupTen)
             {
                 // These modes use weightHigh as the exclusive lower bound.
                 if (!(value > weightHigh) || !(value <= maxValue))
@@ -73,7 +73,7 @@ public sealed partial class ItemFilterForm : Form
                     UpdateRangeView();
                 }
             }
-            else if (isShowingPercentages || isRemoving)
+            else if (isSetupFour || isSetupSeven)
             {
                 if (!(value > weightHigh) || !(value <= maxValue))
                 {
@@ -87,7 +87,7 @@ public sealed partial class ItemFilterForm : Form
                     UpdateRangeView();
                 }
             }
-            else if (isShowingTooltips || isShowingGrid)
+            else if (isSetupFive || isSetupSix)
             {
                 if (!(value > (scaleFactor * 4)) || !(value <= maxValue))
                 {
@@ -209,16 +209,16 @@ public sealed partial class ItemFilterForm : Form
                 setupTenWeightsA = weights;
                 setupTenWeightsB = extraWeights;
             }
-            isLoaded = selected.IsEnabled2;
-            isDirty = selected.IsVisible2;
-            isShowingLabels = selected.IsLocked2;
-            isShowingPercentages = selected.IsDefault;
-            isShowingTooltips = selected.IsHidden;
-            isShowingGrid = selected.IsActive2;
-            isRemoving = selected.IsReadOnly2;
-            isAdding = selected.IsCustom;
-            isLocked = selected.IsSaved;
-            isExporting = selected.IsDirty2;
+            isSetupOne = selected.IsEnabled2;
+            isSetupTwo = selected.IsVisible2;
+            isSetupThree = selected.IsLocked2;
+            isSetupFour = selected.IsDefault;
+            isSetupFive = selected.IsHidden;
+            isSetupSix = selected.IsActive2;
+            isSetupSeven = selected.IsReadOnly2;
+            isSetupEight = selected.IsCustom;
+            isSetupNine = selected.IsSaved;
+            isSetupTen = selected.IsDirty2;
             scaleFactor = selected.Gamma2;
             offsetX = selected.Alpha;
             offsetY = selected.Beta2;

@@ -291,61 +291,61 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 								f = new UI.DLLS.HLPLib.ComboWeight[13, 13];
 		// Only the first set flag, checked in this order, chooses which range and weight getters
 		// supply the current grids.
-		if(isLoaded) {
+		if(isSetupOne) {
 			c = GetRange100A();
 			d = GetRange58A();
 			e = GetWeightGridA();
 			f = GetWeightGridB();
 		}
-		else if(isDirty) {
+		else if(isSetupTwo) {
 			c = GetRange100B();
 			d = GetRange58B();
 			e = GetWeightGridC();
 			f = GetWeightGridD();
 		}
-		else if(isShowingLabels) {
+		else if(isSetupThree) {
 			c = GetRange58C();
 			d = GetRange18A();
 			e = GetWeightGridE();
 			f = GetWeightGridF();
 		}
-		else if(isShowingPercentages) {
+		else if(isSetupFour) {
 			c = GetRange58D();
 			d = GetRange18B();
 			e = GetWeightGridG();
 			f = GetWeightGridH();
 		}
-		else if(isShowingTooltips) {
+		else if(isSetupFive) {
 			c = GetRange100C();
 			d = GetRange28A();
 			e = GetWeightGridI();
 			f = GetWeightGridJ();
 		}
-		else if(isShowingGrid) {
+		else if(isSetupSix) {
 			c = GetRange58E();
 			d = GetRange18C();
 			e = GetWeightGridK();
 			f = GetWeightGridL();
 		}
-		else if(isRemoving) {
+		else if(isSetupSeven) {
 			c = GetRange100D();
 			d = GetRange8A();
 			e = GetWeightGridM();
 			f = GetWeightGridN();
 		}
-		else if(isAdding) {
+		else if(isSetupEight) {
 			c = GetRange100E();
 			d = GetRange58F();
 			e = GetWeightGridO();
 			f = GetWeightGridP();
 		}
-		else if(isLocked) {
+		else if(isSetupNine) {
 			c = GetRange58G();
 			d = GetRange18D();
 			e = GetWeightGridQ();
 			f = GetWeightGridR();
 		}
-		else if(isExporting) {
+		else if(isSetupTen) {
 			c = GetRange100F();
 			d = GetRange18E();
 			e = GetWeightGridS();
@@ -362,16 +362,16 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 			ExcludeMask2 = d,
 			Weights = e,
 			ExtraWeights = f,
-			IsEnabled2 = isLoaded,
-			IsVisible2 = isDirty,
-			IsLocked2 = isShowingLabels,
-			IsDefault = isShowingPercentages,
-			IsHidden = isShowingTooltips,
-			IsActive2 = isShowingGrid,
-			IsReadOnly2 = isRemoving,
-			IsCustom = isAdding,
-			IsSaved = isLocked,
-			IsDirty2 = isExporting
+			IsEnabled2 = isSetupOne,
+			IsVisible2 = isSetupTwo,
+			IsLocked2 = isSetupThree,
+			IsDefault = isSetupFour,
+			IsHidden = isSetupFive,
+			IsActive2 = isSetupSix,
+			IsReadOnly2 = isSetupSeven,
+			IsCustom = isSetupEight,
+			IsSaved = isSetupNine,
+			IsDirty2 = isSetupTen
 		}, setupTree.SelectedNode.Text);
 		g.ShowDialog();
 		// The dialog may have changed the saved setups, so the in-memory list is reloaded from
@@ -391,61 +391,61 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 			d = new bool[13, 13];
 		UI.DLLS.HLPLib.ComboWeight[,] e = new UI.DLLS.HLPLib.ComboWeight[13, 13],
 								f = new UI.DLLS.HLPLib.ComboWeight[13, 13];
-		if(isLoaded) {
+		if(isSetupOne) {
 			c = GetRange100A();
 			d = GetRange58A();
 			e = GetWeightGridA();
 			f = GetWeightGridB();
 		}
-		else if(isDirty) {
+		else if(isSetupTwo) {
 			c = GetRange100B();
 			d = GetRange58B();
 			e = GetWeightGridC();
 			f = GetWeightGridD();
 		}
-		else if(isShowingLabels) {
+		else if(isSetupThree) {
 			c = GetRange58C();
 			d = GetRange18A();
 			e = GetWeightGridE();
 			f = GetWeightGridF();
 		}
-		else if(isShowingPercentages) {
+		else if(isSetupFour) {
 			c = GetRange58D();
 			d = GetRange18B();
 			e = GetWeightGridG();
 			f = GetWeightGridH();
 		}
-		else if(isShowingTooltips) {
+		else if(isSetupFive) {
 			c = GetRange100C();
 			d = GetRange28A();
 			e = GetWeightGridI();
 			f = GetWeightGridJ();
 		}
-		else if(isShowingGrid) {
+		else if(isSetupSix) {
 			c = GetRange58E();
 			d = GetRange18C();
 			e = GetWeightGridK();
 			f = GetWeightGridL();
 		}
-		else if(isRemoving) {
+		else if(isSetupSeven) {
 			c = GetRange100D();
 			d = GetRange8A();
 			e = GetWeightGridM();
 			f = GetWeightGridN();
 		}
-		else if(isAdding) {
+		else if(isSetupEight) {
 			c = GetRange100E();
 			d = GetRange58F();
 			e = GetWeightGridO();
 			f = GetWeightGridP();
 		}
-		else if(isLocked) {
+		else if(isSetupNine) {
 			c = GetRange58G();
 			d = GetRange18D();
 			e = GetWeightGridQ();
 			f = GetWeightGridR();
 		}
-		else if(isExporting) {
+		else if(isSetupTen) {
 			c = GetRange100F();
 			d = GetRange18E();
 			e = GetWeightGridS();
@@ -462,16 +462,16 @@ public sealed partial class ItemFilterForm : System.Windows.Forms.Form {
 			ExcludeMask2 = d,
 			Weights = e,
 			ExtraWeights = f,
-			IsEnabled2 = isLoaded,
-			IsVisible2 = isDirty,
-			IsLocked2 = isShowingLabels,
-			IsDefault = isShowingPercentages,
-			IsHidden = isShowingTooltips,
-			IsActive2 = isShowingGrid,
-			IsReadOnly2 = isRemoving,
-			IsCustom = isAdding,
-			IsSaved = isLocked,
-			IsDirty2 = isExporting
+			IsEnabled2 = isSetupOne,
+			IsVisible2 = isSetupTwo,
+			IsLocked2 = isSetupThree,
+			IsDefault = isSetupFour,
+			IsHidden = isSetupFive,
+			IsActive2 = isSetupSix,
+			IsReadOnly2 = isSetupSeven,
+			IsCustom = isSetupEight,
+			IsSaved = isSetupNine,
+			IsDirty2 = isSetupTen
 		});
 		g.ShowDialog();
 		TreeRefresher.LoadList(ref customSetups, RenderSettings.Label11());

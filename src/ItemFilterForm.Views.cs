@@ -44,7 +44,7 @@ public sealed partial class ItemFilterForm : Form
         bool[][,] firsts = { range100A, range100B, range58C, range58D, range100C, range58E, range100D, range100E, range58G, range100F };
         bool[][,] seconds = { range58A, range58B, range18A, range18B, range28A, range18C, range8A, range58F, range18D, range18E };
         ComboWeight[][,] grids = { setupOneWeightsA, setupOneWeightsB, setupTwoWeightsA, setupTwoWeightsB, setupThreeWeightsA, setupThreeWeightsB, setupFourWeightsA, setupFourWeightsB, setupFiveWeightsA, setupFiveWeightsB, setupSixWeightsA, setupSixWeightsB, setupSevenWeightsA, setupSevenWeightsB, setupEightWeightsA, setupEightWeightsB, setupNineWeightsA, setupNineWeightsB, setupTenWeightsA, setupTenWeightsB };
-        int kind = Array.IndexOf(new[] { isLoaded, isDirty, isShowingLabels, isShowingPercentages, isShowingTooltips, isShowingGrid, isRemoving, isAdding, isLocked, isExporting }, true);
+        int kind = Array.IndexOf(new[] { isSetupOne, isSetupTwo, isSetupThree, isSetupFour, isSetupFive, isSetupSix, isSetupSeven, isSetupEight, isSetupNine, isSetupTen }, true);
         kind = Math.Max(kind, 0);
         first = firsts[kind];
         second = seconds[kind];
@@ -174,7 +174,7 @@ public sealed partial class ItemFilterForm : Form
     private void OpenThresholdPicker(object sender, MouseEventArgs e)
     {
         bool first = sender == topLabel;
-        if (first ? !(isDirty || isShowingLabels || isLocked || isExporting) : !(isShowingLabels || isShowingPercentages || isRemoving || isExporting))
+        if (first ? !(isSetupTwo || isSetupThree || isSetupNine || isSetupTen) : !(isSetupThree || isSetupFour || isSetupSeven || isSetupTen))
         {
             return;
         }

@@ -38,16 +38,17 @@ public sealed partial class ItemFilterForm : Form
     private HistoryPanel historyPanel;
     private TreeNode rootNode;
     private bool[,] currentRange;
-    private bool isLoaded;
-    private bool isDirty;
-    private bool isShowingLabels;
-    private bool isShowingPercentages;
-    private bool isShowingTooltips;
-    private bool isShowingGrid;
-    private bool isRemoving;
-    private bool isAdding;
-    private bool isLocked;
-    private bool isExporting;
+    // The ten scenario kinds.
+    private bool isSetupOne;
+    private bool isSetupTwo;
+    private bool isSetupThree;
+    private bool isSetupFour;
+    private bool isSetupFive;
+    private bool isSetupSix;
+    private bool isSetupSeven;
+    private bool isSetupEight;
+    private bool isSetupNine;
+    private bool isSetupTen;
     private double weightLow;
     private double weightHigh;
     private bool[,] range100A;
@@ -302,16 +303,16 @@ public sealed partial class ItemFilterForm : Form
         // useFirstValue starts true and useSecondValue starts false, so scale edits go to
         // lastValueA until something changes these flags.
         useFirstValue = true;
-        isLoaded = true;
-        isDirty = false;
-        isShowingLabels = false;
-        isShowingPercentages = false;
-        isShowingTooltips = false;
-        isShowingGrid = false;
-        isRemoving = false;
-        isAdding = false;
-        isLocked = false;
-        isExporting = false;
+        isSetupOne = true;
+        isSetupTwo = false;
+        isSetupThree = false;
+        isSetupFour = false;
+        isSetupFive = false;
+        isSetupSix = false;
+        isSetupSeven = false;
+        isSetupEight = false;
+        isSetupNine = false;
+        isSetupTen = false;
         // These are the starting values for the limit, the weights, the steps and the base. The
         // scale factor starts at 10.
         maxValue = 5000d;
@@ -441,54 +442,54 @@ public sealed partial class ItemFilterForm : Form
         }
     }
 
-    public bool IsLoaded()
+    public bool IsSetupOne()
     {
-        return isLoaded;
+        return isSetupOne;
     }
 
-    public bool IsDirty()
+    public bool IsSetupTwo()
     {
-        return isDirty;
+        return isSetupTwo;
     }
 
-    public bool IsShowingLabels()
+    public bool IsSetupThree()
     {
-        return isShowingLabels;
+        return isSetupThree;
     }
 
-    public bool IsShowingPercentages()
+    public bool IsSetupFour()
     {
-        return isShowingPercentages;
+        return isSetupFour;
     }
 
-    public bool IsShowingTooltips()
+    public bool IsSetupFive()
     {
-        return isShowingTooltips;
+        return isSetupFive;
     }
 
-    public bool IsShowingGrid()
+    public bool IsSetupSix()
     {
-        return isShowingGrid;
+        return isSetupSix;
     }
 
-    public bool IsRemoving()
+    public bool IsSetupSeven()
     {
-        return isRemoving;
+        return isSetupSeven;
     }
 
-    public bool IsAdding()
+    public bool IsSetupEight()
     {
-        return isAdding;
+        return isSetupEight;
     }
 
-    public bool IsLocked()
+    public bool IsSetupNine()
     {
-        return isLocked;
+        return isSetupNine;
     }
 
-    public bool IsExporting()
+    public bool IsSetupTen()
     {
-        return isExporting;
+        return isSetupTen;
     }
 
     /// <summary>
@@ -1093,9 +1094,9 @@ public sealed partial class ItemFilterForm : Form
     #region Events
     private void OnCellClick(object a, MouseEventArgs b)
     {
-        // isLoaded is checked first, so the adding branch runs only when isLoaded is false. The
-        // constructor sets isLoaded to true.
-        if (isLoaded)
+        // isSetupOne is checked first, so the isSetupEight branch runs only when isSetupOne is false.
+        // The constructor sets isSetupOne to true.
+        if (isSetupOne)
         {
             // The range is rebuilt first, then the display derived from it is updated, and then
             // Refresh repaints at once, so the grid never shows a stale range.
@@ -1104,7 +1105,7 @@ public sealed partial class ItemFilterForm : Form
             UpdateRangeView();
             this.Refresh();
         }
-        else if (isAdding)
+        else if (isSetupEight)
         {
             // This branch passes true to the search and stores its result in a different preset
             // than the branch above.

@@ -89,8 +89,8 @@ public class PushFoldTests : PrivateMembers
         tree.SelectedNode = tree.Nodes[0].Nodes[0];
         Assert.Equal(300d, Get<double>(form, "offsetX"));
         Assert.Equal(25d, form.GetScaleFactor());
-        Assert.True(Get<bool>(form, "isDirty"));
-        Assert.False(Get<bool>(form, "isLoaded"));
+        Assert.True(Get<bool>(form, "isSetupTwo"));
+        Assert.False(Get<bool>(form, "isSetupOne"));
         Assert.Equal(3, Get<ComboBox>(form, "presetCombo").SelectedIndex);
         Close(form);
     }
@@ -178,20 +178,20 @@ public class PushFoldTests : PrivateMembers
         Assert.Equal(15d, form.GetScaleFactor());
         Get<RadioButton>(form, "absoluteRadio").Checked = true;
 
-        Set(form, "isLoaded", false);
-        Set(form, "isDirty", true);
+        Set(form, "isSetupOne", false);
+        Set(form, "isSetupTwo", true);
         form.SetWeightLow(20);
         blind.SelectedIndex = 0;
         Assert.Equal(40d, form.GetWeightLow());
-        Set(form, "isDirty", false);
-        Set(form, "isShowingLabels", true);
+        Set(form, "isSetupTwo", false);
+        Set(form, "isSetupThree", true);
         form.SetWeightLow(20);
         form.SetWeightHigh(30);
         blind.SelectedIndex = 1;
         Assert.Equal(60d, form.GetWeightLow());
         Assert.Equal(90d, form.GetWeightHigh());
-        Set(form, "isShowingLabels", false);
-        Set(form, "isShowingPercentages", true);
+        Set(form, "isSetupThree", false);
+        Set(form, "isSetupFour", true);
         form.SetWeightHigh(500);
         blind.SelectedIndex = 0;
         Assert.Equal(20d, form.GetWeightLow());
@@ -224,8 +224,8 @@ public class PushFoldTests : PrivateMembers
     public void ThresholdPickerHandsTheChosenValueBack()
     {
         ItemFilterForm form = Open(true);
-        Set(form, "isLoaded", false);
-        Set(form, "isDirty", true);
+        Set(form, "isSetupOne", false);
+        Set(form, "isSetupTwo", true);
         Call(form, "OpenThresholdPicker", Get<Label>(form, "topLabel"), null);
         ValuePickerForm picker = Application.OpenForms.OfType<ValuePickerForm>().Single();
         Press(picker, StringTable.Get(1213422205));
