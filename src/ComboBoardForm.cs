@@ -218,7 +218,7 @@ public sealed partial class ComboBoardForm : Form
     {
         using (Stream stream = File.Open(path, FileMode.Open))
         {
-            BinaryFormatter formatter = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter { Binder = new TreeRefresher.KnownTypesBinder() };
             object data = formatter.Deserialize(stream);
             presets = (data as IEnumerable<CustomRangeAdvanced>).ToList();
         }

@@ -189,7 +189,33 @@ public sealed class TreeRefresher
     {
         SurrogateSelector selector = new SurrogateSelector();
         selector.AddSurrogate(typeof(TreeNode), new StreamingContext(StreamingContextStates.All), new TreeNodeSurrogate());
-        return new BinaryFormatter { SurrogateSelector = selector };
+        return new BinaryFormatter { SurrogateSelector = selector, Binder = new KnownTypesBinder() };
+    }
+
+    /// <summary>
+    /// Lets a file name only the types that the project's files hold: the project's own classes,
+    /// lists and arrays of them, strings, numbers, colours and tree nodes. Any other type is refused.
+    /// </summary>
+    internal sealed class KnownTypesBinder : SerializationBinder
+    {
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = Type.GetType(typeName + ", " + assemblyName);
+            if (!IsKnown(type))
+            {
+                throw new SerializationException(typeName);
+            }
+            return type;
+        }
+
+        private static bool IsKnown(Type type)
+        {
+            if (type == null) return false;
+            if (type.IsArray) return IsKnown(type.GetElementType());
+            if (type.IsGenericType) return type.GetGenericTypeDefinition() == typeof(List<>) && type.GetGenericArguments().All(IsKnown);
+            return type.Assembly == typeof(TreeRefresher).Assembly || type.IsPrimitive || type == typeof(string) || type == typeof(decimal)
+                || type == typeof(System.Drawing.Color) || type == typeof(TreeNode);
+        }
     }
 
     [Serializable]
@@ -246,7 +272,7 @@ public sealed class TreeRefresher
             typeof(TreeNode).GetConstructor(Type.EmptyTypes).Invoke(obj, null);
             using (MemoryStream stream = new MemoryStream((byte[])info.GetValue("record", typeof(byte[]))))
             {
-                ((NodeRecord)new BinaryFormatter().Deserialize(stream)).CopyTo((TreeNode)obj);
+                ((NodeRecord)new BinaryFormatter { Binder = new KnownTypesBinder() }.Deserialize(stream)).CopyTo((TreeNode)obj);
             }
             return obj;
         }

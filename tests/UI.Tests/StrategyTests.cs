@@ -290,5 +290,10 @@ public class StrategyTests : IDisposable
         Assert.Equal(2, keys.Length);
         Assert.Equal(folder.Nodes.Cast<TreeNode>().Select(n => n.Name).Concat(keys), SavedStrategies().Select(s => s.Name2));
         Assert.Equal(keys, SavedTree().Nodes[0].Nodes[1].Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name));
+
+        // A file that names a type no strategy file holds is refused before that type is built.
+        using (Stream stream = File.Create(path))
+            new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, new System.Collections.ArrayList());
+        Assert.Throws<System.Runtime.Serialization.SerializationException>(() => TreeRefresher.LoadStrategies(path));
     }
 }
